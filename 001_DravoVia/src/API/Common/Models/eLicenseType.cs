@@ -1,0 +1,19 @@
+namespace DravoVia.API.Common.Models
+{
+    public enum eLicenseType
+    { 
+        None,
+
+        QC,
+
+        Laser,
+
+        Scheduling,
+
+        Erection,
+
+        Design,
+
+        UniversalIFC
+    }
+}

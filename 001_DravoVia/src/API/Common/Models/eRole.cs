@@ -1,0 +1,9 @@
+namespace DravoVia.API.Common.Models
+{
+    public enum eRole
+    {
+        Client,
+
+        Admin
+    }
+}

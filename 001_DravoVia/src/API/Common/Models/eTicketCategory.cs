@@ -1,0 +1,11 @@
+namespace DravoVia.API.Common.Models
+{
+    public enum eTicketCategory
+    { 
+        Request,
+
+        Bug,
+
+        Crash
+    }
+}

@@ -1,0 +1,19 @@
+using System.ComponentModel;
+
+namespace DravoVia.API.Common.Models
+{
+    public enum eTicketStatus
+    { 
+        [Description("Open")]
+        Open,
+
+        [Description("Closed")]
+        Closed,
+
+        [Description("being Investigated")]
+        Investigating,
+
+        [Description("in Development")]
+        InDevelopment
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+using XceleRAYtor.GraphicsView;
+using DravoVia.UI;
+
+namespace DravoVia {
+    public partial class EditLevelsOptionsBar : OptionsBar {
+        public EditLevelsOptionsBar(EditLevelsTool tool) : base() {
+            InitializeComponent();
+            DataContext = tool;
+        }
+    }
+
+}

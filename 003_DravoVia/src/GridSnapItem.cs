@@ -1,0 +1,10 @@
+using DravoVia.Geometry;
+
+namespace DravoVia
+{
+    public class GridSnapItem
+    {
+        public float SnapDistance;
+        public XcVector3 EndPoint;
+    }
+}

@@ -1,0 +1,238 @@
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Media.Effects;
+using System.Windows.Threading;
+using XceleRAYtor.Authentication;
+using DravoVia.Database;
+using DravoVia.Geometry;
+using XceleRAYtor.Windows;
+using Application = System.Windows.Application;
+using Button = System.Windows.Controls.Button;
+using MenuItem = Fluent.MenuItem;
+using MessageBox = System.Windows.MessageBox;
+using MouseEventArgs = System.Windows.Input.MouseEventArgs;
+using Point = System.Windows.Point;
+using TextBox = System.Windows.Controls.TextBox;
+using DravoVia.UI;
+using NLog;
+using DravoVia.UI.Laser;
+using DravoVia.Core;
+using DravoVia.Settings;
+using XceleRAYtor.CyteRel;
+using System;
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Input;
+using XceleRAYtor.ExtensionPoints;
+using XceleRAYtor.Extensions;
+using XceleRAYtor.SketchTools.Managers;
+using XceleRAYtor.SketchTools.ViewModels;
+using XceleRAYtor.SketchTools;
+using System.Threading.Tasks;
+using XceleRAYtor.Common.UI;
+using XceleRAYtor.Common.UserValidation;
+using XceleRAYtor.RabbitMQ;
+using System.Security.Principal;
+using System.Net.NetworkInformation;
+using XceleRAYtor.MachineConnection;
+using XceleRAYtor.TwinCAT;
+using XceleRAYtor.NForge;
+using XceleRAYtor.Common;
+
+namespace DravoVia
+{
+    public partial class MainWindowViewModel : ViewModelBase
+    {
+        public void LoadSettings(string oldGraphicsBackend)
+        {
+            var watch = Stopwatch.StartNew();
+            bool mustReCreateGraphics = oldGraphicsBackend != m_settings.UserSettings.GraphicsBackend;
+
+            Scene.BackgroundTop = m_settings.UserSettings.BackgroundTopColor;
+            Scene.BackgroundBottom = m_settings.UserSettings.BackgroundBottomColor;
+            Scene.BasePlaneColor = m_settings.UserSettings.BasePlaneColor;
+
+            Scene.SetHighlightColor(m_settings.UserSettings.SelectedItemColor);
+            Scene.IsHeadLightEnabled = true;
+
+
+
+            eAntialiasingMode antialiasingMode = (eAntialiasingMode)Enum.Parse(typeof(eAntialiasingMode), m_settings.UserSettings.AntialiasingMode);
+            m_graphics.SetAntiAliasingMode(antialiasingMode);
+
+            ShowAxis = true;
+            int axisSize = m_settings.UserSettings.AxisSize;
+            m_geoLayer.CameraOverride.SetViewport(0, 0, axisSize, axisSize);
+
+            m_logger.Info("8 graphics options");
+            m_graphics.ActiveScene.BaseLineWidth = m_settings.UserSettings.BaseLineWidth;
+            GraphicsOptionsManager.SetGraphicsOptions(m_doc, GetGeometryLayer(), m_settings);
+
+            m_logger.Info("9 Set Graphics options completed");
+            UsageReportUtils.AddRecord("Load Setting Perf", $"8&9 GraphicsOptions Performance: {watch.ElapsedMilliseconds} ms");
+            CyteRelManager.ConnectPTAsync();
+
+            watch.Restart();
+
+            DocTranslator.PropertyTranslators = m_settings.UniversalIfcSettings.PropertyTranslators;
+            DocTranslator.ConversionRules = m_settings.ConversionSettings.ConversionRules;
+            Scene.HiddenEdgeOpacity = m_settings.UserSettings.HiddenEdgeOpacity / 100.0;
+
+            UpdateTheme();
+
+            Refresh();
+            UsageReportUtils.AddRecord("Load Setting Perf", $"10 PropertyTranslators and ConversionRule & HiddenEdgeOpacity: {watch.ElapsedMilliseconds} ms");
+            watch.Stop();
+
+            m_settings.UserSettings.ApplyQuickAccessSizeSetting();
+        }
+
+        private void LoadDimensionMenu()
+        {
+            ObservableCollection<Control> baseUnitCollection = new ObservableCollection<Control>();
+            MenuItem baseUnitColMenuItems;
+
+            if (m_doc != null)
+            {
+                if (XcUtils.IsProductionAssembly(m_doc))
+                {
+                    baseUnitColMenuItems = CreateMenuItemToggle("Inches", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "Inches" });
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Foots", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "Foots" });
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Millimeter (mm)", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "Millimeters" });
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Centimeter (cm)", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "Centimeters" });
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Meter (m)", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "Meters" });
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Other Metric Unit", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "OtherMetric" });
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Custom", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "Custom" });
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Unset", "drawing_dimensions");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("BaseUnit") { Converter = new EnumBooleanConverter(), ConverterParameter = "Unset" });
+                    baseUnitColMenuItems.ToolTip = "For parts with an unknown dimension, RAYtor will keep the pattern aligned on a perfect vertical and horizontal axis. Additionally, it will not report the piece count at the bottom of the work area as it is not possible to know the size of the bed. Setting the dimension units below will likely yield the most accurate calculation of number of pieces per nest.";
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+                }
+                else if (XcUtils.IsStructure(m_doc))
+                {
+                    baseUnitColMenuItems = CreateMenuItemToggle("Show Dimensions In 2D View", "collaboration_respond");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("ShowDimensionIn2DView") { Mode = BindingMode.OneWay });
+                    baseUnitColMenuItems.SetBinding(MenuItem.CommandProperty, new Binding("ToggleDimension2DVisibilityCommand"));
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Show Dimensions In 3D View", "three_dimensional_maximize");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("ShowDimensionIn3DView") { Mode = BindingMode.OneWay });
+                    baseUnitColMenuItems.SetBinding(MenuItem.CommandProperty, new Binding("ToggleDimension3DVisibilityCommand"));
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Show Mating Points In 2D View", "margin_checkpoint");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("ShowMatingPointsIn2DView") { Mode = BindingMode.OneWay });
+                    baseUnitColMenuItems.SetBinding(MenuItem.CommandProperty, new Binding("ToggleMatingPoints2DVisibilityCommand"));
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+
+                    baseUnitColMenuItems = CreateMenuItemToggle("Show Mating Points In 3D View", "margin_checkpoint");
+                    baseUnitColMenuItems.IsCheckable = true;
+                    baseUnitColMenuItems.SetBinding(MenuItem.IsCheckedProperty, new Binding("ShowMatingPointsIn3DView") { Mode = BindingMode.OneWay });
+                    baseUnitColMenuItems.SetBinding(MenuItem.CommandProperty, new Binding("ToggleMatingPoints3DVisibilityCommand"));
+                    baseUnitCollection.Add(baseUnitColMenuItems);
+                }
+            }
+
+            foreach (var item in baseUnitCollection)
+            {
+                item.SetValue(Fluent.RibbonProperties.IconSizeProperty, Fluent.IconSize.Large);
+            }
+            DimensionMenuItems = baseUnitCollection;
+        }
+
+        public MenuItem CreateMenuItemToggle(string header, string icon)
+        {
+            MenuItem menuItem = new MenuItem();
+            var temp = menuItem.TryFindResource("RibbonMenuCheckStyle");
+            if (temp != null)
+            {
+                
+                var controlTemplate = temp as ControlTemplate;
+                menuItem.Template = controlTemplate;
+            }
+            menuItem.Header = header;
+            menuItem.Icon = "/Resources/" + icon;
+
+            return menuItem;
+        }
+
+        public MenuItem CreateMenuItemContainer(string header, string icon)
+        {
+            MenuItem menuItem = new MenuItem();
+            var temp = menuItem.TryFindResource("RibbonDropdownMenuHeader");
+            if (temp != null)
+            {
+                
+                var controlTemplate = temp as ControlTemplate;
+                menuItem.Template = controlTemplate;
+            }
+            menuItem.Header = header;
+            menuItem.Icon = "/Resources/" + icon;
+
+
+            return menuItem;
+        }
+
+        public void SnapWindowLocation(System.Windows.Window win)
+        {
+            var point = m_mainWindow.PointToScreen(new Point(0, 0));
+            win.Left = point.X;
+            win.Top = point.Y;
+        }
+
+        /// <summary>
+        /// Refreshes the bound rendering canvas. Internally this method is dispatched to the same thread of the XcDocView.
+        /// </summary>
+        public void Refresh()
+        {
+            m_refreshRequestCount++;
+
+            if (m_refreshRequestCount > 1)
+                //Refresh is already pending. Do not issue a new refresh request to ease the pressure on the rendering backend.
+                return;
+
+            m_dispatcher.BeginInvoke(RefreshInternal);
+        }
+
+        public async Task DisposeLicenses()
+        {
+            await RemoveComputerFromDb();
+            UsageReportUtils.AddRecord("Action", "Disposing Computer License");
+        }
+    }
+}

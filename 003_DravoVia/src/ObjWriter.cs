@@ -1,0 +1,196 @@
+using DravoVia.Core;
+using DravoVia.Geometry;
+using DravoVia.IFC;
+using DravoVia.UI;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml;
+
+namespace DravoVia
+{
+	/// <summary>
+	/// Writes (exports) a document to OBJ format.
+	/// 
+	/// See https://en.wikipedia.org/wiki/Wavefront_.obj_file
+	/// The vertex order of triangles in OBJ files must obey the right-hand rule
+	/// </summary>
+	public static class ObjWriter
+	{
+		public static bool Write(XcDoc doc, string filename, bool exportEdges, ReportProgressDelegate reportProgress)
+		{
+			// Collect geometry
+
+			var tree = doc.GetTree(eTreeStyle.All);
+			if (tree == null)
+			{
+				return(false);
+			}
+			var treeItems = tree.GetFlatTreeItems();
+
+			var matLib = new MaterialLibrary();
+			var matFilename = Path.ChangeExtension(filename, ".mtl");
+
+			// Write OBJ
+
+			using (var stream = File.CreateText(filename))
+			{
+				string licenseName = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+				stream.WriteLine("# CWiIFC v" + licenseName + " " + Path.GetFileName(filename));
+				stream.WriteLine("mtllib " + Path.GetFileName(matFilename));
+
+				int totalV = 0;
+				int totalVN = 0;
+				int totalVT = 0;
+
+				int iMatNum = 1;
+				double pps = 100.0 / treeItems.Count;
+				double total = 0;
+				foreach (var entity in treeItems)
+				{
+					if (entity.Geometry is XcModel geo)
+					{
+						stream.WriteLine("o " + entity.TreeName);
+						foreach (var mesh in geo.Meshes)
+						{
+							if ((mesh.ShadingMode == eShadingMode.Wireframe || mesh.ShadingMode == eShadingMode.None) && exportEdges)
+							{
+								List<XcLine> edges = mesh.SimpleEdges;
+								foreach (var e in edges)
+								{
+									e.TransformBy(mesh.Transform);
+									string startX = XmlConvert.ToString(e.StartPoint.X);
+									string startY = XmlConvert.ToString(e.StartPoint.Y);
+									string startZ = XmlConvert.ToString(e.StartPoint.Z);
+									string endX = XmlConvert.ToString(e.EndPoint.X);
+									string endY = XmlConvert.ToString(e.EndPoint.Y);
+									string endZ = XmlConvert.ToString(e.EndPoint.Z);
+									stream.WriteLine("v " + startX + " " + startY + " " + startZ);
+									stream.WriteLine("v " + endX + " " + endY + " " + endZ);
+								}
+
+								foreach (var e in edges)
+								{
+									int start = totalV + 1;
+									int end = totalV + 2;
+									stream.WriteLine("l " + start.ToString() + " " + end.ToString());
+									totalV = totalV + 2;
+								}
+							}
+							else
+							{
+								bool textured = mesh.MeshData.TextureCoords != null;
+								// vertex coordinates
+
+								foreach (var v in mesh.MeshData.Vertices)
+								{
+									var transV = XcVector3.TransformPosition(v, mesh.Transform);
+									string x = XmlConvert.ToString(transV.X);
+									string y = XmlConvert.ToString(transV.Y);
+									string z = XmlConvert.ToString(transV.Z);
+									stream.WriteLine("v " + x + " " + y + " " + z);
+								}
+
+								// vertex texture coorindates
+
+								if (textured)
+								{
+									foreach (var vt in mesh.MeshData.TextureCoords)
+									{
+										string s = XmlConvert.ToString(vt.X);
+										string t = XmlConvert.ToString(vt.Y);
+										stream.WriteLine("vt " + s + " " + t);
+									}
+								}
+
+								// vertex normals
+
+								foreach (var n in mesh.MeshData.Normals)
+								{
+									var transN = XcVector3.TransformVector(n, mesh.Transform);
+									string x = XmlConvert.ToString(transN.X);
+									string y = XmlConvert.ToString(transN.Y);
+									string z = XmlConvert.ToString(transN.Z);
+									stream.WriteLine("vn " + x + " " + y + " " + z);
+								}
+
+								// material
+
+								var drawColor = mesh.DrawColor;
+								var mat = matLib.LookupMaterial(drawColor);
+								if (mat == null)
+								{
+									mat = new Material();
+									mat.Name = "mat" + iMatNum.ToString();
+									XcColor ambient = new XcColor();
+									ambient.DR = Math.Max(0, drawColor.DR - 0.3);
+									ambient.DG = Math.Max(0, drawColor.DG - 0.3);
+									ambient.DB = Math.Max(0, drawColor.DB - 0.3);
+									XcColor specular = new XcColor();
+									specular.DR = Math.Min(1, drawColor.DR + 0.3);
+									specular.DG = Math.Min(1, drawColor.DG + 0.3);
+									specular.DB = Math.Min(1, drawColor.DB + 0.3);
+									mat.Ambient = ambient;
+									mat.Diffuse = drawColor;
+									mat.Specular = specular;
+									matLib.Materials.Add(mat);
+									iMatNum++;
+								}
+								stream.WriteLine("usemtl " + mat.Name);
+
+								// faces
+
+								for (int i = 3; i <= mesh.MeshData.Vertices.Length; i += 3)
+								{
+									int v1 = i - 2;
+									int v2 = i - 1;
+									int v3 = i;
+									if (textured)
+									{
+										stream.WriteLine("f " + (v1 + totalV) +
+											"/" + (v1 + totalVT) +
+											"/" + (v1 + totalVN) +
+											" " + (v2 + totalV) +
+											"/" + (v2 + totalVT) +
+											"/" + (v2 + totalVN) +
+											" " + (v3 + totalV) +
+											"/" + (v3 + totalVT) +
+											"/" + (v3 + totalVN));
+									}
+									else
+									{
+										stream.WriteLine("f " + (v1 + totalV) +
+											"//" + (v1 + totalVN) +
+											" " + (v2 + totalV) +
+											"//" + (v2 + totalVN) +
+											" " + (v3 + totalV) +
+											"//" + (v3 + totalVN));
+									}
+								}
+								totalV += mesh.MeshData.Vertices.Length;
+								totalVN += mesh.MeshData.Normals.Length;
+								if (textured)
+								{
+									totalVT += mesh.MeshData.TextureCoords.Length;
+								}
+							}
+						}
+						total = total + pps;
+						if (reportProgress != null)
+						{
+							reportProgress((int)total, "Exporting OBJ file...");
+						}
+					}
+				}
+			}
+
+			// Write MTL
+
+			matLib.Write(matFilename);
+
+			return true;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using XceleRAYtor_v1._7._3;
+
+namespace DravoVia.Settings
+{
+    /// <summary>
+    /// Interaction logic for AutoStepsSettingsControl.xaml
+    /// </summary>
+    public partial class AutoStepsSettingsControl : UserControl
+    {
+        public AutoStepsSettingsControl()
+        {
+            this.InitializeComponent();
+        }
+
+        private void boxName_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            AutoStepsSettings settings = (this.DataContext as XcSettings)?.AutoStepsSettings;
+            if (settings == null)
+                return;
+            if (settings.SelectedStepRule != null)
+            {
+                if (settings.StepRules.Any<StepRule>((Func<StepRule, bool>)(f => f != settings.SelectedStepRule && f.Name == this.boxName.Text)))
+                    this.boxName.Foreground = (Brush)new SolidColorBrush(Colors.Red);
+                else
+                    this.boxName.Foreground = (Brush)(SolidColorBrush)this.FindResource((object)SystemColors.ControlTextBrushKey);
+            }
+        }
+
+        private void boxName_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            AutoStepsSettings settings = (this.DataContext as XcSettings)?.AutoStepsSettings;
+            if (settings == null)
+                return;
+            settings.SelectedStepRule?.OpenWindowCommand.DoExecute((object)null);
+            e.Handled = true;
+        }
+    }
+}

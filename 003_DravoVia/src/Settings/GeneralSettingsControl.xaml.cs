@@ -1,0 +1,30 @@
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using DravoVia.Database;
+using System.Net.Http;
+using System.Net.Http.Json;
+using DravoVia.Geometry;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using Newtonsoft.Json.Linq;
+using XceleRAYtor.Security;
+using DravoVia.Database.DataTypes;
+using DravoVia.Geometry.UI.PropertyEditors;
+using DravoVia.Graphics.OpenGL;
+using Path = System.IO.Path;
+
+namespace DravoVia.Settings
+{
+    /// <summary>
+    /// Interaction logic for GeneralSettingsControl.xaml
+    /// </summary>
+    public partial class GeneralSettingsControl : UserControl
+    {
+
+        public GeneralSettingsControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

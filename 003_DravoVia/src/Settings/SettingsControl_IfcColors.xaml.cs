@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace DravoVia.Settings
+{
+    public partial class IfcColorSettingsControl : UserControl
+    {
+        public IfcColorSettingsControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

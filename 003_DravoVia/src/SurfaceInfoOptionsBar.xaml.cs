@@ -1,0 +1,17 @@
+using System.Windows;
+using static System.Net.Mime.MediaTypeNames;
+using XceleRAYtor.Framework;
+using static DravoVia.Framework.Languages;
+
+namespace DravoVia
+{
+
+    public partial class SurfaceInfoOptionsBar : DravoVia.UI.OptionsBar
+    {
+        public SurfaceInfoOptionsBar(SurfaceInfoTool tool)
+        {
+            InitializeComponent();
+            DataContext = tool;
+        }
+    }
+}

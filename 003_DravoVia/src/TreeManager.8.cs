@@ -1,0 +1,231 @@
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Principal;
+using System.Threading.Tasks;
+using System.Windows;
+using DravoVia.Core;
+using DravoVia.Database;
+using DravoVia.Geometry;
+using DravoVia.IFC;
+
+namespace DravoVia
+{
+    /// <summary>
+    /// Manager for performing various tree item related tasks.
+    /// </summary>
+
+    public partial class TreeManager : ViewModelBase
+    {
+        public void Search()
+        {
+
+            XcDoc doc = hbc.ActiveDoc;
+            if (doc?.ActiveTree == null)
+                return;
+
+            if(string.IsNullOrEmpty(hbe))
+                return;
+
+            string cmd = "Text=" + hbe + ";Search Option=" + hbh + ";";
+
+            if (hbf)
+            {
+                cmd += "Entire Building=True" + ";";
+            }
+            if (hbg)
+            {
+                cmd += "Exact Match=True" + ";";
+            }
+
+            SearchCommand.CustomData = cmd;
+
+            eSearchOption option = (eSearchOption)Enum.Parse(typeof(eSearchOption), hbh);
+
+            doc.DeselectAll();
+            int itemsFound = 0;
+            List<XcEntity> searchResults = new List<XcEntity>();
+
+            foreach (var item in doc.ActiveTree.GetFlatTreeItems(true))
+            {                
+                if (Search(item, hbe, hbf, hbg, option))
+                {
+                    searchResults.Add(item);
+                    itemsFound++;
+                }
+            }
+
+            doc.SelectEntities(searchResults);
+            foreach (XcEntity entity in searchResults)
+            {
+                entity.IsVisible = true;
+            }
+            SearchResultEntities.Clear();
+            foreach (XcEntity entity in doc.SelectedEntities)
+            {
+                SearchResultEntities.Add(entity);
+            }
+            SearchMessage = itemsFound.ToString() + " treeitems found.";
+
+            UpdateSearchResults();
+        }
+
+        private bool Search(XcEntity item, string text, bool entireBuilding, bool exactMatch, eSearchOption option)
+        {
+            if (exactMatch)
+            {
+                if (entireBuilding)
+                {
+                    switch (option)
+                    {
+                        case eSearchOption.ALL:
+                        case eSearchOption.ENTITY:
+                            return (item.TreeName.Equals(hbe));
+                        case eSearchOption.CODE:
+                            if (item.IfcObj != null)
+                                return (item.GetCode().Equals(hbe));
+                            break;
+                        case eSearchOption.MARK:
+                            if (item.Properties != null && item.Properties.Count > 0)
+                                return (item.MarkNumber.Equals(hbe));
+                            break;
+                    }
+                }
+                else
+                {
+                    switch (option)
+                    {
+                        case eSearchOption.ALL:
+                        case eSearchOption.ENTITY:
+                            return (item.TreeName.ToUpper().Equals(hbe.ToUpper()));
+                        case eSearchOption.CODE:
+                            if (item.IfcObj != null)
+                                return (item.GetCode().ToUpper().Equals(hbe.ToUpper()));
+                            break;
+                        case eSearchOption.MARK:
+                            if (item.Properties != null && item.Properties.Count > 0)
+                                return (item.MarkNumber.ToUpper().Equals(hbe.ToUpper()));
+                            break;
+                    }
+                }
+            }
+            else
+            {
+                if (entireBuilding)
+                {
+                    switch (option)
+                    {
+                        case eSearchOption.ALL:
+                        case eSearchOption.ENTITY:
+                            return (item.TreeName.Contains(hbe));
+                        case eSearchOption.CODE:
+                            if (item.IfcObj != null)
+                                return (item.GetCode().Contains(hbe));
+                            break;
+                        case eSearchOption.MARK:
+                            if (item.Properties != null && item.Properties.Count > 0)
+                                return (item.MarkNumber.Contains(hbe));
+                            break;
+                    }
+                }
+                else
+                {
+                    switch (option)
+                    {
+                        case eSearchOption.ALL:
+                        case eSearchOption.ENTITY:
+                            return (item.TreeName.ToUpper().Contains(hbe.ToUpper()));
+                        case eSearchOption.CODE:
+                            if (item.IfcObj != null)
+                                return (item.GetCode().ToUpper().Contains(hbe.ToUpper()));
+                            break;
+                        case eSearchOption.MARK:
+                            if (item.Properties != null && item.Properties.Count > 0)
+                                return (item.MarkNumber.ToUpper().Contains(hbe.ToUpper()));
+                            break;
+                    }
+                }
+            }
+            return false;
+        }
+
+        void SearchResults()
+        {
+            if (hbc.ActiveDoc == null)
+                return;
+            if (hbm != null)
+                return;            
+
+            hbj = 0;
+            hbm = new SearchResultsWindow(this, hbc);
+            hbm.Owner = Application.Current.MainWindow;
+            hbm.Show();
+        }
+        public void ClearSearchResultsWindow()
+        {
+            hbm = null;
+        }
+
+        public void RenameTreeItem(string name)
+        {
+            foreach (XcEntity entity in hbc.ActiveDoc.GetSelectedEntities())
+            {
+                if (entity.IsMultiSelected)
+                {
+                    if (!entity.IsTreeNameReadOnly)
+                        entity.TreeName = name;
+                }
+            }
+        }
+        async void ExportGeomsAsObj()
+        {
+            XcDoc doc = hbc.ActiveDoc;
+            if (doc == null)
+            {
+                hbc.DisplayMessage("Please open a document to be exported.");
+                return;
+            }
+
+            SaveFileDialog dlg = new SaveFileDialog();
+
+            string filename = System.IO.Path.GetFileNameWithoutExtension(doc.Filename);
+            dlg.FileName = filename;
+            dlg.DefaultExt = ".obj";
+            dlg.Filter = "OBJ Files|*.obj";
+
+            if (dlg.ShowDialog() == true)
+            {
+                hbc.ProgressVisibility = Visibility.Visible;
+                hbc.IsRibbonEnabled = false;
+
+                IFC.ReportProgressDelegate handler = new ReportProgressDelegate(hbc.ProgressChanged);
+                bool result = await Task.Run(() => ObjWriter.Write(doc, dlg.FileName, hbc.Settings.UserSettings.ObjExportEdges, handler));
+                hbc.Progress = 0;
+                hbc.ProgressVisibility = Visibility.Hidden;
+                hbc.ClearStatusMessage();
+                hbc.IsRibbonEnabled = true;
+
+                if (result)
+                {
+                    hbc.DisplayMessage("Document was successfully exported.");
+                }
+                else
+                {
+                    hbc.DisplayMessage("Document export was cancelled.");
+                }
+            }
+        }
+        public Visibility IsSearchResultsButtonVisible
+        {
+            get
+            {
+                if (!String.IsNullOrEmpty(SearchMessage) && !String.IsNullOrWhiteSpace(SearchMessage))
+                {
+                    return Visibility.Visible;
+                }
+                return Visibility.Hidden;
+            }
+        }
+    }
+}

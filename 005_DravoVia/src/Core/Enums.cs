@@ -1,0 +1,558 @@
+using System;
+
+namespace DravoVia.Core
+{
+    public enum eFaceType
+    {
+        Face,
+        Triangle,
+        Polygon,
+        EndFaces,
+        Coplanar
+    }
+
+    public enum eFacePlacementType
+    {
+        BottomLeft,
+        BottomRight,
+        TopLeft,
+        TopRight,
+        Center
+    }
+
+    public enum eNormalType
+    {
+        Face,
+        Vertex
+    }
+
+    public enum eBoundingType
+    {
+        Box,
+        Circle,
+        Rectangle
+    }
+
+    public enum eMeshType
+    {
+        Meshes,
+        Rings
+    }
+
+    public enum ePointType
+    {
+        Points,
+        Origins
+    }
+
+    public enum eBenchmarkGeometryType
+    {
+        ShadedWithEdges,
+        HiddenEdges,
+        Text,
+        Lines,
+        Nodes
+    }
+
+    public enum eEdgeType
+    {
+        WingedEdges
+    }
+
+    public enum ePropertyTranslationOption
+    {
+        Metadata,
+        Name,
+        Description,
+        ObjectType
+    }
+
+    public enum ePropertyType
+    {
+        Code,
+        Description,
+        Mark,
+        PartName
+    }
+
+    public enum eCommandLocation
+    {
+        File,
+        Home,
+        Design,
+        Erection,
+        Scheduling,
+        Laser,
+        Collaboration,
+        Views,
+        Tests,
+        Misc
+    }
+
+    public enum eConversionNameType
+    {
+        Void,
+        SingleRebar,
+        Firestop,
+        DrainFlange,
+        JunctionBox,
+        ErectionDevice,
+        MeshSurface
+    }
+
+    public enum eConcreteInfoAnalysisType
+    {
+        Faces,
+        Blockouts,
+        Reveals,
+        Insertions
+    }
+
+    public enum eSearchOption
+    {
+        TreeName,
+        ProductCode,
+        MarkNumber,
+        Parent
+    }
+
+    public enum eGridType
+    {
+        LowestX,
+        LowestY
+    }
+
+    public enum eDimensionSetType
+    {
+        Auto,
+        Aligned,
+        Horizontal,
+        Vertical,
+        Axis
+    }
+
+    /// <summary>
+    /// Unlike eDimensionSetType, which starts at Auto, the default here is Aligned.
+    /// </summary>
+    public enum eDimensionDirection
+    {
+        Aligned,
+        X_Axis,
+        Y_Axis,
+        Z_Axis,
+        Axis
+    }
+
+    /// <summary>
+    /// None comes first, so an unset licence field defaults to None; Any is last and is kept apart
+    /// from the concrete licence kinds.
+    /// </summary>
+    public enum eLicenseTypes
+    {
+        None,
+        QC,
+        Laser,
+        Scheduling,
+        Erection,
+        Design,
+        UniversalIFC,
+        Any
+    }
+
+    public enum eCyteRelRequirements
+    {
+        /// <summary>
+        /// None is the zero value, so a default requirement asks for no cyterel.
+        /// </summary>
+        None, Cloud, Legacy, CloudOrLegacy
+    }
+
+    /// <summary>
+    /// Any is a separate choice from Up and Down, not a combination of them.
+    /// </summary>
+    public enum eGridDirection
+    {
+        Up,
+        Down,
+        Any
+    }
+
+    /// <summary>
+    /// None is first, so an unset dimension type means no dimension.
+    /// </summary>
+    public enum eDimensionType
+    {
+        None,
+        Chain,
+        Ordinate,
+        WorkPoints,
+        WorkPointsFlipped,
+        HighSide,
+        Clearances,
+        StructureDim,
+        LowSide
+    }
+
+    public enum eErectionDimensionDimType
+    {
+        Origin,
+        HighSide,
+        Bottom
+    }
+
+    /// <summary>
+    /// Any is the last member, and Full, the first, is the default.
+    /// </summary>
+    public enum eTreeStyle
+    {
+        Full,
+        ProjectView,
+        ComponentTypeView,
+        LoadList,
+        Schedule,
+        Levels,
+        GroupIfcTypes,
+        Marks,
+        Steps,
+        MultiLaser,
+        Views,
+        Any
+    }
+
+    public enum eSuperMultiFunction
+    {
+        Colors,
+        OnlyDifferent,
+        FixConcrete
+    }
+
+    /// <summary>
+    /// Unknown, None, Any and AnyOrNone are separate values, so a test for one does not cover the
+    /// others.
+    /// </summary>
+    public enum eDocType
+    {
+        Structure,
+        Piece,
+        Unknown,
+        Any,
+        None,
+        AnyOrNone
+    }
+
+    /// <summary>
+    /// Unknown and Unassigned are separate values; the default value is StructureWorks, not either
+    /// of them.
+    /// </summary>
+    public enum eDocApplication
+    {
+        StructureWorks,
+        Solidworks,
+        XceleRAYtor,
+        Revit,
+        Tekla,
+        AutoCAD,
+        Unknown,
+        Unassigned
+    }
+
+    /// <summary>
+    /// The values of the enum are the exact literals that appear in the IFC files, therefore any change here will break the IFC reading.
+    /// In some other future file format other than IFC, this map will have to be extended again
+    /// </summary>
+    public enum eIfcColorProperty
+    {
+        /// <summary>
+        /// Member names are compared as text against the IFC literals, so renaming one changes what
+        /// the reader matches.
+        /// </summary>
+        IfcClass,
+        ObjectType
+    }
+
+    public enum eAutoDimensionType
+    {
+        Concrete,
+        Shipping,
+        Storage,
+        FallProtection
+    }
+
+    /// <summary>
+    /// None is last, so the default value of this enum is Z, not None.
+    /// </summary>
+    public enum eAutoStepsOption
+    {
+        Z,
+        Y,
+        X,
+        None
+    }
+
+    public enum eAutoStepsNameType
+    {
+        Code,
+        PartName,
+        SWConfiguration,
+        Default
+    }
+
+    /// <summary>
+    /// Every member carries an explicit number, so values stay fixed whatever members are added,
+    /// and the gaps (20, 31, 50 to 55 and others) are unused numbers, not mistakes. None = 0 is
+    /// also the default for an unset field.
+    /// </summary>
+    public enum eStWpcEEntityType
+    {
+        None = 0,
+        //General
+        Job = 1,
+        Structure = 2,
+        DetailDrawingAssembly = 3,
+        Grid = 4,
+        Ramp = 5,
+        FoundationSubStructure = 6,
+        EmbedAssembly = 7,
+        Connection = 8,
+        SubStructure = 9,
+        Layout = 10,
+        //Structural
+        Column = 11,
+        Beam = 12,
+        DoubleTee = 13,
+        SingleTee = 14,
+        Wall = 15,
+        Spandrel = 16,
+        HollowCore = 17,
+        Stair = 18,
+        FlatSlab = 19,
+        GenericProduct = 21,
+        //Material/Reinforcing
+        Concrete = 22,
+        RebarCage = 23,
+        Mesh = 24,
+        Strand = 25,
+        SingleRebar = 26,
+        //Embeds
+        ErectionMaterial = 27,
+        Embed = 28,
+        Plate = 29,
+        SpecialPlate = 30,
+        Foundation = 32,
+        LiftLoop = 36,
+        SpecialLiftingLoop = 37,
+        ErectionDevice = 38,
+        SpecialErectionDevice = 39,
+        GenericEmbedAssembly = 40,
+        HandlingInsert = 41,
+        SpecialHandlingInsert = 42,
+        Pad = 43,
+        SpecialPad = 44,
+        GenericForm = 45,
+        ConcreteBody = 46,
+        SpecialErectionMaterial = 47,
+        ErectionInsert = 48,
+        SpecialErectionInsert = 49,
+        //COB Entities
+        InsulationBody = 56,
+        SteelBody = 57,
+        WoodBody = 58,
+        MeshSurface = 61,
+        StrandBody = 62,
+        ProductionAssembly = 63,
+        LibrarySubStructure = 64,
+        CompositeProduct = 65,
+        CompositeProductionAssembly = 66,
+        Brick = 67,
+        ReinforcementAssembly = 68,
+        ArchitecturalProductionAssembly = 69,
+        //Other component types
+        SubStructureRef = 99,
+        ProductCode = 101,
+        Mark = 102,
+        Envelope = 104,
+        ConnectionFolder = 106,
+        //Drawings/Drawing objects
+        PieceDetailDrawing = 202,
+        ErectionDrawing = 203,
+        DetailDrawing = 205,
+        //Steel Objects
+        SteelColumn = 301,
+        SteelBeam = 302,
+        //THIS IS THE END OF THE LIST FOR A STWPCE FILE
+        //Start with SWConfig
+        DrawnBeam = 400,
+        DrawnColumn = 401,
+        DrawnDoubleTee = 402,
+        DrawnFlatSlab = 403,
+        DrawnGenericProduct = 404,
+        DrawnHollowcore = 405,
+        DrawnSingleTee = 406,
+        DrawnSpandrel = 407,
+        DrawnWall = 408,
+        DrawnMark = 409,
+        Configuration = 410,
+        DrawnConfiguration = 411,
+        SLDeck = 412,
+        SWPart = 900,
+        SWAssembly = 901,
+        Product = 902
+    }
+
+    public enum eBraceExtension
+    {
+        /// <summary>
+        /// None is first, so an unset extension means no extension.
+        /// </summary>
+        None,
+        FiveFootExtension,
+        TenFootExtension
+    }
+
+    public enum eBraceBeamSize
+    {
+        W27x178,
+        W10x112,
+        W12x14,
+        W8x35,
+        S24x121,
+        S12x35
+    }
+
+    public enum eBraceBeamType
+    {
+        Beam
+    }
+
+    public enum eBraceHeading
+    {
+        /// <summary>
+        /// None is first, so a default heading means no heading.
+        /// </summary>
+        None,
+        ColumnBrace,
+        SingleBoltShoe,
+        DoubleBoltShoe,
+        TripleBoltShoe
+    }
+
+    public enum eBraceFooting
+    {
+        /// <summary>
+        /// SingleBoltShoe, DoubleBoltShoe and ColumnBrace also appear in eBraceHeading, but those
+        /// are separate types with different numeric values.
+        /// </summary>
+        None,
+        Deadman,
+        PerpendicularDeadmen,
+        InlineDeadmen,
+        Anchor,
+        SingleBoltShoe,
+        DoubleBoltShoe,
+        DDBracing,
+        DDBracingInsert,
+        SpandrelSaddle,
+        TeeBracing,
+        ColumnBrace,
+        ITBeamSaddle
+    }
+
+    public enum eFallProtectionAnchor
+    {
+        /// <summary>
+        /// Both is listed before Start and End, so its number is not the combined value of those
+        /// two.
+        /// </summary>
+        None,
+        Both,
+        Start,
+        End,
+        Removable
+    }
+
+    public enum eShippingTrailerType
+    {
+        /// <summary>
+        /// Numbering starts at 1, so a default or unset field holds 0, which is no named trailer
+        /// type.
+        /// </summary>
+        Flat = 1,
+        DropDeck = 2,
+        Belly = 3
+    }
+
+    public enum eShippingEquipmentType
+    {
+        /// <summary>
+        /// Numbering starts at 1, as with eShippingTrailerType, so 0 never names any equipment.
+        /// </summary>
+        Rack = 1,
+        Dunnage = 2,
+        Rocker = 3
+    }
+
+    public enum eDualDeckOption
+    {
+        Pour1,
+        Pour2,
+        Trusses,
+        Selected
+    }
+
+    public enum eRibbonTab
+    {
+        Home,
+        Design,
+        Erection,
+        Scheduling,
+        Laser,
+        Collaboration,
+        Views,
+        Tests
+    }
+
+    public enum eDocAccessMode
+    {
+        ReadOnlyAlways,
+        WriteIfPossible
+    }
+
+    public enum eDragDropRule
+    {
+        Unrestricted, // default case - anything allowed
+        RestrictAll, // only allow moving directly before/after sibling.  Destination parent displays drop indicator only if all selected nodes are children of the same parent.
+        RestrictParent, // destination parent and destination drop location must be unchanged for all nodes
+        RestrictLevel // only allow changes that don't change depth in tree
+    }
+
+    public enum eDragDropOperation
+    {
+        /// <summary>
+        /// None is last, so the default operation is Above, not None.
+        /// </summary>
+        Above,
+        Below,
+        Into,
+        None
+    }
+
+    public enum eGLTestType
+    {
+        Clipping,
+        RayCast,
+        CameraPosition,
+        MousePosition
+    }
+
+    public enum eLineJigPointMode
+    {
+        MousePoint,
+        EntityOrigin
+    }
+    public enum eSectionViewOption
+    {
+        X,
+        Y,
+        Z
+    }
+}

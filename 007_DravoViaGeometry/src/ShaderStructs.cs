@@ -1,0 +1,7 @@
+namespace DravoVia.Geometry
+{
+	//--------------------------------------------
+	public class ShaderStructs
+	{
+	}
+}

@@ -1,0 +1,173 @@
+namespace DravoVia.Geometry
+{
+    public enum eShadingMode
+    {
+        ShadedWithEdges,
+        Shaded,
+        Edges,
+        HiddenEdges,
+        Wireframe,
+        ShadedWithWireframe
+    }
+
+    //Orthographic
+    public enum eView
+    {
+        Top, Bottom,
+        Left, Right,
+        Front, Back,
+        Isometric
+    }
+
+    public enum eGraphicsBackend
+    {
+        OpenGL,
+    }
+
+    /// <summary>
+    /// OnlyEssential is for Reports and Minimaps
+    /// </summary>
+    public enum eLevelOfDetail
+    {
+        OnlyEssential, Full
+    }
+
+    public enum eAntialiasingMode
+    {
+        None, FXAA, SSAA, MSAA
+    }
+
+    public enum eDimensionEntityType
+    {
+        None, Point, Line
+    }
+
+    public enum eDimensionStyle
+    {
+        Chain, Ordinate, OrdinateValueOnly
+    }
+
+    public enum eDefinedElevationDir
+    {
+        UpLeft, UpRight, DownLeft, DownRight
+    }
+    public enum eShape3dType
+    {
+        Rectangle = 1, Circle = 2, Arrow = 3, Cloud = 4
+    }
+
+    public enum eTopMostPriority
+    {
+        None,
+        Medium,
+        High
+    }
+
+
+    public enum eSelectionNodeType
+    {
+        Circle,
+        Square
+    }
+
+    /// <summary>
+    /// Text will Align in specified position
+    /// </summary>
+    public enum eTextAlignment
+    {
+        Left,
+        Center,
+        Right
+    }
+
+    /// <summary>
+    /// Text will center related to the chosen point
+    /// </summary>
+    public enum eFontCentering
+    {
+        /// <summary>
+        /// For normal text, label, titleblock items, dimensions won't be offsetted and will just center over the specified point
+        /// This is the same as the old version if compatibility is needed
+        /// Measured in actual screen pixels, so overlap while viewed doesn't happen often
+        /// </summary>
+        CenterDirRight,
+
+        /// <summary>
+        /// Center involves measured point by half its height, same for dimensions (which are the center of the grip text)
+        /// </summary>
+        CenterDirDown,
+
+        /// <summary>
+        /// Center both horizontally and vertically, basically both options above combined
+        /// </summary>
+        CenterBoth,
+
+        /// <summary>
+        /// For useful bubble text, offset vertically by default by half its height. This is almost like the center option for math but with the offset lenght (set by user or default 500mm) on towards upwards
+        /// Dimensions 1 is above and dim 2 is below, Both Dims will be centered
+        /// </summary>
+        OffsetVertical,
+
+        /// <summary>
+        /// For elevation, center horizontally and then offset the vertical point by hald the text's height
+        /// </summary>
+        CenterRightOffsetVert,
+
+        /// <summary>
+        /// For few cases (currently only Grid Tag text-style bubble only), this is the translation point of the text.
+        /// </summary>
+        None
+    }
+
+    public enum eTextureQuality
+    {
+        NearestNeighbor,
+        Linear,
+        LinearMipmapping
+    }
+
+    public enum eAnnotationOutlineType
+    {
+        Rectangle,
+        Arrow,
+        Elevation,
+        Circle,
+        Pill,
+        Triangle,
+        ElevRef,
+        None
+    }
+
+    public enum eImagePositionType
+    {
+        TopLeft,
+        TopRight,
+        BottomRight,
+        BottomLeft,
+        Centered,
+        BottomCentered,
+        LeftCentered
+    }
+
+    public enum eElevationOrientation
+    {
+        /// <summary>
+        /// Arrow points to the left and Normal (separating) line points to the right
+        /// </summary>
+        Left,
+        /// <summary>
+        /// Arrow points to the right and Normal (separating) line points to the left
+        /// </summary>
+        Right
+    }
+
+    public enum eTableColumnType
+    {
+        None,
+        DateTime,
+        Text,
+        Number,
+        UserName,
+        CheckBox
+    }
+}

@@ -1,0 +1,804 @@
+namespace DravoVia.IFC.IFC2x3;
+
+/// <summary>
+/// The members take implicit values from 0 in declaration order in this and every enum below.
+/// Inserting or reordering a member shifts the numbers of all the members after it, which breaks
+/// any stored or cast integer values.
+/// </summary>
+public enum IfcActionSourceTypeEnum
+{
+    /// <summary>
+    /// The letter suffixes (_G, _Q, _S and so on) are part of the member names, so lookups by
+    /// string must match them exactly.
+    /// </summary>
+    DEAD_LOAD_G,
+    COMPLETION_G1,
+    LIVE_LOAD_Q,
+    SNOW_S,
+    WIND_W,
+    PRESTRESSING_P,
+    SETTLEMENT_U,
+    TEMPERATURE_T,
+    EARTHQUAKE_E,
+    FIRE,
+    IMPULSE,
+    IMPACT,
+    TRANSPORT,
+    ERECTION,
+    PROPPING,
+    SYSTEM_IMPERFECTION,
+    SHRINKAGE,
+    CREEP,
+    LACK_OF_FIT,
+    BUOYANCY,
+    ICE,
+    CURRENT,
+    WAVE,
+    RAIN,
+    BRAKES,
+    /// <summary>
+    /// USERDEFINED and NOTDEFINED are kept last here and in most enums, so new specific members go
+    /// before them.
+    /// </summary>
+    USERDEFINED,
+    NOTDEFINED
+};
+
+/// <summary>
+/// The PERMANENT_G, VARIABLE_Q and EXTRAORDINARY_A names keep their suffixes. Renaming them changes
+/// both the text form and any name-based parsing.
+/// </summary>
+public enum IfcActionTypeEnum
+{
+    PERMANENT_G,    // PERMANENT_G
+    VARIABLE_Q,
+    EXTRAORDINARY_A,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcActuatorTypeEnum
+{
+    ELECTRICACTUATOR,
+    HANDOPERATEDACTUATOR ,
+    HYDRAULICACTUATOR ,
+    PNEUMATICACTUATOR ,
+    THERMOSTATICACTUATOR ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+/// <summary>
+/// This enum has no NOTDEFINED member, so every value must be one of the listed kinds or
+/// USERDEFINED.
+/// </summary>
+public enum IfcAddressTypeEnum
+{
+    OFFICE,
+    SITE ,
+    HOME ,
+    DISTRIBUTIONPOINT ,
+    USERDEFINED
+};
+
+/// <summary>
+/// This enum has only two values, so default(IfcAheadOrBehind) is AHEAD.
+/// </summary>
+public enum IfcAheadOrBehind
+{
+    AHEAD,
+    BEHIND
+};
+
+public enum IfcAirTerminalBoxTypeEnum
+{
+    CONSTANTFLOW,
+    VARIABLEFLOWPRESSUREDEPENDANT ,
+    VARIABLEFLOWPRESSUREINDEPENDANT ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcAirTerminalTypeEnum
+{
+    GRILLE,
+    REGISTER ,
+    DIFFUSER ,
+    EYEBALL ,
+    IRIS ,
+    LINEARGRILLE ,
+    LINEARDIFFUSER ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcAirToAirHeatRecoveryTypeEnum
+{
+    FIXEDPLATECOUNTERFLOWEXCHANGER,
+    FIXEDPLATECROSSFLOWEXCHANGER ,
+    FIXEDPLATEPARALLELFLOWEXCHANGER ,
+    ROTARYWHEEL ,
+    RUNAROUNDCOILLOOP ,
+    HEATPIPE ,
+    TWINTOWERENTHALPYRECOVERYLOOPS ,
+    THERMOSIPHONSEALEDTUBEHEATEXCHANGERS ,
+    THERMOSIPHONCOILTYPEHEATEXCHANGERS ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcAlarmTypeEnum
+{
+    BELL,
+    BREAKGLASSBUTTON ,
+    LIGHT ,
+    MANUALPULLBOX ,
+    SIREN ,
+    WHISTLE ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcAnalysisModelTypeEnum
+{
+    IN_PLANE_LOADING_2D,    // IN_PLANE_LOADING_2D
+    OUT_PLANE_LOADING_2D,
+    LOADING_3D ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcAnalysisTheoryTypeEnum
+{
+    FIRST_ORDER_THEORY,   // FIRST_ORDER_THEORY
+    SECOND_ORDER_THEORY,
+    THIRD_ORDER_THEORY,
+    FULL_NONLINEAR_THEORY,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+/// <summary>
+/// This enum has no USERDEFINED or NOTDEFINED member, so a zero-initialised field means ADD.
+/// </summary>
+public enum IfcArithmeticOperatorEnum
+{
+    ADD,
+    DIVIDE ,
+    MULTIPLY ,
+    SUBTRACT
+};
+
+public enum IfcAssemblyPlaceEnum
+{
+    SITE,
+    FACTORY ,
+    NOTDEFINED
+};
+
+/// <summary>
+/// UNSPECIFIED is the last member and has the value 5, not 0.
+/// </summary>
+public enum IfcBSplineCurveForm
+{
+    POLYLINE_FORM,
+    CIRCULAR_ARC ,
+    ELLIPTIC_ARC ,
+    PARABOLIC_ARC ,
+    HYPERBOLIC_ARC ,
+    UNSPECIFIED
+};
+
+public enum IfcBeamTypeEnum
+{
+    BEAM,
+    JOIST ,
+    LINTEL ,
+    T_BEAM ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcBenchmarkEnum
+{
+    GREATERTHAN,
+    GREATERTHANOREQUALTO ,
+    LESSTHAN ,
+    LESSTHANOREQUALTO ,
+    EQUALTO ,
+    NOTEQUALTO
+};
+
+public enum IfcBoilerTypeEnum
+{
+    WATER,
+    STEAM ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+/// <summary>
+/// Separate enums may reuse the same member name, such as BEND or SITE, because each enum is its
+/// own type.
+/// </summary>
+public enum IfcBooleanOperator
+{
+    UNION, INTERSECTION, DIFFERENCE
+};
+
+public enum IfcBuildingElementProxyTypeEnum
+{
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcCableCarrierFittingTypeEnum
+{
+    BEND,
+    CROSS ,
+    REDUCER ,
+    TEE ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCableCarrierSegmentTypeEnum
+{
+    CABLELADDERSEGMENT,
+    CABLETRAYSEGMENT ,
+    CABLETRUNKINGSEGMENT ,
+    CONDUITSEGMENT ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCableSegmentTypeEnum
+{
+    CABLESEGMENT,
+    CONDUCTORSEGMENT ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+/// <summary>
+/// NOCHANGE is first, so an unset field reads as NOCHANGE.
+/// </summary>
+public enum IfcChangeActionEnum
+{
+    NOCHANGE,
+    MODIFIED ,
+    ADDED ,
+    DELETED ,
+    MODIFIEDADDED ,
+    MODIFIEDDELETED
+};
+
+public enum IfcChillerTypeEnum
+{
+    AIRCOOLED,
+    WATERCOOLED ,
+    HEATRECOVERY ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCoilTypeEnum
+{
+    DXCOOLINGCOIL,
+    WATERCOOLINGCOIL ,
+    STEAMHEATINGCOIL ,
+    WATERHEATINGCOIL ,
+    ELECTRICHEATINGCOIL ,
+    GASHEATINGCOIL ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcColumnTypeEnum
+{
+    COLUMN,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCompressorTypeEnum
+{
+    DYNAMIC,
+    RECIPROCATING ,
+    ROTARY ,
+    SCROLL ,
+    TROCHOIDAL ,
+    SINGLESTAGE ,
+    BOOSTER ,
+    OPENTYPE ,
+    HERMETIC ,
+    SEMIHERMETIC ,
+    WELDEDSHELLHERMETIC ,
+    ROLLINGPISTON ,
+    ROTARYVANE ,
+    SINGLESCREW ,
+    TWINSCREW ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCondenserTypeEnum
+{
+    WATERCOOLEDSHELLTUBE,
+    WATERCOOLEDSHELLCOIL ,
+    WATERCOOLEDTUBEINTUBE ,
+    WATERCOOLEDBRAZEDPLATE ,
+    AIRCOOLED ,
+    EVAPORATIVECOOLED ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcConnectionTypeEnum
+{
+    ATPATH,    // ATPATH
+    ATSTART,   // ATSTART
+    ATEND,     // ATEND
+    NOTDEFINED
+};
+
+public enum IfcConstraintEnum
+{
+    HARD,
+    SOFT ,
+    ADVISORY ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcControllerTypeEnum
+{
+    FLOATING,
+    PROPORTIONAL ,
+    PROPORTIONALINTEGRAL ,
+    PROPORTIONALINTEGRALDERIVATIVE ,
+    TIMEDTWOPOSITION ,
+    TWOPOSITION ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCooledBeamTypeEnum
+{
+    ACTIVE,
+    PASSIVE ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCoolingTowerTypeEnum
+{
+    NATURALDRAFT,
+    MECHANICALINDUCEDDRAFT ,
+    MECHANICALFORCEDDRAFT ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCostScheduleTypeEnum
+{
+    BUDGET,
+    COSTPLAN ,
+    ESTIMATE ,
+    TENDER ,
+    PRICEDBILLOFQUANTITIES ,
+    UNPRICEDBILLOFQUANTITIES ,
+    SCHEDULEOFRATES ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcCoveringTypeEnum
+{
+    CEILING,
+    FLOORING ,
+    CLADDING ,
+    ROOFING ,
+    INSULATION ,
+    MEMBRANE ,
+    SLEEVING ,
+    WRAPPING ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+/// <summary>
+/// Each member's position is its numeric value. NOK is last with the value 81, so new currencies
+/// should be appended after it to keep the existing values stable.
+/// </summary>
+public enum IfcCurrencyEnum
+{
+    AED,//UNITED ARAB EMIRATES DIRHAM
+    AES,//ARGENTINIAN PESO
+    ATS,//AUSTRIAN SCHILLING
+    AUD,//AUSTRALIAN DOLLARS
+    BBD,//BARBADIAN DOLLARS
+    BEG,//BELGIAN FRANC
+    BGL,//BULGARIAN LEV
+    BHD,//BAHRANI DINAR
+    BMD,//BERMUDIAN DOLLAR
+    BND,//BRUNEI DOLLAR
+    BRL,//BRAZILLIAN REAL
+    BSD,//BAHAMIAN DOLLAR
+    BWP,//BOTSWANIAN PULA
+    BZD,//BELIZE DOLLAR
+    CAD,//CANADIAN DOLLAR
+    CBD,//CENTRAL BANK OF KENYA
+    CHF,//SWISS FRANC
+    CLP,//CHILLIAN PESO
+    CNY,//RENMINBI (CHINESE) DOLLAR
+    CYS,//CYPRIOT POUND
+    CZK,//CZECH KORUNA
+    DDP,//EAST GERMAN MARK
+    DEM,//DEUTSCHE MARK
+    DKK,//DANISH KRONE
+    EGL,//EGYPTIAN POUND
+    EST,//ESTONIAN KROON
+    EUR,//EURO
+    FAK,//FALKLAND POUND
+    FIM,//FINISH MARKKA
+    FJD,//FIJI DOLLAR
+    FKP,//FALKLAND ISLANDS POUND
+    FRF,//FRENCH FRANC
+    GBP,//BRITISH POUND
+    GIP,//GIBRALTAR POUND
+    GMD,//GAMBIAN DALASI
+    GRX,//GREEK DRACHMA
+    HKD,//HONG KONG DOLLAR
+    HUF,//HUNGARIAN FORINT
+    ICK,//ICELANDIC KRONA
+    IDR,//INDONESIAN RUPIAH
+    ILS,//ISRAELI SHEQEL
+    INR,//INDIAN RUPEE
+    IRP,//IRISH POUND
+    ITL,//ITALIAN LIRA
+    JMD,//JAMAICAN DOLLAR
+    JOD,//JORDANIAN DINAR
+    JPY,//JAPANESE YEN
+    KES,//KENYAN SCHILLING
+    KRW,//SOUTH KOREAN WON
+    KWD,//KUWAITI DINAR
+    KYD,//CAYMAN ISLAND DOLLAR
+    LKR,//SRI LANKA RUPEE
+    LUF,//LUXEMBOURG FRANC
+    MTL,//MALTESE LIRA
+    MUR,//MAURITIAN RUPEE
+    MXN,//MEXICAN PESO
+    MYR,//MALAYSIAN RINGGIT
+    NLG,//DUTCH GUILDER
+    NZD,//NEW ZEALAND DOLLAR
+    OMR,//OMANI RIAL
+    PGK,//PAPUA NEW GUINEA KINA
+    PHP,//PHILIPPINE PESO
+    PKR,//PAUKISTAN RUPEE
+    PLN,//POLISH ZLOTY
+    PTN,//PORTUGUESE ESCUDO
+    QAR,//QATARI RIAL
+    RUR,//RUSSIAN ROUBLE
+    SAR,//SAUDI RIYAAL
+    SCR,//SEYCHELLES RUPEE
+    SEK,//SWEDISH KRONA
+    SGD,//SINGAPORE DOLLAR
+    SKP,//SLOVAK KORUNY
+    THB,//THAI BAHT
+    TRL,//TURKISH LIRA
+    TTD,//TRINIDAD AND TOBAGO DOLLAR
+    TWD,//NEW TAIWAN DOLLAR
+    USD,//UNITED STATES DOLLAR
+    VEB,//VENEZUELAN BOLIVAR
+    VND,//VIETNAMESE DONG
+    XEU,//EUROPEAN CURRENCY UNIT
+    ZAR,//SOUTH AFRICAN RAND
+    ZWD,//ZIMBABWE DOLLAR
+    NOK //NORWEGIAN KRONA
+};
+
+public enum IfcCurtainWallTypeEnum
+{
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcDamperTypeEnum
+{
+    CONTROLDAMPER,
+    FIREDAMPER ,
+    SMOKEDAMPER ,
+    FIRESMOKEDAMPER ,
+    BACKDRAFTDAMPER ,
+    RELIEFDAMPER ,
+    BLASTDAMPER ,
+    GRAVITYDAMPER ,
+    GRAVITYRELIEFDAMPER ,
+    BALANCINGDAMPER ,
+    FUMEHOODEXHAUST ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcDataOriginEnum
+{
+    MEASURED,
+    PREDICTED ,
+    SIMULATED ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+
+/// <summary>
+/// USERDEFINED is the only catch-all here. There is no NOTDEFINED member.
+/// </summary>
+public enum IfcDerivedUnitEnum
+{ //    TYPE IfcDerivedUnitEnum = ENUMERATION OF   (
+    ANGULARVELOCITYUNIT, //		ANGULARVELOCITYUNIT, 
+    COMPOUNDPLANEANGLEUNIT, //		COMPOUNDPLANEANGLEUNIT, 
+    DYNAMICVISCOSITYUNIT, //		DYNAMICVISCOSITYUNIT, 
+    HEATFLUXDENSITYUNIT, //		HEATFLUXDENSITYUNIT, 
+    INTEGERCOUNTRATEUNIT, //		INTEGERCOUNTRATEUNIT, 
+    ISOTHERMALMOISTURECAPACITYUNIT, //		ISOTHERMALMOISTURECAPACITYUNIT, 
+    KINEMATICVISCOSITYUNIT, //		KINEMATICVISCOSITYUNIT, 
+    LINEARVELOCITYUNIT, //		LINEARVELOCITYUNIT, 
+    MASSDENSITYUNIT, //		MASSDENSITYUNIT, 
+    MASSFLOWRATEUNIT, //		MASSFLOWRATEUNIT, 
+    MOISTUREDIFFUSIVITYUNIT, //		MOISTUREDIFFUSIVITYUNIT, 
+    MOLECULARWEIGHTUNIT, //		MOLECULARWEIGHTUNIT, 
+    SPECIFICHEATCAPACITYUNIT, //		SPECIFICHEATCAPACITYUNIT, 
+    THERMALADMITTANCEUNIT, //		THERMALADMITTANCEUNIT, 
+    THERMALCONDUCTANCEUNIT, //		THERMALCONDUCTANCEUNIT, 
+    THERMALRESISTANCEUNIT, //		THERMALRESISTANCEUNIT, 
+    THERMALTRANSMITTANCEUNIT, //		THERMALTRANSMITTANCEUNIT, 
+    VAPORPERMEABILITYUNIT, //		VAPORPERMEABILITYUNIT, 
+    VOLUMETRICFLOWRATEUNIT, //		VOLUMETRICFLOWRATEUNIT, 
+    ROTATIONALFREQUENCYUNIT, //		ROTATIONALFREQUENCYUNIT, 
+    TORQUEUNIT, //		TORQUEUNIT, 
+    MOMENTOFINERTIAUNIT, //		MOMENTOFINERTIAUNIT, 
+    LINEARMOMENTUNIT, //		LINEARMOMENTUNIT, 
+    LINEARFORCEUNIT, //		LINEARFORCEUNIT, 
+    PLANARFORCEUNIT, //		PLANARFORCEUNIT, 
+    MODULUSOFELASTICITYUNIT, //		MODULUSOFELASTICITYUNIT, 
+    SHEARMODULUSUNIT, //		SHEARMODULUSUNIT, 
+    LINEARSTIFFNESSUNIT, //		LINEARSTIFFNESSUNIT, 
+    ROTATIONALSTIFFNESSUNIT, //		ROTATIONALSTIFFNESSUNIT, 
+    MODULUSOFSUBGRADEREACTIONUNIT, //		MODULUSOFSUBGRADEREACTIONUNIT, 
+    ACCELERATIONUNIT, //		ACCELERATIONUNIT, 
+    CURVATUREUNIT, //		CURVATUREUNIT, 
+    HEATINGVALUEUNIT, //		HEATINGVALUEUNIT, 
+    IONCONCENTRATIONUNIT, //		IONCONCENTRATIONUNIT, 
+    LUMINOUSINTENSITYDISTRIBUTIONUNIT, //		LUMINOUSINTENSITYDISTRIBUTIONUNIT, 
+    MASSPERLENGTHUNIT, //		MASSPERLENGTHUNIT, 
+    MODULUSOFLINEARSUBGRADEREACTIONUNIT, //		MODULUSOFLINEARSUBGRADEREACTIONUNIT, 
+    MODULUSOFROTATIONALSUBGRADEREACTIONUNIT, //		MODULUSOFROTATIONALSUBGRADEREACTIONUNIT, 
+    PHUNIT, //		PHUNIT, 
+    ROTATIONALMASSUNIT, //		ROTATIONALMASSUNIT, 
+    SECTIONAREAINTEGRALUNIT, //		SECTIONAREAINTEGRALUNIT, 
+    SECTIONMODULUSUNIT, //		SECTIONMODULUSUNIT, 
+    SOUNDPOWERUNIT, //		SOUNDPOWERUNIT, 
+    SOUNDPRESSUREUNIT, //		SOUNDPRESSUREUNIT, 
+    TEMPERATUREGRADIENTUNIT, //		TEMPERATUREGRADIENTUNIT, 
+    THERMALEXPANSIONCOEFFICIENTUNIT, //		THERMALEXPANSIONCOEFFICIENTUNIT, 
+    WARPINGCONSTANTUNIT, //		WARPINGCONSTANTUNIT, 
+    WARPINGMOMENTUNIT, //		WARPINGMOMENTUNIT, 
+    USERDEFINED//		USERDEFINED
+};
+
+public enum IfcDimensionExtentUsage
+{
+    ORIGIN, 
+    TARGET
+};
+
+public enum IfcDirectionSenseEnum
+{
+    POSITIVE,
+    NEGATIVE
+};
+
+public enum IfcDistributionChamberElementTypeEnum
+{
+    FORMEDDUCT,
+    INSPECTIONCHAMBER ,
+    INSPECTIONPIT ,
+    MANHOLE ,
+    METERCHAMBER ,
+    SUMP ,
+    TRENCH ,
+    VALVECHAMBER ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcDocumentConfidentialityEnum
+{
+    PUBLIC,
+    RESTRICTED ,
+    CONFIDENTIAL ,
+    PERSONAL ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+/// <summary>
+/// NOTDEFINED follows REVISION directly. There is no USERDEFINED value for document status.
+/// </summary>
+public enum IfcDocumentStatusEnum
+{
+    DRAFT,
+    FINALDRAFT ,
+    FINAL ,
+    REVISION ,
+    NOTDEFINED
+};
+
+public enum IfcDoorPanelOperationEnum
+{
+    SWINGING,
+    DOUBLE_ACTING ,
+    SLIDING ,
+    FOLDING ,
+    REVOLVING ,
+    ROLLINGUP ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcDoorPanelPositionEnum
+{
+    LEFT,
+    MIDDLE ,
+    RIGHT ,
+    NOTDEFINED
+};
+
+public enum IfcDoorStyleConstructionEnum
+{
+    ALUMINIUM,
+    HIGH_GRADE_STEEL ,
+    STEEL ,
+    WOOD ,
+    ALUMINIUM_WOOD ,
+    ALUMINIUM_PLASTIC ,
+    PLASTIC ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+/// <summary>
+/// Member names describe the door layout. Because values follow position, a new style must not be
+/// placed between existing ones.
+/// </summary>
+public enum IfcDoorStyleOperationEnum
+{
+    SINGLE_SWING_LEFT,
+    SINGLE_SWING_RIGHT ,
+    DOUBLE_DOOR_SINGLE_SWING ,
+    DOUBLE_DOOR_SINGLE_SWING_OPPOSITE_LEFT ,
+    DOUBLE_DOOR_SINGLE_SWING_OPPOSITE_RIGHT ,
+    DOUBLE_SWING_LEFT ,
+    DOUBLE_SWING_RIGHT ,
+    DOUBLE_DOOR_DOUBLE_SWING ,
+    SLIDING_TO_LEFT ,
+    SLIDING_TO_RIGHT ,
+    DOUBLE_DOOR_SLIDING ,
+    FOLDING_TO_LEFT ,
+    FOLDING_TO_RIGHT ,
+    DOUBLE_DOOR_FOLDING ,
+    REVOLVING ,
+    ROLLINGUP ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcDuctFittingTypeEnum
+{
+    BEND,
+    CONNECTOR ,
+    ENTRY ,
+    EXIT ,
+    JUNCTION ,
+    OBSTRUCTION ,
+    TRANSITION ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcDuctSegmentTypeEnum
+{
+    RIGIDSEGMENT,
+    FLEXIBLESEGMENT ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+
+public enum IfcDuctSilencerTypeEnum
+{
+    FLATOVAL,
+    RECTANGULAR ,
+    ROUND ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcElectricApplianceTypeEnum
+{
+    COMPUTER,
+    DIRECTWATERHEATER ,
+    DISHWASHER ,
+    ELECTRICCOOKER ,
+    ELECTRICHEATER ,
+    FACSIMILE ,
+    FREESTANDINGFAN ,
+    FREEZER ,
+    FRIDGE_FREEZER ,
+    HANDDRYER ,
+    INDIRECTWATERHEATER ,
+    MICROWAVE ,
+    PHOTOCOPIER ,
+    PRINTER ,
+    REFRIGERATOR ,
+    RADIANTHEATER ,
+    SCANNER ,
+    TELEPHONE ,
+    TUMBLEDRYER ,
+    TV ,
+    VENDINGMACHINE ,
+    WASHINGMACHINE ,
+    WATERHEATER ,
+    WATERCOOLER ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcElectricCurrentEnum
+{
+    ALTERNATING,
+    DIRECT ,
+    NOTDEFINED
+};
+
+public enum IfcElectricDistributionPointFunctionEnum
+{
+    ALARMPANEL,
+    CONSUMERUNIT ,
+    CONTROLPANEL ,
+    DISTRIBUTIONBOARD ,
+    GASDETECTORPANEL ,
+    INDICATORPANEL ,
+    MIMICPANEL ,
+    MOTORCONTROLCENTRE ,
+    SWITCHBOARD ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcElectricFlowStorageDeviceTypeEnum
+{
+    BATTERY,
+    CAPACITORBANK ,
+    HARMONICFILTER ,
+    INDUCTORBANK ,
+    UPS ,
+    USERDEFINED ,
+    NOTDEFINED
+};
+
+public enum IfcElectricGeneratorTypeEnum
+{
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcElectricHeaterTypeEnum
+{
+    ELECTRICPOINTHEATER,
+    ELECTRICCABLEHEATER ,
+    ELECTRICMATHEATER ,
+    USERDEFINED ,
+    NOTDEFINED
+};

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3
+{
+	public class IfcCondition : IfcGroup
+	{
+		public IfcCondition() { }
+	
+		public override void Parse(object attribute, int atbIndex)
+		{
+			switch(atbIndex)
+			{
+				case 0: { base.Parse(attribute, atbIndex); break; }
+				case 1: { base.Parse(attribute, atbIndex); break; }
+				case 2: { base.Parse(attribute, atbIndex); break; }
+				case 3: { base.Parse(attribute, atbIndex); break; }
+				case 4: { base.Parse(attribute, atbIndex); break; }
+			}
+		}
+		public override List<object> GetAttributes()
+		{
+			List<object> atbs = base.GetAttributes();
+			return atbs;
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using static DravoVia.IFC.IfcEntityHandler;
+using static DravoVia.IFC.IfcDocument;
+using static DravoVia.IFC.IfcEnums;
+
+namespace DravoVia.IFC.IFC2x3
+{
+    /// <summary>
+    /// Flow element adding no positional attributes of its own.
+    /// </summary>
+    public class IfcDistributionFlowElement : IfcDistributionElement
+    {
+       
+        /// <summary>
+        /// Inverse list filled from the relationship side, not by Parse, and left out of
+        /// GetAttributes.
+        /// </summary>
+        public List<IfcRelFlowControlElements> HasControlElements = new List<IfcRelFlowControlElements>();
+
+        public IfcDistributionFlowElement() : base()
+            {
+            }
+
+            /// <summary>
+            /// Indices beyond 7 are ignored.
+            /// </summary>
+            public override void Parse(dynamic attribute, int atbIndex)
+            {
+                switch (atbIndex)
+                {
+                    case 0: base.Parse(attribute, atbIndex);
+                        break;
+                    case 1: base.Parse(attribute, atbIndex);
+                        break;
+                    case 2: base.Parse(attribute, atbIndex);
+                        break;
+                    case 3: base.Parse(attribute, atbIndex);
+                        break;
+                    case 4: base.Parse(attribute, atbIndex);
+                        break;
+                    case 5: base.Parse(attribute, atbIndex);
+                        break;
+                    case 6: base.Parse(attribute, atbIndex);
+                        break;
+                    case 7: base.Parse(attribute, atbIndex);
+                        break;
+            }
+            }
+			
+						/// <summary>
+						/// Write-back order is the base order.
+						/// </summary>
+						public override List<dynamic> GetAttributes()
+						{
+							return base.GetAttributes();
+						}
+    }
+}

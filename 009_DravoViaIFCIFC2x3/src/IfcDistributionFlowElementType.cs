@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using static DravoVia.IFC.IfcEntityHandler;
+using static DravoVia.IFC.IfcDocument;
+using static DravoVia.IFC.IfcEnums;
+
+namespace DravoVia.IFC.IFC2x3
+{
+    /// <summary>
+    /// Abstract flow element type adding no attributes; indices 0 to 8 go to the base.
+    /// </summary>
+    public abstract class IfcDistributionFlowElementType : IfcDistributionElementType
+    {
+        public IfcDistributionFlowElementType() : base()
+            {
+            }
+
+            /// <summary>
+            /// Indices beyond 8 are ignored.
+            /// </summary>
+            public override void Parse(dynamic attribute, int atbIndex)
+            {
+                switch (atbIndex)
+                {
+                    case 0: base.Parse(attribute, atbIndex);
+                        break;
+                    case 1: base.Parse(attribute, atbIndex);
+                        break;
+                    case 2: base.Parse(attribute, atbIndex);
+                        break;
+                    case 3: base.Parse(attribute, atbIndex);
+                        break;
+                    case 4: base.Parse(attribute, atbIndex);
+                        break;
+                    case 5: base.Parse(attribute, atbIndex);
+                        break;
+                    case 6: base.Parse(attribute, atbIndex);
+                        break;
+                    case 7: base.Parse(attribute, atbIndex);
+                        break;
+                    case 8: base.Parse(attribute, atbIndex);
+                        break;
+            }
+            }
+			
+						/// <summary>
+						/// Returns the base attributes unchanged.
+						/// </summary>
+						public override List<dynamic> GetAttributes()
+						{
+							return base.GetAttributes();
+						}
+    }
+}

@@ -1,0 +1,36 @@
+namespace DravoVia.IFC.IFC2x3
+{
+
+    //TYPE IfcExternallyDefinedTextFont = ENTITY
+    //  IfcExternalReference
+    //    INVERSE
+    //      Defines_TextFontSelect : IfcTextStyleFontModel FOR FontFamily;
+    //  UNIQUE
+    //    UR1 : Location, ItemReference, Name;
+    //END_ENTITY;
+    public class IfcExternallyDefinedTextFont : IfcExternalReference, IfcTextFontSelect
+    {
+        public IfcExternallyDefinedTextFont() : base() { }
+        public override void Parse(object attribute, int atbIndex)
+        {
+            switch (System.Convert.ToInt32(atbIndex))
+            {
+                case 0:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 1:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 2:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                default: break;
+            }
+        }
+
+        public override System.Collections.Generic.List<object> GetAttributes()
+        {
+            return base.GetAttributes();
+        }
+    }
+}

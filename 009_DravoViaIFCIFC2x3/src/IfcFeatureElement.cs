@@ -1,0 +1,43 @@
+namespace DravoVia.IFC.IFC2x3
+{
+
+    //TYPE IfcFeatureElement = ENTITY
+    //  IfcElement
+    //    ABSTRACT SUPERTYPE OF(ONEOF
+    //      (IfcFeatureElementAddition, IfcVirtualElement, IfcFeatureElementSubtraction))
+    //  END_ENTITY;
+    public abstract class IfcFeatureElement : IfcElement
+    {
+        #region Constructor
+
+        public IfcFeatureElement() : base() { }
+
+        #endregion
+
+
+        #region Methods
+
+        public override void Parse(object attribute, int atbIndex)
+        {
+            switch (System.Convert.ToInt32(atbIndex))
+            {
+                case 0: base.Parse(attribute, atbIndex); break;
+                case 1: base.Parse(attribute, atbIndex); break;
+                case 2: base.Parse(attribute, atbIndex); break;
+                case 3: base.Parse(attribute, atbIndex); break;
+                case 4: base.Parse(attribute, atbIndex); break;
+                case 5: base.Parse(attribute, atbIndex); break;
+                case 6: base.Parse(attribute, atbIndex); break;
+                case 7: base.Parse(attribute, atbIndex); break;
+                default: break;
+            }
+        }
+
+        public override System.Collections.Generic.List<object> GetAttributes()
+        {
+            return base.GetAttributes();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+// ReSharper disable once CheckNamespace
+namespace DravoVia.IFC.IFC2x3 {
+    public class IfcGroup : IfcObject {
+        public IfcRelAssignsToGroup IsGroupedBy;
+        public IfcGroup() {
+        }
+        public override void Parse(object attribute, int atbIndex) {
+            switch (atbIndex) {
+                default:
+                    break;
+                case 0:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 1:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 2:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 3:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 4:
+                    base.Parse(attribute, atbIndex);
+                    break;
+            }
+        }
+        public override List<object> GetAttributes() {
+            return base.GetAttributes();
+        }
+    }
+}

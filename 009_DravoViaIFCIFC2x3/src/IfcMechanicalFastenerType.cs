@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3
+{
+    /// <summary>
+    /// Adds no attributes of its own. Indices 0 to 8 are all forwarded to IfcFastenerType, and
+    /// indices beyond 8 are ignored.
+    /// </summary>
+    public class IfcMechanicalFastenerType : IfcFastenerType
+    {
+
+        public IfcMechanicalFastenerType() {}
+
+        public override void Parse(object attribute, int atbIndex)
+        {
+            switch (atbIndex)
+            {
+                case 0:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 1:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 2:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 3:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 4:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 5:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 6:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 7:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 8:
+                    base.Parse(attribute, atbIndex);
+                break;
+            }
+        }
+
+        public override List<object> GetAttributes()
+        {
+            var baseAttributes = base.GetAttributes();
+            return baseAttributes;
+        }
+
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3
+{
+    /// <summary>
+    /// Indices 0 to 8 go to IfcEnergyConversionDeviceType and index 9 is the predefined type.
+    /// </summary>
+    public class IfcMotorConnectionType : IfcEnergyConversionDeviceType
+    {
+        public IfcMotorConnectionTypeEnum? PredefinedType;
+
+        public IfcMotorConnectionType() {}
+
+        public override void Parse(object attribute, int atbIndex)
+        {
+            switch (atbIndex)
+            {
+                case 0:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 1:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 2:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 3:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 4:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 5:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 6:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 7:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 8:
+                    base.Parse(attribute, atbIndex);
+                break;
+                case 9:
+                    if (attribute == null)
+                    {
+                        PredefinedType = null;
+                    }
+                    else
+                    {PredefinedType = (IfcMotorConnectionTypeEnum)System.Enum.Parse(typeof(IfcMotorConnectionTypeEnum), attribute.ToString());}
+                break;
+            }
+        }
+
+        public override List<object> GetAttributes()
+        {
+            var baseAttributes = base.GetAttributes();
+            baseAttributes.Add(PredefinedType);
+            return baseAttributes;
+        }
+
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using DravoVia.IFC.IFC2x3;
+
+namespace DravoVia.IFC.IFC2x3
+{
+    public class IfcOpeningElement : IfcFeatureElementSubtraction
+    {
+        //inverse attributes
+        public List<IfcRelFillsElement> HasFillings = new List<IfcRelFillsElement>();
+
+        public IfcOpeningElement() { }
+
+        public override void Parse(object attribute, int atbIndex)
+        {
+            switch (atbIndex)
+            {
+                case 0:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 1:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 2:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 3:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 4:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 5:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 6:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 7:
+                    base.Parse(attribute, atbIndex);
+                    break;
+            }
+        }
+
+        public override List<object> GetAttributes()
+        {
+            return base.GetAttributes();
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3
+{
+    public class IfcOutletType : IfcFlowTerminalType
+    {
+        public IfcOutletTypeEnum? PredefinedType;
+        public IfcOutletType() { }
+
+        public override void Parse(object attribute, int atbIndex)
+        {
+            switch (atbIndex)
+            {
+                case 0:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 1:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 2:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 3:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 4:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 5:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 6:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 7:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 8:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                case 9:
+                    if (attribute == null) PredefinedType = null;
+                    else PredefinedType = (IfcOutletTypeEnum)Enum.Parse(typeof(IfcOutletTypeEnum), attribute.ToString());
+                    break;
+            }
+        }
+
+        public override List<object> GetAttributes()
+        {
+            List<object> attributeList = base.GetAttributes();
+            attributeList.Add(PredefinedType);
+            return attributeList;
+        }
+    }
+}

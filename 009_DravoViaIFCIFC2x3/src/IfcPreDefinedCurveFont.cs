@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3 {
+	/// <summary>
+	/// Curve font defined only by name; its single attribute goes to the base item.
+	/// </summary>
+	public abstract class IfcPreDefinedCurveFont: IfcPreDefinedItem, IfcCurveStyleFontSelect, IfcCurveFontOrScaledCurveFontSelect {
+
+						public IfcPreDefinedCurveFont() { }
+
+						public override void Parse(object attribute, int atbIndex) {
+							switch(atbIndex){
+								case 0 : { // Name
+									base.Parse(attribute, atbIndex);
+								} break;
+
+							}
+						}
+
+						public override List<object> GetAttributes() {
+							return base.GetAttributes();
+						}
+					}
+}

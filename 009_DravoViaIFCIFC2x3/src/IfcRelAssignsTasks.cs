@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3 {
+
+public class IfcRelAssignsTasks : IfcRelAssignsToControl {
+
+public IfcScheduleTimeControl TimeForTask;
+public IfcRelAssignsTasks() {}
+
+public override  void Parse(System.Object attribute, int atbIndex) {
+		switch(atbIndex) { 
+case 0:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 1:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 2:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 3:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 4:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 5:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 6:
+	base.Parse(attribute,atbIndex);
+		break; 
+
+case 7:
+if (attribute != null){
+			this.TimeForTask = (IfcScheduleTimeControl)attribute;	
+	lock (IfcDocument.ConcListLock) {
+	if (attribute is IfcScheduleTimeControl) {(attribute as IfcScheduleTimeControl).ScheduleTimeControlAssigned = this; }
+	}
+}
+		break; 
+
+		}			
+}
+
+
+
+
+
+  public override  System.Collections.Generic.List<System.Object> GetAttributes() 
+  {
+	List<object>s = base.GetAttributes();
+			s.Add(TimeForTask);
+	return s;
+  }
+}
+}

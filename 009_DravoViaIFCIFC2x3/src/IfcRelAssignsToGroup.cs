@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3 {
+
+public class IfcRelAssignsToGroup : IfcRelAssigns {
+
+public IfcGroup RelatingGroup;
+public IfcRelAssignsToGroup() {}
+
+public override  void Parse(System.Object attribute, int atbIndex) {
+		switch(atbIndex) { 
+case 0:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 1:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 2:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 3:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 4:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 5:
+	base.Parse(attribute,atbIndex);
+		break; 
+
+case 6:
+if (attribute != null){
+			this.RelatingGroup = (IfcGroup)attribute;	
+	lock (IfcDocument.ConcListLock) {
+	if (attribute is IfcGroup) {(attribute as IfcGroup).IsGroupedBy = this; }
+	}
+}
+		break; 
+
+		}			
+}
+
+
+
+
+
+  public override  System.Collections.Generic.List<System.Object> GetAttributes() 
+  {
+	List<object>s = base.GetAttributes();
+			s.Add(RelatingGroup);
+	return s;
+  }
+}
+}

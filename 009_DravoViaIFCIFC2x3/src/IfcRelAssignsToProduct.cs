@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3 {
+
+public class IfcRelAssignsToProduct : IfcRelAssigns {
+
+public IfcProduct RelatingProduct;
+public IfcRelAssignsToProduct() {}
+
+public override  void Parse(System.Object attribute, int atbIndex) {
+		switch(atbIndex) { 
+case 0:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 1:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 2:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 3:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 4:
+	base.Parse(attribute,atbIndex);
+		break; 
+case 5:
+	base.Parse(attribute,atbIndex);
+		break; 
+
+case 6:
+if (attribute != null){
+			this.RelatingProduct = (IfcProduct)attribute;	
+	lock (IfcDocument.ConcListLock) {
+	if (attribute is IfcProduct) {(attribute as IfcProduct).ReferencedBy.Add(this); }
+	}
+}
+		break; 
+
+		}			
+}
+
+
+
+
+
+  public override  System.Collections.Generic.List<System.Object> GetAttributes() 
+  {
+	List<object>s = base.GetAttributes();
+			s.Add(RelatingProduct);
+	return s;
+  }
+}
+}

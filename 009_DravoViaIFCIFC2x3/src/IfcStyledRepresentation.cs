@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Xbim.Common;
+using Xbim.XbimExtensions.Interfaces;
+using System.Diagnostics.Contracts;
+using DravoVia.Utilities;
+
+#pragma warning disable 1591
+
+namespace DravoVia.IFC.IFC2x3
+{
+	public class IfcStyledRepresentation : IfcStyleModel
+	{
+		public IfcStyledRepresentation() :base() { }
+		
+		public override void Parse(object attribute, int atbIndex)
+		{
+			switch ( atbIndex ) {
+				case 0:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 1:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 2:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 3:
+					base.Parse(attribute, atbIndex);
+					break;
+			
+			}
+			
+		}
+		public override List<object> GetAttributes(){ 
+			List<object> baseAttributes = base.GetAttributes();
+			return baseAttributes;
+		}
+	}
+}

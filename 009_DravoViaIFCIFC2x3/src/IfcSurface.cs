@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Xbim.Common;
+using Xbim.XbimExtensions.Interfaces;
+using System.Diagnostics.Contracts;
+using DravoVia.Utilities;
+
+#pragma warning disable 1591
+
+namespace DravoVia.IFC.IFC2x3
+{
+	public abstract class IfcSurface : IfcGeometricRepresentationItem, IfcGeometricSetSelect, IfcSurfaceOrFaceSurface
+	{
+		public IfcSurface() :base() { }
+		
+		public override void Parse(object attribute, int atbIndex)
+		{
+		}
+		public override List<object> GetAttributes(){ 
+			List<object> baseAttributes = base.GetAttributes();
+			return baseAttributes;
+		}
+	}
+}

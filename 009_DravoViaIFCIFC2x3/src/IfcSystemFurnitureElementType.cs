@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3
+{
+	public class IfcSystemFurnitureElementType : IfcFurnishingElementType
+	{
+		public IfcSystemFurnitureElementType() : base()
+		{ }
+		public override void Parse(Object attribute, int atbIndex)
+		{
+			switch (atbIndex)
+			{
+				case 0:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 1:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 2:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 3:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 4:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 5:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 6:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 7:
+					base.Parse(attribute, atbIndex);
+					break;
+				case 8:
+					base.Parse(attribute, atbIndex);
+					break;
+			}
+		}
+		public override List<Object> GetAttributes()
+		{
+			return base.GetAttributes();
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using DravoVia.IFC;
+namespace DravoVia.IFC.IFC2x3
+{
+	public class IfcTextAlignment : IfcSuperType
+	{
+		private string value;
+		public string Value { get => value; set => this.value = value; }
+		
+		public IfcTextAlignment() { }
+		
+		public IfcTextAlignment(string value) { this.value = value; }
+		
+		public void Parse(object attribute) { value =  (string)attribute; }
+		public override string ToString() { return  value.ToString(); }
+		public string Serialize()
+		{
+			return "'" + value.Replace("'","''") + "'";
+		}
+		
+		public static explicit operator IfcTextAlignment(string y) { return new IfcTextAlignment(y); }
+	}
+}

@@ -1,0 +1,23 @@
+using DravoVia.IFC;
+namespace DravoVia.IFC.IFC2x3
+{
+	public class IfcThermalConductivityMeasure : IfcDerivedMeasureValue , IfcValue
+	{
+		private double value;
+		public double Value { get => value; set => this.value = value; }
+		
+		public IfcThermalConductivityMeasure() { }
+		
+		public IfcThermalConductivityMeasure(double value) { this.value = value; }
+		
+		public void Parse(object attribute) { value =  (double)attribute; }
+		public override string ToString() { return  value.ToString(); }
+		public string Serialize()
+		{
+			return value.ToString("E17");
+		}
+		
+		public static explicit operator IfcThermalConductivityMeasure(double y) { return new IfcThermalConductivityMeasure(y); }
+		
+	}
+}

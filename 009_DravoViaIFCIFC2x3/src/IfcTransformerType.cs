@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+
+namespace DravoVia.IFC.IFC2x3
+{
+    public class IfcTransformerType : IfcEnergyConversionDeviceType 
+    {
+        // ATTRIBUTE PredefinedType : IfcTransformerTypeEnum;
+        // WHERE
+        //  Correct_predefined_types : ?;
+        // END_ENTITY;
+
+        #region ATTRIBUTE
+
+        public IfcTransformerTypeEnum? PredefinedType;
+
+        #endregion
+
+        public IfcTransformerType() : base() { }
+
+        override public void Parse(object attribute, int atbIndex)
+        {
+            // ENTITY IfcTransformerType
+            switch (atbIndex)
+            {
+                // ATTRIBUTE GlobalId : IfcGloballyUniqueId;
+                case 0:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE OwnerHistory : IfcOwnerHistory;
+                case 1:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE Name : OPTIONAL IfcLabel;
+                case 2:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE Description : OPTIONAL IfcText;
+                case 3:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE ApplicableOccurrence : OPTIONAL IfcLabel;
+                case 4:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE PropertySets : OPTIONAL LIST [1:?] OF IfcPropertySetDefinition;
+                case 5:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE RepresentationMaps : OPTIONAL LIST [1:?] OF IfcRepresentationMap;
+                case 6:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE Tag : OPTIONAL IfcLabel;
+                case 7:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE ElementType : OPTIONAL IfcLabel;
+                case 8:
+                    base.Parse(attribute, atbIndex);
+                    break;
+                // ATTRIBUTE PredefinedType : IfcTransformerTypeEnum;
+                case 9:
+                    if (attribute == null)
+                    {
+                        this.PredefinedType = null;
+                    }
+                    else
+                    {
+                        this.PredefinedType = (IfcTransformerTypeEnum)
+                            System.Enum.Parse(typeof(IfcTransformerTypeEnum), attribute.ToString());
+                    }
+                    break;
+
+            }
+        }
+
+        override public List<object> GetAttributes()
+        {
+            List<object> attributes = base.GetAttributes();
+            attributes.Add(this.PredefinedType);
+            return attributes;
+        }
+
+    }
+}

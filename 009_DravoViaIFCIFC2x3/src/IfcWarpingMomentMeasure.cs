@@ -1,0 +1,22 @@
+using DravoVia.IFC;
+namespace DravoVia.IFC.IFC2x3
+{
+	public class IfcWarpingMomentMeasure : IfcDerivedMeasureValue , IfcValue
+	{
+		private double value;
+		public double Value { get => value; set => this.value = value; }
+		
+		public IfcWarpingMomentMeasure() { }
+		
+		public IfcWarpingMomentMeasure(double value) { this.value = value; }
+		
+		public void Parse(object attribute) { value =  (double)attribute; }
+		public override string ToString() { return  value.ToString(); }
+		public string Serialize()
+		{
+			return value.ToString("E17");
+		}
+		
+		public static explicit operator IfcWarpingMomentMeasure(double y) { return new IfcWarpingMomentMeasure(y); }
+	}
+}
