@@ -1,3 +1,4 @@
+using DravoVia.Definition;
 using System;
 using System.Collections.Generic;
 

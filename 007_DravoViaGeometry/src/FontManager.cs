@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.IO;
+
 namespace DravoVia.Geometry
 {
     public class FontManager

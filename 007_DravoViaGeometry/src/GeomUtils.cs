@@ -13,6 +13,9 @@ namespace DravoVia.Geometry
         public const float FLOAT_EQUALITY_TOLERANCE = 0.0001f;
         public const double DOUBLE_EQUALITY_TOLERANCE = 0.0001f;
 
+        public const string ElevationArrowTag = "ElevationArrow";
+        public const string AnnotationLeaderLineTag = "AnnotationLeaderLine";
+
         #endregion
 
         #region Unit conversions
@@ -27,12 +30,12 @@ namespace DravoVia.Geometry
             return deg * ((float)Math.PI / 180f);
         }
 
-        public static float MetersToInches(float meters)
+        public static float MetersToInches(this float meters)
         {
             return meters / 0.0254f;
         }
 
-        public static XcVector3 MetersToInches(XcVector3 meters)
+        public static XcVector3 MetersToInches(this XcVector3 meters)
         {
             return new XcVector3(meters.X / 0.0254f, meters.Y / 0.0254f, meters.Z / 0.0254f);
         }
@@ -47,12 +50,12 @@ namespace DravoVia.Geometry
             return new XcVector3(inches.X * 0.0254f, inches.Y * 0.0254f, inches.Z * 0.0254f);
         }
 
-        public static float MetersToFeet(float meters)
+        public static float MetersToFeet(this float meters)
         {
             return meters * 3.28084f;
         }
 
-        public static double MetersToFeet(double meters)
+        public static double MetersToFeet(this double meters)
         {
             return meters * 3.28084d;
         }
@@ -119,14 +122,23 @@ namespace DravoVia.Geometry
 
         #endregion
         #region Equality Checks
-        public static bool VectorEqualsOrOpposite(XcVector3 vec1, XcVector3 vec2)
+        public static bool VectorEqualsOrOpposite(this XcVector3 vec1, XcVector3 vec2)
         {
             return VectorEquals(vec1, vec2) || VectorIsOpposite(vec1, vec2);
         }
 
-        public static bool VectorEqualsOrOpposite(XcVector3 vec1, XcVector3 vec2, float tolerance)
+        public static bool VectorEqualsOrOpposite(this XcVector3 vec1, XcVector3 vec2, float tolerance)
         {
             return VectorEquals(vec1, vec2, tolerance) || VectorIsOpposite(vec1, vec2, tolerance);
+        }
+
+        /// <summary>
+        /// True when the angle between the two directions is within angleErr (radians) of 0 or of pi
+        /// </summary>
+        public static bool VectorEqualsOrOpposite(this XcVector3 vec1, XcVector3 vec2, double angleErr)
+        {
+            float angle = XcVector3.CalculateAngle(vec1, vec2);
+            return angle <= angleErr || Math.PI - angle <= angleErr;
         }
 
         public static bool QuaternionEquals(XcQuaternion quat1, XcQuaternion quat2, float tolerance)
@@ -139,12 +151,12 @@ namespace DravoVia.Geometry
             return VectorEquals(quat1.Xyz, quat2.Xyz) && FloatEquals(quat1.W, quat2.W);
         }
 
-        public static bool VectorEquals(XcVector3 vec1, XcVector3 vec2)
+        public static bool VectorEquals(this XcVector3 vec1, XcVector3 vec2)
         {
             return FloatEquals(vec1.X, vec2.X) && FloatEquals(vec1.Y, vec2.Y) && FloatEquals(vec1.Z, vec2.Z);
         }
 
-        public static bool VectorEquals(XcVector3 vec1, XcVector3 vec2, float tolerance)
+        public static bool VectorEquals(this XcVector3 vec1, XcVector3 vec2, float tolerance)
         {
             return FloatEquals(vec1.X, vec2.X, tolerance) && FloatEquals(vec1.Y, vec2.Y, tolerance) && FloatEquals(vec1.Z, vec2.Z, tolerance);
         }
@@ -154,12 +166,12 @@ namespace DravoVia.Geometry
             return FloatEquals((float)vec1.X, (float)vec2.X, tolerance) && FloatEquals((float)vec1.Y, (float)vec2.Y, tolerance) && FloatEquals((float)vec1.Z, (float)vec2.Z, tolerance);
         }
 
-        public static bool VectorIsOpposite(XcVector3 vec1, XcVector3 vec2)
+        public static bool VectorIsOpposite(this XcVector3 vec1, XcVector3 vec2)
         {
             return FloatEquals(vec1.X, -vec2.X) && FloatEquals(vec1.Y, -vec2.Y) && FloatEquals(vec1.Z, -vec2.Z);
         }
 
-        public static bool VectorIsOpposite(XcVector3 vec1, XcVector3 vec2, float tolerance)
+        public static bool VectorIsOpposite(this XcVector3 vec1, XcVector3 vec2, float tolerance)
         {
             return FloatEquals(vec1.X, -vec2.X, tolerance) && FloatEquals(vec1.Y, -vec2.Y, tolerance) && FloatEquals(vec1.Z, -vec2.Z, tolerance);
         }
@@ -265,12 +277,12 @@ namespace DravoVia.Geometry
         #endregion
 
         #region Float
-        public static bool FloatEquals(float x, float y)
+        public static bool FloatEquals(this float x, float y)
         {
             return FloatEquals(x, y, FLOAT_EQUALITY_TOLERANCE);
         }
 
-        public static bool FloatEquals(float x, float y, float tolerance)
+        public static bool FloatEquals(this float x, float y, float tolerance)
         {
             return Math.Abs(x - y) < tolerance;
         }
@@ -337,7 +349,7 @@ namespace DravoVia.Geometry
             return Math.Max(Math.Min(max, n), min);
         }
 
-        public static bool IsVectorNaN(XcVector3 vec)
+        public static bool IsVectorNaN(this XcVector3 vec)
         {
             if (float.IsNaN(vec.X) || float.IsNaN(vec.Y) || float.IsNaN(vec.Z))
             {
@@ -349,7 +361,7 @@ namespace DravoVia.Geometry
         #endregion
         #region Points/Lines/Tris
 
-        public static float Distance(XcVector3 pt1, XcVector3 pt2)
+        public static float Distance(this XcVector3 pt1, XcVector3 pt2)
         {
             return (pt1 - pt2).Length;
         }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Text.Json.Serialization;

@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using DravoVia.Definition;
+
 namespace DravoVia.Geometry
 {
     public struct Polygon

@@ -1066,7 +1066,7 @@ namespace DravoVia.Geometry
                 text.IsMeasurement = true;
                 var onLine = len + (subLen / 2);
                 var tempParentP1 = textP1 + (dir * (onLine));
-                text.Tag = $"{txt}{Belreno.Lang.Consts.PIPE}{onLine.ToString(CultureInfo.InvariantCulture)}";
+                text.Tag = $"{txt}{Consts.PIPE}{onLine.ToString(CultureInfo.InvariantCulture)}";
 
                 if (ptTextPositions.ContainsKey(text.Tag))
                 {
@@ -1160,12 +1160,12 @@ namespace DravoVia.Geometry
                 textP += ptExtensionDirection * (ptTextHeight / 8);
                 text.Position = textP;
 
-                var line = new XcLine();
-                line.StartPoint = lineP1;
-                line.EndPoint = lineP1 + (-ptDimensionDirection * (text.GetTextWidth() + 0.1f));
-                line.DrawColor = DrawColor;
-                line.HighlightColor = HighlightColor;
-                Geometry.Add(line);
+                var openingLine = new XcLine();
+                openingLine.StartPoint = lineP1;
+                openingLine.EndPoint = lineP1 + (-ptDimensionDirection * (text.GetTextWidth() + 0.1f));
+                openingLine.DrawColor = DrawColor;
+                openingLine.HighlightColor = HighlightColor;
+                Geometry.Add(openingLine);
                 Geometry.Add(text);
             }
 
@@ -1185,12 +1185,12 @@ namespace DravoVia.Geometry
                 textP += ptExtensionDirection * (ptTextHeight / 8);
                 text.Position = textP;
 
-                var line = new XcLine();
-                line.StartPoint = lineP2;
-                line.EndPoint = lineP2 + (ptDimensionDirection * (text.GetTextWidth() + 0.1f));
-                line.DrawColor = DrawColor;
-                line.HighlightColor = HighlightColor;
-                Geometry.Add(line);
+                var closingLine = new XcLine();
+                closingLine.StartPoint = lineP2;
+                closingLine.EndPoint = lineP2 + (ptDimensionDirection * (text.GetTextWidth() + 0.1f));
+                closingLine.DrawColor = DrawColor;
+                closingLine.HighlightColor = HighlightColor;
+                Geometry.Add(closingLine);
                 Geometry.Add(text);
             }
         }

@@ -1,3 +1,5 @@
+using System;
+
 namespace DravoVia.Geometry;
 
 public class XcEllipse : XcShapeBase

@@ -7,7 +7,10 @@ namespace DravoVia.Geometry
         Edges,
         HiddenEdges,
         Wireframe,
-        ShadedWithWireframe
+        ShadedWithWireframe,
+        HiddenEdge = HiddenEdges,
+        OutlineAndCenter,
+        CenterOnly
     }
 
     //Orthographic
@@ -29,12 +32,16 @@ namespace DravoVia.Geometry
     /// </summary>
     public enum eLevelOfDetail
     {
-        OnlyEssential, Full
+        OnlyEssential, Full, Feature, Low, Medium, LOW = Low
     }
 
     public enum eAntialiasingMode
     {
-        None, FXAA, SSAA, MSAA
+        None, FXAA, SSAA, MSAA,
+        FastApproximateAntialiasing = FXAA,
+        SuperSampling = SSAA,
+        MultisampledSuperSampling = MSAA,
+        HardwareMSAA
     }
 
     public enum eDimensionEntityType
@@ -59,15 +66,22 @@ namespace DravoVia.Geometry
     public enum eTopMostPriority
     {
         None,
+        Low,
+        Plane,
         Medium,
-        High
+        High,
+        ENTITY
     }
 
 
     public enum eSelectionNodeType
     {
         Circle,
-        Square
+        Square,
+        Multiple,
+        Diamond,
+        Control,
+        Grip
     }
 
     /// <summary>
@@ -123,7 +137,10 @@ namespace DravoVia.Geometry
     {
         NearestNeighbor,
         Linear,
-        LinearMipmapping
+        LinearMipmapping,
+        Low = NearestNeighbor,
+        Medium = Linear,
+        High = LinearMipmapping
     }
 
     public enum eAnnotationOutlineType
@@ -146,7 +163,10 @@ namespace DravoVia.Geometry
         BottomLeft,
         Centered,
         BottomCentered,
-        LeftCentered
+        LeftCentered,
+        TopCenter,
+        MiddleLeft = LeftCentered,
+        MiddleCenter = Centered
     }
 
     public enum eElevationOrientation
