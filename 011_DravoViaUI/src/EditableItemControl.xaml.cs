@@ -1,4 +1,3 @@
-using XceleRAYtor.ErrorHandling;
 using System;
 using System.Windows;
 using System.Windows.Controls;

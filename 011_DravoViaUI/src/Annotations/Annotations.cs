@@ -3,6 +3,45 @@ using System;
 namespace DravoVia.UI.Annotations
 {
     /// <summary>
+    /// Indicates that the value of the marked element could be <c>null</c> sometimes.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property |
+        AttributeTargets.Delegate | AttributeTargets.Field | AttributeTargets.Event)]
+    public sealed class CanBeNullAttribute : Attribute { }
+
+    /// <summary>
+    /// Indicates that the value of the marked element can never be <c>null</c>.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property |
+        AttributeTargets.Delegate | AttributeTargets.Field | AttributeTargets.Event)]
+    public sealed class NotNullAttribute : Attribute { }
+
+    /// <summary>
+    /// Indicates that the marked attribute makes the symbols it is applied to count as used.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.GenericParameter)]
+    public sealed class MeansImplicitUseAttribute : Attribute
+    {
+        public MeansImplicitUseAttribute(ImplicitUseTargetFlags targetFlags)
+        {
+            TargetFlags = targetFlags;
+        }
+
+        public ImplicitUseTargetFlags TargetFlags { get; }
+    }
+
+    /// <summary>
+    /// Which symbols count as used: the marked one, its members, or both.
+    /// </summary>
+    [Flags]
+    public enum ImplicitUseTargetFlags
+    {
+        Itself = 1,
+        Members = 2,
+        WithMembers = Itself | Members
+    }
+
+    /// <summary>
     /// Indicates that the value of the marked type (or its derivatives)
     /// cannot be compared using '==' or '!=' operators and <c>Equals()</c>
     /// should be used instead. However, using '==' or '!=' for comparison
