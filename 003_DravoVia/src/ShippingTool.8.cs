@@ -16,7 +16,7 @@ namespace DravoVia
         public XcEntity GetRawEquipmentEnt(HandlingSettingEquipmentItem equipment)
         {
             XcEntity ent = new XcEntity(new XcDoc());
-            ent.ImgSource = "/XceleRAYtor.UI;component/resources/svg/shipping_deck_panel_cube.svg";
+            ent.ImgSource = "/DravoVia.UI;component/resources/svg/shipping_deck_panel_cube.svg";
             ent.TreeName = equipment.Name;
             ent.CustomData.Add(cu.fui(), equipment.Name);
             ent.CustomData.Add(cu.iot(), equipment.EquipmentType.ToString());
