@@ -96,7 +96,7 @@ namespace DravoVia.UI
                     s.Orientation = System.Windows.Controls.Orientation.Horizontal;
                     RadioButton r = new RadioButton();
                     TextBlock t = new TextBlock();
-                    string uri = @"/XceleRAYtor;component/" + o.UriString;
+                    string uri = @"/DravoVia;component/" + o.UriString;
                     System.Windows.Controls.Image image = new System.Windows.Controls.Image();
                     image.Source = new BitmapImage(new Uri(uri));
                     image.Width = 16;
