@@ -175,7 +175,7 @@ namespace DravoVia.Geometry
 		}
 
 		//---------------------------------------------------------
-		public override XcExtents GetExtents(bool useTransform)
+		public override XcExtents GetExtents(bool useTransform = true)
 		{
 			if (useTransform == true)
 			{

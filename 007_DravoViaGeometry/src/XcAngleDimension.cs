@@ -171,7 +171,7 @@ namespace DravoVia.Geometry
             return startPoint;
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents xcExtents = new XcExtents();
             if (useTransform)

@@ -176,7 +176,7 @@ namespace DravoVia.Geometry
             return null;
         }
 
-        public virtual XcExtents GetExtents(bool useTransform)
+        public virtual XcExtents GetExtents(bool useTransform = true)
         {
             return null;
         }

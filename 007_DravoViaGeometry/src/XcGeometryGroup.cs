@@ -124,7 +124,7 @@ namespace DravoVia.Geometry
 
         #region Public Methods
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents ext = new XcExtents();
             foreach (XcGeometry geom in Geometry)

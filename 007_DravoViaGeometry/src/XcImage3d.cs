@@ -205,7 +205,7 @@ namespace DravoVia.Geometry
             };
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             // Aspect not set yet, so the height is undefined and no bounds are returned.
             if (_aspect < 0)

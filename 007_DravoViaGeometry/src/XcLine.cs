@@ -225,7 +225,7 @@ namespace DravoVia.Geometry {
             return this.ToString();
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents ext = new XcExtents();
             if (useTransform)

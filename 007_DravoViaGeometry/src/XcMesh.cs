@@ -196,7 +196,7 @@ namespace DravoVia.Geometry
 
         #region Overridden Methods
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             if (MeshData.Vertices == null || MeshData.Vertices.Length == 0)
                 return null;

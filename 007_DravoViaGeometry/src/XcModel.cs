@@ -173,11 +173,6 @@ namespace DravoVia.Geometry
             return ext == null ? XcVector3.Zero : ext.GetCenterPoint();
         }
 
-        public XcExtents GetExtents()
-        {
-            return GetExtents(true);
-        }
-
         public List<XcFace> GetSimpleFaces(bool useTransform)
         {
             List<XcFace> faces = new List<XcFace>();
@@ -334,7 +329,7 @@ namespace DravoVia.Geometry
 
         #region Overridden Methods
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents ext = null;
             foreach (XcMesh mesh in Meshes)

@@ -262,7 +262,7 @@ namespace DravoVia.Geometry
             }
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents ext = new XcExtents();
             foreach (XcVector3 pt in GetCornerPoints())

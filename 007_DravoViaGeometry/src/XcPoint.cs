@@ -24,7 +24,7 @@ namespace DravoVia.Geometry
             Position = position;
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents ext = new XcExtents();
             ext.AddPoint(useTransform ? XcVector3.TransformPosition(Position, Transform) : Position);

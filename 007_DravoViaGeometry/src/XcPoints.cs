@@ -261,7 +261,7 @@ namespace DravoVia.Geometry
 			}
 		}
 
-		public override XcExtents GetExtents(bool useTransform)
+		public override XcExtents GetExtents(bool useTransform = true)
 		{
 			if (NeedsVBOUpdate)
 			{

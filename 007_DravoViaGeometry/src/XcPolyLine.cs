@@ -73,7 +73,7 @@ namespace DravoVia.Geometry
             }
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents extants = new();
 

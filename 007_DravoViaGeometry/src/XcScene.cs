@@ -135,11 +135,13 @@ namespace DravoVia.Geometry
         #region Public Methods
 
         /// <summary>
-        /// The extents of all layers that are not drawn over the scene (HUD layers and layers with their own camera are left out)
+        /// The extents of all layers that are not drawn over the scene (HUD layers, layers with their own camera and the
+        /// excluded layers are left out)
         /// </summary>
-        public XcExtents GetExtents()
+        public XcExtents GetExtents(IEnumerable<string> excludedLayers = null)
         {
-            return CombineExtents(layer => layer.GetExtents());
+            HashSet<string> excluded = excludedLayers == null ? new HashSet<string>() : new HashSet<string>(excludedLayers);
+            return CombineExtents((name, layer) => excluded.Contains(name) ? null : layer.GetExtents());
         }
 
         /// <summary>
@@ -147,7 +149,7 @@ namespace DravoVia.Geometry
         /// </summary>
         public XcExtents GetVisibleExtents()
         {
-            return CombineExtents(layer => layer.IsVisible ? layer.GetVisibleExtents() : null);
+            return CombineExtents((name, layer) => layer.IsVisible ? layer.GetVisibleExtents() : null);
         }
 
         /// <summary>
@@ -193,14 +195,15 @@ namespace DravoVia.Geometry
 
         #region Private Methods
 
-        private XcExtents CombineExtents(Func<XcLayer, XcExtents> extentsOf)
+        private XcExtents CombineExtents(Func<string, XcLayer, XcExtents> extentsOf)
         {
             XcExtents ext = null;
-            foreach (XcLayer layer in GetLayers().Values)
+            foreach (KeyValuePair<string, XcLayer> pair in GetLayers())
             {
+                XcLayer layer = pair.Value;
                 if (layer.IsHUDLayer || layer.CameraOverride != null)
                     continue;
-                XcExtents layerExt = extentsOf(layer);
+                XcExtents layerExt = extentsOf(pair.Key, layer);
                 if (layerExt == null)
                     continue;
                 if (ext == null)

@@ -76,12 +76,7 @@ namespace DravoVia.Geometry
             return lines;
         }
 
-        public XcExtents GetExtents()
-        {
-            return GetExtents(true);
-        }
-
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents ext = new XcExtents();
             ext.AddPoints(GetCorners());

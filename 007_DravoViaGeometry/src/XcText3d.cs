@@ -587,7 +587,7 @@ namespace DravoVia.Geometry
         /// </summary>
         /// <param name="useTransform">Whether or not to transform the bounding box as well (false if you are going to store it and only transform when checking intersections, which is more efficient)</param>
         /// <returns></returns>
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents extents = new XcExtents();
             if (useTransform)

@@ -102,7 +102,7 @@ namespace DravoVia.Geometry
 
         #region Overridden Methods
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = true)
         {
             XcExtents ext = new XcExtents();
             if (useTransform)

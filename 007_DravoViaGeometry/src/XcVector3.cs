@@ -40,6 +40,17 @@ namespace DravoVia.Geometry
             Z = arr[2];
         }
 
+        /// <summary>
+        /// Constructs a new XcVector3 from the text ToString gives ("x, y, z"; missing or unreadable parts are 0)
+        /// </summary>
+        public XcVector3(string text)
+        {
+            string[] parts = text.Split(new[] { separator, "," }, StringSplitOptions.RemoveEmptyEntries);
+            float.TryParse(parts.Length > 0 ? parts[0].Trim() : "", out X);
+            float.TryParse(parts.Length > 1 ? parts[1].Trim() : "", out Y);
+            float.TryParse(parts.Length > 2 ? parts[2].Trim() : "", out Z);
+        }
+
         public XcVector3(XcVector3 vector)
         {
             X = vector.X;
