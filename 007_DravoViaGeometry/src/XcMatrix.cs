@@ -233,7 +233,8 @@ public struct XcMatrix {
 	}
 
 	/// <summary>
-	/// Creates a world space to camera space matrix
+	/// Creates the camera space to world space matrix of a camera at eye looking at target (the transform XcCamera holds:
+	/// its rows are the camera's right, up and backward directions, then its position)
 	/// </summary>
 	/// <param name="eye">Position of the camera</param>
 	/// <param name="target">Target the camera is looking at</param>
@@ -245,20 +246,20 @@ public struct XcMatrix {
 		var y = XcVector3.Normalize(XcVector3.Cross(z, x));
 
 		lookat.M11 = x.X;
-		lookat.M12 = y.X;
-		lookat.M13 = z.X;
+		lookat.M12 = x.Y;
+		lookat.M13 = x.Z;
 		lookat.M14 = 0.0f;
-		lookat.M21 = x.Y;
+		lookat.M21 = y.X;
 		lookat.M22 = y.Y;
-		lookat.M23 = z.Y;
+		lookat.M23 = y.Z;
 		lookat.M24 = 0.0f;
-		lookat.M31 = x.Z;
-		lookat.M32 = y.Z;
+		lookat.M31 = z.X;
+		lookat.M32 = z.Y;
 		lookat.M33 = z.Z;
 		lookat.M34 = 0.0f;
-		lookat.M41 = -(x.X * eye.X + x.Y * eye.Y + x.Z * eye.Z);
-		lookat.M42 = -(y.X * eye.X + y.Y * eye.Y + y.Z * eye.Z);
-		lookat.M43 = -(z.X * eye.X + z.Y * eye.Y + z.Z * eye.Z);
+		lookat.M41 = eye.X;
+		lookat.M42 = eye.Y;
+		lookat.M43 = eye.Z;
 		lookat.M44 = 1.0f;
 		return lookat;
 	}

@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Linq;
+using DravoVia.Geometry;
+using Xunit;
+
+namespace DravoVia.Tests.Geometry
+{
+    public class SceneGeometryTests
+    {
+        static XcMesh Box(float x, float y, float z, float size = 2)
+        {
+            return Modeller.CreateBox(new XcVector3(x, y, z), size, size, size);
+        }
+
+        [Fact]
+        public void Ray_hits_a_moved_mesh_and_the_nearest_geometry_of_a_layer()
+        {
+            XcMesh mesh = Box(0, 0, 0);
+            mesh.Transform = XcMatrix.CreateTranslation(5, 0, 0);
+
+            HitInfo hit = mesh.HitTest(0, 0, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ), null);
+            Assert.NotNull(hit);
+            Assert.Same(mesh, hit.Geometry);
+            Assert.Equal(9f, hit.Distance, 4);
+            Assert.True(GeomUtils.VectorEquals(new XcVector3(5, 0, 1), hit.HitPoint));
+            Assert.Null(mesh.HitTest(0, 0, new XcRay(new XcVector3(0, 0, 10), -XcVector3.UnitZ), null));
+
+            XcLayer layer = new XcLayer();
+            XcMesh low = Box(5, 0, -5);
+            XcMesh hidden = Box(5, 0, 5);
+            hidden.IsVisible = false;
+            XcModel model = new XcModel();
+            model.Meshes.Add(mesh);
+            layer.Geometry.AddRange(new XcGeometry[] { low, model, hidden });
+
+            List<HitInfo> hits = layer.HitTest(0, 0, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ), null);
+            Assert.Equal(2, hits.Count); // the hidden box is not hit
+            Assert.Same(model, hits[0].Geometry); // nearest first, the model's mesh inside
+            Assert.Same(mesh, hits[0].InnerHitInfo.Geometry);
+            Assert.Same(low, hits[1].Geometry);
+
+            layer.HitTestEnabled = false;
+            Assert.Empty(layer.HitTest(0, 0, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ), null));
+        }
+
+        [Fact]
+        public void Extents_of_layers_and_scene_leave_out_what_is_not_part_of_the_model()
+        {
+            XcLayer model = new XcLayer();
+            model.Geometry.Add(Box(0, 0, 0));
+            XcMesh moved = Box(0, 0, 0);
+            moved.Transform = XcMatrix.CreateTranslation(10, 0, 0);
+            model.Geometry.Add(moved);
+            XcExtents layerExt = model.GetExtents();
+            Assert.Equal(-1f, layerExt.MinX);
+            Assert.Equal(11f, layerExt.MaxX);
+            Assert.Equal(1f, model.GetExtents(false).MaxX); // without transforms both boxes are at the origin
+
+            moved.IsVisible = false;
+            Assert.Equal(1f, model.GetVisibleExtents().MaxX);
+
+            XcLayer hud = new XcLayer() { IsHUDLayer = true };
+            hud.Geometry.Add(Box(100, 0, 0));
+            XcLayer other = new XcLayer();
+            other.Geometry.Add(Box(0, 0, -20));
+
+            XcScene scene = new XcScene();
+            scene.AddLayer("Model", model);
+            scene.AddLayer("HUD", hud);
+            scene.AddLayer("Other", other);
+            XcExtents sceneExt = scene.GetExtents();
+            Assert.Equal(11f, sceneExt.MaxX); // the HUD layer is left out
+            Assert.Equal(-21f, sceneExt.MinZ);
+            Assert.Equal(-1f, scene.GetExtents(new[] { "Other" }).MinZ);
+            Assert.Equal(1f, scene.GetVisibleExtents().MaxX);
+
+            Assert.True(scene.RemoveLayer("Other"));
+            Assert.False(scene.HasLayer("Other"));
+            Assert.Null(new XcScene().GetExtents());
+        }
+
+        [Fact]
+        public void Boolean_union_and_intersection_of_two_boxes()
+        {
+            XcMesh a = Box(0, 0, 0);
+            XcMesh b = Box(1, 0, 0);
+
+            XcMesh union = new BooleanModeller(a, b).GetUnion();
+            Assert.Equal(12f, GeomUtils.VolumeOfMesh(union), 3);
+            XcExtents ext = union.GetExtents(false);
+            Assert.Equal(-1f, ext.MinX, 4);
+            Assert.Equal(2f, ext.MaxX, 4);
+
+            XcMesh inter = new BooleanModeller(a, b).GetIntersection();
+            Assert.Equal(4f, GeomUtils.VolumeOfMesh(inter), 3);
+            Assert.Equal(0f, inter.GetExtents(false).MinX, 4);
+            Assert.Equal(1f, inter.GetExtents(false).MaxX, 4);
+
+            Assert.Equal(4f, GeomUtils.VolumeOfMesh(new BooleanModeller(a, b).GetDifference()), 3);
+            Assert.Null(new BooleanModeller(a, Box(10, 0, 0)).GetIntersection());
+        }
+
+        [Fact]
+        public void Winged_edges_give_the_sharp_edges_and_flat_faces_of_a_mesh()
+        {
+            XcMesh box = Box(0, 0, 0);
+            WingedEdgeData we = box.GetWingedEdgeData();
+            Assert.Equal(12, we.WeTriangles.Count);
+            Assert.Equal(8, we.WeVertices.Count);
+            Assert.Equal(18, we.WeEdges.Count); // 12 box edges and 6 face diagonals
+            Assert.Equal(6, we.Faces.Count);
+
+            List<XcLine> edges = box.SimpleEdges;
+            Assert.Equal(12, edges.Count); // the diagonals are not sharp
+            Assert.All(edges, e => Assert.Equal(2f, (e.EndPoint - e.StartPoint).Length, 4));
+
+            List<XcFace> faces = box.SimpleFaces;
+            Assert.Equal(6, faces.Count);
+            Assert.All(faces, f => Assert.Equal(4f, f.Area, 4));
+
+            XcModel model = new XcModel();
+            model.Meshes.Add(box);
+            box.Transform = XcMatrix.CreateTranslation(0, 0, 5);
+            Assert.Equal(6f, model.GetConcreteTop().GetExtents(true).GetCenterPoint().Z, 4);
+        }
+
+        [Fact]
+        public void Octree_finds_objects_by_bounds_and_by_ray_and_grows_to_fit()
+        {
+            BoundsOctree<string> tree = new BoundsOctree<string>(10, XcVector3.Zero, 1, 1.2f);
+            for (int i = 0; i < 20; i++)
+                tree.Add("box" + i, new XcExtents(new XcVector3(i - 10, 0, 0), new XcVector3(0.5f)));
+            tree.Add("far", new XcExtents(new XcVector3(0, 40, 0), new XcVector3(1))); // outside the first world
+            Assert.Equal(21, tree.Count);
+
+            List<string> found = new List<string>();
+            tree.GetColliding(found, new XcExtents(new XcVector3(0, 0, 0), new XcVector3(2.2f)));
+            Assert.Equal(new[] { "box10", "box11", "box9" }, found.OrderBy(s => s));
+
+            found.Clear();
+            tree.GetColliding(found, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ));
+            Assert.Equal(new[] { "box15" }, found);
+            found.Clear();
+            tree.GetColliding(found, new XcRay(new XcVector3(0, 40, 10), -XcVector3.UnitZ));
+            Assert.Equal(new[] { "far" }, found);
+            Assert.False(tree.IsColliding(new XcRay(new XcVector3(5, 5, 10), -XcVector3.UnitZ), float.PositiveInfinity));
+
+            Assert.True(tree.Remove("box15"));
+            Assert.False(tree.Remove("box15"));
+            found.Clear();
+            tree.GetColliding(found, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ));
+            Assert.Empty(found);
+            Assert.Equal(20, tree.Count);
+        }
+    }
+}
