@@ -287,26 +287,37 @@ namespace DravoVia.Geometry
             center /= section.Count;
             XcVector3 normal = GetNormal(section);
 
-            // the rings: the section moved along the path, turned with each change of direction
+            // the rings: the section carried along the path, turned with each segment (no twist); at an inner corner
+            // the ring is stretched onto the plane halfway between the two segments, so the section keeps its size
             List<XcVector3[]> rings = new List<XcVector3[]>();
-            XcVector3 previousTangent = normal;
+            XcVector3 previousDirection = normal;
             XcMatrix rotation = XcMatrix.Identity;
             for (int i = 0; i < pathPts.Count; i++)
             {
-                XcVector3 tangent;
+                XcVector3 incoming = i > 0 ? (pathPts[i] - pathPts[i - 1]).Normalized() : (pathPts[1] - pathPts[0]).Normalized();
                 if (i == 0)
-                    tangent = (pathPts[1] - pathPts[0]).Normalized();
-                else if (i == pathPts.Count - 1)
-                    tangent = (pathPts[i] - pathPts[i - 1]).Normalized();
-                else
-                    tangent = ((pathPts[i] - pathPts[i - 1]).Normalized() + (pathPts[i + 1] - pathPts[i]).Normalized()).Normalized();
-
-                rotation = rotation * RotationBetween(previousTangent, tangent);
-                previousTangent = tangent;
+                {
+                    rotation = rotation * RotationBetween(previousDirection, incoming);
+                    previousDirection = incoming;
+                }
 
                 XcVector3[] ring = new XcVector3[section.Count];
                 for (int j = 0; j < section.Count; j++)
                     ring[j] = pathPts[i] + XcVector3.TransformVector(section[j] - center, rotation);
+
+                if (i > 0 && i < pathPts.Count - 1)
+                {
+                    XcVector3 outgoing = (pathPts[i + 1] - pathPts[i]).Normalized();
+                    XcVector3 miter = (incoming + outgoing).Normalized();
+                    float along = XcVector3.Dot(miter, incoming);
+                    if (along > 1e-4f)
+                    {
+                        for (int j = 0; j < ring.Length; j++)
+                            ring[j] += incoming * (XcVector3.Dot(miter, pathPts[i] - ring[j]) / along);
+                    }
+                    rotation = rotation * RotationBetween(incoming, outgoing);
+                    previousDirection = outgoing;
+                }
                 rings.Add(ring);
             }
 
