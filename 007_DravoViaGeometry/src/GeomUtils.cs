@@ -1917,7 +1917,7 @@ namespace DravoVia.Geometry
             return line_point_factor_v3(p, plane_co, planeEnd);
         }
 
-        public static XcVector3 isect_line_plane_v3(XcVector3 l1, XcVector3 l2, XcVector3 plane_co, XcVector3 plane_no, bool no_flip)
+        public static XcVector3 isect_line_plane_v3(XcVector3 l1, XcVector3 l2, XcVector3 plane_co, XcVector3 plane_no, bool no_flip = false)
         {
             XcVector3 lineDir = XcVector3.Subtract(l2, l1);
             lineDir.Normalize();

@@ -30,6 +30,11 @@ namespace DravoVia.Geometry
         public bool IsSectionable { get; set; } = true;
 
         /// <summary>
+        /// When cleared, the layer is left out of the scene's extents (screen texts, axes, scale)
+        /// </summary>
+        public bool ExtentsEnabled { get; set; } = true;
+
+        /// <summary>
         /// Drawn over the scene in screen space
         /// </summary>
         public bool IsHUDLayer { get; set; } = false;

@@ -135,8 +135,7 @@ namespace DravoVia.Geometry
         #region Public Methods
 
         /// <summary>
-        /// The extents of all layers that are not drawn over the scene (HUD layers, layers with their own camera and the
-        /// excluded layers are left out)
+        /// The extents of the layers that count for extents (ExtentsEnabled), the excluded layers left out
         /// </summary>
         public XcExtents GetExtents(IEnumerable<string> excludedLayers = null)
         {
@@ -201,7 +200,7 @@ namespace DravoVia.Geometry
             foreach (KeyValuePair<string, XcLayer> pair in GetLayers())
             {
                 XcLayer layer = pair.Value;
-                if (layer.IsHUDLayer || layer.CameraOverride != null)
+                if (!layer.ExtentsEnabled)
                     continue;
                 XcExtents layerExt = extentsOf(pair.Key, layer);
                 if (layerExt == null)

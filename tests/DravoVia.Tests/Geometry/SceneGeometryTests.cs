@@ -59,7 +59,7 @@ namespace DravoVia.Tests.Geometry
             moved.IsVisible = false;
             Assert.Equal(1f, model.GetVisibleExtents().MaxX);
 
-            XcLayer hud = new XcLayer() { IsHUDLayer = true };
+            XcLayer hud = new XcLayer() { IsHUDLayer = true, ExtentsEnabled = false };
             hud.Geometry.Add(Box(100, 0, 0));
             XcLayer other = new XcLayer();
             other.Geometry.Add(Box(0, 0, -20));
@@ -69,7 +69,7 @@ namespace DravoVia.Tests.Geometry
             scene.AddLayer("HUD", hud);
             scene.AddLayer("Other", other);
             XcExtents sceneExt = scene.GetExtents();
-            Assert.Equal(11f, sceneExt.MaxX); // the HUD layer is left out
+            Assert.Equal(11f, sceneExt.MaxX); // the screen layer does not count
             Assert.Equal(-21f, sceneExt.MinZ);
             Assert.Equal(-1f, scene.GetExtents(new[] { "Other" }).MinZ);
             Assert.Equal(1f, scene.GetVisibleExtents().MaxX);
