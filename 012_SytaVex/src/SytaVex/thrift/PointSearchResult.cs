@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Net.Sockets;
 using Thrift;
-using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 

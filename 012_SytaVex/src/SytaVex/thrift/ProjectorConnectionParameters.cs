@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Thrift;
-using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 
@@ -58,15 +57,6 @@ namespace sytavex.thrift
         return __sb.ToString();
       }
 
-      [Serializable]
-      public struct Isset {
-        public bool e1;
-        public bool e2;
-        public bool e3;
-        public bool e4;
-        public bool e5;
-        public bool e6;
-      }
     }
 
 

@@ -31,6 +31,10 @@ namespace sytavex.thrift
             }
         }
 
+        public interface Iface : ISync
+        {
+        }
+
         public interface ISync
         {
             void setRefSensorPGARef(string identification, short pgared, short refplus, short pgagreen);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Thrift;
-using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 
@@ -462,9 +461,6 @@ namespace sytavex.thrift
       throw new TApplicationException(TApplicationException.ExceptionType.MissingResult, "getPointSearchResult failed: unknown result");
     }
 
-    }
-    public partial class Processor : TProcessor {
-      private ServiceInterface.ISync iface_;
     }
   }
 }

@@ -1,7 +1,6 @@
 #pragma warning disable
 using System;
 using Thrift;
-using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 

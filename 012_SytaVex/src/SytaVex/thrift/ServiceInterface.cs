@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Thrift;
-using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 

@@ -1,0 +1,16 @@
+// The string lookups the generated code calls; they hand on to StringDecryptor (no key ships, so they throw at run time).
+internal static class e
+{
+    public static string cy(string value, int index)
+    {
+        return StringDecryptor.Decrypt(value, index);
+    }
+}
+
+internal static class EbEkN
+{
+    public static string jqj(string value, int index)
+    {
+        return StringDecryptor.Decrypt(value, index);
+    }
+}
