@@ -135,7 +135,7 @@ namespace Thrift.Transport
             {
                 return stream.Read(buf, off, len);
             }
-            catch (IOException ex)
+            catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException)
             {
                 throw new TTransportException(TTransportException.ExceptionType.Unknown, ex.Message, ex);
             }
@@ -149,7 +149,7 @@ namespace Thrift.Transport
             {
                 stream.Write(buf, off, len);
             }
-            catch (IOException ex)
+            catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException)
             {
                 throw new TTransportException(TTransportException.ExceptionType.Unknown, ex.Message, ex);
             }
@@ -252,6 +252,8 @@ namespace Thrift.Transport
         {
             server = listener;
             this.clientTimeout = clientTimeout;
+            // listen at once, so that the bound port is known before Serve() runs
+            Listen();
         }
 
         public TServerSocket(int port) : this(new TcpListener(IPAddress.Loopback, port)) { }
