@@ -118,7 +118,11 @@ public enum MarkerType {
   horizontalCross = 1,
   diagonalCross = 2,
   square = 3,
-  circle = 4
+  circle = 4,
+  // the names 010's SytaVexUtils and 003's ZCalibrationTool use for these markers
+  DOT = square,
+  CIRCLE = circle,
+  RECTICLE = horizontalCross
 };
 
 public enum ProjectorType {
