@@ -87,7 +87,17 @@ namespace SytaVexService
             var transport = new TServerSocket(listener);
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             server = new TSimpleServer(new Processor(this), transport);
-            serverThread = new Thread(() => server.Serve()) { IsBackground = true, Name = "SytaVexService" };
+            serverThread = new Thread(() =>
+            {
+                try
+                {
+                    server.Serve();
+                }
+                catch (TTransportException ex)
+                {
+                    Console.Error.WriteLine("Laser service stand-in stopped: " + ex.Message);
+                }
+            }) { IsBackground = true, Name = "SytaVexService" };
             serverThread.Start();
         }
 

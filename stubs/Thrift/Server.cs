@@ -29,7 +29,16 @@ namespace Thrift.Server
 
         public override void Serve()
         {
-            serverTransport.Listen();
+            try
+            {
+                serverTransport.Listen();
+            }
+            catch (TTransportException)
+            {
+                if (stop)
+                    return;
+                throw;
+            }
             while (!stop)
             {
                 TTransport client;

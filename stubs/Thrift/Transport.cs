@@ -260,6 +260,8 @@ namespace Thrift.Transport
 
         public override void Listen()
         {
+            if (server == null)
+                throw new TTransportException(TTransportException.ExceptionType.NotOpen, "No underlying server socket.");
             try
             {
                 server.Start();
