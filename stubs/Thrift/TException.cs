@@ -37,10 +37,6 @@ namespace Thrift
 
         protected ExceptionType type;
 
-        public TApplicationException() { }
-
-        public TApplicationException(ExceptionType type) { this.type = type; }
-
         public TApplicationException(ExceptionType type, string message) : base(message) { this.type = type; }
 
         public ExceptionType Type { get { return type; } }
@@ -110,12 +106,8 @@ namespace Thrift.Protocol
 
         protected int type_ = UNKNOWN;
 
-        public TProtocolException() { }
         public TProtocolException(int type) { type_ = type; }
         public TProtocolException(int type, string message) : base(message) { type_ = type; }
-        public TProtocolException(string message) : base(message) { }
-
-        public int getType() { return type_; }
     }
 }
 

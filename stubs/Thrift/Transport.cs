@@ -21,7 +21,6 @@ namespace Thrift.Transport
 
         protected ExceptionType type;
 
-        public TTransportException() { }
         public TTransportException(string message) : base(message) { }
         public TTransportException(ExceptionType type) { this.type = type; }
         public TTransportException(ExceptionType type, string message) : base(message) { this.type = type; }
@@ -255,8 +254,6 @@ namespace Thrift.Transport
             // listen at once, so that the bound port is known before Serve() runs
             Listen();
         }
-
-        public TServerSocket(int port) : this(new TcpListener(IPAddress.Loopback, port)) { }
 
         public override void Listen()
         {
