@@ -802,3 +802,1215 @@ public enum IfcElectricHeaterTypeEnum
     USERDEFINED ,
     NOTDEFINED
 };
+
+// The enums below follow the IFC2x3 schema lists in full: values are read with Enum.Parse from the
+// step text, so every member a file may hold must be here.
+
+public enum IfcElectricMotorTypeEnum
+{
+    DC,
+    INDUCTION,
+    POLYPHASE,
+    RELUCTANCESYNCHRONOUS,
+    SYNCHRONOUS,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcElectricTimeControlTypeEnum
+{
+    TIMECLOCK,
+    TIMEDELAY,
+    RELAY,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcElementAssemblyTypeEnum
+{
+    ACCESSORY_ASSEMBLY,
+    ARCH,
+    BEAM_GRID,
+    BRACED_FRAME,
+    GIRDER,
+    REINFORCEMENT_UNIT,
+    RIGID_FRAME,
+    SLAB_FIELD,
+    TRUSS,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcElementCompositionEnum
+{
+    COMPLEX,
+    ELEMENT,
+    PARTIAL
+};
+
+public enum IfcEnergySequenceEnum
+{
+    PRIMARY,
+    SECONDARY,
+    TERTIARY,
+    AUXILIARY,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcEnvironmentalImpactCategoryEnum
+{
+    COMBINEDVALUE,
+    DISPOSAL,
+    EXTRACTION,
+    INSTALLATION,
+    MANUFACTURE,
+    TRANSPORTATION,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcEvaporativeCoolerTypeEnum
+{
+    DIRECTEVAPORATIVERANDOMMEDIAAIRCOOLER,
+    DIRECTEVAPORATIVERIGIDMEDIAAIRCOOLER,
+    DIRECTEVAPORATIVESLINGERSPACKAGEDAIRCOOLER,
+    DIRECTEVAPORATIVEPACKAGEDROTARYAIRCOOLER,
+    DIRECTEVAPORATIVEAIRWASHER,
+    INDIRECTEVAPORATIVEPACKAGEAIRCOOLER,
+    INDIRECTEVAPORATIVEWETCOIL,
+    INDIRECTEVAPORATIVECOOLINGTOWERORCOILCOOLER,
+    INDIRECTDIRECTCOMBINATION,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcEvaporatorTypeEnum
+{
+    DIRECTEXPANSIONSHELLANDTUBE,
+    DIRECTEXPANSIONTUBEINTUBE,
+    DIRECTEXPANSIONBRAZEDPLATE,
+    FLOODEDSHELLANDTUBE,
+    SHELLANDCOIL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcFanTypeEnum
+{
+    CENTRIFUGALFORWARDCURVED,
+    CENTRIFUGALRADIAL,
+    CENTRIFUGALBACKWARDINCLINEDCURVED,
+    CENTRIFUGALAIRFOIL,
+    TUBEAXIAL,
+    VANEAXIAL,
+    PROPELLORAXIAL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcFilterTypeEnum
+{
+    AIRPARTICLEFILTER,
+    ODORFILTER,
+    OILFILTER,
+    STRAINER,
+    WATERFILTER,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcFireSuppressionTerminalTypeEnum
+{
+    BREECHINGINLET,
+    FIREHYDRANT,
+    HOSEREEL,
+    SPRINKLER,
+    SPRINKLERDEFLECTOR,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcFlowDirectionEnum
+{
+    SOURCE,
+    SINK,
+    SOURCEANDSINK,
+    NOTDEFINED
+};
+
+public enum IfcFlowInstrumentTypeEnum
+{
+    PRESSUREGAUGE,
+    THERMOMETER,
+    AMMETER,
+    FREQUENCYMETER,
+    POWERFACTORMETER,
+    PHASEANGLEMETER,
+    VOLTMETER_PEAK,
+    VOLTMETER_RMS,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcFlowMeterTypeEnum
+{
+    ELECTRICMETER,
+    ENERGYMETER,
+    FLOWMETER,
+    GASMETER,
+    OILMETER,
+    WATERMETER,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcFootingTypeEnum
+{
+    FOOTING_BEAM,
+    PAD_FOOTING,
+    PILE_CAP,
+    STRIP_FOOTING,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcGasTerminalTypeEnum
+{
+    GASAPPLIANCE,
+    GASBOOSTER,
+    GASBURNER,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcGeometricProjectionEnum
+{
+    GRAPH_VIEW,
+    SKETCH_VIEW,
+    MODEL_VIEW,
+    PLAN_VIEW,
+    REFLECTED_PLAN_VIEW,
+    SECTION_VIEW,
+    ELEVATION_VIEW,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcGlobalOrLocalEnum
+{
+    GLOBAL_COORDS,
+    LOCAL_COORDS
+};
+
+public enum IfcHeatExchangerTypeEnum
+{
+    PLATE,
+    SHELLANDTUBE,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcHumidifierTypeEnum
+{
+    STEAMINJECTION,
+    ADIABATICAIRWASHER,
+    ADIABATICPAN,
+    ADIABATICWETTEDELEMENT,
+    ADIABATICATOMIZING,
+    ADIABATICULTRASONIC,
+    ADIABATICRIGIDMEDIA,
+    ADIABATICCOMPRESSEDAIRNOZZLE,
+    ASSISTEDELECTRIC,
+    ASSISTEDNATURALGAS,
+    ASSISTEDPROPANE,
+    ASSISTEDBUTANE,
+    ASSISTEDSTEAM,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcInternalOrExternalEnum
+{
+    INTERNAL,
+    EXTERNAL,
+    NOTDEFINED
+};
+
+public enum IfcInventoryTypeEnum
+{
+    ASSETINVENTORY,
+    SPACEINVENTORY,
+    FURNITUREINVENTORY,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcJunctionBoxTypeEnum
+{
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcLampTypeEnum
+{
+    COMPACTFLUORESCENT,
+    FLUORESCENT,
+    HIGHPRESSUREMERCURY,
+    HIGHPRESSURESODIUM,
+    METALHALIDE,
+    TUNGSTENFILAMENT,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcLayerSetDirectionEnum
+{
+    AXIS1,
+    AXIS2,
+    AXIS3
+};
+
+public enum IfcLightDistributionCurveEnum
+{
+    TYPE_A,
+    TYPE_B,
+    TYPE_C,
+    NOTDEFINED
+};
+
+public enum IfcLightEmissionSourceEnum
+{
+    COMPACTFLUORESCENT,
+    FLUORESCENT,
+    HIGHPRESSUREMERCURY,
+    HIGHPRESSURESODIUM,
+    LIGHTEMITTINGDIODE,
+    LOWPRESSURESODIUM,
+    LOWVOLTAGEHALOGEN,
+    MAINVOLTAGEHALOGEN,
+    METALHALIDE,
+    TUNGSTENFILAMENT,
+    NOTDEFINED
+};
+
+public enum IfcLightFixtureTypeEnum
+{
+    POINTSOURCE,
+    DIRECTIONSOURCE,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcLoadGroupTypeEnum
+{
+    LOAD_GROUP,
+    LOAD_CASE,
+    LOAD_COMBINATION_GROUP,
+    LOAD_COMBINATION,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcLogicalOperatorEnum
+{
+    LOGICALAND,
+    LOGICALOR
+};
+
+public enum IfcMemberTypeEnum
+{
+    BRACE,
+    CHORD,
+    COLLAR,
+    MEMBER,
+    MULLION,
+    PLATE,
+    POST,
+    PURLIN,
+    RAFTER,
+    STRINGER,
+    STRUT,
+    STUD,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcMotorConnectionTypeEnum
+{
+    BELTDRIVE,
+    COUPLING,
+    DIRECTDRIVE,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcObjectTypeEnum
+{
+    PRODUCT,
+    PROCESS,
+    CONTROL,
+    RESOURCE,
+    ACTOR,
+    GROUP,
+    PROJECT,
+    NOTDEFINED
+};
+
+public enum IfcObjectiveEnum
+{
+    CODECOMPLIANCE,
+    DESIGNINTENT,
+    HEALTHANDSAFETY,
+    REQUIREMENT,
+    SPECIFICATION,
+    TRIGGERCONDITION,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcOccupantTypeEnum
+{
+    ASSIGNEE,
+    ASSIGNOR,
+    LESSEE,
+    LESSOR,
+    LETTINGAGENT,
+    OWNER,
+    TENANT,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcOutletTypeEnum
+{
+    AUDIOVISUALOUTLET,
+    COMMUNICATIONSOUTLET,
+    POWEROUTLET,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcPermeableCoveringOperationEnum
+{
+    GRILL,
+    LOUVER,
+    SCREEN,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcPhysicalOrVirtualEnum
+{
+    PHYSICAL,
+    VIRTUAL,
+    NOTDEFINED
+};
+
+public enum IfcPileConstructionEnum
+{
+    CAST_IN_PLACE,
+    COMPOSITE,
+    PRECAST_CONCRETE,
+    PREFAB_STEEL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcPileTypeEnum
+{
+    COHESION,
+    FRICTION,
+    SUPPORT,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcPipeFittingTypeEnum
+{
+    BEND,
+    CONNECTOR,
+    ENTRY,
+    EXIT,
+    JUNCTION,
+    OBSTRUCTION,
+    TRANSITION,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcPipeSegmentTypeEnum
+{
+    FLEXIBLESEGMENT,
+    RIGIDSEGMENT,
+    GUTTER,
+    SPOOL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcPlateTypeEnum
+{
+    CURTAIN_PANEL,
+    SHEET,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcProcedureTypeEnum
+{
+    ADVICE_CAUTION,
+    ADVICE_NOTE,
+    ADVICE_WARNING,
+    CALIBRATION,
+    DIAGNOSTIC,
+    SHUTDOWN,
+    STARTUP,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcProfileTypeEnum
+{
+    CURVE,
+    AREA
+};
+
+public enum IfcProjectOrderRecordTypeEnum
+{
+    CHANGE,
+    MAINTENANCE,
+    MOVE,
+    PURCHASE,
+    WORK,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcProjectOrderTypeEnum
+{
+    CHANGEORDER,
+    MAINTENANCEWORKORDER,
+    MOVEORDER,
+    PURCHASEORDER,
+    WORKORDER,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcProjectedOrTrueLengthEnum
+{
+    PROJECTED_LENGTH,
+    TRUE_LENGTH
+};
+
+public enum IfcPropertySourceEnum
+{
+    DESIGN,
+    DESIGNMAXIMUM,
+    DESIGNMINIMUM,
+    SIMULATED,
+    ASBUILT,
+    COMMISSIONING,
+    MEASURED,
+    USERDEFINED,
+    NOTKNOWN
+};
+
+public enum IfcProtectiveDeviceTypeEnum
+{
+    FUSEDISCONNECTOR,
+    CIRCUITBREAKER,
+    EARTHFAILUREDEVICE,
+    RESIDUALCURRENTCIRCUITBREAKER,
+    RESIDUALCURRENTSWITCH,
+    VARISTOR,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcPumpTypeEnum
+{
+    CIRCULATOR,
+    ENDSUCTION,
+    SPLITCASE,
+    VERTICALINLINE,
+    VERTICALTURBINE,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcRailingTypeEnum
+{
+    HANDRAIL,
+    GUARDRAIL,
+    BALUSTRADE,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcRampFlightTypeEnum
+{
+    STRAIGHT,
+    SPIRAL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcRampTypeEnum
+{
+    STRAIGHT_RUN_RAMP,
+    TWO_STRAIGHT_RUN_RAMP,
+    QUARTER_TURN_RAMP,
+    TWO_QUARTER_TURN_RAMP,
+    HALF_TURN_RAMP,
+    SPIRAL_RAMP,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcReflectanceMethodEnum
+{
+    BLINN,
+    FLAT,
+    GLASS,
+    MATT,
+    METAL,
+    MIRROR,
+    PHONG,
+    PLASTIC,
+    STRAUSS,
+    NOTDEFINED
+};
+
+public enum IfcReinforcingBarRoleEnum
+{
+    MAIN,
+    SHEAR,
+    LIGATURE,
+    STUD,
+    PUNCHING,
+    EDGE,
+    RING,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcReinforcingBarSurfaceEnum
+{
+    PLAIN,
+    TEXTURED
+};
+
+public enum IfcResourceConsumptionEnum
+{
+    CONSUMED,
+    PARTIALLYCONSUMED,
+    NOTCONSUMED,
+    OCCUPIED,
+    PARTIALLYOCCUPIED,
+    NOTOCCUPIED,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcRibPlateDirectionEnum
+{
+    DIRECTION_X,
+    DIRECTION_Y
+};
+
+public enum IfcRoleEnum
+{
+    SUPPLIER,
+    MANUFACTURER,
+    CONTRACTOR,
+    SUBCONTRACTOR,
+    ARCHITECT,
+    STRUCTURALENGINEER,
+    COSTENGINEER,
+    CLIENT,
+    BUILDINGOWNER,
+    BUILDINGOPERATOR,
+    MECHANICALENGINEER,
+    ELECTRICALENGINEER,
+    PROJECTMANAGER,
+    FACILITIESMANAGER,
+    CIVILENGINEER,
+    COMISSIONINGENGINEER,
+    ENGINEER,
+    OWNER,
+    CONSULTANT,
+    CONSTRUCTIONMANAGER,
+    FIELDCONSTRUCTIONMANAGER,
+    RESELLER,
+    USERDEFINED
+};
+
+public enum IfcRoofTypeEnum
+{
+    FLAT_ROOF,
+    SHED_ROOF,
+    GABLE_ROOF,
+    HIP_ROOF,
+    HIPPED_GABLE_ROOF,
+    GAMBREL_ROOF,
+    MANSARD_ROOF,
+    BARREL_ROOF,
+    RAINBOW_ROOF,
+    BUTTERFLY_ROOF,
+    PAVILION_ROOF,
+    DOME_ROOF,
+    FREEFORM,
+    NOTDEFINED
+};
+
+public enum IfcSIPrefix
+{
+    EXA,
+    PETA,
+    TERA,
+    GIGA,
+    MEGA,
+    KILO,
+    HECTO,
+    DECA,
+    DECI,
+    CENTI,
+    MILLI,
+    MICRO,
+    NANO,
+    PICO,
+    FEMTO,
+    ATTO
+};
+
+public enum IfcSIUnitName
+{
+    AMPERE,
+    BECQUEREL,
+    CANDELA,
+    COULOMB,
+    CUBIC_METRE,
+    DEGREE_CELSIUS,
+    FARAD,
+    GRAM,
+    GRAY,
+    HENRY,
+    HERTZ,
+    JOULE,
+    KELVIN,
+    LUMEN,
+    LUX,
+    METRE,
+    MOLE,
+    NEWTON,
+    OHM,
+    PASCAL,
+    RADIAN,
+    SECOND,
+    SIEMENS,
+    SIEVERT,
+    SQUARE_METRE,
+    STERADIAN,
+    TESLA,
+    VOLT,
+    WATT,
+    WEBER
+};
+
+public enum IfcSanitaryTerminalTypeEnum
+{
+    BATH,
+    BIDET,
+    CISTERN,
+    SHOWER,
+    SINK,
+    SANITARYFOUNTAIN,
+    TOILETPAN,
+    URINAL,
+    WASHHANDBASIN,
+    WCSEAT,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcSectionTypeEnum
+{
+    UNIFORM,
+    TAPERED
+};
+
+public enum IfcSensorTypeEnum
+{
+    CO2SENSOR,
+    FIRESENSOR,
+    FLOWSENSOR,
+    GASSENSOR,
+    HEATSENSOR,
+    HUMIDITYSENSOR,
+    LIGHTSENSOR,
+    MOISTURESENSOR,
+    MOVEMENTSENSOR,
+    PRESSURESENSOR,
+    SMOKESENSOR,
+    SOUNDSENSOR,
+    TEMPERATURESENSOR,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcSequenceEnum
+{
+    START_START,
+    START_FINISH,
+    FINISH_START,
+    FINISH_FINISH,
+    NOTDEFINED
+};
+
+public enum IfcServiceLifeFactorTypeEnum
+{
+    A_QUALITYOFCOMPONENTS,
+    B_DESIGNLEVEL,
+    C_WORKEXECUTIONLEVEL,
+    D_INDOORENVIRONMENT,
+    E_OUTDOORENVIRONMENT,
+    F_INUSECONDITIONS,
+    G_MAINTENANCELEVEL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcServiceLifeTypeEnum
+{
+    ACTUALSERVICELIFE,
+    EXPECTEDSERVICELIFE,
+    OPTIMISTICREFERENCESERVICELIFE,
+    PESSIMISTICREFERENCESERVICELIFE,
+    REFERENCESERVICELIFE
+};
+
+public enum IfcSlabTypeEnum
+{
+    FLOOR,
+    ROOF,
+    LANDING,
+    BASESLAB,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcSoundScaleEnum
+{
+    DBA,
+    DBB,
+    DBC,
+    NC,
+    NR,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcSpaceHeaterTypeEnum
+{
+    SECTIONALRADIATOR,
+    PANELRADIATOR,
+    TUBULARRADIATOR,
+    CONVECTOR,
+    BASEBOARDHEATER,
+    FINNEDTUBEUNIT,
+    UNITHEATER,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcSpaceTypeEnum
+{
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcStackTerminalTypeEnum
+{
+    BIRDCAGE,
+    COWL,
+    RAINWATERHOPPER,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcStairFlightTypeEnum
+{
+    STRAIGHT,
+    WINDER,
+    SPIRAL,
+    CURVED,
+    FREEFORM,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcStairTypeEnum
+{
+    STRAIGHT_RUN_STAIR,
+    TWO_STRAIGHT_RUN_STAIR,
+    QUARTER_WINDING_STAIR,
+    QUARTER_TURN_STAIR,
+    HALF_WINDING_STAIR,
+    HALF_TURN_STAIR,
+    TWO_QUARTER_WINDING_STAIR,
+    TWO_QUARTER_TURN_STAIR,
+    THREE_QUARTER_WINDING_STAIR,
+    THREE_QUARTER_TURN_STAIR,
+    SPIRAL_STAIR,
+    DOUBLE_RETURN_STAIR,
+    CURVED_RUN_STAIR,
+    TWO_CURVED_RUN_STAIR,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcStateEnum
+{
+    READWRITE,
+    READONLY,
+    LOCKED,
+    READWRITELOCKED,
+    READONLYLOCKED
+};
+
+public enum IfcStructuralCurveTypeEnum
+{
+    RIGID_JOINED_MEMBER,
+    PIN_JOINED_MEMBER,
+    CABLE,
+    TENSION_MEMBER,
+    COMPRESSION_MEMBER,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcStructuralSurfaceTypeEnum
+{
+    BENDING_ELEMENT,
+    MEMBRANE_ELEMENT,
+    SHELL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcSurfaceSide
+{
+    POSITIVE,
+    NEGATIVE,
+    BOTH
+};
+
+public enum IfcSurfaceTextureEnum
+{
+    BUMP,
+    OPACITY,
+    REFLECTION,
+    SELFILLUMINATION,
+    SHININESS,
+    SPECULAR,
+    TEXTURE,
+    TRANSPARENCYMAP,
+    NOTDEFINED
+};
+
+public enum IfcSwitchingDeviceTypeEnum
+{
+    CONTACTOR,
+    EMERGENCYSTOP,
+    STARTER,
+    SWITCHDISCONNECTOR,
+    TOGGLESWITCH,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcTankTypeEnum
+{
+    PREFORMED,
+    SECTIONAL,
+    EXPANSION,
+    PRESSUREVESSEL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcTendonTypeEnum
+{
+    STRAND,
+    WIRE,
+    BAR,
+    COATED,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcTextPath
+{
+    LEFT,
+    RIGHT,
+    UP,
+    DOWN
+};
+
+public enum IfcThermalLoadSourceEnum
+{
+    PEOPLE,
+    LIGHTING,
+    EQUIPMENT,
+    VENTILATIONINDOORAIR,
+    VENTILATIONOUTSIDEAIR,
+    RECIRCULATEDAIR,
+    EXHAUSTAIR,
+    AIREXCHANGERATE,
+    DRYBULBTEMPERATURE,
+    RELATIVEHUMIDITY,
+    INFILTRATION,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcThermalLoadTypeEnum
+{
+    SENSIBLE,
+    LATENT,
+    RADIANT,
+    NOTDEFINED
+};
+
+public enum IfcTimeSeriesDataTypeEnum
+{
+    CONTINUOUS,
+    DISCRETE,
+    DISCRETEBINARY,
+    PIECEWISEBINARY,
+    PIECEWISECONSTANT,
+    PIECEWISECONTINUOUS,
+    NOTDEFINED
+};
+
+public enum IfcTimeSeriesScheduleTypeEnum
+{
+    ANNUAL,
+    MONTHLY,
+    WEEKLY,
+    DAILY,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcTransformerTypeEnum
+{
+    CURRENT,
+    FREQUENCY,
+    VOLTAGE,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcTransitionCode
+{
+    DISCONTINUOUS,
+    CONTINUOUS,
+    CONTSAMEGRADIENT,
+    CONTSAMEGRADIENTSAMECURVATURE
+};
+
+public enum IfcTransportElementTypeEnum
+{
+    ELEVATOR,
+    ESCALATOR,
+    MOVINGWALKWAY,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcTrimmingPreference
+{
+    CARTESIAN,
+    PARAMETER,
+    UNSPECIFIED
+};
+
+public enum IfcTubeBundleTypeEnum
+{
+    FINNED,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcUnitEnum
+{
+    ABSORBEDDOSEUNIT,
+    AMOUNTOFSUBSTANCEUNIT,
+    AREAUNIT,
+    DOSEEQUIVALENTUNIT,
+    ELECTRICCAPACITANCEUNIT,
+    ELECTRICCHARGEUNIT,
+    ELECTRICCONDUCTANCEUNIT,
+    ELECTRICCURRENTUNIT,
+    ELECTRICRESISTANCEUNIT,
+    ELECTRICVOLTAGEUNIT,
+    ENERGYUNIT,
+    FORCEUNIT,
+    FREQUENCYUNIT,
+    ILLUMINANCEUNIT,
+    INDUCTANCEUNIT,
+    LENGTHUNIT,
+    LUMINOUSFLUXUNIT,
+    LUMINOUSINTENSITYUNIT,
+    MAGNETICFLUXDENSITYUNIT,
+    MAGNETICFLUXUNIT,
+    MASSUNIT,
+    PLANEANGLEUNIT,
+    POWERUNIT,
+    PRESSUREUNIT,
+    RADIOACTIVITYUNIT,
+    SOLIDANGLEUNIT,
+    THERMODYNAMICTEMPERATUREUNIT,
+    TIMEUNIT,
+    VOLUMEUNIT,
+    USERDEFINED
+};
+
+public enum IfcUnitaryEquipmentTypeEnum
+{
+    AIRHANDLER,
+    AIRCONDITIONINGUNIT,
+    SPLITSYSTEM,
+    ROOFTOPUNIT,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcValveTypeEnum
+{
+    AIRRELEASE,
+    ANTIVACUUM,
+    CHANGEOVER,
+    CHECK,
+    COMMISSIONING,
+    DIVERTING,
+    DRAWOFFCOCK,
+    DOUBLECHECK,
+    DOUBLEREGULATING,
+    FAUCET,
+    FLUSHING,
+    GASCOCK,
+    GASTAP,
+    ISOLATING,
+    MIXING,
+    PRESSUREREDUCING,
+    PRESSURERELIEF,
+    REGULATING,
+    SAFETYCUTOFF,
+    STEAMTRAP,
+    STOPCOCK,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcVibrationIsolatorTypeEnum
+{
+    COMPRESSION,
+    SPRING,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcWallTypeEnum
+{
+    STANDARD,
+    POLYGONAL,
+    SHEAR,
+    ELEMENTEDWALL,
+    PLUMBINGWALL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcWasteTerminalTypeEnum
+{
+    FLOORTRAP,
+    FLOORWASTE,
+    GULLYSUMP,
+    GULLYTRAP,
+    GREASEINTERCEPTOR,
+    OILINTERCEPTOR,
+    PETROLINTERCEPTOR,
+    ROOFDRAIN,
+    WASTEDISPOSALUNIT,
+    WASTETRAP,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcWindowPanelOperationEnum
+{
+    SIDEHUNGRIGHTHAND,
+    SIDEHUNGLEFTHAND,
+    TILTANDTURNRIGHTHAND,
+    TILTANDTURNLEFTHAND,
+    TOPHUNG,
+    BOTTOMHUNG,
+    PIVOTHORIZONTAL,
+    PIVOTVERTICAL,
+    SLIDINGHORIZONTAL,
+    SLIDINGVERTICAL,
+    REMOVABLECASEMENT,
+    FIXEDCASEMENT,
+    OTHEROPERATION,
+    NOTDEFINED
+};
+
+public enum IfcWindowPanelPositionEnum
+{
+    LEFT,
+    MIDDLE,
+    RIGHT,
+    BOTTOM,
+    TOP,
+    NOTDEFINED
+};
+
+public enum IfcWindowStyleConstructionEnum
+{
+    ALUMINIUM,
+    HIGH_GRADE_STEEL,
+    STEEL,
+    WOOD,
+    ALUMINIUM_WOOD,
+    PLASTIC,
+    OTHER_CONSTRUCTION,
+    NOTDEFINED
+};
+
+public enum IfcWindowStyleOperationEnum
+{
+    SINGLE_PANEL,
+    DOUBLE_PANEL_VERTICAL,
+    DOUBLE_PANEL_HORIZONTAL,
+    TRIPLE_PANEL_VERTICAL,
+    TRIPLE_PANEL_BOTTOM,
+    TRIPLE_PANEL_TOP,
+    TRIPLE_PANEL_LEFT,
+    TRIPLE_PANEL_RIGHT,
+    TRIPLE_PANEL_HORIZONTAL,
+    USERDEFINED,
+    NOTDEFINED
+};
+
+public enum IfcWorkControlTypeEnum
+{
+    ACTUAL,
+    BASELINE,
+    PLANNED,
+    USERDEFINED,
+    NOTDEFINED
+};

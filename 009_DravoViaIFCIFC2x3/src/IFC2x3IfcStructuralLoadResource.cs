@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using j = DravoVia.IFC.IfcUtils;
 
 namespace DravoVia.IFC.IFC2x3
 {

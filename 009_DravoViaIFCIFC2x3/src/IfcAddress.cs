@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DravoVia.Maths;
 using DravoVia.Geometry;
  
 namespace DravoVia.IFC.IFC2x3

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DravoVia.Maths;
 using DravoVia.Geometry;
  
 namespace DravoVia.IFC.IFC2x3

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -24,7 +22,7 @@ namespace DravoVia.IFC.IFC2x3
             /// <summary>
             /// Indices above 2 fall through the switch and are silently ignored.
             /// </summary>
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch (atbIndex)
                 {
@@ -40,7 +38,7 @@ namespace DravoVia.IFC.IFC2x3
 						/// <summary>
 						/// Attribute order equals the base order because this class adds none.
 						/// </summary>
-						public override List<dynamic> GetAttributes()
+						public override List<object> GetAttributes()
 						{
 							return base.GetAttributes();
 						}

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -17,7 +15,7 @@ namespace DravoVia.IFC.IFC2x3
             /// <summary>
             /// Only index 0 is forwarded; any other index is dropped without error.
             /// </summary>
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 if (atbIndex == 0) base.Parse(attribute, atbIndex);
             }
@@ -25,7 +23,7 @@ namespace DravoVia.IFC.IFC2x3
 						/// <summary>
 						/// Write-back order is exactly the base order.
 						/// </summary>
-						public override List<dynamic> GetAttributes()
+						public override List<object> GetAttributes()
 						{
 							return base.GetAttributes();
 						}

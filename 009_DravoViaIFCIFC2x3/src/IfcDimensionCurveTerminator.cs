@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -20,7 +18,7 @@ namespace DravoVia.IFC.IFC2x3
             {
             }
 
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch(atbIndex)
                 {
@@ -43,9 +41,9 @@ namespace DravoVia.IFC.IFC2x3
             }
         }
 
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             // Role goes last, matching its parse index 4 after the base attributes 0 to 3.
             attributeList.Add(this.Role);
             return attributeList;

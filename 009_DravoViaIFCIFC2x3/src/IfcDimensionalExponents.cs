@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -27,7 +25,7 @@ namespace DravoVia.IFC.IFC2x3
             /// A null attribute leaves the field at its current value, 0 on a new object, so null
             /// and zero are indistinguishable on write-back.
             /// </summary>
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch (atbIndex)
                 {
@@ -69,9 +67,9 @@ namespace DravoVia.IFC.IFC2x3
         /// exponents in the written model, e.g. a velocity of length 1 and time -1 becoming length
         /// -1 and time 1.
         /// </summary>
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             attributeList.Add(this.LengthExponent);
             attributeList.Add(this.MassExponent);
             attributeList.Add(this.TimeExponent);

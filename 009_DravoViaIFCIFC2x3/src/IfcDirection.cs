@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -16,13 +14,13 @@ namespace DravoVia.IFC.IFC2x3
             {
             }
 
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 // A null attribute leaves DirectionRatios null, which GetAttributes then writes
                 // back as null.
                 if (atbIndex == 0 && attribute != null)
                 {
-                    List<dynamic> valuslist = attribute as List<dynamic>;
+                    List<object> valuslist = attribute as List<object>;
                     this.DirectionRatios = new List<double>();
                     // Each element is cast to double; a non-numeric element throws and stops the
                     // loop.
@@ -37,9 +35,9 @@ namespace DravoVia.IFC.IFC2x3
         /// <summary>
         /// The single attribute follows the base attributes.
         /// </summary>
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             attributeList.Add(this.DirectionRatios);
             return attributeList;
         }

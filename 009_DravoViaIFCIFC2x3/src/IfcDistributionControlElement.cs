@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -20,7 +18,7 @@ namespace DravoVia.IFC.IFC2x3
             {
             }
 
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch (atbIndex)
                 {
@@ -46,7 +44,7 @@ namespace DravoVia.IFC.IFC2x3
                         // new IfcIdentifier.
                         var cleid = attribute as IfcIdentifier;
                         if (cleid != null) ControlElementId = cleid;
-                        else ControlElementId = new IfcIdentifier(attribute);
+                        else ControlElementId = new IfcIdentifier((string)attribute);
                 break;
             }
         }
@@ -54,7 +52,7 @@ namespace DravoVia.IFC.IFC2x3
 						/// <summary>
 						/// The identifier goes after the base attributes, matching index 8.
 						/// </summary>
-						public override List<dynamic> GetAttributes()
+						public override List<object> GetAttributes()
 						{
 							var attributeList = base.GetAttributes();
                             attributeList.Add(this.ControlElementId);

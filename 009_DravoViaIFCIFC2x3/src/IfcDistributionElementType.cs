@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -17,7 +15,7 @@ namespace DravoVia.IFC.IFC2x3
             /// <summary>
             /// Indices beyond 8 fall through and are ignored.
             /// </summary>
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch(atbIndex)
                 {
@@ -45,9 +43,9 @@ namespace DravoVia.IFC.IFC2x3
         /// <summary>
         /// No attributes are appended, so the list is exactly the base list.
         /// </summary>
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             return attributeList;
         }
     }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -20,7 +18,7 @@ namespace DravoVia.IFC.IFC2x3
             {
             }
 
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch (atbIndex)
                 {
@@ -47,9 +45,9 @@ namespace DravoVia.IFC.IFC2x3
             }
         }
 
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             // Appended last to match parse index 7.
             attributeList.Add(this.FlowDirection);
             return attributeList;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -19,7 +17,7 @@ namespace DravoVia.IFC.IFC2x3
             {
             }
 
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch (atbIndex)
                 {
@@ -30,19 +28,19 @@ namespace DravoVia.IFC.IFC2x3
                         // IfcLabel.
                         var fext = attribute as IfcLabel;
                         if (fext != null) this.FileExtension = fext;
-                        else this.FileExtension = new IfcLabel(attribute);
+                        else this.FileExtension = new IfcLabel((string)attribute);
                         break;
                     case 1:
                         if (attribute == null) break;
                         var mimect = attribute as IfcLabel;
                         if (mimect != null) this.MimeContentType = mimect;
-                        else this.MimeContentType = new IfcLabel(attribute);
+                        else this.MimeContentType = new IfcLabel((string)attribute);
                         break;
                     case 2:
                         if (attribute == null) break;
                         var mimesub = attribute as IfcLabel;
                         if (mimesub != null) this.MimeSubtype = mimesub;
-                        else this.MimeSubtype = new IfcLabel(attribute);
+                        else this.MimeSubtype = new IfcLabel((string)attribute);
                 break;
             }
         }
@@ -50,9 +48,9 @@ namespace DravoVia.IFC.IFC2x3
         /// <summary>
         /// The order must stay extension, content type, subtype to match the parse indices.
         /// </summary>
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             attributeList.Add(this.FileExtension);
             attributeList.Add(this.MimeContentType);
             attributeList.Add(this.MimeSubtype);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -48,7 +46,7 @@ namespace DravoVia.IFC.IFC2x3
             /// <summary>
             /// Each case handles exactly one index; unlisted indices fall through without effect.
             /// </summary>
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch(atbIndex)
                 {
@@ -58,25 +56,25 @@ namespace DravoVia.IFC.IFC2x3
                         if (attribute == null) break;
                         var did = attribute as IfcIdentifier;
                         if (did != null) this.DocumentId = did;
-                        else this.DocumentId = new IfcIdentifier(attribute);
+                        else this.DocumentId = new IfcIdentifier((string)attribute);
                         break;
                     case 1:
                         if (attribute == null) break;
                         var name = attribute as IfcLabel;
                         if (name != null) this.Name = name;
-                        else this.Name = new IfcLabel(attribute);
+                        else this.Name = new IfcLabel((string)attribute);
                         break;
                     case 2:
                         if (attribute == null) break;
                         var desc = attribute as IfcText;
                         if (desc != null) this.Description = desc;
-                        else this.Description = new IfcText(attribute);
+                        else this.Description = new IfcText((string)attribute);
                         break;
                     case 3:
                         if (attribute == null) break;
                         // A non-list attribute gives null and makes the foreach throw; an empty
                         // list gives an empty DocumentReferences.
-                        List<dynamic> docrefs = attribute as List<dynamic>;
+                        List<object> docrefs = attribute as List<object>;
                         this.DocumentReferences = new List<IfcDocumentReference>();
                         // The foreach cast throws if any element is not a document reference. A
                         // null element is kept in DocumentReferences but gets no back link.
@@ -97,25 +95,25 @@ namespace DravoVia.IFC.IFC2x3
                         if (attribute == null) break;
                         var pur = attribute as IfcText;
                         if (pur != null) this.Purpose = pur;
-                        else this.Purpose = new IfcText(attribute);
+                        else this.Purpose = new IfcText((string)attribute);
                         break;
                     case 5:
                         if (attribute == null) break;
                         var intu = attribute as IfcText;
                         if (intu != null) this.IntendedUse = intu;
-                        else this.IntendedUse = new IfcText(attribute);
+                        else this.IntendedUse = new IfcText((string)attribute);
                         break;
                     case 6:
                         if (attribute == null) break;
                         var sco = attribute as IfcText;
                         if (sco != null) this.Scope = sco;
-                        else this.Scope = new IfcText(attribute);
+                        else this.Scope = new IfcText((string)attribute);
                         break;
                     case 7:
                         if (attribute == null) break;
                         var rev = attribute as IfcLabel;
                         if (rev != null) this.Revision = rev;
-                        else this.Revision = new IfcLabel(attribute);
+                        else this.Revision = new IfcLabel((string)attribute);
                         break;
                     case 8:
                         if (attribute == null) break;
@@ -127,7 +125,7 @@ namespace DravoVia.IFC.IFC2x3
                         if (attribute == null) break;
                         // Each editor is cast one by one; a non-list attribute makes the foreach
                         // throw.
-                        List<dynamic> edts = attribute as List<dynamic>;
+                        List<object> edts = attribute as List<object>;
                         this.Editors = new List<IfcActorSelect>();
                         foreach (dynamic edt in edts)
                         {
@@ -171,9 +169,9 @@ namespace DravoVia.IFC.IFC2x3
         /// The append order must mirror parse indices 0 to 16 exactly, or attributes would be
         /// written in the wrong positions.
         /// </summary>
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             attributeList.Add(this.DocumentId);
             attributeList.Add(this.Name);
             attributeList.Add(this.Description);

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -19,7 +17,7 @@ namespace DravoVia.IFC.IFC2x3
             {
             }
 
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch (atbIndex)
                 {
@@ -39,7 +37,7 @@ namespace DravoVia.IFC.IFC2x3
                         break;
                     case 1:
                         if (attribute == null) break;
-                        List<dynamic> inpdoc = attribute as List<dynamic>;
+                        List<object> inpdoc = attribute as List<object>;
                         this.RelatedDocuments = new List<IfcDocumentInformation>();
                         // The foreach cast throws on any element that is not document information.
                         // Null elements are kept in the list but not linked back.
@@ -61,7 +59,7 @@ namespace DravoVia.IFC.IFC2x3
                         // An existing label is reused; any other value is wrapped in a new
                         // IfcLabel.
                         if (rest != null) this.RelationshipType = rest;
-                        else this.RelationshipType = new IfcLabel(attribute);
+                        else this.RelationshipType = new IfcLabel((string)attribute);
                 break;
             }
         }
@@ -69,9 +67,9 @@ namespace DravoVia.IFC.IFC2x3
         /// <summary>
         /// The order must stay relating, related, type to match parse indices 0 to 2.
         /// </summary>
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             attributeList.Add(this.RelatingDocument);
             attributeList.Add(this.RelatedDocuments);
             attributeList.Add(this.RelationshipType);

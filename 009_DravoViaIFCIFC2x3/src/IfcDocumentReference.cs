@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -21,7 +19,7 @@ namespace DravoVia.IFC.IFC2x3
             /// <summary>
             /// Indices beyond 2 are ignored.
             /// </summary>
-            public override void Parse(dynamic attribute, int atbIndex)
+            public override void Parse(object attribute, int atbIndex)
             {
                 switch (atbIndex)
                 {
@@ -37,7 +35,7 @@ namespace DravoVia.IFC.IFC2x3
 						/// <summary>
 						/// Returns only the base attributes.
 						/// </summary>
-						public override List<dynamic> GetAttributes()
+						public override List<object> GetAttributes()
 						{
 							return base.GetAttributes();
 						}

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using static DravoVia.IFC.IfcEntityHandler;
 using static DravoVia.IFC.IfcDocument;
-using static DravoVia.IFC.IfcEnums;
 
 namespace DravoVia.IFC.IFC2x3
 {
@@ -17,7 +15,7 @@ namespace DravoVia.IFC.IFC2x3
         {
         }
 
-        public override void Parse(dynamic attribute, int atbIndex)
+        public override void Parse(object attribute, int atbIndex)
         {
             switch (atbIndex)
             {
@@ -57,9 +55,9 @@ namespace DravoVia.IFC.IFC2x3
         /// <summary>
         /// Height precedes width, matching parse indices 8 and 9.
         /// </summary>
-        public override List<dynamic> GetAttributes()
+        public override List<object> GetAttributes()
         {
-            List<dynamic> attributeList = base.GetAttributes();
+            List<object> attributeList = base.GetAttributes();
             attributeList.Add(this.OverallHeight);
             attributeList.Add(this.OverallWidth);
             return attributeList;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using j = DravoVia.IFC.IfcUtils;
 
 namespace DravoVia.IFC.IFC2x3 {
 

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Xbim.Common;
-using Xbim.XbimExtensions.Interfaces;
 using System.Diagnostics.Contracts;
-using DravoVia.Utilities;
 
 #pragma warning disable 1591
 

@@ -65,6 +65,11 @@ namespace DravoVia.IFC
 
     public XDocument XmlDocument { get; private set; }
 
+    /// <summary>
+    ///   Set once a user orientation override has been applied to the geometry, so it is applied only once.
+    /// </summary>
+    public bool CustomOrientationApplied { get; set; }
+
     public List<IfcSuper> InstancesOfType(Type t)
     {
       lock (IfcDocument.TypeCacheLock)

@@ -10,7 +10,7 @@ namespace DravoVia.IFC
         /// the result gives the base SI unit, e.g. 2500 in MILLI metres gives 2500 × 1E-3 = 2.5
         /// metres.
         /// </summary>
-        public static double GetPower(IfcSIUnit unit)
+        public static double GetPower(this IfcSIUnit unit)
         {
             double power;
             switch (unit.Prefix)

@@ -1,6 +1,7 @@
 #pragma warning disable CS0168
 using System;
 using System.Collections.Generic;
+using j = DravoVia.IFC.IfcUtils;
 using System.Globalization;
 namespace DravoVia.IFC
 {

@@ -1,5 +1,6 @@
 #pragma warning disable CS0168
 using System.Collections.Generic;
+using j = DravoVia.IFC.IfcUtils;
 namespace DravoVia.IFC
 {
 	public class StepFileSchema
