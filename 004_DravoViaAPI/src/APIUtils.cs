@@ -13,8 +13,19 @@ namespace DravoVia.API
             Success,
             NoInternet,
             NoServer,
-            InvalidToken
+            InvalidToken,
+            InvalidTime,
+            // The names other versions of the program give the same answers
+            ValidTime = Success,
+            Valid = Success,
+            SUCCESSFUL = Success,
+            NoConnection = NoInternet
         }
+
+        /// <summary>
+        /// Where the server serves the images that ApiImagesAsync uploads (followed by the image's Guid).
+        /// </summary>
+        public static string _apiURL => APIClientBase.ApiHttpClient.BaseAddress + "api/Images/";
 
         private static XceleRAYtorClient _client = new(new XceleRAYtorClientConfig
         {

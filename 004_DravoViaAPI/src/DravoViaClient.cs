@@ -11,11 +11,12 @@ using DateTime = System.DateTime;
 using Enum = System.Enum;
 using Nullable = System.Nullable;
 using Type = System.Type;
+using DravoVia.API.Common.Models;
 
 namespace DravoVia.API
 {
     [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
-    public partial class DravoViaClient : APIClientBase
+    public partial class DravoViaClient : XceleRAYtorClient
     {
 
         /// <returns>Success</returns>

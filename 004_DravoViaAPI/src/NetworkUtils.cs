@@ -6,11 +6,17 @@ namespace DravoVia.API
     {
         private static readonly HttpClient _httpClient = new HttpClient();
 
+        /// <summary>
+        /// Settings: the page that proves an internet connection, and the server's health page.
+        /// </summary>
+        public static string InternetUrl = "https://www.google.com";
+        public static string ServerUrl = "https://apixceleray.azurewebsites.net/health";
+
         public static bool CanConnectToInternet()
         {
             try
             {
-                using var response = _httpClient.GetAsync("https://www.google.com").Result;
+                using var response = _httpClient.GetAsync(InternetUrl).Result;
                 return true;
             }
             catch
@@ -23,7 +29,7 @@ namespace DravoVia.API
         {
             try
             {
-                using var response = _httpClient.GetAsync("https://apixceleray.azurewebsites.net/health").Result;
+                using var response = _httpClient.GetAsync(ServerUrl).Result;
                 return true;
             }
             catch

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DravoVia.API.Common.Helpers;
 using DravoVia.API.Common.Models;
 
 namespace DravoVia.API

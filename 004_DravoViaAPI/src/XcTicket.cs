@@ -13,7 +13,13 @@ namespace DravoVia.API
         Received,
         Sent,
         ReceivedImage,
-        SentImage
+        SentImage,
+        // The names the program's support tool gives its messages
+        User,
+        UserImage,
+        Mod,
+        ModImage,
+        Client
     }
 
     public class XcTicketMessage : INotifyPropertyChanged
@@ -115,14 +121,14 @@ namespace DravoVia.API
             }
         }
 
-        public ObservableCollection<XcTicketMessage> Messages
+        public ObservableCollection<TicketMessage> Messages
         {
             get
             {
-                var ret = new ObservableCollection<XcTicketMessage>();
+                var ret = new ObservableCollection<TicketMessage>();
                 foreach(var s in Communication)
                 {
-                    var message = new XcTicketMessage();
+                    var message = new TicketMessage();
                     if (s.StartsWith("RX:"))
                     {
                         var stripped = s.Substring(4);

@@ -1,3 +1,5 @@
+using DravoVia.API.Common.Models;
+
 namespace DravoVia.API
 {
 	using System =

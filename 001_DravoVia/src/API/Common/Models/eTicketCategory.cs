@@ -6,6 +6,8 @@ namespace DravoVia.API.Common.Models
 
         Bug,
 
-        Crash
+        Crash,
+
+        SoftwareIssue
     }
 }

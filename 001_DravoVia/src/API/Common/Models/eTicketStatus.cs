@@ -14,6 +14,8 @@ namespace DravoVia.API.Common.Models
         Investigating,
 
         [Description("in Development")]
-        InDevelopment
+        InDevelopment,
+
+        ANSWERED
     }
 }
