@@ -28,10 +28,10 @@ namespace DravoVia.Database
                 return jobsResult;
             }
 
-            lock (readerLock)
+            lock (lockObject)
             {
                 string sqlDrawingsQueryJobBased = $@"SELECT * FROM tbl_Drawings WHERE JobID = '{job.Guid}'";
-                using (SqlCommand cmdReadJobs = new SqlCommand(sqlDrawingsQueryJobBased, connection))
+                using (SqlCommand cmdReadJobs = new SqlCommand(sqlDrawingsQueryJobBased, sqlConnection))
                 {
                     using (SqlDataReader drawingsReader = cmdReadJobs.ExecuteReader())
                     {
@@ -77,7 +77,7 @@ namespace DravoVia.Database
                 sqlproductDefinitionsQuery_ByGuid = sqlproductDefinitionsQuery_ByGuid.Remove(sqlproductDefinitionsQuery_ByGuid.Length - 2);
                 sqlproductDefinitionsQuery_ByGuid += "ORDER BY Guid ASC";
 
-                using (SqlCommand cmdReadProdDefs = new SqlCommand(sqlproductDefinitionsQuery_ByGuid, connection))
+                using (SqlCommand cmdReadProdDefs = new SqlCommand(sqlproductDefinitionsQuery_ByGuid, sqlConnection))
                 {
                     using (SqlDataReader Reader = cmdReadProdDefs.ExecuteReader())
                     {
@@ -103,7 +103,7 @@ namespace DravoVia.Database
                 sqlproductsQuery_ByProductGuid = sqlproductsQuery_ByProductGuid.Remove(sqlproductsQuery_ByProductGuid.Length - 2);
                 sqlproductsQuery_ByProductGuid += "ORDER BY Guid ASC";
 
-                using (SqlCommand cmdReadProducts = new SqlCommand(sqlproductsQuery_ByProductGuid, connection))
+                using (SqlCommand cmdReadProducts = new SqlCommand(sqlproductsQuery_ByProductGuid, sqlConnection))
                   
                 {
                     using (SqlDataReader Reader = cmdReadProducts.ExecuteReader())

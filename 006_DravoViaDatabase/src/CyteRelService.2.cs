@@ -49,9 +49,9 @@ namespace DravoVia.Database
             try
             {
                 // Execute query
-                lock (ajp)
+                lock (lockObject)
                 {
-                    using (SqlCommand command = new SqlCommand(sqlRequest, ajo))
+                    using (SqlCommand command = new SqlCommand(sqlRequest, sqlConnection))
                     {
                         command.Parameters.AddWithValue("@jobGuid", jobGuid);
                         using (SqlDataReader reader = command.ExecuteReader())

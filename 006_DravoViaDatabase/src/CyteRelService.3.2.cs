@@ -19,10 +19,10 @@ namespace DravoVia.Database
                 marks = new List<PtMark>();
             }
 
-            lock (readerLock)
+            lock (lockObject)
             {
                 string sqlmarkGUIDs_QueryMarkNumberBased_ = "SELECT * FROM tbl_StructuralProducts WHERE MarkNumber = @MarkNumber";
-                using (SqlCommand cmdReadJobs = new SqlCommand(sqlmarkGUIDs_QueryMarkNumberBased_, connection))
+                using (SqlCommand cmdReadJobs = new SqlCommand(sqlmarkGUIDs_QueryMarkNumberBased_, sqlConnection))
                 {
                     cmdReadJobs.Parameters.AddWithValue("@MarkNumber", markNumber ?? string.Empty);
                     using (SqlDataReader Reader = cmdReadJobs.ExecuteReader())
@@ -50,7 +50,7 @@ namespace DravoVia.Database
                 foreach (PtMark mark in marks)
                 {
                     string sqlMarkGUIDs_QueryMarkNumberBased = "SELECT * FROM tbl_ProgressTrackerResults WHERE ProductGUID = '" + mark.Guid.ToString() + "'";
-                    using (SqlCommand cmdReadJobs = new SqlCommand(sqlMarkGUIDs_QueryMarkNumberBased, connection))
+                    using (SqlCommand cmdReadJobs = new SqlCommand(sqlMarkGUIDs_QueryMarkNumberBased, sqlConnection))
                     {
                         using (SqlDataReader Reader = cmdReadJobs.ExecuteReader())
                         {

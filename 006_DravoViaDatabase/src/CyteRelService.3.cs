@@ -46,9 +46,9 @@ namespace DravoVia.Database
                              $" @pYear = {day.Year}," +
                              " @pMonth = " + day.Month.ToString() + "," +
                              " @pDay = " + day.Day.ToString();
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(pourSql, ajo))
+                using (SqlCommand cmd = new SqlCommand(pourSql, sqlConnection))
                 {
                     using (SqlDataReader rdr = cmd.ExecuteReader())
                     {
@@ -126,9 +126,9 @@ namespace DravoVia.Database
                 }
             }
             Dictionary<Guid, List<PtMark>> productGuidKeyMarkList = new Dictionary<Guid, List<PtMark>>();
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(pourMarkSql, ajo))
+                using (SqlCommand cmd = new SqlCommand(pourMarkSql, sqlConnection))
                 {
                     using (SqlDataReader rdr = cmd.ExecuteReader())
                     {
@@ -175,9 +175,9 @@ namespace DravoVia.Database
                 }
             }
             Dictionary<Guid, List<PtMark>> productProductGuidKeyMarkList = new Dictionary<Guid, List<PtMark>>();
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(productTableSql, ajo))
+                using (SqlCommand cmd = new SqlCommand(productTableSql, sqlConnection))
                 {
                     using (SqlDataReader rdr = cmd.ExecuteReader())
                     {
@@ -228,9 +228,9 @@ namespace DravoVia.Database
                 }
             }
             Dictionary<Guid, List<PtMark>> productPartGuidKeyPtMark = new Dictionary<Guid, List<PtMark>>();
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(partTableSql, ajo))
+                using (SqlCommand cmd = new SqlCommand(partTableSql, sqlConnection))
                 {
                     using (SqlDataReader rdr = cmd.ExecuteReader())
                     {
@@ -275,9 +275,9 @@ namespace DravoVia.Database
                     partTableSql2 = partTableSql2 + $" OR (partGuid = convert(uniqueidentifier,'{mark.ProductGuid}'))";
                 }
             }
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(partTableSql2, ajo))
+                using (SqlCommand cmd = new SqlCommand(partTableSql2, sqlConnection))
                 {
                     using (SqlDataReader rdr = cmd.ExecuteReader())
                     {
@@ -321,9 +321,9 @@ namespace DravoVia.Database
                     bedGuidKeyPours.Add(pour.BedGuid, new List<PtPour> { pour });
                 }
             }
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(bedSql, ajo))
+                using (SqlCommand cmd = new SqlCommand(bedSql, sqlConnection))
                 {
                     using (SqlDataReader rdr = cmd.ExecuteReader())
                     {

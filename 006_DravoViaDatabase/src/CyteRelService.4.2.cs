@@ -22,10 +22,10 @@ namespace DravoVia.Database
 
             try
             {
-                lock (readerLock)
+                lock (lockObject)
                 {
                     string sqlresourcesQuery = "SELECT * FROM tbl_Resources";
-                    var cmdreadResources = new SqlCommand(sqlresourcesQuery, connection)
+                    var cmdreadResources = new SqlCommand(sqlresourcesQuery, sqlConnection)
                     {
                         CommandType = CommandType.Text
                     };
@@ -80,10 +80,10 @@ namespace DravoVia.Database
             }
             try
             {
-                lock (readerLock)
+                lock (lockObject)
                 {
                     string sqlbedsQuery = "SELECT * FROM tbl_Beds";
-                    var cmdreadBeds = new SqlCommand(sqlbedsQuery, connection)
+                    var cmdreadBeds = new SqlCommand(sqlbedsQuery, sqlConnection)
                     {
                         CommandType = CommandType.Text
                     };

@@ -72,9 +72,9 @@ public partial class CyteRelService : ICyteRelService
 		{
 			foreach (PtPour pour in pours)
 			{
-				PtBed? bed = beds.Where(b => pour.BedNumber == b.BedNo).FirstOrDefault();
+				PtBed? bed = beds.Where(b => pour.BedGuid == b.Guid).FirstOrDefault();
 
-				PtFabricator? fab = fabricators.Where(f => f.Guid == bed!.FabricatorGuid).FirstOrDefault();
+				PtFabricator? fab = fabricators.Where(f => f.Guid == bed!.FabricatorGUID).FirstOrDefault();
 
 				if (pour.PourTypeDescription != null && pour.PourTypeDescription.Equals("Setup"))
 				{
@@ -90,9 +90,9 @@ public partial class CyteRelService : ICyteRelService
 				}
 				else
 				{
-					lock (ajp)
+					lock (lockObject)
 					{
-						using (SqlCommand cmd = new("SELECT * from Pour_Marks_View WHERE Pour_Guid = @PourGuid", ajo))
+						using (SqlCommand cmd = new("SELECT * from Pour_Marks_View WHERE Pour_Guid = @PourGuid", sqlConnection))
 						{
 							cmd.Parameters.AddWithValue("@PourGuid", pour.Guid);
 							using SqlDataReader reader = cmd.ExecuteReader();
@@ -152,9 +152,9 @@ public partial class CyteRelService : ICyteRelService
 			products = new List<PtJobProduct>();
 		}
 
-		lock (ajp)
+		lock (lockObject)
 		{
-			using (SqlCommand cmd = new("SELECT * from JobProductWithQty_View WHERE Job_Guid = @JobGuid", ajo))
+			using (SqlCommand cmd = new("SELECT * from JobProductWithQty_View WHERE Job_Guid = @JobGuid", sqlConnection))
 			{
 				cmd.Parameters.AddWithValue("@JobGuid", job.Guid);
 				using SqlDataReader reader = cmd.ExecuteReader();
@@ -200,7 +200,7 @@ public partial class CyteRelService : ICyteRelService
 			{
 				foreach (PtJobProduct product in products)
 				{
-					using (SqlCommand cmd = new("SELECT * from Product_View WHERE Product_Guid = @ProductGuid", ajo))
+					using (SqlCommand cmd = new("SELECT * from Product_View WHERE Product_Guid = @ProductGuid", sqlConnection))
 					{
 						cmd.Parameters.AddWithValue("@ProductGuid", product.ProductGuid);
 						using SqlDataReader reader = cmd.ExecuteReader();
@@ -214,7 +214,7 @@ public partial class CyteRelService : ICyteRelService
 
 					try
 					{
-						using (SqlCommand cmd = new("SELECT ActualErectionSetDate from Job_Product JP WHERE JP.Job_Guid = @JobGuid AND JP.Product_Guid = @ProductGuid", ajo))
+						using (SqlCommand cmd = new("SELECT ActualErectionSetDate from Job_Product JP WHERE JP.Job_Guid = @JobGuid AND JP.Product_Guid = @ProductGuid", sqlConnection))
 						{
 							cmd.Parameters.AddWithValue("@JobGuid", job.Guid);
 							cmd.Parameters.AddWithValue("@ProductGuid", product.ProductGuid);
@@ -252,9 +252,9 @@ public partial class CyteRelService : ICyteRelService
 			users = new List<PtUser>();
 		}
 
-		lock (ajp)
+		lock (lockObject)
 		{
-			using (SqlCommand cmd = new("SELECT * from [User]", ajo))
+			using (SqlCommand cmd = new("SELECT * from [User]", sqlConnection))
 			{
 				using SqlDataReader reader = cmd.ExecuteReader();
 				while (reader.Read())
@@ -284,9 +284,9 @@ public partial class CyteRelService : ICyteRelService
 			jobs = new List<PtJob>();
 		}
 
-		lock (ajp)
+		lock (lockObject)
 		{
-			using (SqlCommand cmd = new("SELECT * from Job_View", ajo))
+			using (SqlCommand cmd = new("SELECT * from Job_View", sqlConnection))
 			{
 				using SqlDataReader reader = cmd.ExecuteReader();
 				while (reader.Read())

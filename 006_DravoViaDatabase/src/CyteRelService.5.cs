@@ -23,7 +23,7 @@ namespace DravoVia.Database
             {
                 drawingItems = new List<PtDrawingItem>();
             }
-            lock (_dbLock)
+            lock (lockObject)
             {
                 string marksql =
                     @"Select Product.[Name], Product.[JobProductGUID], Product.UserCField4, Product.UserCField5, Product.UserCField6, Product.UserCField7" +
@@ -32,7 +32,7 @@ namespace DravoVia.Database
                     " INNER JOIN Job ON JobProduct.JobGUID = Job.JobGUID" +
                     @" WHERE Job.Name = @JobNumber";
 
-                using (SqlCommand sqlCmd = new SqlCommand(marksql, _cnn))
+                using (SqlCommand sqlCmd = new SqlCommand(marksql, sqlConnection))
                 {
                     sqlCmd.Parameters.AddWithValue("@JobNumber", (object)job.Number ?? string.Empty);
                     using (SqlDataReader reader = sqlCmd.ExecuteReader())
@@ -89,7 +89,7 @@ namespace DravoVia.Database
                     " INNER JOIN Job ON JobProduct.JobGUID = Job.JobGUID" +
                     @" WHERE Job.JobGUID = @JobGuid AND DLDrawing6.[Deactivated] = 0";
 
-                using (SqlCommand sqlCmd = new SqlCommand(sql, _cnn))
+                using (SqlCommand sqlCmd = new SqlCommand(sql, sqlConnection))
                 {
                     sqlCmd.Parameters.AddWithValue("@JobGuid", job.Guid);
                     using (SqlDataReader reader = sqlCmd.ExecuteReader())

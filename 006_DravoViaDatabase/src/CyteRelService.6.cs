@@ -20,7 +20,7 @@ namespace DravoVia.Database
             {
                 SqlParameter parameter = new SqlParameter();
                 parameter.Direction = ParameterDirection.ReturnValue;
-                sqlCommand = ajo.CreateCommand();
+                sqlCommand = sqlConnection.CreateCommand();
                 sqlCommand.CommandText = "stp_XleRayPT_Item_Exists";
                 sqlCommand.CommandType = CommandType.StoredProcedure;
                 sqlCommand.Parameters.Add(parameter);
@@ -98,7 +98,7 @@ namespace DravoVia.Database
             }
             stmt = stmt.Substring(0, stmt.Length - 1);
             stmt += ") ORDER BY MtlItemName";
-            sqlCommand = ajo.CreateCommand();
+            sqlCommand = sqlConnection.CreateCommand();
             sqlCommand.CommandText = stmt;
             var odicNonBOM = new Dictionary<string, bool>();
 
@@ -132,21 +132,21 @@ namespace DravoVia.Database
                     if (bomItem.NonBOMItem != odicNonBOM[bomItem.ItemName.Trim()])
                     {
                         stmt = $"UPDATE StockBOMItem SET IncoRaw = {Convert.ToInt16(bomItem.NonBOMItem)} WHERE MtlItemName = '{bomItem.ItemName}'";
-                        sqlCommand = ajo.CreateCommand();
+                        sqlCommand = sqlConnection.CreateCommand();
                         sqlCommand.CommandText = stmt;
                         sqlCommand.ExecuteNonQuery();
                     }
                     if (bomItem.ItemName != bomItem.Description)
                     {
                         stmt = $"UPDATE StockBOMItem SET UserDef3 = '{bomItem.Description}' WHERE MtlItemName = '{bomItem.ItemName}'";
-                        sqlCommand = ajo.CreateCommand();
+                        sqlCommand = sqlConnection.CreateCommand();
                         sqlCommand.CommandText = stmt;
                         sqlCommand.ExecuteNonQuery();
                     }
                     if (bomItem.ObjectType == "Library")
                     {
                         stmt = "DELETE FROM StockBOMInventory WHERE MtlItemName = '" + bomItem.ItemName + "'";
-                        sqlCommand = ajo.CreateCommand();
+                        sqlCommand = sqlConnection.CreateCommand();
                         sqlCommand.CommandText = stmt;
                         sqlCommand.ExecuteNonQuery();
                     }
@@ -160,7 +160,7 @@ namespace DravoVia.Database
                 {
                     if (bomItem.FoundInDatabase == 1)
                     {
-                        sqlCommand = ajo.CreateCommand();
+                        sqlCommand = sqlConnection.CreateCommand();
                         sqlCommand.CommandText = "stp_XleRayPT_DeleteChildren";
                         sqlCommand.CommandType = CommandType.StoredProcedure;
                         sqlCommand.Parameters.AddWithValue("@PtItemName", bomItem.ParentName);
@@ -199,7 +199,7 @@ namespace DravoVia.Database
                         };
                     }
 
-                    sqlCommand = ajo.CreateCommand();
+                    sqlCommand = sqlConnection.CreateCommand();
                     sqlCommand.CommandText = "AddPtChild";
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.Parameters.AddWithValue("@PtItemName", bomItem.ParentName);

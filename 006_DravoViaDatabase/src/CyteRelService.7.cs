@@ -11,7 +11,7 @@ namespace DravoVia.Database
 	{
 		public PtResult ReadBOMData(PtJob job, string pieceName, List<PtBOMItem> bomItems)
 		{
-			SqlCommand command = this.connection.CreateCommand();
+			SqlCommand command = this.sqlConnection.CreateCommand();
 			command.CommandText = "usp_GetBomByItemName";
 			command.CommandType = System.Data.CommandType.StoredProcedure;
 			command.Parameters.AddWithValue("@ItemName", pieceName);

@@ -42,7 +42,7 @@ namespace DravoVia.Database
 
             try
             {
-                lock (ajp)
+                lock (lockObject)
                 {
                     //  Go through Each Job Product & Read it's  Marks
 
@@ -51,7 +51,7 @@ namespace DravoVia.Database
                         //  Each pass through this foreach loop a new query needs to be made
                         string sql = "SELECT * FROM [dbo].[JobProductMarks] where [ParentEntity_Guid] = @ParentEntityGuid";
 
-                        SqlCommand cmd = new SqlCommand(sql, ajo);
+                        SqlCommand cmd = new SqlCommand(sql, sqlConnection);
                         cmd.CommandType = CommandType.Text;
                         cmd.Parameters.AddWithValue("@ParentEntityGuid", jobProduct.Guid);
 
@@ -105,9 +105,9 @@ namespace DravoVia.Database
 
             string sql = "SELECT * FROM [dbo].[ParentsWithUsers]";
 
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(sql, ajo))
+                using (SqlCommand cmd = new SqlCommand(sql, sqlConnection))
                 {
                     using (SqlDataReader reader = cmd.ExecuteReader())
                     {
@@ -199,9 +199,9 @@ namespace DravoVia.Database
 
             string sql = "SELECT * FROM [dbo].[StaticDataValue]";
 
-            lock (ajp)
+            lock (lockObject)
             {
-                using (SqlCommand cmd = new SqlCommand(sql, ajo))
+                using (SqlCommand cmd = new SqlCommand(sql, sqlConnection))
                 {
                     using (SqlDataReader reader = cmd.ExecuteReader())
                     {

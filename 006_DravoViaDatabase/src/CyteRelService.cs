@@ -130,7 +130,7 @@ namespace DravoVia.Database
             if (!jobsResult.Success)
                 return jobsResult;
 
-            var job = jobs.Where(j => j.JobNumber == jobNumber).FirstOrDefault();
+            var job = jobs.Where(j => j.Number == jobNumber).FirstOrDefault();
             if (job == null)
                 return new PtResult(false, "The stored job number '" + jobNumber);
 

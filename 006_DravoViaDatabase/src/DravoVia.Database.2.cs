@@ -8,7 +8,6 @@ using System.Collections.Generic;
 
 namespace DravoVia.Database
 {
-    [GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         public virtual async Task<System.Collections.Generic.ICollection<PTBSWEIGHLISTDETAILDto>> ApiServicesAppPttestingGettestptbsweighlistdetailGetAsync(System.Threading.CancellationToken cancellationToken)

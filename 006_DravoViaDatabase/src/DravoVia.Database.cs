@@ -17,14 +17,14 @@ public partial class CyteRelService:ICyteRelService
         {
             ecs = new List<PtEngineeringConfirmation>();
         }
-        lock (ajp)
+        lock (lockObject)
         {
-            using (var sqlcommand = new SqlCommand($"declare @ProductsCount int;select @ProductsCount=count(GUID) from tblJobProduct where GCRecord is null and IsHaveEngineerConfirmation=1 and JobGUID='{job.Guid}'", ajo))
+            using (var sqlcommand = new SqlCommand($"declare @ProductsCount int;select @ProductsCount=count(GUID) from tblJobProduct where GCRecord is null and IsHaveEngineerConfirmation=1 and JobGUID='{job.Guid}'", sqlConnection))
             {
                 var number = (int)sqlcommand.ExecuteScalar();
             }
             var dctPieceListNamesToEngConfn = new Dictionary<string, PtEngineeringConfirmation>();
-            using (var sql = new SqlCommand($"select pieceList.name,pieceList.Description,pieceList.ProdGUID,pieceList.PourGUID,pieceList.MarkGUID,pieceList.zonename,pieceList.pourDate from vwEngineeringConfirmations as pieceList where pieceList.JobGUID='{job.Guid}'", ajo))
+            using (var sql = new SqlCommand($"select pieceList.name,pieceList.Description,pieceList.ProdGUID,pieceList.PourGUID,pieceList.MarkGUID,pieceList.zonename,pieceList.pourDate from vwEngineeringConfirmations as pieceList where pieceList.JobGUID='{job.Guid}'", sqlConnection))
             {
                 using var ts = sql.ExecuteReader();
                 while (ts.Read())
@@ -97,7 +97,7 @@ public partial class CyteRelService:ICyteRelService
             var dctBillOfMaterial = new Dictionary<Guid, Tuple<string,Guid>>();
             var dctPourToPourNum = new Dictionary<Guid, string>();
 
-            using (var sql = new SqlCommand(s, ajo))
+            using (var sql = new SqlCommand(s, sqlConnection))
             {
                 using var ts = sql.ExecuteReader();
                 while (ts.Read())
@@ -111,7 +111,7 @@ public partial class CyteRelService:ICyteRelService
                 }
             }
 
-            using (var sql = new SqlCommand(s2, ajo))
+            using (var sql = new SqlCommand(s2, sqlConnection))
             {
                 using var ts = sql.ExecuteReader();
                 while (ts.Read())
@@ -125,7 +125,7 @@ public partial class CyteRelService:ICyteRelService
                 }
             }
 
-            using (var sql = new SqlCommand(s3, ajo))
+            using (var sql = new SqlCommand(s3, sqlConnection))
             {
                 using var ts = sql.ExecuteReader();
                 while (ts.Read())
@@ -174,7 +174,7 @@ public partial class CyteRelService:ICyteRelService
                 }
             }
 
-            using (var sql = new SqlCommand(joinproductmastert, ajo))
+            using (var sql = new SqlCommand(joinproductmastert, sqlConnection))
             {
                 using var ts = sql.ExecuteReader();
                 while (ts.Read())
@@ -188,7 +188,7 @@ public partial class CyteRelService:ICyteRelService
                 }
             }
 
-            using (var sql = new SqlCommand(pourm, ajo))
+            using (var sql = new SqlCommand(pourm, sqlConnection))
             {
                 using var ts = sql.ExecuteReader();
                 while (ts.Read())

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using DravoVia.API.Library.Dtos;
-using DravoVia.API.Library.Dtos.ObjectDto;
-using DravoVia.Database.Services.database;
 
 namespace DravoVia.Database
 {

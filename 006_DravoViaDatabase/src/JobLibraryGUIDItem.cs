@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DravoVia.Database.Services.SteelWorksAPI;
 
 namespace DravoVia.Database
 {

@@ -1,4 +1,3 @@
-using System = global::System;
 
 namespace DravoVia.Database {
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]

@@ -10,9 +10,6 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
 using DravoVia.API;
-using DravoVia.Logger.Configuration;
-using DravoVia.Logger.Services;
-using DravoVia.Mapper;
 
 namespace DravoVia.Database
 {

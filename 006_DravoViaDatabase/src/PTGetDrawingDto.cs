@@ -1,6 +1,5 @@
 #pragma warning disable  // Disable all warnings
 
-using System = global::System;
 
 namespace DravoVia.Database
 {

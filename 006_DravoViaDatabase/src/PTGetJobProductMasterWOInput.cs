@@ -1,7 +1,6 @@
 using DravoVia.API;
 using Microsoft.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
-using static DravoVia.Database.JWTHelper;
 using System.Net.Http;
 using Microsoft.Identity.Client;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using System.CodeDom.Compiler;
 using Newtonsoft.Json;
-using System = global::System;
 
 namespace DravoVia.Database
 {

@@ -1,8 +1,6 @@
-using System = global::System;
 
 namespace DravoVia.Database
 {
-	[global::System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
 	public partial class PtCloudClient
 	{
 		/// <returns>Success</returns>

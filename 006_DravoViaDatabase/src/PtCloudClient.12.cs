@@ -4,9 +4,9 @@ namespace DravoVia.Database {
 	
 	using System = global::System;
 
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTCreateOrEditTimeCardDto>> ApiServicesAppPtexporttimeCreateoreditPostAsync(System.Collections.Generic.IEnumerable<PTCreateOrEditTimeCardDto> body)
         {
@@ -84,6 +84,7 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtgantrycraneDeleteDeleteAsync(id, isDeleted, lastChanged, removeFromDb, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <returns>Success</returns>
         public virtual System.Threading.Tasks.Task<PTCreateOrEditInventoryMasterDto> ApiServicesAppPtinventorymasterCreateoreditinventorymasterPostAsync(PTCreateOrEditInventoryMasterDto body)
@@ -91,11 +92,13 @@ namespace DravoVia.Database {
             return ApiServicesAppPtinventorymasterCreateoreditinventorymasterPostAsync(body, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         public virtual System.Threading.Tasks.Task<PTDelInventoryMasterInput> ApiServicesAppPtinventorymasterDeleteinventorymasterDeleteAsync(long? editUserId, System.Collections.Generic.IEnumerable<long> ids, bool? removeFromDb, int? tenantId)
         {
             return ApiServicesAppPtinventorymasterDeleteinventorymasterDeleteAsync(editUserId, ids, removeFromDb, tenantId, System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <returns>Success</returns>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetInventoryMasterDto>> ApiServicesAppPtinventorymasterGetinventorymasterGetAsync(EPTActiveState activeState, long? id, bool? isDeleted, string name, long? plantId, int? tenantId, long? typeId, long? userId)
@@ -103,6 +106,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPtinventorymasterGetinventorymasterGetAsync(activeState, id, isDeleted, name, plantId, tenantId, typeId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         public virtual System.Threading.Tasks.Task<PTGetInventoryMasterDto> ApiServicesAppPtinventorymasterGetdefaultsGetAsync()
         {
@@ -126,6 +130,7 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtjobGetdefaultsGetAsync(System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <returns>Success</returns>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTJobDto>> ApiServicesAppPtjobGetGetAsync(EPTActiveState activeState, long? id, bool? isDeleted, string number, long? plantId, string projectLink, EPTJobSelectType selectType, int? tenantId, long? userId)
@@ -133,11 +138,13 @@ namespace DravoVia.Database {
             return ApiServicesAppPtjobGetGetAsync(activeState, id, isDeleted, number, plantId, projectLink, selectType, tenantId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTJobDisplayInfoDto>> ApiServicesAppPtjobGetdisplayinfoGetAsync(EPTActiveState activeState, long? id, bool? isDeleted, long? plantId, int? tenantId, long? userId)
         {
             return ApiServicesAppPtjobGetdisplayinfoGetAsync(activeState, id, isDeleted, plantId, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
     }
 
     #pragma warning restore

@@ -6,6 +6,7 @@ namespace DravoVia.Database
 
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <summary>
         /// Each method in this part only forwards to the overload of the same name that takes a
         /// cancellation token, passing CancellationToken.None, so these calls cannot be cancelled
@@ -116,6 +117,7 @@ namespace DravoVia.Database
         {
             return ApiServicesAppPtjobproductmasterDeleteDeleteAsync(activeState, id, ids, isDeleted, removeFromDb, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <summary>
         /// The eleven arguments keep the order of the token overload exactly. Several neighbours
@@ -127,6 +129,7 @@ namespace DravoVia.Database
             return ApiServicesAppPtjobproductmasterGetGetAsync(activeState, id, isDeleted, jobIds, pTBedNo, pTCraneId, pTPlantId, pTProductMasterId, selType, tenantId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <summary>
         /// Three of these arguments are strings (jobNo, productCode, wO) and three are ints or
         /// longs that sit next to each other. A swapped pair compiles cleanly, so keep the order of
@@ -169,5 +172,6 @@ namespace DravoVia.Database
         {
             return ApiServicesAppPtjobproductmasterGetproductcodesbyjobidGetAsync(activeState, id, isDeleted, jobId, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
     }
 }

@@ -1,9 +1,9 @@
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<PTEditLoadPaymentDto> ApiServicesAppPtloadpaymentEditloadpaymentPostAsync(PTEditLoadPaymentDto body)
@@ -59,6 +59,7 @@ namespace DravoVia.Database
         {
             return ApiServicesAppPtmanufacturingpiecelistGetmanufacturingpiececontrollistGetAsync(control, jobProductId, tenantId, System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
@@ -67,6 +68,7 @@ namespace DravoVia.Database
             return ApiServicesAppPtmanufacturingpiecelistGetmanufacturingpiecelistGetAsync(activeState, bedNo, control, id, isDeleted, jobIds, markIds, planDate, plantIds, pourIds, productIds, selectType, tenantId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetManufacturingPieceListDtoJsDates>> ApiServicesAppPtmanufacturingpiecelistGetmanufacturingpiecelistjsdatesPostAsync(PTGetManufacturingPieceListInputJsDates body)
@@ -136,5 +138,6 @@ namespace DravoVia.Database
         {
             return ApiServicesAppPtmanufacturingpiecelistGetmanufacturingpiecelistqcstatusGetAsync(activeState, id, isDeleted, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
     }
 }

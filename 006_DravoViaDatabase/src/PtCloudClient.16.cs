@@ -2,7 +2,6 @@ namespace DravoVia.Database {
     using System = global::System;
     
     
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient {
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTManufacturingPieceListByPourJobProductDto>> ApiServicesAppPtmanufacturingpiecelistGetptmanufacturingpiecelistbypourjobproductGetAsync(EPTActiveState activeState, System.Nullable<long> id, System.Nullable<bool> isDeleted, System.Nullable<long> jobId, System.Nullable<long> jobProductId, System.Nullable<long> pourId, System.Nullable<int> tenantId, System.Nullable<long> userId) {
             return this.ApiServicesAppPtmanufacturingpiecelistGetptmanufacturingpiecelistbypourjobproductGetAsync(activeState, id, isDeleted, jobId, jobProductId, pourId, tenantId, userId, System.Threading.CancellationToken.None);

@@ -1,11 +1,11 @@
 namespace DravoVia.Database {
     using System = global::System;
 
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         #pragma warning disable 8073
         #pragma warning disable 3016
+#if PTCLOUD_UNCALLED
         /// <summary>ApiServicesAppPtmanufacturingpiecelistdetailCheckstartinspectiondetailPost</summary>
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
@@ -77,6 +77,7 @@ namespace DravoVia.Database {
             DravoVia.Database.PTGetMarkDto result200_ = responsePTMarkGetDefaultsGetAsync.Result;
             return result200_;
         }
+#endif
 
         /// <summary>ApiServicesAppPtmarkCreateoreditmarkPost</summary>
         /// <returns>Success</returns>
@@ -86,6 +87,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPtmarkCreateoreditmarkPostAsync(body, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_LOCAL_API
         /// <summary>ApiServicesAppPtmarkCreateoreditmarkPost</summary>
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
@@ -97,7 +99,9 @@ namespace DravoVia.Database {
             DravoVia.Database.PTCreateOrEditMarkDto result200_ = responsePTMarkCreateOrEditMarkPostAsync.Result;
             return result200_;
         }
+#endif
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
         public virtual System.Threading.Tasks.Task<int> ApiServicesAppPtmarkDeletemarkDeleteAsync(PTDelMarkInput body)
@@ -133,6 +137,7 @@ namespace DravoVia.Database {
             System.Collections.Generic.ICollection<DravoVia.Database.PTMarkDisplayInfoDto> result200_ = responsePTMarkGetMarkDisplayInfoGetAsync.Result;
             return result200_;
         }
+#endif
 
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
@@ -141,6 +146,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPtmarkGetmarkbymarkidsPostAsync(body, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_LOCAL_API
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetMarkDto>> ApiServicesAppPtmarkGetmarkbymarkidsPostAsync(PTGetMarkByMarkIdsInput body, System.Threading.CancellationToken cancellationToken)
@@ -151,7 +157,9 @@ namespace DravoVia.Database {
             System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkByMarkIdsPostAsync.Result;
             return result200_;
         }
+#endif
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetMarkDto>> ApiServicesAppPtmarkGetmarkbyproductmasteridsGetAsync(System.Collections.Generic.IEnumerable<long> addMarkIds, ECompositeSelType compositeSelType, EPTIsDeleted isDeleted, System.Collections.Generic.IEnumerable<long> jobIds, System.Nullable<bool> noABOM, System.Collections.Generic.IEnumerable<long> productMasterIds)
@@ -169,6 +177,7 @@ namespace DravoVia.Database {
             System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkByProductMasterIdsGetAsync.Result;
             return result200_;
         }
+#endif
 
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
@@ -177,6 +186,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPtmarkGetmarkbyjobidsGetAsync(addMarkIds, compositeSelType, isDeleted, jobIds, noABOM, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_LOCAL_API
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetMarkDto>> ApiServicesAppPtmarkGetmarkbyjobidsGetAsync(System.Collections.Generic.IEnumerable<long> addMarkIds, ECompositeSelType compositeSelType, EPTIsDeleted isDeleted, System.Collections.Generic.IEnumerable<long> jobIds, System.Nullable<bool> noABOM, System.Threading.CancellationToken cancellationToken)
@@ -187,7 +197,9 @@ namespace DravoVia.Database {
             System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkByJobIdsGetAsync.Result;
             return result200_;
         }
+#endif
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="Exception">Server Error</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetMarkDto>> ApiServicesAppPtmarkGetmarkbyjobproductidsGetAsync(System.Collections.Generic.IEnumerable<long> addMarkIds, ECompositeSelType compositeSelType, EPTIsDeleted isDeleted, System.Collections.Generic.IEnumerable<long> jobProductIds, System.Nullable<bool> noABOM)
@@ -428,6 +440,7 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtmigrationGetecrerrmigratejobsGetAsync(autoRevision, jobId, pTDocumentObjectAdministrationId, tenantId, System.Threading.CancellationToken.None);
         }
+#endif
         #pragma warning restore 108
         #pragma warning restore 114
         #pragma warning restore 472

@@ -4,7 +4,6 @@
 // </auto-generated>
 //----------------------
 
-using System = global::System;
 
 namespace DravoVia.Database
 {

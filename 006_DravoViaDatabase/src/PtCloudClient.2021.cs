@@ -1,4 +1,3 @@
-using System = global::System;
 using DravoVia.Database;
 namespace DravoVia.Database
 {

@@ -1,8 +1,8 @@
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetPTPourAllFormPalletSummeryDto>> ApiServicesAppPtpourGetptpourallformpalletsummeryGetAsync(EPTActiveState activeState, bool? isDeleted, System.Collections.Generic.IEnumerable<long> plantIds, System.DateTimeOffset? productionDate, bool? rebarOnly, int? tenantId, long? userId)
         {
             return ApiServicesAppPtpourGetptpourallformpalletsummeryGetAsync(activeState, isDeleted, plantIds, productionDate, rebarOnly, tenantId, userId, System.Threading.CancellationToken.None);
@@ -42,12 +42,14 @@ namespace DravoVia.Database
         {
             return ApiServicesAppPtproductmasterDeleteproductmasterDeleteAsync(id, ids, isDeleted, lastChanged, removeFromDb, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
 
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetProductMasterDto>> ApiServicesAppPtproductmasterGetproductmasterGetAsync(EPTActiveState activeState, System.Collections.Generic.IEnumerable<long> entityTypeIds, long? id, bool? isDeleted, System.Collections.Generic.IEnumerable<long> jobIds, System.Collections.Generic.IEnumerable<long> plantIds, int? tenantId, long? userId)
         {
             return ApiServicesAppPtproductmasterGetproductmasterGetAsync(activeState, entityTypeIds, id, isDeleted, jobIds, plantIds, tenantId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTIdNameDescriptionDto>> ApiServicesAppPtproductmasterGetproductmasterdistinctbyjobidsGetAsync(System.Collections.Generic.IEnumerable<long> jobIds)
         {
             return ApiServicesAppPtproductmasterGetproductmasterdistinctbyjobidsGetAsync(jobIds, System.Threading.CancellationToken.None);
@@ -112,5 +114,6 @@ namespace DravoVia.Database
         {
             return ApiServicesAppPtrepairsDeleteengineeringconfirmationissueDeleteAsync(editUserId, id, removeFromDb, tenantId, System.Threading.CancellationToken.None);
         }
+#endif
     }
 }

@@ -14,6 +14,7 @@ namespace DravoVia.Database
 {
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <summary>
         /// Deletes an engineering repair issue. The response is typed as the delete input,
         /// PTDelEngineeringRepairIssueInput, not as the removed issue. removeFromDb is nullable and
@@ -26,6 +27,7 @@ namespace DravoVia.Database
             // for every convenience overload in this class.
             return ApiServicesAppPtrepairsDeleteengineeringrepairissueDeleteAsync(editUserId, id, removeFromDb, tenantId, System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <summary>
         /// Every filter is nullable. Arguments are forwarded positionally to the token overload, so
@@ -36,6 +38,7 @@ namespace DravoVia.Database
             return ApiServicesAppPtrepairsGetengineeringconfirmationGetAsync(engineerId, id, inspectorId, isDeleted, jobId, tenantId, typeId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <summary>
         /// Twelve filters of mostly the same long? type are forwarded by position. Swapping two of
         /// them still compiles but sends the wrong filter.
@@ -166,6 +169,7 @@ namespace DravoVia.Database
         {
             return ApiServicesAppPtreportDeleteDeleteAsync(editUserId, id, removeFromDb, tenantId, System.Threading.CancellationToken.None);
         }
+#endif
     }
 }
 

@@ -1,9 +1,9 @@
 namespace DravoVia.Database {
     using System = global::System;
 
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<PTDelReportRoleInput> ApiServicesAppPtreportDeletereportroleDeleteAsync(long? editUserId, long? id, bool? removeFromDb, int? tenantId)
@@ -24,10 +24,12 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtreportUpdatereportdefinitionPutAsync(body, System.Threading.CancellationToken.None);
         }
+#endif
     }
 
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<PTTimeCardDto> ApiServicesAppPtreviewtimeGetdefaultsGetAsync()
@@ -90,6 +92,7 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtreviewtimeGetcodesandcommentsforjobproductGetAsync(activeState, isDeleted, jobId, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
    }
 
     public partial class PtCloudClient
@@ -101,6 +104,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPtstaticdatatypeGetGetAsync(activeState, id, isDeleted, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetPTStaticDataTypeAuditForViewDto>> ApiServicesAppPtstaticdatatypeGetptstaticdatatypeauditGetAsync(long? id, long? staticDataTypeID)
@@ -121,16 +125,19 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtstaticdatatypeDeleteDeleteAsync(id, removeFromDb, System.Threading.CancellationToken.None);
         }
+#endif
     }
 
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<PTGetPTStaticDataValueForViewDto> ApiServicesAppPtstaticdatavalueGetdefaultsGetAsync()
         {
             return ApiServicesAppPtstaticdatavalueGetdefaultsGetAsync(System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
@@ -139,6 +146,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPtstaticdatavalueGetGetAsync(active, id, isDeleted, staticDataTypeId, staticDataTypeName, staticDataValueName, staticValueDescription, tenantId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetPTStaticDataValueForViewDto>> ApiServicesAppPtstaticdatavalueGetplusobjectGetAsync(int? active, long? id, int? isDeleted, long? objectId, long? staticDataTypeId, string staticDataTypeName, string staticDataValueName, string staticValueDescription, int? tenantId)
@@ -159,16 +167,19 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtstaticdatavalueGetdisplayinfoplusobjectGetAsync(activeState, extraParam, isDeleted, staticDataObjectId, staticDataTypeId, staticDataTypeName, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
    }
 
     public partial class PtCloudClient
     {
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTStaticDataDisplayInfoForTypeDto>> ApiServicesAppPtstaticdatavalueGetdisplayinfoplusobjectfortypesGetAsync(EPTActiveState activeState, bool? isDeleted, System.Collections.Generic.IEnumerable<PTStaticDataDisplayInfoTypeNameObjectId> staticDataDisplayInfoTypeIds, int? tenantId, long? userId)
         {
             return ApiServicesAppPtstaticdatavalueGetdisplayinfoplusobjectfortypesGetAsync(activeState, isDeleted, staticDataDisplayInfoTypeIds, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
     }
 }

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         public virtual System.Threading.Tasks.Task<global::DravoVia.Database.PTTestingDto> ApiServicesAppPttestingGetrolebynameGetAsync(long? jobId, string jobNumber, long? jobProductId, long? plantId, string plantName, long? productId, int? roleId, string roleName, long? staticDataTypeId, string staticDataTypeName, string staticDataTypeValue, long? staticDataValueId, int? tenantId, string tenantName, long? userId, string userName)

@@ -8,9 +8,9 @@ namespace DravoVia.Database
 	#pragma warning disable 3016 // Arrays as attribute arguments is not CLS-compliant
 	#pragma warning disable 8603 // Possible null reference return
 
-	[GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
 	public partial class PtCloudClient
 	{
+#if PTCLOUD_UNCALLED
 		public virtual System.Threading.Tasks.Task<RegisterTenantOutput> ApiServicesAppTenantregistrationRegistertenantPostAsync(RegisterTenantInput body)
 		{
 			return ApiServicesAppTenantregistrationRegistertenantPostAsync(body, System.Threading.CancellationToken.None);
@@ -65,22 +65,26 @@ namespace DravoVia.Database
 		{
 			return ApiServicesAppTimingGettimezonecomboboxitemsGetAsync(selectedTimezoneId, System.Threading.CancellationToken.None);
 		}
+#endif
 
 		public virtual System.Threading.Tasks.Task<AuthenticateResultModel> ApiTokenauthAuthenticatePostAsync(AuthenticateModel body)
 		{
 			return ApiTokenauthAuthenticatePostAsync(body, System.Threading.CancellationToken.None);
 		}
 
+#if PTCLOUD_UNCALLED
 		public virtual System.Threading.Tasks.Task<RefreshTokenResult> ApiTokenauthRefreshtokenPostAsync(string refreshToken)
 		{
 			return ApiTokenauthRefreshtokenPostAsync(refreshToken, System.Threading.CancellationToken.None);
 		}
+#endif
 
 		public virtual System.Threading.Tasks.Task ApiTokenauthLogoutGetAsync()
 		{
 			return ApiTokenauthLogoutGetAsync(System.Threading.CancellationToken.None);
 		}
 
+#if PTCLOUD_UNCALLED
 		public virtual System.Threading.Tasks.Task ApiTokenauthSendtwofactorauthcodePostAsync(SendTwoFactorAuthCodeModel body)
 		{
 			return ApiTokenauthSendtwofactorauthcodePostAsync(body, System.Threading.CancellationToken.None);
@@ -150,12 +154,14 @@ namespace DravoVia.Database
 		{
 			return ApiServicesAppUicustomizationsettingsUsesystemdefaultsettingsPostAsync(System.Threading.CancellationToken.None);
 		}
+#endif
 
 		public virtual System.Threading.Tasks.Task<PagedResultDtoOfUserListDto> ApiServicesAppUserGetusersPostAsync(GetUsersInput body)
 		{
 			return ApiServicesAppUserGetusersPostAsync(body, System.Threading.CancellationToken.None);
 		}
 
+#if PTCLOUD_UNCALLED
 		public virtual System.Threading.Tasks.Task<FileDto> ApiServicesAppUserGetuserstoexcelGetAsync(string filter, bool? onlyLockedUsers, System.Collections.Generic.IEnumerable<string> permissions, int? role, string sorting)
 		{
 			return ApiServicesAppUserGetuserstoexcelGetAsync(filter, onlyLockedUsers, permissions, role, sorting, System.Threading.CancellationToken.None);
@@ -170,6 +176,7 @@ namespace DravoVia.Database
 		{
 			return ApiServicesAppUserGetuserinfoformirroringGetAsync(inputUserIds, System.Threading.CancellationToken.None);
 		}
+#endif
 	}
 
 	#pragma warning restore 1591

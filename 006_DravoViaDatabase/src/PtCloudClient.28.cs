@@ -8,9 +8,9 @@ namespace DravoVia.Database
 {
     using System = global::System;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="PtCloudClientException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<GetUserPermissionsForEditOutput> ApiServicesAppUserGetuserpermissionsforeditGetAsync(System.Nullable<long> id)
@@ -87,6 +87,7 @@ namespace DravoVia.Database
         {
             return ApiServicesAppUserGetusersbyrolenamesplusGetAsync(activeState, isDeleted, refUserId, roleNames, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <returns>Success</returns>
         /// <exception cref="PtCloudClientException">A server side error occurred.</exception>
@@ -95,6 +96,7 @@ namespace DravoVia.Database
             return ApiServicesAppUserGetusersplusGetAsync(activeState, id, isDeleted, tenantId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>Success</returns>
         /// <exception cref="PtCloudClientException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<UserListDto>> ApiServicesAppUserGetallreviewbackupusersGetAsync(EPTActiveState activeState, System.Nullable<bool> isDeleted, System.Nullable<int> tenantId, System.Nullable<long> userId)
@@ -192,5 +194,6 @@ namespace DravoVia.Database
         {
             return ApiServicesAppUserloginGetrecentuserloginattemptsGetAsync(System.Threading.CancellationToken.None);
         }
+#endif
     }
 }

@@ -1,6 +1,5 @@
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         public virtual System.Threading.Tasks.Task ApiServicesAppOrganizationunitRemoveuserfromorganizationunitDeleteAsync(long? organizationUnitId, long? userId)

@@ -2,7 +2,6 @@ namespace DravoVia.Database
 {
 	using System = global::System;
 
-	[global::System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
 	public partial class PtCloudClient
 	{
 		#pragma warning disable 8603 // Possible null reference return.

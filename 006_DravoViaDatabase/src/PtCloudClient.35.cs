@@ -4,7 +4,6 @@ namespace DravoVia.Database
 {
     using System = global::System;
 
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         public virtual async global::System.Threading.Tasks.Task<PTDailyPourSchedulerSummaryDto> DailyPourScheduler_SummaryAsync(EPTActiveState eptActiveState, long? sumTotalVolume, global::System.DateTimeOffset? firstDeliveryTime, bool? isStartedDelivering, long? scheduledVolume, global::System.DateTimeOffset? lastDeliveryTime, int? numberOfScheduledDeliveries, long? actualVolume, global::System.Threading.CancellationToken cancellationToken)

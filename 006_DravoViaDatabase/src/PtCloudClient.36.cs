@@ -8,7 +8,6 @@ namespace DravoVia.Database
     using System.Text;
     using System.Net.Http;
 
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         /// <returns>Successfully updated.</returns>

@@ -22,7 +22,6 @@ namespace DravoVia.Database
 #pragma warning disable 8603 // Disable "CS8603 Possible null reference return"
 
 
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         /// <summary>

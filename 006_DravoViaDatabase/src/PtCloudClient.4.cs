@@ -2,6 +2,7 @@ namespace DravoVia.Database
 {
 	public partial class PtCloudClient
 	{
+#if PTCLOUD_UNCALLED
 	    /// <summary>
 	    /// Every method here only forwards to its overload that takes a token, passing
 	    /// CancellationToken.None, so a call made this way cannot be cancelled and waits for the
@@ -76,12 +77,14 @@ namespace DravoVia.Database
 	    {
 	        return ApiServicesAppPtadministrationEditPostAsync(body, System.Threading.CancellationToken.None);
 	    }
+#endif
 
 	    public virtual System.Threading.Tasks.Task<PTGetAdministrationDto> ApiServicesAppPtadministrationGetadministrationGetAsync()
 	    {
 	        return ApiServicesAppPtadministrationGetadministrationGetAsync(System.Threading.CancellationToken.None);
 	    }
 
+#if PTCLOUD_UNCALLED
 	    public virtual System.Threading.Tasks.Task<PTCreateOrEditBatchPlantMixerScheduleDto> ApiServicesAppPtbatchplantmixerscheduleGetdefaultsGetAsync()
 	    {
 	        return ApiServicesAppPtbatchplantmixerscheduleGetdefaultsGetAsync(System.Threading.CancellationToken.None);
@@ -125,6 +128,7 @@ namespace DravoVia.Database
 	    {
 	        return ApiServicesAppPtbedDeletebedDeleteAsync(id, ids, isDeleted, lastChanged, removeFromDb, tenantId, userId, System.Threading.CancellationToken.None);
 	    }
+#endif
 
 	    /// <summary>
 	    /// bedIds, plantIds and prodTypeIds are all IEnumerable&lt;long&gt;, so a swapped argument
@@ -135,6 +139,7 @@ namespace DravoVia.Database
 	        return ApiServicesAppPtbedGetbedGetAsync(activeState, bedIds, bedLocationId, bedNo, id, isDeleted, plantIds, prodTypeIds, tenantId, userId, System.Threading.CancellationToken.None);
 	    }
 
+#if PTCLOUD_UNCALLED
 	    public virtual System.Threading.Tasks.Task<PTGetBedDto> ApiServicesAppPtbedGetbeddefaultsGetAsync()
 	    {
 	        return ApiServicesAppPtbedGetbeddefaultsGetAsync(System.Threading.CancellationToken.None);
@@ -172,6 +177,7 @@ namespace DravoVia.Database
 	    {
 	        return ApiServicesAppPtbedlocationDeletebedlocationDeleteAsync(id, ids, isDeleted, lastChanged, removeFromDb, tenantId, userId, System.Threading.CancellationToken.None);
 	    }
+#endif
 	}
 
 }

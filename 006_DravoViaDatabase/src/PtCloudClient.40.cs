@@ -2,7 +2,6 @@ namespace DravoVia.Database
 {
 	using System = global::System;
 	
-	[global::System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
 	public partial class PtCloudClient
 	{
 		public virtual async System.Threading.Tasks.Task<global::DravoVia.Database.PTErectionLoadsSummaryByJobDto> ApiPTActiveJobErectionLoadSummaryGetAsync(global::DravoVia.Database.EPTActiveState activeState, bool? isIgnored, long? projectId, int? jobNumber, long? savedJobId, global::System.Threading.CancellationToken cancellationToken)

@@ -2,7 +2,6 @@ namespace DravoVia.Database
 {
     using System = global::System;
 
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient 
     {
         public async System.Threading.Tasks.Task<PTErectionJobColorsDto> GetPTErectionJobColorsByJobIdAsync(EPTActiveState stateFilter, bool? usingHolds, long? batchFilter, int? levelFilter, long? errectionBatchFilter, System.Threading.CancellationToken cancellationToken)

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 
 namespace DravoVia.Database; 
 
-[System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
 public partial class PtCloudClient
 { public async Task<System.Collections.Generic.ICollection<PTJobScheduleDto>>JobScheduleAsync(EPTActiveState PTActiveState, long? SiteId, long? CraneId, bool? Unassigned, long? SiloId, int? Year, long? Offset, System.Threading.CancellationToken cancellationToken) { System.Net.Http.HttpClient httpClient = alv;
                         bool disposeClient_ = false;

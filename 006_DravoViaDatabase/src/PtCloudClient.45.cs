@@ -1,6 +1,5 @@
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTLoadColorDto>> LoadColorsAsync(EPTActiveState activeState, bool? isPermanent = default, long? loadCategoryId = default, int? busyStatus = default, long? acceptedForLoadByTransportUnitId = default, System.Threading.CancellationToken cancellationToken = default)

@@ -1,10 +1,8 @@
-using System = global::System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace DravoVia.Database
 {
-	[System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
 	public partial class PtCloudClient
 	{
 		private async System.Threading.Tasks.Task<PTCreateOrEditNonWorkingDayInput> CreateNonWorkingDayAsync(PTCreateOrEditNonWorkingDayInput input, System.Threading.CancellationToken cancellationToken)

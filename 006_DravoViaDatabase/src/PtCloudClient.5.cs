@@ -3,6 +3,7 @@ namespace DravoVia.Database {
     
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <returns>success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetBedLocationDto>> ApiServicesAppPtbedlocationGetbedlocationGetAsync(EPTActiveState activeState, System.Nullable<long> id, System.Nullable<bool> isDeleted, System.Nullable<long> plantId, System.Nullable<int> tenantId, System.Nullable<long> userId)
@@ -71,6 +72,7 @@ namespace DravoVia.Database {
             // Only the token is supplied.
             return ApiServicesAppPtbedproducttypeGetbedproducttypedefaultsGetAsync(System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <returns>success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
@@ -99,6 +101,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPTBOMGetbomGetAsync(activeState, bedNo, id, isDeleted, isDetailView, level, markId, parentId, parentName, planDate, tenantId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <returns>success</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetBOMAuditDto>> ApiServicesAppPTBOMGetbomauditGetAsync(System.Nullable<long> bomId)
@@ -202,5 +205,6 @@ namespace DravoVia.Database {
             // two methods still compiles.
             return ApiServicesAppPtcommandapiPreclosesubassemblymgrPostAsync(body, System.Threading.CancellationToken.None);
         }
+#endif
     }
 }

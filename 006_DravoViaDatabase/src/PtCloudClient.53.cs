@@ -13,7 +13,6 @@ namespace DravoVia.Database
 {
 #pragma warning disable 1591
 
-	[System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
 	public partial class PtCloudClient
 	{
 		private string baseUrl = "https://api.example/api/services/app/";

@@ -11,7 +11,6 @@ namespace DravoVia.Database
     using System = global::System;
 
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         /// <returns>Success</returns>

@@ -1,4 +1,3 @@
-using System = global::System;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,7 +17,6 @@ namespace DravoVia.Database
 {
 	#pragma warning disable 8612
 
-	[System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         /// <exception cref="ApiException">A server side error occurred.</exception>

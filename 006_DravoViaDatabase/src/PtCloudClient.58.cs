@@ -1,6 +1,5 @@
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         public async System.Threading.Tasks.Task<PTTestingDto> AddAsync(System.Nullable<long> Id, string PTEntLogin, System.Nullable<long> PTEntId, System.Nullable<long> CorporateId, string EntSecretKey, System.Nullable<long> BlobDatabaseId, System.Nullable<int> DataBaseType, string DatabaseName, System.Nullable<long> ServerId, string ServerName, string ServerAddress, System.Nullable<long> ServerPort, System.Nullable<int> ServerType, string ServerAdmin, System.Nullable<long> RegistrationId, string RegistrationAddress, System.Threading.CancellationToken cancellationToken)

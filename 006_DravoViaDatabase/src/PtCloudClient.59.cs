@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         public virtual async System.Threading.Tasks.Task<PTTestingDto> GetBashkepunimisAsync(long? ptTestingIdVeprima, string schemaTestimCiklat, long? ptGrupetSubjektiTestimeve, long? kategoriId, string nenKategoriId, long? subjektId, int? subjektNotId, string subjektTipIdf, long? nenSubjektTipIdf, string projektId, string nenProjektId, long? projektKodi, int? nenProjektKodi, string nenProjektLlojId, long? serish, string nenSerish, System.Threading.CancellationToken cancellationToken)

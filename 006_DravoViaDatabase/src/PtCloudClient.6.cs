@@ -6,7 +6,6 @@ using global::Newtonsoft.Json.Converters;
 using DravoVia.Database;
 namespace DravoVia.Database
 {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
         /// <returns>Success</returns>

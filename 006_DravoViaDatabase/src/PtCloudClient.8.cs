@@ -1,13 +1,13 @@
-using System = global::System;
 
 namespace DravoVia.Database {
-    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.7.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task<PTCreateOrEditDocumentObjectDto> ApiServicesAppPtdocumentobjectCreateoreditdocumentobjectPostAsync(PTCreateOrEditDocumentObjectDto body)
         {
             return ApiServicesAppPtdocumentobjectCreateoreditdocumentobjectPostAsync(body, System.Threading.CancellationToken.None);
         }
+#endif
         
         public virtual System.Threading.Tasks.Task<PTDelDocumentObjectInput> ApiServicesAppPtdocumentobjectDeletedocumentobjectDeleteAsync(long? editUserId, System.Collections.Generic.IEnumerable<long> ids, bool? removeFromDb, string repositoryFilenames, int? tenantId)
         {
@@ -19,6 +19,7 @@ namespace DravoVia.Database {
             return ApiServicesAppPtdocumentobjectGetdocumentobjectGetAsync(fileObjectTypes, id, isDeleted, jobIds, objectTypes, productIds, pTDocumentObjectAdministrationId, pTObjectId, tenantId, System.Threading.CancellationToken.None);
         }
         
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetPTDocumentObjectAuditForViewDto>> ApiServicesAppPtdocumentobjectGetptdocumentobjectauditGetAsync(long? documentObjectId, long? id, int? tenantId)
         {
             return ApiServicesAppPtdocumentobjectGetptdocumentobjectauditGetAsync(documentObjectId, id, tenantId, System.Threading.CancellationToken.None);
@@ -33,6 +34,7 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtdocumentobjectadministrationDeletedocumentobjectadministrationDeleteAsync(editUserId, id, removeFromDb, tenantId, System.Threading.CancellationToken.None);
         }
+#endif
         
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTDocumentObjectAdministrationDto>> ApiServicesAppPtdocumentobjectadministrationGetdocumentobjectadministrationGetAsync(long? id, int? isDeleted, int? tenantId)
         {
@@ -44,16 +46,19 @@ namespace DravoVia.Database {
             return ApiServicesAppPtdrawingCreateoreditdrawingPostAsync(body, System.Threading.CancellationToken.None);
         }
         
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task ApiServicesAppPtdrawingDeletedrawingDeleteAsync(long? id, System.Collections.Generic.IEnumerable<long> ids, bool? isDeleted, long? lastChanged, bool? removeFromDb, int? tenantId, long? userId)
         {
             return ApiServicesAppPtdrawingDeletedrawingDeleteAsync(id, ids, isDeleted, lastChanged, removeFromDb, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
         
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetDrawingDto>> ApiServicesAppPtdrawingGetdrawingGetAsync(EPTActiveState activeState, long? entityTypeId, long? id, bool? isDeleted, long? pTJobId, string sheetNum, int? tenantId, long? userId)
         {
             return ApiServicesAppPtdrawingGetdrawingGetAsync(activeState, entityTypeId, id, isDeleted, pTJobId, sheetNum, tenantId, userId, System.Threading.CancellationToken.None);
         }
         
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetDrawingDocumentPathByPieceIdDto>> ApiServicesAppPtdrawingGetdrawingdocumentpathbypieceidGetAsync(EPTActiveState activeState, bool? isDeleted, long? manufacturingPieceId, int? tenantId, long? userId)
         {
             return ApiServicesAppPtdrawingGetdrawingdocumentpathbypieceidGetAsync(activeState, isDeleted, manufacturingPieceId, tenantId, userId, System.Threading.CancellationToken.None);
@@ -78,22 +83,26 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtdrawingGetdefaultsGetAsync(System.Threading.CancellationToken.None);
         }
+#endif
         
         public virtual System.Threading.Tasks.Task<PTCreateOrEditDrawingRevisionDto> ApiServicesAppPtdrawingrevisionCreateoreditdrawingrevisionPostAsync(PTCreateOrEditDrawingRevisionDto body)
         {
             return ApiServicesAppPtdrawingrevisionCreateoreditdrawingrevisionPostAsync(body, System.Threading.CancellationToken.None);
         }
         
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task ApiServicesAppPtdrawingrevisionDeletedrawingrevisionDeleteAsync(long? id, System.Collections.Generic.IEnumerable<long> ids, bool? isDeleted, long? lastChanged, bool? removeFromDb, int? tenantId, long? userId)
         {
             return ApiServicesAppPtdrawingrevisionDeletedrawingrevisionDeleteAsync(id, ids, isDeleted, lastChanged, removeFromDb, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
         
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTDrawingRevisionDto>> ApiServicesAppPtdrawingrevisionGetdrawingrevisionGetAsync(EPTActiveState activeState, long? id, bool? isDeleted, long? pTJobId, string sheetNum, int? tenantId, long? userId)
         {
             return ApiServicesAppPtdrawingrevisionGetdrawingrevisionGetAsync(activeState, id, isDeleted, pTJobId, sheetNum, tenantId, userId, System.Threading.CancellationToken.None);
         }
         
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetSheetNumByJobIdDto>> ApiServicesAppPtdrawingrevisionGetsheetnumbyjobidGetAsync(long? pTJobId, int? tenantId)
         {
             return ApiServicesAppPtdrawingrevisionGetsheetnumbyjobidGetAsync(pTJobId, tenantId, System.Threading.CancellationToken.None);
@@ -113,6 +122,7 @@ namespace DravoVia.Database {
         {
             return ApiServicesAppPtdrawingrevisionGetdrawingrevmaxseqnoGetAsync(pTJobId, sheetNum, System.Threading.CancellationToken.None);
         }
+#endif
 
     }
 }

@@ -6,6 +6,7 @@ namespace DravoVia.Database
 
     public partial class PtCloudClient
     {
+#if PTCLOUD_UNCALLED
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<PTCreateOrEditEquipmentDto> ApiServicesAppPtequipmentCreateoreditequipmentPostAsync(PTCreateOrEditEquipmentDto body)
         {
@@ -90,6 +91,7 @@ namespace DravoVia.Database
             // in the shape used when submitting a new erection piece.
             return ApiServicesAppPterectionpieceGetdefaultsGetAsync(System.Threading.CancellationToken.None);
         }
+#endif
 
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTErectionPieceDto>> ApiServicesAppPterectionpieceGetGetAsync(EPTActiveState activeState, int? craneId, string currentSearchDate, long? id, bool? isDeleted, long? jobId, long? jobProductId, double? loadNo, System.Collections.Generic.IEnumerable<long> pieceIds, EPTErectionPieceType pieceType, long? plantId, int? searchDirection, EPTErectionPieceSearchOption searchOption, System.Collections.Generic.IEnumerable<int> selectedCranes, System.Collections.Generic.IEnumerable<long> selectedJobProducts, System.Collections.Generic.IEnumerable<long> selectedJobs, System.Collections.Generic.IEnumerable<long> selectedPlants, System.Collections.Generic.IEnumerable<double> selectedZones, EPTErectionPieceSelectType selectType, bool? showUnplanned, EPTErectionPieceStartOption startOption, int? tenantId, long? userId)
@@ -100,6 +102,7 @@ namespace DravoVia.Database
             return ApiServicesAppPterectionpieceGetGetAsync(activeState, craneId, currentSearchDate, id, isDeleted, jobId, jobProductId, loadNo, pieceIds, pieceType, plantId, searchDirection, searchOption, selectedCranes, selectedJobProducts, selectedJobs, selectedPlants, selectedZones, selectType, showUnplanned, startOption, tenantId, userId, System.Threading.CancellationToken.None);
         }
 
+#if PTCLOUD_UNCALLED
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTErectionPieceAuditDto>> ApiServicesAppPterectionpieceGeterectionpieceauditGetAsync(EPTActiveState activeState, long? erectionPieceListId, bool? includeColumnChangedAudit, bool? includeManufacturingPieceAudit, bool? isDeleted, int? tenantId, long? userId)
         {
@@ -148,6 +151,7 @@ namespace DravoVia.Database
             // left to the token-taking overload and the service.
             return ApiServicesAppPterectionpieceGeterectionuserfielddisplayinfoGetAsync(activeState, commandStoredProc, isDeleted, tenantId, userId, System.Threading.CancellationToken.None);
         }
+#endif
     }
 }
 #pragma warning restore  108

@@ -39,7 +39,7 @@ namespace DravoVia.Database {
         
         protected Newtonsoft.Json.JsonSerializerSettings JsonSerializerSettings {
             get {
-                return alw.Value;
+                return _settings.Value;
             }
         }
         
@@ -47,6 +47,7 @@ namespace DravoVia.Database {
             return ApiServicesAppAccountIstenantavailablePostAsync(body, System.Threading.CancellationToken.None);
         }
         
+#if PTCLOUD_UNCALLED
         public virtual System.Threading.Tasks.Task<int> ApiServicesAppAccountResolvetenantidPostAsync(ResolveTenantIdInput body) {
             return ApiServicesAppAccountResolvetenantidPostAsync(body, System.Threading.CancellationToken.None);
         }
@@ -150,5 +151,6 @@ namespace DravoVia.Database {
         public virtual System.Threading.Tasks.Task<GetDefaultEditionNameOutput> ApiServicesAppCommonlookupGetdefaulteditionnameGetAsync() {
             return ApiServicesAppCommonlookupGetdefaulteditionnameGetAsync(System.Threading.CancellationToken.None);
         }
+#endif
     }
 }

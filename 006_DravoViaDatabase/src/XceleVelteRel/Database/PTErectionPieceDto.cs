@@ -1,4 +1,4 @@
-namespace XceleVelteRel.Database
+namespace DravoVia.Database
 {
     using System = global::System;
 
