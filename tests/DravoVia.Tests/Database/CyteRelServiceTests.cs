@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using DravoVia.Database;
+using Xunit;
+
+namespace DravoVia.Tests.Database
+{
+    public class CyteRelServiceTests
+    {
+        // A port on 127.0.0.1 where nothing listens: taken from the system, then let go.
+        static int ClosedPort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void FakeBackendConnectsAndAnswersTheProgramsReadsWithItsSampleData()
+        {
+            ICyteRelService service = new FakeCyteRelService();
+
+            Assert.True(service.Connect(new[] { "sample" }).Success);
+            Assert.True(service.IsConnected);
+            Assert.Equal(eCyteRelType.Fake, service.CyteRelType);
+
+            var schedule = new List<PtScheduleItem>();
+            Assert.True(service.ReadSchedule("2001", schedule).Success);
+            Assert.Equal(new[] { "A1", "A4", "A2", "J1", "J1", "F2", "A3" }, schedule.ConvertAll(s => s.MarkNumber));
+
+            var users = new List<PtUser>();
+            Assert.True(service.ReadUsers(users).Success);
+            Assert.Equal(new[] { "testuser1", "testuser2", "testuser3", "testuser4" }, users.ConvertAll(u => u.Name));
+
+            var job = new PtJob();
+            var drawings = new List<PtDrawing>();
+            Assert.True(service.ReadDrawings(job, drawings).Success);
+            Assert.Equal(3, drawings.Count);
+            Assert.All(drawings, d => Assert.Same(job, d.Job));
+            Assert.Equal("2001", job.Number);
+        }
+
+        [Fact]
+        public void LegacyBackendReportsAServerItCannotReachThroughItsResult()
+        {
+            ICyteRelService service = new CyteRelService();
+
+            var result = service.Connect(new[] { "Server=127.0.0.1;Database=PT;User Id=pt;Password=pt;Connect Timeout=2;TrustServerCertificate=True" });
+
+            Assert.False(result.Success);
+            Assert.Contains("Could not", result.Message);
+            Assert.False(service.IsConnected);
+            Assert.Equal(eCyteRelType.Legacy, service.CyteRelType);
+            // Reads on a service that didn't connect fail through the result too.
+            Assert.False(service.ReadJobs(new List<PtJob>()).Success);
+            Assert.False(service.ReadPours(new PtJob(), new List<PtPour>()).Success);
+        }
+    }
+}
