@@ -854,6 +854,41 @@ namespace DravoVia.Database
             return new PtResult(true);
         }
 
+        public PtResult ReadMarks(string markNumber, List<PtMark> marks)
+        {
+            if (!IsConnected) { return new PtResult(false, "ERROR_NOTCONNECTED", IFieldDefaults.IError); }
+            if (marks == null) { marks = new List<PtMark>(); }
+
+            //The marks of that number in every job
+            var jobs = new List<PtJob>();
+            var result = this.ReadJobs(jobs);
+            if (!result.Success)
+            {
+                return result;
+            }
+
+            try
+            {
+                var ptMarks = Client.ApiServicesAppPtmarkGetmarkbyjobidsGetAsync(null, ECompositeSelType.AllMarks, EPTIsDeleted.NotDeleted, jobs.Select(job => job.Id).ToArray(), null).Result;
+                foreach (var ptMark in ptMarks.Where(ptMark => ptMark.MarkNumber == markNumber))
+                {
+                    PtMark mark = new PtMark
+                    {
+                        Id = ptMark.Id,
+                        JobProductId = ptMark.JobProductId,
+                        MarkNumber = ptMark.MarkNumber,
+                        Code = ptMark.ProductCode,
+                        PtGetMarkData = ptMark,
+                    };
+
+                    marks.Add(mark);
+                }
+            }
+            catch (Exception e) { return new PtResult(false, "ERROR_READMARKS: " + e, IFieldDefaults.IError); }
+
+            return new PtResult(true);
+        }
+
 
         public PtResult ReadDrawingRevisions(PtJob job, List<PtDrawingRevision> drawingRevisions)
         {
