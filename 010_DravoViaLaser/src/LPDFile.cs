@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using NLog;
@@ -41,13 +42,17 @@ namespace DravoVia.Laser
                             parms = line[(split[0].Length + 1)..];
                         }
 
-                        switch (split[0])
+                        switch (line == "LASER ENGRAVING PATTERN DATA" || line == "DO NOT EDIT" ? line : split[0])
                         {
                             case "PN_V4.00_LETDISP":
                             case "LASER ENGRAVING PATTERN DATA":
                             case "DO NOT EDIT":
                             case "//":
                             case "#PN_BLOCK_ST":
+                            case "#PN_BLOCK_FIN":
+                            case "ProjectName":
+                            case "#DATA_ST":
+                            case "#DATA_FIN":
                             case "LayerStart":
                             case "GroupStart":
                             case "EntityStart":
@@ -154,7 +159,7 @@ namespace DravoVia.Laser
                                 {
                                     newName += " " + s;
                                 }
-                                newGroup.Name = newName[14..];
+                                newGroup.Name = newName[12..];
                                 newGroup.Name = newGroup.Name.Substring(0, newGroup.Name.Length - 1);
                                 break;
 
@@ -175,9 +180,9 @@ namespace DravoVia.Laser
 
                                 LaserPoint point = new();
 
-                                point.X = (float)Double.Parse(split[0]) / 1000;
-                                point.Y = (float)Double.Parse(split[1]) / 1000;
-                                point.Z = (float)Double.Parse(split[2]) / 1000;
+                                point.X = (float)Double.Parse(split[0], CultureInfo.InvariantCulture) / 1000;
+                                point.Y = (float)Double.Parse(split[1], CultureInfo.InvariantCulture) / 1000;
+                                point.Z = (float)Double.Parse(split[2], CultureInfo.InvariantCulture) / 1000;
 
                                 entity.Points.Add(point);
                                 break;
@@ -222,9 +227,9 @@ namespace DravoVia.Laser
                             file.WriteLine("#DATA_ST");
                             foreach (LaserPoint point in entity.Points)
                             {
-                                string x = Math.Round(point.X * 1000, 3).ToString();
-                                string y = Math.Round(point.Y * 1000, 3).ToString();
-                                string z = Math.Round(point.Z * 1000, 3).ToString();
+                                string x = Math.Round(point.X * 1000, 3).ToString(CultureInfo.InvariantCulture);
+                                string y = Math.Round(point.Y * 1000, 3).ToString(CultureInfo.InvariantCulture);
+                                string z = Math.Round(point.Z * 1000, 3).ToString(CultureInfo.InvariantCulture);
 
                                 if (!x.Contains('.')) x = x + ".";
                                 if (!y.Contains('.')) y = y + ".";
@@ -325,15 +330,15 @@ namespace DravoVia.Laser
                     (float)Math.Sqrt(Math.Pow(p2x - a2x, 2) + Math.Pow(p2y - a2y, 2) + Math.Pow(p2z - a2z, 2));
                 float temp = 0;
 
-                if (distanceX1A1 < distanceX1A2 || distanceX1A1 < distanceX2A2)
+                if (distanceX1A1 <= distanceX1A2 && distanceX1A1 <= distanceX2A2)
                 {
                     temp = distanceX1A1;
                 }
-                else if (distanceX1A2 < distanceX2A2 || distanceX1A2 < distanceX1A1)
+                else if (distanceX1A2 <= distanceX2A2 && distanceX1A2 <= distanceX1A1)
                 {
                     temp = distanceX1A2;
                 }
-                else if (distanceX2A2 < distanceX1A2 || distanceX2A2 < distanceX1A1)
+                else if (distanceX2A2 <= distanceX1A2 && distanceX2A2 <= distanceX1A1)
                 {
                     temp = distanceX2A2;
                 }

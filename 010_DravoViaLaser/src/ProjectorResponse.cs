@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SytaVex;
 using sytavex.thrift;
-using sytavex.thrift.ServiceInterface;
 using DravoVia.Geometry;
 using PrimS.Telnet;
 using NLog;

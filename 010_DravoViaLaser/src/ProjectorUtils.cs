@@ -1,9 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using DravoVia.Geometry;
 using Vector3 = System.Numerics.Vector3;
 using static DravoVia.Geometry.GeomUtils;
 using System.Linq;
+using System.Threading;
 
 namespace DravoVia.Laser
 {
