@@ -405,6 +405,8 @@ namespace DravoVia.Laser
 
         public string FilePath { get; set; }
 
+        public Calibration() { }
+
         public Calibration(List<XcVector3> laserPts, List<XcVector3> calPts)
         {
             foreach(XcVector3 lasPt in laserPts)
@@ -554,7 +556,7 @@ namespace DravoVia.Laser
             List<Point2f> lasPtList = new List<Point2f>();
             foreach (XcVector3 v in laserPts)
             {
-                lasPtList.Add(new Point2f(v.X, v.Y));
+                lasPtList.Add(new Point2f(-v.X, -v.Y));
             }
 
             double[,] intArray = new double[3, 3];
