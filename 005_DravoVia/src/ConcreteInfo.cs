@@ -8,7 +8,7 @@ using static DravoVia.Geometry.GeomUtils;
 
 namespace DravoVia
 {
-    public class ConcreteInfo
+    public partial class ConcreteInfo
     {
         /// <summary>
         /// All of the faces which make up the geometry, whether they are top, bottom, side, etc.
@@ -263,7 +263,7 @@ namespace DravoVia
 
                 List<XcFace>? topConcreteFaces = GeomUtils.GetCoplanarFaces(Model.GetSimpleFaces(false), 0.1f).OrderByDescending(GeomUtils.GetFacesArea).ToList().Where(e =>
                 {
-                    return !GeomUtils.VectorEqualsOrOpposite(pieceUpDir, e.First().GetFacingDirection(false), angleErr: 0.1f);
+                    return !GeomUtils.VectorEqualsOrOpposite(pieceUpDir, e.First().GetFacingDirection(false), tolerance: 0.1f);
                 }).First();
                 if (topConcreteFaces == null || topConcreteFaces.Count == 0)
                     return;

@@ -7,6 +7,8 @@ public class Constants
     public static readonly string[] TEXT_SIZES = { "2pt", "4pt", "8pt", "10pt", "12pt", "16pt", "24pt", "36pt" };
     public static readonly string[] COMMAND_LOCATIONS = { "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateHalfCuts_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateAllCuts_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateCompleteCuts_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateRebar_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateOblongMesh_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateMesh", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateRebarCage_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateSeadecks_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateLaserFrame_Assembly", "DFM.GUI.CADLibrary.Ribbons.RibbonAssemblies,DFM.GUI.CADLibrary.Ribbons.Command_CreateLaserTrailSection_Assembly" };
     public const float MOUSE_MOVE_TOLERANCE = 5f;
+    public const string DELIMETER_SAVE = "|";
+    public const string DELIMETER_SCHEMA_ITEM = "~";
     public const string METRIC = "Metric";
     public const string METRIC_MM = "Metric (mm)";
     public const string IMPERIAL = "Imperial";

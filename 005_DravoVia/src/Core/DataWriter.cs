@@ -85,7 +85,7 @@ namespace DravoVia.Core
             passwordElem.InnerText = password;
             D.AppendChild(passwordElem);
 
-            XmlNode refdocs = xmlDoc.CreateElement( "Refdos" );
+            XmlNode refdocs = xmlDoc.CreateElement( "RefDocs" );
             D.AppendChild( refdocs );
 
             foreach ( var refdoc in doc.RefDocs )
@@ -147,7 +147,7 @@ namespace DravoVia.Core
             var tree_ml = doc.GetTree( eTreeStyle.MultiLaser );
             if ( tree_ml != null )
             {
-                XmlNode mlnode = xmlDoc.CreateElement( "MultiLaser" );
+                XmlNode mlnode = xmlDoc.CreateElement( "MultiLaserTree" );
                 D.AppendChild( mlnode );
 
                 var coreXml = tree_ml.Items[0];
@@ -562,7 +562,7 @@ namespace DravoVia.Core
                         node.Attributes.Append( xmlDoc.CreateAttribute("Key") );
                         node.Attributes["Key"].InnerText = key;
                         string val = Convert.ToBase64String( doc.Resources[key] );
-                        node.InnerText = "^B^" + val; ;
+                        node.InnerText = "pdf*;" + val;
                         resources.AppendChild( node );
                     }
                 }
@@ -942,7 +942,7 @@ namespace DravoVia.Core
 
             if (sub.Transform != XcMatrix.Identity)
             {
-                XmlNode subMatrixNode = CreateXmlMatrix(sub.Transform, xmlDoc, XcDoc.GetXMLDataTag(eDataType.Transform));
+                XmlNode subMatrixNode = CreateXmlMatrix(sub.Transform, xmlDoc, XcDoc.GetXMLDataTag(eDataType.Rotation));
                 subNode.AppendChild(subMatrixNode);
             }
 

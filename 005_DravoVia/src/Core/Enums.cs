@@ -237,7 +237,9 @@ namespace DravoVia.Core
         Unknown,
         Any,
         None,
-        AnyOrNone
+        AnyOrNone,
+        Core,
+        PleatedSteel
     }
 
     /// <summary>
@@ -248,7 +250,7 @@ namespace DravoVia.Core
     {
         StructureWorks,
         Solidworks,
-        XceleRAYtor,
+        DravoVia,
         Revit,
         Tekla,
         AutoCAD,

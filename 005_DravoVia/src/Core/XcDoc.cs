@@ -1743,6 +1743,175 @@ namespace DravoVia.Core
         }
 
         /// <summary>
+        /// The XML tag of a kind of data in the data file: the name DataReader reads it under.
+        /// </summary>
+        public static string GetXMLDataTag(eDataType dataType)
+        {
+            switch (dataType)
+            {
+                case eDataType.A: return "A";
+                case eDataType.Accountability1: return "Accountability1";
+                case eDataType.Accountability2: return "Accountability2";
+                case eDataType.Accountability3: return "Accountability3";
+                case eDataType.ArcPoint: return "Arcpoint";
+                case eDataType.Author: return XcGlobal.CC_MARKUP_AUTHOR;
+                case eDataType.B: return "B";
+                case eDataType.BOMMarkup: return "BOMMarkup";
+                case eDataType.BOMs: return "BomsNew";
+                case eDataType.BasePlane: return "BasePlane";
+                case eDataType.Billboard: return "IsBillboard";
+                case eDataType.BotMeasueFlag: return "BotTextIsMeasurement";
+                case eDataType.BotText: return "BotText";
+                case eDataType.CamProjection: return "ProjectionMatrix";
+                case eDataType.CenterPoint: return "CenterPoint";
+                case eDataType.Code: return "Code";
+                case eDataType.Color: return "DrawColor";
+                case eDataType.Comp: return "IsChecked";
+                case eDataType.Complete: return "BomCompleteCheck";
+                case eDataType.CustomData: return "CustomData";
+                case eDataType.Date: return XcGlobal.CC_MARKUP_DATE;
+                case eDataType.Description: return "Description";
+                case eDataType.DimLabels: return "ErectionDimensionPlates";
+                case eDataType.DimSet: return XcGlobal.CC_TREE_DIMENSIONVERTEXSET;
+                case eDataType.Dimension: return "Dimension";
+                case eDataType.DimensionDirection: return "DimensionDirection";
+                case eDataType.DirectionDownSize: return "DirectionDownSize";
+                case eDataType.DirectionRightSize: return "DirectionRightSize";
+                case eDataType.Distance: return "key";
+                case eDataType.DownDirection: return "DirectionDown";
+                case eDataType.DrafterCheck: return "DraftCheck";
+                case eDataType.DrawColor: return "Color";
+                case eDataType.DrawOutlines: return "DrawOutlines";
+                case eDataType.ElevationDirection: return "ElevationDirection";
+                case eDataType.EndPt: return "EndPoint";
+                case eDataType.EndText: return "EndText";
+                case eDataType.EngineerCheck: return "EngCheck";
+                case eDataType.ExtensionDirection: return "ExtensionDirection";
+                case eDataType.ExtensionGap: return "ExtensionGap";
+                case eDataType.ExtensionLength: return "ExtensionLength";
+                case eDataType.ExtensionStartOffset: return "OriginTabDistance";
+                case eDataType.FlipHorizontal: return "IsTextFlippedHorizontally";
+                case eDataType.FlipVertical: return "IsTextFlippedVertically";
+                case eDataType.Full: return "FullData";
+                case eDataType.FullHierarchy: return "FullHierarchy";
+                case eDataType.G: return "G";
+                case eDataType.GeometryData: return "GeometryType";
+                case eDataType.Guid: return "Guid";
+                case eDataType.HasLeader: return "HasLeader";
+                case eDataType.HasNode: return "IsLeadered";
+                case eDataType.IfcDescription: return "Description";
+                case eDataType.IfcFullHierarchy: return "FullHierarchy";
+                case eDataType.IfcName: return "ItemName";
+                case eDataType.IfcObjectType: return "ObjectType";
+                case eDataType.IfcRGuid: return "IFCGuid";
+                case eDataType.ImageSource: return "TopLevelEntity";
+                case eDataType.InsetKids: return "ChildrenItems";
+                case eDataType.IsDashed: return "IsDashed";
+                case eDataType.ItemNode: return "Item";
+                case eDataType.LaserChildList: return "Items";
+                case eDataType.LeaderPosition: return "LeaderPosition";
+                case eDataType.Levels: return "LevelData";
+                case eDataType.Line1Point: return "Line1Point";
+                case eDataType.Line2Point: return "Line2Point";
+                case eDataType.LineWidth: return "LineWidthMult";
+                case eDataType.Link: return "Link";
+                case eDataType.LinkedGuids: return "LinkedEntityGuids";
+                case eDataType.M1: return "M0";
+                case eDataType.M11: return "Row0";
+                case eDataType.M2: return "M1";
+                case eDataType.M21: return "Row1";
+                case eDataType.M3: return "M2";
+                case eDataType.M31: return "Row2";
+                case eDataType.M4: return "M3";
+                case eDataType.M41: return "Row3";
+                case eDataType.Mark: return "MarkNumber";
+                case eDataType.Marks: return "MarkNumbers";
+                case eDataType.Markup: return "Markup";
+                case eDataType.Markups: return "Markups";
+                case eDataType.MaxX: return "MaxX";
+                case eDataType.MaxY: return "MaxY";
+                case eDataType.MaxZ: return "MaxZ";
+                case eDataType.MinX: return "MinX";
+                case eDataType.MinY: return "MinY";
+                case eDataType.MinZ: return "MinZ";
+                case eDataType.ModelSpace: return "Location";
+                case eDataType.Name: return XcGlobal.CC_MARKUP_NAME;
+                case eDataType.NonBOM: return "NonBOM";
+                case eDataType.Normal: return "Normal";
+                case eDataType.Note: return "Note";
+                case eDataType.NoteCrit: return "IsNoteCritical";
+                case eDataType.ObjPath: return "ObjPath";
+                case eDataType.ObjType: return "ObjType";
+                case eDataType.ObjectType: return "ObjectType";
+                case eDataType.Origin: return "Center";
+                case eDataType.OutlineType: return "AnnotationOutlineType";
+                case eDataType.Overlap: return "Overlap";
+                case eDataType.Parts: return "TreeData";
+                case eDataType.Persp: return "CameraPerspectiveEnabled";
+                case eDataType.Point: return "Point";
+                case eDataType.PointInfo: return "PointInfo";
+                case eDataType.PointInfos: return "PointsData";
+                case eDataType.Points: return "Vertices";
+                case eDataType.Polygons: return "Polygons";
+                case eDataType.Position: return "Position";
+                case eDataType.Quan: return "Quantity";
+                case eDataType.R: return "R";
+                case eDataType.Refdo: return "RefDoc";
+                case eDataType.RelativeFaceDirection: return "RelativeFaceDirection";
+                case eDataType.Resources: return "Resources";
+                case eDataType.RightDirection: return "DirectionRight";
+                case eDataType.Row: return "Row";
+                case eDataType.RowFontColor: return "RowFontColor";
+                case eDataType.Rows: return "Rows";
+                case eDataType.SavedViews: return "SavedViews";
+                case eDataType.Schedule: return "ScheduleData";
+                case eDataType.Selected: return "TreeStyle";
+                case eDataType.Shading: return "ShadingMode";
+                case eDataType.ShadingMode: return "ShadingMode";
+                case eDataType.Shape: return "Shape";
+                case eDataType.Shape3dType: return "Type";
+                case eDataType.Shapes: return "Shapes";
+                case eDataType.StartPt: return "StartPoint";
+                case eDataType.StartText: return "StartText";
+                case eDataType.Status: return XcGlobal.CC_MARKUP_STATUS;
+                case eDataType.StepItemDimension: return "IsDimensionEnabled";
+                case eDataType.StepItemDimensionType: return "DimensionType";
+                case eDataType.StepItemNode: return "StepItem";
+                case eDataType.StepItemSelected: return "IsFirstWPItemSelected";
+                case eDataType.Style: return "Style";
+                case eDataType.Suffix: return "Suffix";
+                case eDataType.TableName: return "TableName";
+                case eDataType.Tables: return "MarkTables";
+                case eDataType.Tag: return "Tag";
+                case eDataType.Text: return "Text";
+                case eDataType.TextAlignment: return "TextAlignment";
+                case eDataType.TextHeight: return "TextHeight";
+                case eDataType.TextHeightMultiplier: return "TextHeightMultiplier";
+                case eDataType.TextPosition: return "Value";
+                case eDataType.ToolMode: return "ToolState";
+                case eDataType.TopMeasureFlag: return "TopTextIsMeasurement";
+                case eDataType.TopText: return "TopText";
+                case eDataType.Transform: return "Transform";
+                case eDataType.Tree: return "StepData";
+                case eDataType.TreeName: return XcGlobal.CC_TREE_NAME_TAG;
+                case eDataType.TreeNameRO: return "IsTreeNameReadOnly";
+                case eDataType.Triangle: return "Triangle";
+                case eDataType.Triangles: return "Triangles";
+                case eDataType.Type: return XcGlobal.CC_MARKUP_TYPE;
+                case eDataType.TypeColor: return XcGlobal.CC_MARKUP_TYPECOLOR;
+                case eDataType.Views: return "ViewData";
+                case eDataType.X: return "X";
+                case eDataType.XcBOM: return "Bom";
+                case eDataType.XcSavedView: return "SavedView";
+                case eDataType.Y: return "Y";
+                case eDataType.Z: return "Z";
+                case eDataType.Zoom: return "CameraZoom";
+                case eDataType.Rotation: return "Rotation";
+                default: return dataType.ToString();
+            }
+        }
+
+        /// <summary>
         /// get data filename derived from doc file name.
         /// </summary>
         /// <returns></returns>

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Newtonsoft.Json;
 using DravoVia.Geometry;
 using System.Xml.Serialization;

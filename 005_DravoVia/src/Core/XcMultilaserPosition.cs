@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 namespace DravoVia.Core
 {
     #region XcMultilaserPosition

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using DravoVia.Geometry;
 using System.ComponentModel;
 using System.ComponentModel.Design;
