@@ -53,7 +53,7 @@ namespace DravoVia.Geometry
     }
     public enum eShape3dType
     {
-        Rectangle = 1, Circle = 2, Arrow = 3, Cloud = 4
+        Rectangle = 1, Circle = 2, Ellipse = 2, Arrow = 3, Cloud = 4
     }
 
     public enum eTopMostPriority
