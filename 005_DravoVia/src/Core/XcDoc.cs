@@ -973,6 +973,13 @@ namespace DravoVia.Core
             DocTranslator.UseDisplayMarkNumbers = UseDisplayMarkNumbers;
             TreeBuilder.Build(this);
 
+            // the mark numbers given in the program are read onto the full tree, which exists only now
+            XElement markNumbers = _xmlDoc?.Root?.Element(GetXMLDataTag(eDataType.Marks));
+            if (markNumbers != null)
+            {
+                DataReader.ReadMarkNumberItems(markNumbers, this);
+            }
+
             if (GetDocType() == eDocType.PleatedSteel)
             {
                 foreach (var ent in _ifcDoc.Geometry)
@@ -1217,7 +1224,7 @@ namespace DravoVia.Core
         /// </summary>
         /// <param name="ent"></param>
         /// <param name="append">shift is pressed</param>
-        public void SelectEntity(XcEntity ent, bool append)
+        public void SelectEntity(XcEntity ent, bool append = false)
         {
             if (ent.Parent != null)
             {

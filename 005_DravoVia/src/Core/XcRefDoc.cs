@@ -125,7 +125,7 @@ namespace DravoVia.Core
 
             Transform = transform;
 
-            XcTree? tree = Document.Trees.FirstOrDefault(e => e.Style == XcTree.eTreeStyle.Full);
+            XcTree? tree = Document.Trees.FirstOrDefault(e => e.Style == eTreeStyle.Full);
             if (tree != null)
             {
                 List<XcEntity> entities = tree.GetFlatTreeItems();
