@@ -1,8 +1,5 @@
-using ASC.Colors;
 using DravoVia.Core;
-using DravoVia.Core.Attributes;
 using DravoVia.Geometry;
-using LSCtrl;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;

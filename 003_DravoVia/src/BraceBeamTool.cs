@@ -7,10 +7,8 @@ using System.Windows.Input;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using static DravoVia.Geometry.Modeller;
-using static DravoVia.Core.Layers;
 using System.Windows.Controls;
 using DravoVia.Laser;
-using DravoVia.Base;
 using System.IO.Packaging;
 using System.Windows.Media;
 

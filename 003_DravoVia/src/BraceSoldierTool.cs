@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using DravoVia.SytaVex;
 using DravoVia.Core;
 using DravoVia.Geometry;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Media;
 using DravoVia.Core;
-using DravoVia.Core.DB;
 using DravoVia.Geometry;
 using DravoVia.UI;
 using System.Runtime.Caching;

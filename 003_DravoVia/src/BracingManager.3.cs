@@ -1,8 +1,6 @@
 #define PRODUCTIONVERSION
-using ale;
 using netDxf.Entities;
 using NLog;
-using OpenCvSharp;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Dynamic;
@@ -19,18 +17,11 @@ using DravoVia.API;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.UI;
-using DravoVia.UI.Connector;
-using DravoVia.UI.Controller;
 using Button = Fluent.Button;
 using Color = System.Drawing.Color;
 using Image = System.Windows.Controls.Image;
 using ListViewItem = System.Windows.Controls.ListViewItem;
 using System.Drawing;
-using XceleRAYtor.Math.XcPlane;
-using XceleRAYtor.Math.XcCoordinateSystem;
-using XceleRAYtor.Math.XcNormal;
-using XceleRAYtor.Math.XcVector;
-using XceleRAYtor.Math.XcPoint;
 namespace DravoVia
 {
     public partial class BracingManager : ViewModelBase

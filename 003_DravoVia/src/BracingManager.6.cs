@@ -7,7 +7,6 @@ using System.Windows.Media;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.UI;
-using DravoVia.UI.TreeBuilders;
 
 namespace DravoVia
 {

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using XceleRAYtor.GraphicsView;
 using DravoVia.UI;
 
 namespace DravoVia {

@@ -6,12 +6,7 @@ using System.Windows.Media;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.UI;
-using DravoVia.UI.Brushes;
 using DravoVia.UI.Converters;
-using DravoVia.UI.Models;
-using DravoVia.UI.Udp;
-using DravoVia.UI.Windows;
-using DravoVia.UI.Controls;
 using DravoVia.Graphics.OpenGL;
 using System.Windows.Controls.Primitives;
 namespace DravoVia

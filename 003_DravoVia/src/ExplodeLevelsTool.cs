@@ -1,4 +1,3 @@
-using PDFTools.Text;
 using System.Collections.Generic;
 using System.Linq;
 using static System.Math;

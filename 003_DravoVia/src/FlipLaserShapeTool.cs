@@ -1,7 +1,6 @@
 using System.Windows;
 using NLog;
 using DravoVia.Core;
-using XceleRAYtor.DataBaseCode;
 using DravoVia.Geometry;
 using DravoVia.UI;
 

@@ -1,4 +1,3 @@
-using ModelData;
 using System.Windows.Controls;
 using DravoVia.UI;
 

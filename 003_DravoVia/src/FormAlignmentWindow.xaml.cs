@@ -4,9 +4,6 @@ using System.Windows.Input;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.UI;
-using DravoVia.UI.Views;
-using DravoVia.UI.Views.SubWindows;
-using DravoVia.UI.Views.SubWindows.Windows;
 
 namespace DravoVia
 {

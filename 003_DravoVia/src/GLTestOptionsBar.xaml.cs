@@ -1,7 +1,4 @@
-using ModelData;
 using System.Windows.Controls;
-using XceleRAYtor.Forms;
-using XceleRAYtor.Tools;
 using DravoVia.UI;
 
 namespace DravoVia {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using DravoVia.Core;
 using DravoVia.Geometry;
-using DravoVia.Steel;
 
 namespace DravoVia
 {

@@ -18,8 +18,6 @@ using DravoVia.API;
 using System.Collections.ObjectModel;
 using System;
 using System.Runtime.InteropServices;
-using OpenCvSharp;
-using OpenCvSharp.Dnn;
 using MessageBox = System.Windows.MessageBox;
 using MessageBoxImage = System.Windows.MessageBoxImage;
 using DravoVia.Core;

@@ -11,7 +11,6 @@ using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Graphics.OpenGL;
 using DravoVia.IFC;
-using DravoVia.Macros;
 using DravoVia.UI;
 using AsyncHelpers = DravoVia.Core.AsyncHelpers;
 using Cursor = System.Windows.Input.Cursor;

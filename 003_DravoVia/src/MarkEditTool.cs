@@ -1,6 +1,5 @@
 using Fluent;
 using System.Windows.Media;
-using DravoVia.Application.Plugins.Nest;
 using DravoVia.Core;
 using System.Collections.ObjectModel;
 using System.Linq;

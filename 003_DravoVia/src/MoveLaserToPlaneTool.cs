@@ -4,9 +4,7 @@ using System.Numerics;
 using System.Windows.Input;
 using DravoVia.Core;
 using DravoVia.Geometry;
-using XceleRAYtor.Properties;
 using DravoVia.UI;
-using DravoVia.UI.ViewControls;
 
 namespace DravoVia
 {

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using DravoVia.UI.Enums;
 using DravoVia.Geometry;
 using DravoVia.UI;
 using DravoVia.Core;
-using DravoVia.SytaVex;
 using System.Windows.Threading;
-using DravoVia.API.Xml;
 using DravoVia.API;
 
 namespace DravoVia

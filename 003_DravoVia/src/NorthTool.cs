@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using DravoVia.UI.Dialogs;
 using DravoVia.Geometry;
 using DravoVia.Core;
 

@@ -10,7 +10,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using XceleRAYtor.Shared;
 using Image = System.Drawing.Image;
 
 #endregion

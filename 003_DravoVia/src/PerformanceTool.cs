@@ -6,7 +6,6 @@ using System.Numerics;
 using System.Diagnostics;
 using System.Windows.Threading;
 using System.IO;
-using static DravoVia.Core.XcDocument;
 using Core = DravoVia.Core;
 using Xce = DravoVia;
 using UI = DravoVia.UI;

@@ -1,6 +1,4 @@
 using System.Windows;
-using XceleRAYtor.Framework;
-using static DravoVia.Framework.Languages;
 
 namespace DravoVia
 {

@@ -11,35 +11,10 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using XceleRAYtor.Adapters.CAD;
 using DravoVia.Core;
-using DravoVia.Core.BOM;
-using DravoVia.Core.ProcessCoil;
-using DravoVia.Core.ProcessCoil.Tube;
-using DravoVia.Core.ProcessLaser;
-using DravoVia.Core.ProcessLaser.Utils;
-using DravoVia.Core.Utils;
-using DravoVia.Core.ZundLaserMachine;
-using DravoVia.Database.NewOrderUpload;
+using static DravoVia.Core.BOM;
 using DravoVia.Geometry;
-using DravoVia.Graphics.OpenGL.Scene;
-using DravoVia.Graphics.OpenGL.Utils;
-using XceleRAYtor.ProcessingDocumentFolder.Report_Stuff;
 using DravoVia.Settings;
-using DravoVia.UI.Controls;
-using DravoVia.UI.Dialogs;
-using DravoVia.UI.Dialogs.Shapes;
-using DravoVia.UI.Dialogs.Useful;
-using DravoVia.UI.Eventing;
-using DravoVia.UI.Settings;
-using DravoVia.UI.Settings.Utilities;
-using DravoVia.UI.Utils;
-using DravoVia.UI.Utils.WindowsService;
-using DravoVia.UI.ViewModels;
-using DravoVia.UI.Xctrl;
-using DravoVia.UI.Xctrl.Settings;
-using DravoVia.UI.Xctrl.Subsystem;
-using XceleRAYtor.XcCommand;
 
 
 namespace DravoVia

@@ -5,7 +5,6 @@ using System.Linq;
 using DravoVia.Commands;
 using DravoVia.Core;
 using DravoVia.Geometry;
-using XceleRAYtor.Scene;
 using DravoVia.Settings;
 using DravoVia.UI;
 

@@ -1,4 +1,3 @@
-using ale;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,8 +5,6 @@ using System.Windows;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Settings;
-using XceleRAYtor.Taskmodel;
-using XceleRAYtor.ViewModels;
 
 namespace DravoVia
 {

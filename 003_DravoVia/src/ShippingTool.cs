@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using NLog;
 using DravoVia.Graphics;
-using XceleRAYtor.Api;
 using System.Collections.Concurrent;
 using System.Windows;
 using System.Windows.Media;
@@ -12,7 +11,6 @@ using DravoVia.Database;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Settings;
-using DravoVia.UI.Dialogs;
 
 namespace DravoVia
 {

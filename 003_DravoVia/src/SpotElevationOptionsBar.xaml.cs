@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using XceleRAYtor.Framework;
-using static DravoVia.Framework.Languages;
 
 namespace DravoVia
 {

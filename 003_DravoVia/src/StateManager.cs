@@ -1,6 +1,5 @@
 using Fluent;
 using Microsoft.VisualBasic;
-using OpenCvSharp;
 using PdfSharp.Pdf;
 using Pather.CSharp;
 using System.Collections.Generic;

@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using XceleRAYtor.Framework;
 using DravoVia.Graphics;
 using DravoVia.Laser;
-using static DravoVia.Framework.Languages;
 
 namespace DravoVia
 {

@@ -18,7 +18,6 @@ using Microsoft.Win32;
 using System.Security.Claims;
 using System.Web;
 
-using DravoVia.SytaVex;
 
 using Common.Constants.EngineeringData;
 using System.ComponentModel;

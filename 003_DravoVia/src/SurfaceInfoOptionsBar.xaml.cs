@@ -1,7 +1,5 @@
 using System.Windows;
 using static System.Net.Mime.MediaTypeNames;
-using XceleRAYtor.Framework;
-using static DravoVia.Framework.Languages;
 
 namespace DravoVia
 {

@@ -1,14 +1,6 @@
 using System;
 using System.Windows;
-using DravoVia.Core.Store;
-using DravoVia.Core.Utils;
-using DravoVia.Geometry.Files.DXF;
-using DravoVia.Geometry.Primitive;
-using DravoVia.Geometry.Processing;
-using DravoVia.Core.Elements;
 using DravoVia.Geometry;
-using DravoVia.Laser.Controller;
-using DravoVia.Geometry.Files;
 
 namespace DravoVia;
 

@@ -1,15 +1,11 @@
 using DravoVia.Core;
 using DravoVia.UI;
-using DravoVia.UI.MarkPartPro;
 using DravoVia.Database;
 using DravoVia.Geometry;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using XceleRAYtor.Db;
-using DravoVia.UI.PartSpecification;
-using DravoVia.UI.MarkPartNest;
 
 namespace DravoVia;
 

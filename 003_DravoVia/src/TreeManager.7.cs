@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using DravoVia.Commands;
-using XceleRAYtor.Controls;
 using DravoVia.Core;
 using DravoVia.Graphics;
 using DravoVia.Settings;
 using DravoVia.UI;
-using XceleRAYtor.Utilities;
 
 namespace DravoVia
 {

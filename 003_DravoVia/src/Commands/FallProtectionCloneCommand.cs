@@ -2,9 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using OpenCvSharp;
 using DravoVia.Core;
-using DravoVia.Core.Images;
 using DravoVia.Geometry;
 using DravoVia.UI;
 

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using XceleRAYtor_v1._7._3;
 
 namespace DravoVia.Settings
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using XceleRAYtor_v1._7._3;
 
 namespace DravoVia.Settings
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using DravoVia.UI;
-using XceleRAYtor.Classes;
-using XceleRAYtor_v1._7._3;
 
 namespace DravoVia.Settings
 {

@@ -8,9 +8,6 @@ using DravoVia.Geometry;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
-using XceleRAYtor.Security;
-using DravoVia.Database.DataTypes;
-using DravoVia.Geometry.UI.PropertyEditors;
 using DravoVia.Graphics.OpenGL;
 using Path = System.IO.Path;
 

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using DravoVia.Core.XcUtils;
+using static DravoVia.Core.XcUtils;
 using DravoVia.UI;
 
 namespace DravoVia.Settings

@@ -5,10 +5,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DravoVia.Settings;
-using DravoVia.UI.Panels;
 using System.Windows.Markup;
 using DravoVia.UI;
-using DravoVia.UI.Dialogs;
 using DravoVia.Core;
 #endregion
 
