@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 
-using DravoVia.SytaVex;
 using DravoVia.Core;
 using DravoVia.Geometry;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Windows;
-using OpenCvSharp;
 using Microsoft.Win32;
 using DravoVia.Geometry;
 using DravoVia.Core;

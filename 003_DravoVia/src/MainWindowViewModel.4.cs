@@ -17,7 +17,6 @@ using DravoVia.IFC.IFC2x3;
 using DravoVia.Laser;
 using DravoVia.Settings;
 using DravoVia.UI;
-using DravoVia.SytaVex;
 using Path = System.IO.Path;
 
 namespace DravoVia

@@ -11,7 +11,6 @@ using System.Windows.Input;
 
 using DravoVia.Core;
 using DravoVia.Geometry;
-using DravoVia.SytaVex;
 
 namespace DravoVia
 {

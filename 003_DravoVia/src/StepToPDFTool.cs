@@ -12,8 +12,6 @@ using System.Windows.Media.Media3D;
 using DravoVia.Geometry;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using OpenCvSharp;
-using Size = OpenCvSharp.Size;
 using System.Text;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
