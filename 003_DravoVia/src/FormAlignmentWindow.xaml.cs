@@ -23,6 +23,8 @@ namespace DravoVia
         {
             parentMainWindowViewModel = mainWindow;
             InitializeComponent();
+            GraphicsOptionsManager.ApplyTheme(this);
+            DataContext = mainWindow;
             FormAlignment formAlignment = new FormAlignment(mainWindow);
             ControlContent.Content = formAlignment;
         }

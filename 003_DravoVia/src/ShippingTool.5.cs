@@ -6,7 +6,7 @@ using DravoVia.UI;
 
 namespace DravoVia
 {
-    public class ShippingTool : ToolBase
+    public partial class ShippingTool : ToolBase
     {
         public XcGeometryGroup GetCreateTrailerGeometry(XcEntity trailer)
         {

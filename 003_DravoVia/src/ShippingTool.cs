@@ -14,7 +14,7 @@ using DravoVia.Settings;
 
 namespace DravoVia
 {
-    public class ShippingTool : ToolBase
+    public partial class ShippingTool : ToolBase
     {
         #region Commands
         public Command ImportTrailerCommand { get; set; }

@@ -30,9 +30,6 @@ namespace DravoVia
         #region [Properties]
 
 
-        public string SelectedAutoNameOption { get; set; }
-        public string[] AutoStepsOptions { get; }
-        public string SelectedAutoStepsOption { get; set; }
 
 
         #endregion
