@@ -86,7 +86,8 @@ namespace DravoVia.API
             aes.Mode = CipherMode.CBC;
 
             // Encrypt data
-            var encryptor = aes.CreateEncryptor(key, passwordKey);
+            // The IV is the first block of the given bytes
+            var encryptor = aes.CreateEncryptor(key, passwordKey[..(aes.BlockSize / 8)]);
             var stream = new MemoryStream();
             var cryptoStream = new CryptoStream(stream, encryptor, CryptoStreamMode.Write);
             cryptoStream.Write(encryptedData, 0, encryptedData.Length);
@@ -114,7 +115,8 @@ namespace DravoVia.API
                 aes.Mode = CipherMode.CBC;
 
                 // Decrypt data
-                var decryptor = aes.CreateDecryptor(key, passwordKey);
+                // The IV is the first block of the given bytes
+                var decryptor = aes.CreateDecryptor(key, passwordKey[..(aes.BlockSize / 8)]);
                 var ms = new MemoryStream(encryptedByte);
                 var cs = new CryptoStream(ms, decryptor, CryptoStreamMode.Read);
                 byte[] decryptedBytes = new byte[encryptedByte.Length];

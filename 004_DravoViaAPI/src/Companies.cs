@@ -13,7 +13,7 @@ namespace DravoVia.API
 {
     public static class Companies
     {
-        private static readonly string ServerUrl = "https://localhost:5001";
+        private static readonly string ServerUrl = Initialization.BaseUrl;
         private static string UrlPart = "/api/Companies";
 
         private static string Token;

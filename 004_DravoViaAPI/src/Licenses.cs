@@ -13,7 +13,7 @@ namespace DravoVia.API
 {
     public static class Licenses
     {
-        private static readonly string baseUrl = "license-configurations";
+        private static readonly string baseUrl = Initialization.Path;
 
         private static string jwtToken;
 

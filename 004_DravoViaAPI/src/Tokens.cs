@@ -11,7 +11,7 @@ namespace DravoVia.API
 {
     public static class Tokens
     {
-        private static readonly string URL = new string(new char[] { 'h', 't', 't', 'p', 's', ':', '/', '/', 'a', 'p', 'i', '.', 't', 'o', 'k', 'e', 'n', 's', 'e', 'r', 'v', 'i', 'c', 'e', '.', 'e', 'x', 'a', 'm', 'p', 'l', 'e', '/', 'a', 'p', 'i', '/' });
+        private static readonly string URL = Initialization.Path + new string(new char[] { 'a', 'p', 'i', '/' });
         private static RestClient client = (RestClient)new RestClient(URL).UseNewtonsoftJson();
         private static string resource = new string(new char[] { 't', 'o', 'k', 'e', 'n', 's' });
 
