@@ -18,6 +18,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using DravoVia.Settings;
 using DravoVia.Core;
+using DravoVia.API;
 using System.Drawing;
 
 namespace DravoVia
@@ -204,24 +205,6 @@ namespace DravoVia
     }
 
 
-    public class CommandEventArgs : EventArgs
-    {
-        private object parameter;
-        public object Parameter
-        {
-            get { return this.parameter; }
-            set { this.parameter = value; }
-        }
-    }
-    public class CancelCommandEventArgs : CommandEventArgs
-    {
-        private bool cancel;
-        public bool Cancel
-        {
-            get { return this.cancel; }
-            set { this.cancel = value; }
-        }
-    }
 
 
     public class DivideEntitiesCommand : XcCommand
