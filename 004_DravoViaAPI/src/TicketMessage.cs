@@ -55,6 +55,20 @@ namespace DravoVia.API
                     sb.Append("</_img/> ");
                     sb.Append(ImageUrl);
                     break;
+                // The support tool's messages, in the form it reads them back
+                case TicketMessageType.Client:
+                case TicketMessageType.User:
+                    sb.Append("USR:");
+                    sb.Append(Message);
+                    break;
+                case TicketMessageType.UserImage:
+                    sb.Append("USR:img:");
+                    sb.Append(ImageUrl);
+                    break;
+                case TicketMessageType.ModImage:
+                    sb.Append("img:");
+                    sb.Append(ImageUrl);
+                    break;
                 default:
                     sb.Append(Message);
                     break;
