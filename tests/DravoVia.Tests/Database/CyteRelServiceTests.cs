@@ -58,5 +58,21 @@ namespace DravoVia.Tests.Database
             Assert.False(service.ReadJobs(new List<PtJob>()).Success);
             Assert.False(service.ReadPours(new PtJob(), new List<PtPour>()).Success);
         }
+
+        [Fact]
+        public void CloudBackendReportsAServerItCannotReachThroughItsResult()
+        {
+            ICyteRelService service = new CyteRelCloudService();
+
+            int port = ClosedPort();
+            var result = service.Connect(new[] { "http://127.0.0.1:" + port + "/", "userpass", "tenant", "user", "password" });
+
+            Assert.False(result.Success);
+            // The first request (the tenant lookup) went to the given server, which refused it.
+            Assert.Contains("127.0.0.1:" + port, result.Message);
+            Assert.False(service.IsConnected);
+            Assert.Equal(eCyteRelType.Cloud, service.CyteRelType);
+            Assert.False(service.ReadJobs(new List<PtJob>()).Success);
+        }
     }
 }
