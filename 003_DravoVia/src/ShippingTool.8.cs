@@ -1,4 +1,3 @@
-using ale;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,8 +5,6 @@ using System.Windows;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Settings;
-using XceleRAYtor.Taskmodel;
-using XceleRAYtor.ViewModels;
 
 namespace DravoVia
 {
@@ -16,7 +13,7 @@ namespace DravoVia
         public XcEntity GetRawEquipmentEnt(HandlingSettingEquipmentItem equipment)
         {
             XcEntity ent = new XcEntity(new XcDoc());
-            ent.ImgSource = "/XceleRAYtor.UI;component/resources/svg/shipping_deck_panel_cube.svg";
+            ent.ImgSource = "/DravoVia.UI;component/resources/svg/shipping_deck_panel_cube.svg";
             ent.TreeName = equipment.Name;
             ent.CustomData.Add(cu.fui(), equipment.Name);
             ent.CustomData.Add(cu.iot(), equipment.EquipmentType.ToString());

@@ -13,8 +13,19 @@ namespace DravoVia.API
             Success,
             NoInternet,
             NoServer,
-            InvalidToken
+            InvalidToken,
+            InvalidTime,
+            // The names other versions of the program give the same answers
+            ValidTime = Success,
+            Valid = Success,
+            SUCCESSFUL = Success,
+            NoConnection = NoInternet
         }
+
+        /// <summary>
+        /// Where the server serves the images that ApiImagesAsync uploads (followed by the image's Guid).
+        /// </summary>
+        public static string _apiURL => APIClientBase.ApiHttpClient.BaseAddress + "api/Images/";
 
         private static XceleRAYtorClient _client = new(new XceleRAYtorClientConfig
         {
@@ -75,7 +86,8 @@ namespace DravoVia.API
             aes.Mode = CipherMode.CBC;
 
             // Encrypt data
-            var encryptor = aes.CreateEncryptor(key, passwordKey);
+            // The IV is the first block of the given bytes
+            var encryptor = aes.CreateEncryptor(key, passwordKey[..(aes.BlockSize / 8)]);
             var stream = new MemoryStream();
             var cryptoStream = new CryptoStream(stream, encryptor, CryptoStreamMode.Write);
             cryptoStream.Write(encryptedData, 0, encryptedData.Length);
@@ -103,7 +115,8 @@ namespace DravoVia.API
                 aes.Mode = CipherMode.CBC;
 
                 // Decrypt data
-                var decryptor = aes.CreateDecryptor(key, passwordKey);
+                // The IV is the first block of the given bytes
+                var decryptor = aes.CreateDecryptor(key, passwordKey[..(aes.BlockSize / 8)]);
                 var ms = new MemoryStream(encryptedByte);
                 var cs = new CryptoStream(ms, decryptor, CryptoStreamMode.Read);
                 byte[] decryptedBytes = new byte[encryptedByte.Length];
