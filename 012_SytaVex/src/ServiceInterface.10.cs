@@ -1,8 +1,0 @@
-using System;
-using Thrift;
-using Thrift.Collections;
-using Thrift.Protocol;
-using Thrift.Transport;
-
-public partial class ServiceInterface {
-}
