@@ -1118,7 +1118,7 @@ namespace DravoVia.IFC
                 foreach(var bs in bpline.Points)
                 {
                     XcVector3 bstrfm = XcVector3.TransformPosition(bs, mtwrt);
-                    if(GeomUtils.linePlaneIntersection3d(plane.Origin, plane.Normal, bstrfm, zDir, ref intersection))
+                    if(GeomUtils.linePlaneIntersection3d(plane.Origin, plane.Normal, bstrfm, zDir, out intersection))
                     {
                         pbdry.Points.Add(intersection);
                     }
