@@ -151,12 +151,12 @@ namespace DravoVia.Geometry
             return VectorEquals(quat1.Xyz, quat2.Xyz) && FloatEquals(quat1.W, quat2.W);
         }
 
-        public static bool VectorEquals(this XcVector3 vec1, XcVector3 vec2)
+        public static bool VectorEquals(XcVector3 vec1, XcVector3 vec2)
         {
             return FloatEquals(vec1.X, vec2.X) && FloatEquals(vec1.Y, vec2.Y) && FloatEquals(vec1.Z, vec2.Z);
         }
 
-        public static bool VectorEquals(this XcVector3 vec1, XcVector3 vec2, float tolerance)
+        public static bool VectorEquals(XcVector3 vec1, XcVector3 vec2, float tolerance)
         {
             return FloatEquals(vec1.X, vec2.X, tolerance) && FloatEquals(vec1.Y, vec2.Y, tolerance) && FloatEquals(vec1.Z, vec2.Z, tolerance);
         }
@@ -361,7 +361,7 @@ namespace DravoVia.Geometry
         #endregion
         #region Points/Lines/Tris
 
-        public static float Distance(this XcVector3 pt1, XcVector3 pt2)
+        public static float Distance(XcVector3 pt1, XcVector3 pt2)
         {
             return (pt1 - pt2).Length;
         }
