@@ -2837,7 +2837,7 @@ namespace DravoVia.Geometry
             return newPts;
         }
 
-        public static XcVector3 GetMaxVector(List<XcVector3> vectors, bool startWithX, XcVector3? x = null, XcVector3? y = null)
+        public static XcVector3 GetMaxVector(List<XcVector3> vectors, bool startWithX = true, XcVector3? x = null, XcVector3? y = null)
         {
             if (x == null)
             {
@@ -2870,7 +2870,7 @@ namespace DravoVia.Geometry
             return GetMaxPoints1(GetMaxPoints(newPts, y), x).FirstOrDefault();
         }
 
-        public static XcVector3 GetMinVector(List<XcVector3> vectors, bool startWithX, XcVector3? x = null, XcVector3? y = null)
+        public static XcVector3 GetMinVector(List<XcVector3> vectors, bool startWithX = true, XcVector3? x = null, XcVector3? y = null)
         {
             if (x == null)
             {
@@ -2903,7 +2903,7 @@ namespace DravoVia.Geometry
             return GetMinPoints(GetMinPoints1(newPts), y).FirstOrDefault();
         }
 
-        public static XcVector3 GetMinMaxVector(List<XcVector3> vectors, bool startWithX, XcVector3? x = null, XcVector3? y = null)
+        public static XcVector3 GetMinMaxVector(List<XcVector3> vectors, bool startWithX = true, XcVector3? x = null, XcVector3? y = null)
         {
             if (x == null)
             {
@@ -2936,7 +2936,7 @@ namespace DravoVia.Geometry
             return GetMaxPoints(GetMinPoints1(newPts, y), x).FirstOrDefault();
         }
 
-        public static XcVector3 GetMaxMinVector(List<XcVector3> vectors, bool startWithX, XcVector3? x = null, XcVector3? y = null)
+        public static XcVector3 GetMaxMinVector(List<XcVector3> vectors, bool startWithX = true, XcVector3? x = null, XcVector3? y = null)
         {
             if (x == null)
             {

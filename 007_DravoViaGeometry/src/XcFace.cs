@@ -264,7 +264,7 @@ namespace DravoVia.Geometry
             this.NeedsRebuild = true;
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = false)
         {
             if (useTransform)
             {

@@ -51,7 +51,7 @@ namespace DravoVia.Geometry
             return accumulator;
         }
 
-        public override XcExtents GetExtents(bool useTransform)
+        public override XcExtents GetExtents(bool useTransform = false)
         {
             //If there are less than 2 points this doesn't form a valid piece of geometry.
             if (pts.Count < 2) return null;

@@ -40,6 +40,13 @@ namespace DravoVia.Geometry
             Z = arr[2];
         }
 
+        /// <summary>
+        /// Constructs the XcVector3 that a hash key (<see cref="Hash"/>) stands for.
+        /// </summary>
+        public XcVector3(string hash) : this(FromHash(hash))
+        {
+        }
+
         public XcVector3(XcVector3 vector)
         {
             X = vector.X;
