@@ -868,7 +868,7 @@ namespace DravoVia
                 //remove the nearest parallel line of same direction as being ground
                 List<XcLine> parallelLines = GeomUtils.GetNearestParalellLines(l, oGG_lines);
                 float radiusInMeters = GeomUtils.GetDistanceFromNearestParalellLine(l, oGG_lines);
-                double width = Math.Max(1d, Math.Round((double)MetersToInches(radiusInMeters))); //width is in inches
+                double width = Math.Max(1d, Math.Round((double)radiusInMeters.MetersToInches())); //width is in inches
 
                 XcReveal reveal = new XcReveal() { Width = width, Lines = new List<XcLine>() { l }, Transform = Transform };
 
@@ -910,7 +910,7 @@ namespace DravoVia
                 {
                     foreach (XcLine line2 in reveal.Lines)
                     {
-                        if (GeomUtils.LineSegmentsOverlap(line1, line2) || MetersToInches(radiusInMeters) < 1f)
+                        if (GeomUtils.LineSegmentsOverlap(line1, line2) || radiusInMeters.MetersToInches() < 1f)
                         {
                             if (!GeomUtils.VectorEquals(line1.StartPoint, line2.StartPoint) && !GeomUtils.VectorEquals(line1.EndPoint, line2.EndPoint))
                             {
