@@ -168,12 +168,12 @@ namespace DravoVia.Core
             //
             if ( doc.SurfaceInfoDataItems != null && doc.SurfaceInfoDataItems.Count > 0 )
             {
-                XmlNode surfaceInfoNode = xmlDoc.CreateElement("SurfaceCounts");
+                XmlNode surfaceInfoNode = xmlDoc.CreateElement("SurfaceInfos");
                 D.AppendChild( surfaceInfoNode );
 
                 foreach (PieceSurfaceData psd in doc.SurfaceInfoDataItems.Values)
                 {
-                    XmlNode node = xmlDoc.CreateElement("SurfaceData");
+                    XmlNode node = xmlDoc.CreateElement("SurfaceInfoItem");
                     XmlAttribute codeAttrib = xmlDoc.CreateAttribute("Code");
                     XmlAttribute markAttrib = xmlDoc.CreateAttribute("Mark");
                     XmlAttribute objTypeAttrib = xmlDoc.CreateAttribute("ObjectType");
@@ -184,7 +184,7 @@ namespace DravoVia.Core
                     node.Attributes.Append( markAttrib );
                     node.Attributes.Append( objTypeAttrib );
 
-                    XmlNode partGuidsNode = xmlDoc.CreateElement("Pieces");
+                    XmlNode partGuidsNode = xmlDoc.CreateElement("PieceGuids");
                     foreach ( var guid in psd.PieceGuids )
                     {
                         XmlNode guidNode = xmlDoc.CreateElement("Guid");
@@ -196,11 +196,11 @@ namespace DravoVia.Core
 
                     foreach ( SurfaceItem si in psd.SurfaceItems )
                     {
-                        XmlNode siNode = xmlDoc.CreateElement("Surface");
+                        XmlNode siNode = xmlDoc.CreateElement("SurfaceItem");
 
                         XmlNode typeNode = xmlDoc.CreateElement("Type");
                         XmlNode finishNode = xmlDoc.CreateElement("Finish");
-                        XmlNode colorNode = xmlDoc.CreateElement("DrawColor");
+                        XmlNode colorNode = xmlDoc.CreateElement("Color");
                         XmlNode areaNode = xmlDoc.CreateElement("Area");
                         XmlNode centerModelSpaceNode = CreateXmlVector3( si.CenterModelSpace, xmlDoc, XcDoc.GetXMLDataTag(eDataType.ModelSpace));
 
@@ -231,10 +231,10 @@ namespace DravoVia.Core
 
                 foreach ( ErectionDimensionPlate plate in doc.ErectionDimensionPlates )
                 {
-                    XmlNode node = xmlDoc.CreateElement("DimensionNode");
+                    XmlNode node = xmlDoc.CreateElement("ErectionDimensionPlate");
 
-                    XmlNode typeElem = xmlDoc.CreateElement("NodeType");
-                    XmlNode plateCodeElem = xmlDoc.CreateElement("DimPlateCode");
+                    XmlNode typeElem = xmlDoc.CreateElement("Type");
+                    XmlNode plateCodeElem = xmlDoc.CreateElement("PlateCode");
                     XmlNode dimTypeElem = xmlDoc.CreateElement("DimType");
                     XmlNode descrElem = xmlDoc.CreateElement("Description");
 
@@ -263,15 +263,15 @@ namespace DravoVia.Core
                     var node = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.XcSavedView) );
                    
                     XmlElement name = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.Name) );
-                    XmlNode camTransfNode = CreateXmlMatrix( view.CameraMatrix, xmlDoc, XcDoc.GetXMLDataTag(eDataType.Transform) );
+                    XmlNode camTransfNode = CreateXmlMatrix( view.CameraMatrix, xmlDoc, "CameraMatrix" );
                     XmlNode camProjectionNode = CreateXmlMatrix( view.CameraProjection, xmlDoc, XcDoc.GetXMLDataTag(eDataType.CamProjection) );
                     XmlNode camZoomNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.Zoom) );
                     XmlNode camPerspectiveNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.Persp) );
                     XmlNode shadingModeNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.Shading) );
                     XmlNode selectedTreeNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.Selected) );
-                    XmlNode showToggleNode = xmlDoc.CreateElement("ShowToggleDictionary");
-                    XmlNode visibilityNode = xmlDoc.CreateElement("EntVisDictionary");
-                    XmlNode guidTransformsNode = xmlDoc.CreateElement("GuidTransformDictionary");
+                    XmlNode showToggleNode = xmlDoc.CreateElement("ToggleStyles");
+                    XmlNode visibilityNode = xmlDoc.CreateElement("EntityVisibilityDictionary");
+                    XmlNode guidTransformsNode = xmlDoc.CreateElement("ObjTransformDictionary");
                     XmlNode refDocTransformsNode = xmlDoc.CreateElement("RefDocTransformDictionary");
                     XmlNode craneGuidsNode = xmlDoc.CreateElement("CraneGuids");
                     XmlNode viewGuid = xmlDoc.CreateElement("Guid");
@@ -292,8 +292,8 @@ namespace DravoVia.Core
                     foreach ( KeyValuePair<string, bool> pair in view.ShowToggleDictionary ) 
                     {
                         XmlNode toggleGroupNode = xmlDoc.CreateElement("ToggleGroupNode");
-                        XmlNode toggleNameNode = xmlDoc.CreateElement("ToggleName");
-                        XmlNode toggleBoolNode = xmlDoc.CreateElement("ToggleBool");
+                        XmlNode toggleNameNode = xmlDoc.CreateElement("Toggle");
+                        XmlNode toggleBoolNode = xmlDoc.CreateElement("IsVisible");
 
                         toggleNameNode.InnerText = pair.Key;
                         toggleBoolNode.InnerText = pair.Value.ToString();
@@ -307,8 +307,8 @@ namespace DravoVia.Core
                     foreach (KeyValuePair<string, byte> visPair in view.EntityVisibilityDictionary)
                     {
                         XmlNode visibilityGroupNode = xmlDoc.CreateElement("VisibilityGroupNode");
-                        XmlNode keyNode = xmlDoc.CreateElement("Key");
-                        XmlNode valueNode = xmlDoc.CreateElement("EntVisStatus");
+                        XmlNode keyNode = xmlDoc.CreateElement("Guid");
+                        XmlNode valueNode = xmlDoc.CreateElement("Value");
 
                         keyNode.InnerText = visPair.Key.ToString();
                         valueNode.InnerText = visPair.Value.ToString();
@@ -322,10 +322,10 @@ namespace DravoVia.Core
                     foreach ( KeyValuePair<Guid, XcMatrix> transferPair in view.ObjTransformDictionary )
                     {
                         XmlNode objTransfGroupNode = xmlDoc.CreateElement("ObjTransfGroupNode");
-                        XmlNode guidNode = xmlDoc.CreateElement("GuidOfEntry");
+                        XmlNode guidNode = xmlDoc.CreateElement("Guid");
                         
                         guidNode.InnerText = transferPair.Key.ToString();
-                        XmlNode matrix = CreateXmlMatrix( transferPair.Value, xmlDoc, XcDoc.GetXMLDataTag(eDataType.Transform) );
+                        XmlNode matrix = CreateXmlMatrix( transferPair.Value, xmlDoc, "Matrix" );
                         objTransfGroupNode.AppendChild( guidNode );
                         objTransfGroupNode.AppendChild( matrix );
 
@@ -335,11 +335,11 @@ namespace DravoVia.Core
                     foreach ( KeyValuePair<string, Tuple<XcMatrix, bool>> rdtPair in view.RefDocTransformDictionary ) 
                     {
                         XmlNode rdtGroupNode = xmlDoc.CreateElement("RDTGroupNode");
-                        XmlNode rdtItem1 = xmlDoc.CreateElement("RDTGuidFp");
-                        XmlNode rdtItem3 = xmlDoc.CreateElement("RDTBool");
+                        XmlNode rdtItem1 = xmlDoc.CreateElement("Key");
+                        XmlNode rdtItem3 = xmlDoc.CreateElement("Value");
 
                         rdtItem1.InnerText = rdtPair.Key;
-                        var matrix = CreateXmlMatrix( rdtPair.Value.Item1, xmlDoc, XcDoc.GetXMLDataTag(eDataType.Transform) );
+                        var matrix = CreateXmlMatrix( rdtPair.Value.Item1, xmlDoc, "Matrix" );
                         rdtItem3.InnerText = rdtPair.Value.Item2.ToString();
 
                         rdtGroupNode.AppendChild( rdtItem1 );
@@ -380,8 +380,8 @@ namespace DravoVia.Core
 
                     if( view.SectionCubeExtents != null )
                     {
-                        XmlElement sectionExtents = CreateXmlExtents( view.SectionCubeExtents, xmlDoc, "Extents" );
-                        XmlElement sectionCubeMatrix = CreateXmlMatrix( view.SectionCubeTransform, xmlDoc, "SectionCubeTransform" );
+                        XmlElement sectionExtents = CreateXmlExtents( view.SectionCubeExtents, xmlDoc, "SectionCube" );
+                        XmlElement sectionCubeMatrix = CreateXmlMatrix( view.SectionCubeTransform, xmlDoc, "SectionBoxTransform" );
 
                         node.AppendChild( sectionExtents );
                         node.AppendChild( sectionCubeMatrix );
@@ -719,7 +719,7 @@ namespace DravoVia.Core
                 }
             }
 
-            XmlNode camTransformNode = CreateXmlMatrix(markup.CameraTransform, xmlDoc, XcDoc.GetXMLDataTag(eDataType.Transform) );
+            XmlNode camTransformNode = CreateXmlMatrix(markup.CameraTransform, xmlDoc, "TransformMatrix" );
             markupNode.AppendChild(camTransformNode);
 
             XmlNode zoomNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.Zoom) );
@@ -734,11 +734,11 @@ namespace DravoVia.Core
             drafterCheckNode.InnerText = markup.DrafterCheck.ToString();
             markupNode.AppendChild(drafterCheckNode);
 
-            XmlNode engineerCheckNode = xmlDoc.CreateElement("EngineerCheck");
+            XmlNode engineerCheckNode = xmlDoc.CreateElement("EngineeredBy");
             engineerCheckNode.InnerText = markup.EngineerCheck.ToString();
             markupNode.AppendChild(engineerCheckNode);
 
-            XmlNode markupChildNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag(eDataType.Markup) );
+            XmlNode markupChildNode = xmlDoc.CreateElement("MarkupChildren");
             markupNode.AppendChild(markupChildNode);
             foreach (XcMarkup m in markup.Children)
             {
@@ -756,7 +756,7 @@ namespace DravoVia.Core
                 linkedEntityGuidsNode.AppendChild(itemNode);
             }
 
-            XmlNode haasNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ImageSource ) );
+            XmlNode haasNode = xmlDoc.CreateElement("ImgSource");
             haasNode.InnerText = markup.ImgSource;
             markupNode.AppendChild( haasNode );
 
@@ -1418,10 +1418,10 @@ namespace DravoVia.Core
             isDashedElem.InnerText = line.IsDashed.ToString();
             lineNode.AppendChild(isDashedElem);
 
-            XmlNode startPointNode = CreateXmlVector3( line.StartPoint, xmlDoc, XcDoc.GetXMLDataTag(eDataType.StartPt) );
+            XmlNode startPointNode = CreateXmlVector3( line.StartPoint, xmlDoc, "Point1" );
             lineNode.AppendChild(startPointNode);
 
-            XmlNode endPointNode = CreateXmlVector3( line.EndPoint, xmlDoc, XcDoc.GetXMLDataTag(eDataType.EndPt) );
+            XmlNode endPointNode = CreateXmlVector3( line.EndPoint, xmlDoc, "Point2" );
             lineNode.AppendChild(endPointNode);
 
             return lineNode;
