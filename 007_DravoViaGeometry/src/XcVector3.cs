@@ -41,10 +41,15 @@ namespace DravoVia.Geometry
         }
 
         /// <summary>
-        /// Constructs a new XcVector3 from the text ToString gives ("x, y, z"; missing or unreadable parts are 0)
+        /// Constructs a new XcVector3 from a hash key (<see cref="Hash"/>) or from the text ToString gives ("x, y, z"; missing or unreadable parts are 0)
         /// </summary>
         public XcVector3(string text)
         {
+            if (text.Contains("!"))
+            {
+                this = FromHash(text);
+                return;
+            }
             string[] parts = text.Split(new[] { separator, "," }, StringSplitOptions.RemoveEmptyEntries);
             float.TryParse(parts.Length > 0 ? parts[0].Trim() : "", out X);
             float.TryParse(parts.Length > 1 ? parts[1].Trim() : "", out Y);
