@@ -4,7 +4,7 @@ using DravoVia.Geometry;
 using DravoVia.Graphics.OpenGL;
 using OpenTK.Graphics.OpenGL;
 using GL = OpenTK.Graphics.OpenGL.GL;
-using OpenTK.Mathematics;
+using OpenTK;
 using PrimitiveType = OpenTK.Graphics.OpenGL.PrimitiveType;
 using MatrixMode = OpenTK.Graphics.OpenGL.MatrixMode;
 using ImageLockMode = System.Drawing.Imaging.ImageLockMode;
@@ -1009,7 +1009,7 @@ static class GeometryRenderer
         // writes are turned back on at the end.
         GL.Disable(EnableCap.DepthTest);
         GL.Enable(EnableCap.Blend);
-        GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha);
+        GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
         GL.PolygonMode(MaterialFace.FrontAndBack, PolygonMode.Fill);
 
         GL.MatrixMode(MatrixMode.Projection);
@@ -1110,7 +1110,7 @@ static class GeometryRenderer
         }
 
         GL.Enable(EnableCap.Blend);
-        GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha);
+        GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
 
         GL.MatrixMode(MatrixMode.Modelview);
         GL.PushMatrix();
@@ -1300,7 +1300,7 @@ static class GeometryRenderer
         GL.Enable(EnableCap.Blend);
         GL.Disable(EnableCap.Lighting);
         GL.Enable(EnableCap.CullFace);
-        GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha);
+        GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
 
         GL.MatrixMode(MatrixMode.Modelview);
         GL.PushMatrix();
@@ -1336,12 +1336,12 @@ static class GeometryRenderer
 
         GL.BindVertexArray(g.VAOId);
 
-        // These bindings must stay paired with the sampler units set above. Swapping the
-        // ActiveTexture order would swap which texture each sampler reads.
+        // These bindings must stay paired with the sampler units set above: the atlas on unit 0
+        // ("text") and the visibility data on unit 1 ("visibility").
         GL.ActiveTexture(TextureUnit.Texture1);
-        GL.BindTexture(TextureTarget.Texture2D, FontManager.Instance.Fonts[g.Texts[0].Font].AtlasID);
-        GL.ActiveTexture(TextureUnit.Texture0);
         GL.BindTexture(TextureTarget.Texture2D, g.VisibilityTextureId);
+        GL.ActiveTexture(TextureUnit.Texture0);
+        GL.BindTexture(TextureTarget.Texture2D, FontManager.Instance.Fonts[g.Texts[0].Font].AtlasID);
         GL.TexEnv(TextureEnvTarget.TextureEnv, TextureEnvParameter.TextureEnvMode, (float)TextureEnvMode.Replace);
         GL.Enable(EnableCap.Texture2D);
 

@@ -96,12 +96,12 @@ internal class TextureCache
             // Uses direct-state access by id, while the other branches act on the currently bound
             // texture.
             GL.GenerateTextureMipmap(textureIndex);
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureBaseLevel, ref baseLevel);
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureMaxLevel, ref maxLevel);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureBaseLevel, ref baseLevel);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureMaxLevel, ref maxLevel);
             int param = (int)TextureMinFilter.LinearMipmapLinear;
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureMinFilter, ref param);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureMinFilter, ref param);
             param = (int)TextureMagFilter.Linear;
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureMagFilter, ref param);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureMagFilter, ref param);
         }
         else if (quality == eTextureQuality.Medium)
         {
@@ -172,12 +172,12 @@ internal class TextureCache
             int maxLevel = 10;
 
             GL.GenerateTextureMipmap(textureIndex);
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureBaseLevel, ref baseLevel);
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureMaxLevel, ref maxLevel);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureBaseLevel, ref baseLevel);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureMaxLevel, ref maxLevel);
             int param = (int)TextureMinFilter.LinearMipmapLinear;
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureMinFilter, ref param);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureMinFilter, ref param);
             param = (int)TextureMagFilter.Linear;
-            GL.TextureParameterI(textureIndex, TextureParameterName.TextureMagFilter, ref param);
+            GL.TextureParameterI(textureIndex, (All)TextureParameterName.TextureMagFilter, ref param);
         }
         else if (quality == eTextureQuality.Medium)
         {

@@ -1,5 +1,5 @@
 using OpenTK.Graphics.OpenGL;
-using OpenTK.Mathematics;
+using OpenTK;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -5,7 +5,7 @@ using DravoVia.Geometry;
 using System.Diagnostics;
 using System.Linq;
 using OpenTK.Windowing.Desktop;
-using OpenTK.Mathematics;
+using OpenTK;
 using OpenTK.Windowing.Common;
 using System.Drawing;
 using System.IO;
@@ -124,7 +124,7 @@ namespace DravoVia.Graphics.OpenGL
             GeometryRenderer.LineWidthScale = graphics.ActiveScene.BaseLineWidth;
 
             GL.Enable(EnableCap.Blend);
-            GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha);
+            GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
 
             // Fragments with alpha exactly 0 are discarded, so they never write depth.
             GL.Enable(EnableCap.AlphaTest);

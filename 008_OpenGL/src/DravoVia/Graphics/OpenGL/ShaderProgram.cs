@@ -1,5 +1,5 @@
 using OpenTK.Graphics.OpenGL4;
-using OpenTK.Mathematics;
+using OpenTK;
 using System.Collections.Generic;
 using System;
 using System.IO;
@@ -189,7 +189,7 @@ namespace DravoVia.Graphics.OpenGL
 
                 if (infoLogLength > 0)
                 {
-                    GL.GetShaderInfoLog(shaderHandle, infoLogLength, out int logLength, out string infoLog);
+                    GL.GetShaderInfoLog(shaderHandle, out string infoLog);
                     message += infoLog;
                 }
 
@@ -233,7 +233,7 @@ namespace DravoVia.Graphics.OpenGL
                 {
                     string infoLog;
                     int logLength = 0;
-                    GL.GetProgramInfoLog(this.handle, infoLogLength, out logLength, out infoLog);
+                    GL.GetProgramInfoLog(this.handle, out infoLog);
                     message += infoLog;
                 }
             }
@@ -604,7 +604,7 @@ namespace DravoVia.Graphics.OpenGL
                 if (length > 0)
                 {
                     int written = 0;
-                    GL.GetProgramInfoLog(handle, length, out written, out logString);
+                    GL.GetProgramInfoLog(handle, out logString);
                 }
                 throw new Exception("Program failed to validate" + Environment.NewLine + "Error: " + logString);
             }
