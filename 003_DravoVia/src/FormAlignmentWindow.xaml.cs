@@ -4,9 +4,6 @@ using System.Windows.Input;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.UI;
-using DravoVia.UI.Views;
-using DravoVia.UI.Views.SubWindows;
-using DravoVia.UI.Views.SubWindows.Windows;
 
 namespace DravoVia
 {
@@ -26,6 +23,8 @@ namespace DravoVia
         {
             parentMainWindowViewModel = mainWindow;
             InitializeComponent();
+            GraphicsOptionsManager.ApplyTheme(this);
+            DataContext = mainWindow;
             FormAlignment formAlignment = new FormAlignment(mainWindow);
             ControlContent.Content = formAlignment;
         }

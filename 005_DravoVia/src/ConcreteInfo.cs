@@ -8,7 +8,7 @@ using static DravoVia.Geometry.GeomUtils;
 
 namespace DravoVia
 {
-    public class ConcreteInfo
+    public partial class ConcreteInfo
     {
         /// <summary>
         /// All of the faces which make up the geometry, whether they are top, bottom, side, etc.
@@ -263,7 +263,7 @@ namespace DravoVia
 
                 List<XcFace>? topConcreteFaces = GeomUtils.GetCoplanarFaces(Model.GetSimpleFaces(false), 0.1f).OrderByDescending(GeomUtils.GetFacesArea).ToList().Where(e =>
                 {
-                    return !GeomUtils.VectorEqualsOrOpposite(pieceUpDir, e.First().GetFacingDirection(false), angleErr: 0.1f);
+                    return !GeomUtils.VectorEqualsOrOpposite(pieceUpDir, e.First().GetFacingDirection(false), tolerance: 0.1f);
                 }).First();
                 if (topConcreteFaces == null || topConcreteFaces.Count == 0)
                     return;
@@ -868,7 +868,7 @@ namespace DravoVia
                 //remove the nearest parallel line of same direction as being ground
                 List<XcLine> parallelLines = GeomUtils.GetNearestParalellLines(l, oGG_lines);
                 float radiusInMeters = GeomUtils.GetDistanceFromNearestParalellLine(l, oGG_lines);
-                double width = Math.Max(1d, Math.Round((double)MetersToInches(radiusInMeters))); //width is in inches
+                double width = Math.Max(1d, Math.Round((double)radiusInMeters.MetersToInches())); //width is in inches
 
                 XcReveal reveal = new XcReveal() { Width = width, Lines = new List<XcLine>() { l }, Transform = Transform };
 
@@ -910,7 +910,7 @@ namespace DravoVia
                 {
                     foreach (XcLine line2 in reveal.Lines)
                     {
-                        if (GeomUtils.LineSegmentsOverlap(line1, line2) || MetersToInches(radiusInMeters) < 1f)
+                        if (GeomUtils.LineSegmentsOverlap(line1, line2) || radiusInMeters.MetersToInches() < 1f)
                         {
                             if (!GeomUtils.VectorEquals(line1.StartPoint, line2.StartPoint) && !GeomUtils.VectorEquals(line1.EndPoint, line2.EndPoint))
                             {

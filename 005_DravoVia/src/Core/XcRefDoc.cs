@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using DravoVia.Geometry;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -123,7 +125,7 @@ namespace DravoVia.Core
 
             Transform = transform;
 
-            XcTree? tree = Document.Trees.FirstOrDefault(e => e.Style == XcTree.eTreeStyle.Full);
+            XcTree? tree = Document.Trees.FirstOrDefault(e => e.Style == eTreeStyle.Full);
             if (tree != null)
             {
                 List<XcEntity> entities = tree.GetFlatTreeItems();
