@@ -481,6 +481,14 @@ namespace DravoVia.Geometry
         }
 
         /// <summary>
+        /// The distance from this point to the other
+        /// </summary>
+        public float Distance(XcVector3 other)
+        {
+            return GeomUtils.Distance(this, other);
+        }
+
+        /// <summary>
         /// Returns a System.String that represents the current XcVector3.
         /// </summary>
         public override string ToString()
