@@ -503,8 +503,8 @@ namespace DravoVia.Geometry
                 }
                 if (!clipped)
                 {
-                    // degenerate rest (collinear points): drop a flat corner
-                    int flat = Enumerable.Range(0, poly.Count).FirstOrDefault(i => Math.Abs(Cross2d(px, py, poly[(i + poly.Count - 1) % poly.Count], poly[i], poly[(i + 1) % poly.Count])) <= 1e-12f);
+                    // no ear left: drop the flattest corner
+                    int flat = Enumerable.Range(0, poly.Count).OrderBy(i => Math.Abs(Cross2d(px, py, poly[(i + poly.Count - 1) % poly.Count], poly[i], poly[(i + 1) % poly.Count]))).First();
                     poly.RemoveAt(flat);
                 }
             }
@@ -647,7 +647,7 @@ namespace DravoVia.Geometry
 
         private static bool PointInTriangle2d(float[] px, float[] py, int p, int a, int b, int c)
         {
-            return Cross2d(px, py, a, b, p) >= 0 && Cross2d(px, py, b, c, p) >= 0 && Cross2d(px, py, c, a, p) >= 0;
+            return Cross2d(px, py, a, b, p) > 0 && Cross2d(px, py, b, c, p) > 0 && Cross2d(px, py, c, a, p) > 0;
         }
 
         /// <summary>
@@ -663,31 +663,24 @@ namespace DravoVia.Geometry
             }
             int h = hole[hStart];
 
-            // the nearest outline point whose bridge crosses no edge
+            // the nearest outline point whose bridge crosses no edge and leaves it on the inner side (an end of an
+            // earlier bridge is in the outline twice: the bridge goes to the copy whose corner it enters)
             int best = -1;
             float bestDist = float.MaxValue;
-            for (int i = 0; i < outer.Count; i++)
-            {
-                int o = outer[i];
-                float d = (px[o] - px[h]) * (px[o] - px[h]) + (py[o] - py[h]) * (py[o] - py[h]);
-                if (d >= bestDist || px[o] < px[h])
-                    continue;
-                if (BridgeCrosses(h, o, outer, px, py) || BridgeCrosses(h, o, hole, px, py))
-                    continue;
-                best = i;
-                bestDist = d;
-            }
-            if (best < 0)
+            for (int pass = 0; pass < 2 && best < 0; pass++)
             {
                 for (int i = 0; i < outer.Count; i++)
                 {
                     int o = outer[i];
                     float d = (px[o] - px[h]) * (px[o] - px[h]) + (py[o] - py[h]) * (py[o] - py[h]);
-                    if (d < bestDist && !BridgeCrosses(h, o, outer, px, py) && !BridgeCrosses(h, o, hole, px, py))
-                    {
-                        best = i;
-                        bestDist = d;
-                    }
+                    if (d >= bestDist || (pass == 0 && px[o] < px[h]))
+                        continue;
+                    if (!LocallyInside(outer[(i + outer.Count - 1) % outer.Count], o, outer[(i + 1) % outer.Count], h, px, py))
+                        continue;
+                    if (BridgeCrosses(h, o, outer, px, py) || BridgeCrosses(h, o, hole, px, py))
+                        continue;
+                    best = i;
+                    bestDist = d;
                 }
             }
             if (best < 0)
@@ -701,6 +694,16 @@ namespace DravoVia.Geometry
             for (int i = best; i < outer.Count; i++)
                 ret.Add(outer[i]);
             return ret;
+        }
+
+        /// <summary>
+        /// True when point p lies in the inner side of the corner prev-o-next of a counter-clockwise loop
+        /// </summary>
+        private static bool LocallyInside(int prev, int o, int next, int p, float[] px, float[] py)
+        {
+            if (Cross2d(px, py, prev, o, next) > 0)
+                return Cross2d(px, py, prev, o, p) > 0 && Cross2d(px, py, o, next, p) > 0;
+            return Cross2d(px, py, prev, o, p) > 0 || Cross2d(px, py, o, next, p) > 0;
         }
 
         private static bool BridgeCrosses(int h, int o, List<int> loop, float[] px, float[] py)

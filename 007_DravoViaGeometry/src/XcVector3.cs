@@ -50,7 +50,7 @@ namespace DravoVia.Geometry
                 this = FromHash(text);
                 return;
             }
-            string[] parts = text.Split(new[] { separator, "," }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = text.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries);
             float.TryParse(parts.Length > 0 ? parts[0].Trim() : "", out X);
             float.TryParse(parts.Length > 1 ? parts[1].Trim() : "", out Y);
             float.TryParse(parts.Length > 2 ? parts[2].Trim() : "", out Z);
