@@ -125,6 +125,22 @@ namespace DravoVia.Tests.Geometry
         }
 
         [Fact]
+        public void Extrusion_of_an_outline_with_a_hole_is_closed_and_faces_out()
+        {
+            // outline given clockwise and closed, hole given either way: both are turned as the extrusion needs
+            List<XcVector3> outline = new List<XcVector3> { new(0, 0, 0), new(0, 4, 0), new(4, 4, 0), new(4, 0, 0), new(0, 0, 0) };
+            List<XcVector3> hole = new List<XcVector3> { new(1, 1, 0), new(3, 1, 0), new(3, 3, 0), new(1, 3, 0) };
+            XcMesh mesh = Modeller.CreateExtrudedMesh(new List<List<XcVector3>> { outline, hole }, -XcVector3.UnitZ, 2);
+
+            // the signed volume is positive only when every triangle faces out
+            float signedVolume = mesh.MeshData.GetTriangles().Sum(t => GeomUtils.SignedVolumeOfTriangle(t.Vertex1, t.Vertex2, t.Vertex3));
+            Assert.Equal(24f, signedVolume, 3);
+            Assert.Equal(-2f, mesh.GetExtents(false).MinZ);
+            Assert.Null(mesh.HitTest(0, 0, new XcRay(new XcVector3(2, 2, 5), -XcVector3.UnitZ), null)); // through the hole
+            Assert.Equal(10, mesh.SimpleFaces.Count); // 2 caps, 4 outer and 4 inner sides
+        }
+
+        [Fact]
         public void Octree_finds_objects_by_bounds_and_by_ray_and_grows_to_fit()
         {
             BoundsOctree<string> tree = new BoundsOctree<string>(10, XcVector3.Zero, 1, 1.2f);
