@@ -72,7 +72,8 @@ namespace DravoVia.Geometry
         }
 
         /// <summary>
-        /// The flat faces of the mesh (coplanar triangles joined, with their outlines), in mesh space (a new list every call)
+        /// The flat faces of the mesh (coplanar triangles joined, with their outlines), in mesh space, untransformed (a new
+        /// list every call)
         /// </summary>
         public List<XcFace> SimpleFaces
         {
@@ -82,7 +83,7 @@ namespace DravoVia.Geometry
                 List<XcFace> faces = new List<XcFace>();
                 foreach (XcFaceData faceData in MeshData.SimpleFaces)
                 {
-                    XcFace face = new XcFace() { DrawColor = DrawColor, Transform = Transform };
+                    XcFace face = new XcFace() { DrawColor = DrawColor };
                     foreach (uint tri in faceData.SimpleFaceIndicies)
                     {
                         face.Triangles.Add(new XcTriangle(MeshData.Vertices[tri * 3], MeshData.Vertices[tri * 3 + 1], MeshData.Vertices[tri * 3 + 2]));

@@ -181,10 +181,7 @@ namespace DravoVia.Geometry
                 foreach (XcFace face in mesh.SimpleFaces)
                 {
                     if (useTransform)
-                    {
                         face.TransformBy(mesh.Transform);
-                        face.Transform = XcMatrix.Identity;
-                    }
                     faces.Add(face);
                 }
             }
@@ -236,19 +233,13 @@ namespace DravoVia.Geometry
         }
 
         /// <summary>
-        /// The winged edge faces of all meshes
+        /// The winged edge faces of all meshes, in mesh space
         /// </summary>
         public List<WeFace> GetFaces()
         {
             List<WeFace> faces = new List<WeFace>();
             foreach (XcMesh mesh in Meshes)
-            {
-                foreach (WeFace face in mesh.GetWingedEdgeData().Faces)
-                {
-                    face.Transform = mesh.Transform;
-                    faces.Add(face);
-                }
-            }
+                faces.AddRange(mesh.GetWingedEdgeData().Faces);
             return faces;
         }
 
