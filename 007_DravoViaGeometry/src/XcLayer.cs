@@ -12,6 +12,7 @@ namespace DravoVia.Geometry
 
         private readonly List<XcGeometry> geometry = new List<XcGeometry>();
         private BoundsOctree<XcGeometry> octree = null;
+        private int octreeGeometryCount = -1;
 
         #endregion
 
@@ -55,7 +56,8 @@ namespace DravoVia.Geometry
         public object LayerLock { get; } = new object();
 
         /// <summary>
-        /// Set when geometry was added, removed or moved, so that the octree is built again before it is used
+        /// Set when geometry was moved, so that the octree is built again before it is used (it is also built again when
+        /// the number of geometry changed)
         /// </summary>
         public bool NeedsExtentsUpdate { get; set; } = true;
 
@@ -66,7 +68,7 @@ namespace DravoVia.Geometry
         {
             get
             {
-                if (octree == null || NeedsExtentsUpdate)
+                if (octree == null || NeedsExtentsUpdate || octreeGeometryCount != Geometry.Count)
                     GenerateOctree();
                 return octree;
             }
@@ -105,6 +107,7 @@ namespace DravoVia.Geometry
                     if (geomExt != null && geomExt.MinX <= geomExt.MaxX)
                         octree.Add(geom, geomExt);
                 }
+                octreeGeometryCount = Geometry.Count;
             }
             NeedsExtentsUpdate = false;
         }

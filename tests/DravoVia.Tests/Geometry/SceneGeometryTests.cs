@@ -7,6 +7,18 @@ namespace DravoVia.Tests.Geometry
 {
     public class SceneGeometryTests
     {
+        // Screen-to-world conversion that gives the same ray for every screen point
+        class FixedRay : ITransformUtils
+        {
+            readonly XcRay ray;
+            public FixedRay(XcRay ray) { this.ray = ray; }
+            public XcRay GetRay(int screenX, int screenY, bool perspective) => ray;
+            public XcVector3 ScreenToModel(float screenX, float screenY, float screenZ) => throw new System.NotSupportedException();
+            public XcVector3 WorldToScreen(XcVector3 modelPt) => throw new System.NotSupportedException();
+            public List<XcVector3> WorldToScreen(IEnumerable<XcVector3> points) => throw new System.NotSupportedException();
+            public float PixelsToMeters(float pixels) => throw new System.NotSupportedException();
+        }
+
         static XcMesh Box(float x, float y, float z, float size = 2)
         {
             return Modeller.CreateBox(new XcVector3(x, y, z), size, size, size);
@@ -38,6 +50,12 @@ namespace DravoVia.Tests.Geometry
             Assert.Same(model, hits[0].Geometry); // nearest first, the model's mesh inside
             Assert.Same(mesh, hits[0].InnerHitInfo.Geometry);
             Assert.Same(low, hits[1].Geometry);
+
+            // the same through the layer's octree, the ray coming from the screen point
+            List<HitInfo> octreeHits = layer.HitTest(0, 0, new FixedRay(new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ)), false, true);
+            Assert.Equal(new XcGeometry[] { model, low }, octreeHits.Select(h => h.Geometry));
+            layer.Geometry.Remove(low);
+            Assert.Single(layer.HitTest(0, 0, new FixedRay(new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ)), false, true));
 
             layer.HitTestEnabled = false;
             Assert.Empty(layer.HitTest(0, 0, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ), null));
