@@ -152,7 +152,7 @@ namespace DravoVia.Laser
 			Client.SetProperty("ScanParameters.IsIpRange", isRange.ToString().ToLower());
 
 			//start sscan
-			return Client.ScanProjectors("");
+			return Client.ScanProjectors(ipRange);
 		}
 
 		/// <summary>

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using DravoVia.Geometry;
+using DravoVia.Laser;
+using SytaVexService;
+using Xunit;
+
+namespace DravoVia.Tests.Laser
+{
+    public class SytaVexUtilsTests
+    {
+        [Fact]
+        public void ScansActivatesAndProjectsThroughTheLaserService()
+        {
+            // SytaVexUtils reaches the laser service at localhost:9090.
+            SytaVexServiceStub service = new SytaVexServiceStub(9090);
+            service.AddProjector("ZLP-100", "127.0.0.10");
+            service.AddProjector("ZLP-200", "127.0.0.20");
+            service.Start();
+            try
+            {
+                Assert.True(SytaVexUtils.ClientOnline());
+                Assert.Equal(new[] { "ZLP-100", "ZLP-200" }, SytaVexUtils.ScanProjectors());
+                Assert.True(SytaVexUtils.IsProjectorOnline("ZLP-200"));
+                Assert.False(SytaVexUtils.IsProjectorOnline("ZLP-999"));
+                Assert.True(SytaVexUtils.ActivateProjector("ZLP-200"));
+                Assert.Equal("active", SytaVexUtils.GetProperty(SytaVexServiceStub.ProjectorBranch + ".ZLP-200.State").Value);
+
+                XcLines square = new XcLines();
+                XcVector3[] corners = { new(0, 0, 0), new(500, 0, 0), new(500, 300, 0), new(0, 300, 0) };
+                for (int i = 0; i < 4; i++)
+                {
+                    square.Points.Add(corners[i]);
+                    square.Points.Add(corners[(i + 1) % 4]);
+                }
+                SytaVexUtils.ProjectShape("ZLP-200", square);
+
+                Assert.Equal(new Dictionary<string, int> { ["xmdrawing_"] = 8 }, service.Projected);
+            }
+            finally
+            {
+                SytaVexUtils.Shutdown();
+                service.Stop();
+            }
+        }
+    }
+}
