@@ -557,7 +557,7 @@ return r;
 				if (attribute != null )
 				{
 					RasterCode = false;
-					if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == ".T.")
+					if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == "TRUE")
 						RasterCode = true;
 				}
 				break;

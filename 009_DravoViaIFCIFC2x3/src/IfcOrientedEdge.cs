@@ -26,7 +26,7 @@ namespace DravoVia.IFC.IFC2x3
                     if (attribute != null)
                     {
                         Orientation = false;
-                        if (attribute.ToString().ToUpper() == ".T." || attribute.ToString().ToUpper() == ".TRUE.") Orientation = true;
+                        if (attribute.ToString().ToUpper() == ".T." || attribute.ToString().ToUpper() == "TRUE") Orientation = true;
                     }
                     break;
             }

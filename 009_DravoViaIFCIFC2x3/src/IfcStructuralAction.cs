@@ -45,7 +45,7 @@ namespace DravoVia.IFC.IFC2x3
                     if (attribute != null)
                     {
                         DestabilizingLoad = false;
-                        if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == ".T.")
+                        if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == "TRUE")
                             DestabilizingLoad = true;                        
                     }
 

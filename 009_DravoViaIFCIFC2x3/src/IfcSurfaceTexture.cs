@@ -20,7 +20,7 @@ namespace DravoVia.IFC.IFC2x3
 					if (attribute != null)
 					{
 						RepeatS = false;
-						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == ".T.")
+						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == "TRUE")
 						{
 							RepeatS = true;
 						}
@@ -30,7 +30,7 @@ namespace DravoVia.IFC.IFC2x3
 					if (attribute != null)
 					{
 						RepeatT = false;
-						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == ".T.")
+						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == "TRUE")
 						{
 							RepeatT = true;
 						}

@@ -28,7 +28,7 @@ namespace DravoVia.IFC.IFC2x3
 					if (attribute != null)
 					{
 						IsHeading = false;
-						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == ".T.")
+						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == "TRUE")
 						{
 							IsHeading = true;
 						}

@@ -63,7 +63,7 @@ namespace DravoVia.IFC.IFC2x3
 					if (attribute != null)
 					{
 						IsMilestone = false;
-						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == ".T.")
+						if (attribute.ToString().ToUpper() == "T" || attribute.ToString().ToUpper() == "TRUE")
 						{
 							IsMilestone = true;
 						}
