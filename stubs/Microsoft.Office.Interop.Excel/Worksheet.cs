@@ -53,8 +53,11 @@ namespace Microsoft.Office.Interop.Excel
 
         internal object GetValue(int row, int column) => _cells.TryGetValue((row, column), out object value) ? value : null;
 
+        /// <summary>Sets a cell; a leading apostrophe marks text and is not part of the value.</summary>
         internal void SetValue(int row, int column, object value)
         {
+            if (value is string text && text.StartsWith("'", StringComparison.Ordinal))
+                value = text.Substring(1);
             if (value == null || value is string s && s.Length == 0)
                 _cells.Remove((row, column));
             else
@@ -167,6 +170,8 @@ namespace Microsoft.Office.Interop.Excel
         public Interior Interior { get; } = new Interior();
 
         public dynamic HorizontalAlignment { get; set; }
+
+        public dynamic ColumnWidth { get; set; }
 
         /// <summary>Column widths are not kept by the stand-in.</summary>
         public dynamic AutoFit() => true;
