@@ -56,7 +56,7 @@ namespace OpenTK.Windowing.Desktop
 
         public Vector2i Size
         {
-            get { return new Vector2i(_window.Width, _window.Height); }
+            get { return new Vector2i(_window.ClientSize.Width, _window.ClientSize.Height); }
             set { _window.ClientSize = new System.Drawing.Size(value.X, value.Y); }
         }
     }
