@@ -410,6 +410,26 @@ namespace DravoVia.Core
         }
 
         /// <summary>
+        /// Where the item is: its model's origin, else the center of its geometry, else its transform's origin.
+        /// </summary>
+        public XcVector3 Origin
+        {
+            get
+            {
+                if (_geometry is XcModel model)
+                {
+                    return model.GetOrigin();
+                }
+                XcExtents extents = _geometry?.GetExtents(true);
+                if (extents != null)
+                {
+                    return extents.GetCenterPoint();
+                }
+                return XcVector3.TransformPosition(XcVector3.Zero, _transform);
+            }
+        }
+
+        /// <summary>
         /// Whether the item is shown; the document shows or hides the children with it.
         /// </summary>
         public bool IsVisible
@@ -513,6 +533,18 @@ namespace DravoVia.Core
             CustomData[VIEW_IS3D] = is3d.ToString();
             CustomData[VIEW_MATRIX] = cameraMatrix.Hash;
             CustomData[VIEW_ROTATE] = rotateAmount.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            FirePropertyChanged(nameof(CustomData));
+        }
+
+        /// <summary>
+        /// Drops the camera view the item keeps.
+        /// </summary>
+        public void ClearView()
+        {
+            CustomData.Remove(VIEW_ZOOM);
+            CustomData.Remove(VIEW_IS3D);
+            CustomData.Remove(VIEW_MATRIX);
+            CustomData.Remove(VIEW_ROTATE);
             FirePropertyChanged(nameof(CustomData));
         }
 
