@@ -41,10 +41,14 @@ namespace DravoVia.Geometry
         }
 
         /// <summary>
-        /// Constructs the XcVector3 that a hash key (<see cref="Hash"/>) stands for.
+        /// Constructs a new XcVector3 from the text ToString gives ("x, y, z"; missing or unreadable parts are 0)
         /// </summary>
-        public XcVector3(string hash) : this(FromHash(hash))
+        public XcVector3(string text)
         {
+            string[] parts = text.Split(new[] { separator, "," }, StringSplitOptions.RemoveEmptyEntries);
+            float.TryParse(parts.Length > 0 ? parts[0].Trim() : "", out X);
+            float.TryParse(parts.Length > 1 ? parts[1].Trim() : "", out Y);
+            float.TryParse(parts.Length > 2 ? parts[2].Trim() : "", out Z);
         }
 
         public XcVector3(XcVector3 vector)
