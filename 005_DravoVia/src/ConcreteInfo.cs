@@ -263,7 +263,7 @@ namespace DravoVia
 
                 List<XcFace>? topConcreteFaces = GeomUtils.GetCoplanarFaces(Model.GetSimpleFaces(false), 0.1f).OrderByDescending(GeomUtils.GetFacesArea).ToList().Where(e =>
                 {
-                    return !GeomUtils.VectorEqualsOrOpposite(pieceUpDir, e.First().GetFacingDirection(false), tolerance: 0.1f);
+                    return !GeomUtils.VectorEqualsOrOpposite(pieceUpDir, e.First().GetFacingDirection(false), angleErr: 0.1f);
                 }).First();
                 if (topConcreteFaces == null || topConcreteFaces.Count == 0)
                     return;
