@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using DravoVia.Core;
+using DravoVia.Geometry;
+using DravoVia.IFC.IFC2x3;
+using Xunit;
+
+namespace DravoVia.Tests.Core
+{
+    // precast.ifc: a Revit model (project, site, building, storey) with 21 precast slabs, the first with an extruded
+    // body and a property set; 21 concrete pieces make it a structure document.
+    public class XcDocTests
+    {
+        private const string SlabGuid = "0PrecastSlab0000000001";
+
+        private static string CopyModel()
+        {
+            string path = Path.Combine(TestPaths.NewTempFolder(), "precast.ifc");
+            File.Copy(Path.Combine(TestPaths.Root, "tests", "DravoVia.Tests", "Core", "precast.ifc"), path);
+            return path;
+        }
+
+        private static XcDoc Open(string path, bool readOnly)
+        {
+            XcDoc doc = new XcDoc();
+            XcMethodResult result = doc.Load(path, readOnly, null, "");
+            Assert.True(result.Success, result.Message);
+            return doc;
+        }
+
+        private static XcEntity FindSlab(XcDoc doc)
+        {
+            return doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Single(e => e.IfcGuid == SlabGuid);
+        }
+
+        private static string LockFile(string ifcPath)
+        {
+            return Path.Combine(Path.GetDirectoryName(ifcPath), ".lock_precast.XcElerayTor");
+        }
+
+        [Fact]
+        public void Load_BuildsTheTreesWithOneEntityPerProductAndAttachesGeometry()
+        {
+            XcDoc doc = Open(CopyModel(), false);
+
+            Assert.Equal(eDocApplication.Revit, doc.GetApplcationType());
+            Assert.Equal(eDocType.Structure, doc.GetDocType());
+            foreach (eTreeStyle style in new[] { eTreeStyle.Full, eTreeStyle.GroupIfcTypes, eTreeStyle.ComponentTypeView, eTreeStyle.Marks })
+            {
+                Assert.NotNull(doc.GetTree(style));
+            }
+
+            var products = doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Where(e => e.IfcObj is IfcProduct).ToList();
+            Assert.Equal(doc.IfcDoc.Products.Count, products.Count);
+            Assert.Equal(products.Count, products.Select(e => e.ID).Distinct().Count());
+
+            XcEntity slab = FindSlab(doc);
+            Assert.Equal("Level 1", slab.Parent.TreeName);
+            Assert.IsType<XcModel>(slab.Geometry);
+            Assert.Null(products.First(e => e.IfcGuid == "0PrecastSlab0000000002").Geometry);
+            Assert.Contains(slab.Properties, p => p.PropertySetName == "Pset_SlabCommon" && p.Name == "Reference");
+
+            XcEntity slabsOfType = doc.GetTree(eTreeStyle.ComponentTypeView).Items.Single();
+            Assert.Equal("Precast Concrete Pile (21)", slabsOfType.TreeName);
+            // the marks tree holds the concrete pieces that have a body, under their code and mark
+            Assert.Same(slab.IfcObj, doc.GetTree(eTreeStyle.Marks).Items.Single().Children.Single().Children.Single().IfcObj);
+            doc.Close();
+        }
+
+        [Fact]
+        public void MarkNumberAndCustomData_AreSavedAndReadBack_UnderTheLockFile()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            XcEntity slab = FindSlab(doc);
+            slab.MarkNumber = "M-101";
+            slab.CustomData["PourNote"] = "north bed";
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            Assert.False(reopened.IsReadOnly);
+            Assert.Equal(Environment.UserName, File.ReadAllText(LockFile(path)));
+
+            XcEntity read = FindSlab(reopened);
+            Assert.Equal("M-101", read.MarkNumber);
+            Assert.Equal("north bed", read.CustomData["PourNote"]);
+
+            reopened.Close();
+            Assert.False(File.Exists(LockFile(path)));
+        }
+
+        [Fact]
+        public void OpenReadOnly_TakesNoLockAndRefusesToSave()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc readOnly = Open(path, true);
+            Assert.True(readOnly.IsReadOnly);
+            Assert.False(File.Exists(LockFile(path)));
+            Assert.False(readOnly.WriteData().Success);
+            readOnly.Close();
+        }
+
+        [Fact]
+        public void ConcreteInfo_FindsTheTopFaceAndCornerPointsOfTheSlab()
+        {
+            XcDoc doc = Open(CopyModel(), true);
+            ConcreteInfo info = ConcreteInfoManager.GetConcreteInfo(FindSlab(doc), new ConcreteInfoPrefs(), new ConcurrentDictionary<Guid, ConcreteInfo>());
+
+            // the slab is 4 x 2 in plan and 0.2 thick: its top faces face up or down
+            Assert.True(info.TopPass);
+            Assert.NotEmpty(info.TopFacesAll);
+            Assert.All(info.TopFacesAll, f => Assert.True(Math.Abs(f.GetFacingDirection(false).Z) > 0.99f));
+
+            var corners = info.GetAllConcreteCornerPoints();
+            Assert.Equal(4f, corners.Max(p => p.X) - corners.Min(p => p.X), 3);
+            Assert.Equal(2f, corners.Max(p => p.Y) - corners.Min(p => p.Y), 3);
+            doc.Close();
+        }
+    }
+}
