@@ -93,6 +93,31 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
+        public void SavedView_IsSavedAndReadBack()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            FindSlab(doc).IsTransparent = true;
+            XcSavedView view = new XcSavedView(doc, XcMatrix.CreateTranslation(1f, 2f, 3f), XcMatrix.Identity, true, 2.5f, eShadingMode.ShadedWithEdges);
+            view.Name = "North elevation";
+            doc.SavedViews.Add(view);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            XcSavedView read = reopened.SavedViews.Single();
+            Assert.Equal("North elevation", read.Name);
+            Assert.Equal(view.Guid, read.Guid);
+            Assert.True(read.CameraMatrix == view.CameraMatrix);
+            Assert.Equal(2.5f, read.CameraZoom);
+            Assert.True(read.CameraPerspectiveEnabled);
+            Assert.Equal(eShadingMode.ShadedWithEdges, read.ShadingMode);
+            Assert.Equal(eTreeStyle.Full, read.TreeStyle);
+            Assert.Equal(3, read.EntityVisibilityDictionary[FindSlab(reopened).ID.ToString()]);
+            reopened.Close();
+        }
+
+        [Fact]
         public void OpenReadOnly_TakesNoLockAndRefusesToSave()
         {
             string path = CopyModel();
