@@ -980,61 +980,61 @@ namespace DravoVia.Core
                         if ( sub.Geometry is XcLines ){   // Lines
                             XcLines lines = sub.Geometry as XcLines;
                             var geomNode = CreateXmlLines( lines, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", lines.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", lines.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }
                         else if ( sub.Geometry is XcLine ){  // Single line
                             XcLine line = sub.Geometry as XcLine;
                             var geomNode = CreateXmlLine( line, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", line.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", line.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }                                 
                         else if ( sub.Geometry is XcFace ){  // Faces
                             XcFace face = sub.Geometry as XcFace;
                             XmlNode geomNode = CreateXmlFace( face, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", face.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", face.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }                            
                         else if ( sub.Geometry is XcText3d ){    // 3D Text
                             var text3D = sub.Geometry as XcText3d;
                             var geomNode = CreateXmlText3d( text3D, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", text3D.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", text3D.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }                                                 
                         else if ( sub.Geometry is XcAnnotation ){    // Annotations
                             XcAnnotation annotation = sub.Geometry as XcAnnotation;
                             XmlNode geomNode = CreateXmlAnnotation( annotation, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData));
-                            (geomNode as XmlElement).SetAttribute("Type", annotation.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", annotation.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }
                         else if ( sub.Geometry is XcTableAnnotation ){   // Table Annotation
                             XcTableAnnotation tblAnno = sub.Geometry as XcTableAnnotation;
                             XmlNode geomNode = CreateXmlTableAnnotation( tblAnno, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", tblAnno.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", tblAnno.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }
                         else if ( sub.Geometry is XcChainDimension ){    // Chained Dimensions
                             XcChainDimension chainDimension = sub.Geometry as XcChainDimension;
                             var geomNode = CreateXmlChainedDimension( chainDimension, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", chainDimension.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", chainDimension.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }
                         else if ( sub.Geometry is XcAngleDimension ){    // Angle Dimensions
                             XcAngleDimension angleDimension = sub.Geometry as XcAngleDimension;
                             var geomNode = CreateXmlAngleDimension( angleDimension, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", angleDimension.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", angleDimension.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }
                         else if ( sub.Geometry is XcCloud ){
                             XcCloud cloud = sub.Geometry as XcCloud;
                             var geomNode = CreateXmlCloud( cloud, xmlDoc, XcDoc.GetXMLDataTag(eDataType.GeometryData) );
-                            (geomNode as XmlElement).SetAttribute("Type", cloud.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", cloud.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }
                         else if ( sub.Geometry is XcGeometryGroup ){
                             XcGeometryGroup geomGroup = sub.Geometry as XcGeometryGroup;
                             var geomNode = CreateGeometryGroupNode( geomGroup, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                            (geomNode as XmlElement).SetAttribute("Type", geomGroup.GetType().Name);
+                            (geomNode as XmlElement).SetAttribute("type", geomGroup.GetType().Name);
                             subNode.AppendChild( geomNode );
                         }
                     }
@@ -1567,7 +1567,7 @@ namespace DravoVia.Core
                 if ( xcLines != null )
                 {
                     XmlNode lines = CreateXmlLines( xcLines, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                    (lines as XmlElement).SetAttribute("Type", xcLines.GetType().Name);
+                    (lines as XmlElement).SetAttribute("type", xcLines.GetType().Name);
                     groupNode.AppendChild( lines );
                 }
                 else
@@ -1576,7 +1576,7 @@ namespace DravoVia.Core
                     if (xcLine != null)
                     {
                         XmlNode line = CreateXmlLine( xcLine, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                        (line as XmlElement).SetAttribute("Type", xcLine.GetType().Name);
+                        (line as XmlElement).SetAttribute("type", xcLine.GetType().Name);
                         groupNode.AppendChild( line );
                     }
                     else
@@ -1585,7 +1585,7 @@ namespace DravoVia.Core
                         if (xcPolyLine != null)
                         {
                             XmlNode line = CreateXmlPolyLine( xcPolyLine, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                            (line as XmlElement).SetAttribute("Type", xcPolyLine.GetType().Name);
+                            (line as XmlElement).SetAttribute("type", xcPolyLine.GetType().Name);
                             groupNode.AppendChild( line );
                         }
                         else
@@ -1594,7 +1594,7 @@ namespace DravoVia.Core
                             if (xcFace != null)
                             {
                                 XmlNode face = CreateXmlFace( xcFace, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                                (face as XmlElement).SetAttribute("Type", xcFace.GetType().Name);
+                                (face as XmlElement).SetAttribute("type", xcFace.GetType().Name);
                                 groupNode.AppendChild( face );
                             }
                             else
@@ -1603,7 +1603,7 @@ namespace DravoVia.Core
                                 if (xcAnnotation != null)
                                 {
                                     XmlNode annotation = CreateXmlAnnotation( xcAnnotation, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                                    (annotation as XmlElement).SetAttribute("Type", xcAnnotation.GetType().Name);
+                                    (annotation as XmlElement).SetAttribute("type", xcAnnotation.GetType().Name);
                                     groupNode.AppendChild( annotation );
                                 }
                                 else
@@ -1612,7 +1612,7 @@ namespace DravoVia.Core
                                     if (xcTableAnnotation != null)
                                     {
                                         XmlNode tableAnnotation = CreateXmlTableAnnotation( xcTableAnnotation, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                                        (tableAnnotation as XmlElement).SetAttribute("Type", xcTableAnnotation.GetType().Name);
+                                        (tableAnnotation as XmlElement).SetAttribute("type", xcTableAnnotation.GetType().Name);
                                         groupNode.AppendChild( tableAnnotation );
                                     }
                                     else
@@ -1621,7 +1621,7 @@ namespace DravoVia.Core
                                         if (xcDimension != null)
                                         {
                                             XmlNode chainedDimension = CreateXmlChainedDimension( xcDimension, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                                            (chainedDimension as XmlElement).SetAttribute("Type", xcDimension.GetType().Name);
+                                            (chainedDimension as XmlElement).SetAttribute("type", xcDimension.GetType().Name);
                                             groupNode.AppendChild( chainedDimension );
                                         }
                                         else
@@ -1630,7 +1630,7 @@ namespace DravoVia.Core
                                             if (xcPlane != null) 
                                             {
                                                 XmlNode planeNode = CreateXmlPlane( xcPlane, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                                                (planeNode as XmlElement).SetAttribute("Type", xcPlane.GetType().Name);
+                                                (planeNode as XmlElement).SetAttribute("type", xcPlane.GetType().Name);
                                                 groupNode.AppendChild( planeNode );
                                             }
                                             else
@@ -1639,7 +1639,7 @@ namespace DravoVia.Core
                                                 if ( xcCloud != null )
                                                 {
                                                     XmlNode cloud = CreateXmlCloud( xcCloud, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                                                    (cloud as XmlElement).SetAttribute("Type", xcCloud.GetType().Name);
+                                                    (cloud as XmlElement).SetAttribute("type", xcCloud.GetType().Name);
                                                     groupNode.AppendChild( cloud );
                                                 }
                                                 else
@@ -1648,7 +1648,7 @@ namespace DravoVia.Core
                                                     if (groupOfGroup != null)
                                                     {
                                                         XmlNode geomNode = CreateGeometryGroupNode( groupOfGroup, xmlDoc, XcDoc.GetXMLDataTag( eDataType.GeometryData ) );
-                                                        (geomNode as XmlElement).SetAttribute("Type", groupOfGroup.GetType().Name);
+                                                        (geomNode as XmlElement).SetAttribute("type", groupOfGroup.GetType().Name);
                                                         groupNode.AppendChild( geomNode );
                                                     }
                                                 }
