@@ -118,6 +118,28 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
+        public void ItemOfTheProgramsOwnWithGeometry_IsSavedAndReadBack()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            XcEntity sketch = new XcEntity(doc);
+            sketch.TreeName = "Sketch line";
+            sketch.ImgSource = ApplicationConstants.ICON_TREEITEM_LINE;
+            sketch.Geometry = new XcLine(XcVector3.Zero, XcVector3.UnitX);
+            sketch.Note = "check the bed";
+            doc.GetTree(eTreeStyle.Views).Items.Add(sketch);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            XcEntity read = reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Sketch line");
+            Assert.Null(read.IfcObj);
+            Assert.Equal("check the bed", read.Note);
+            Assert.Equal(sketch.Guid, read.Guid);
+            reopened.Close();
+        }
+
+        [Fact]
         public void OpenReadOnly_TakesNoLockAndRefusesToSave()
         {
             string path = CopyModel();
