@@ -186,7 +186,7 @@ namespace DravoVia
         public static void AutoDimension()
         {
             Initialize();
-            if (!MainVM.bge.LicenseActivationStatus["automatic_steel_dimensioning"])
+            if (!MainVM.LicenseManager.LicenseActivationStatus["automatic_steel_dimensioning"])
             {
                 MainVM.DisplayMessage("Automatic dimensioning is only available for Melmevio customers.");
                 return;

@@ -73,7 +73,7 @@ namespace DravoVia
         {
             get
             {
-                if (_MainVM.XRayLicenseValidator.HasDesignLicense())
+                if (_MainVM.LicenseManager.HasDesignLicense())
                 {
                     return Visibility.Visible;
                 }
@@ -85,7 +85,7 @@ namespace DravoVia
         {
             get
             {
-                if (ShowMarkups && _MainVM.XRayLicenseValidator.HasDesignLicense())
+                if (ShowMarkups && _MainVM.LicenseManager.HasDesignLicense())
                 {
                     return Visibility.Visible;
                 }
@@ -347,7 +347,7 @@ namespace DravoVia
 
             StructureBOMTabIndex = 0;
 
-            mainVM.XRayLicenseValidator.LicenseChanged += new System.EventHandler(XRayLicenseValidator_LicenseChanged);
+            mainVM.LicenseManager.LicensingWindowClosed += new System.EventHandler(XRayLicenseValidator_LicenseChanged);
             mainVM.PropertyChanged += MainVM_PropertyChanged;
         }
 

@@ -137,7 +137,7 @@ namespace DravoVia
             string status = GetPtStatus();
             UsageReportUtils.AddRecord("CyteRel on", status + ". Connection time: " + result.ConnectionTime.ToString() + " ms");
 
-            if (_mainVM.LicenseManager.IsPremium())
+            if (_mainVM.LicenseManager.HasActiveLicense())
             {
                 if (_mainVM.CyteRelManager.CyteRelService is CyteRelCloudService ptCloud)
                 {

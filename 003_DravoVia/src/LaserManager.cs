@@ -113,7 +113,7 @@ namespace DravoVia
         {
             get
             {
-                if (!_mainVM.LicenseManager.IsFreeLicense())
+                if (!_mainVM.LicenseManager.HasNoActiveLicense())
                 {
                     return Visibility.Collapsed;
                 }

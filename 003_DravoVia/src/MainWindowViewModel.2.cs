@@ -11,46 +11,46 @@ namespace DravoVia
     {
         public int PreviousRibbonTabIndex
         {
-            get => bgg;
-            set => bgg = value;
+            get => PreviousRibbonTabIndex_;
+            set => PreviousRibbonTabIndex_ = value;
         }
 
         public bool IsRibbonEnabled
         {
-            get => bgh;
+            get => IsRibbonEnabled_;
             set
             {
-                bgh = value;
+                IsRibbonEnabled_ = value;
                 FirePropertyChanged(nameof(IsRibbonEnabled));
             }
         }
 
         public bool UseKeyBindings
         {
-            get => bgm;
+            get => UseKeyBindings_;
             set
             {
-                bgm = value;
+                UseKeyBindings_ = value;
                 FirePropertyChanged(nameof(UseKeyBindings));
             }
         }
 
         public ObservableCollection<string> RecentFilesCollection
         {
-            get => bgz;
+            get => _recentIFCs;
             set
             {
-                bgz = value;
+                _recentIFCs = value;
                 FirePropertyChanged("RecentFilesCollection");
             }
         }
 
         public ObservableCollection<Control> DimensionMenuItems
         {
-            get => bha;
+            get => DimensionMenuItems_;
             set
             {
-                bha = value;
+                DimensionMenuItems_ = value;
                 FirePropertyChanged("DimensionMenuItems");
             }
         }
@@ -59,15 +59,15 @@ namespace DravoVia
         {
             get
             {
-                if (bfs != null)
+                if (ActiveDoc_ != null)
                 {
-                    if (!bgj && bfs.IsSingleFile && bge.bcd())
+                    if (!Flag_ && ActiveDoc_.IsSingleFile && LicenseManager_.HasActiveLicense())
                     {
                         DisplayMessage("Locked");
-                        bgj = true;
+                        Flag_ = true;
                     }
 
-                    return !bfs.IsSingleFile;
+                    return !ActiveDoc_.IsSingleFile;
                 }
 
                 return true;
@@ -76,32 +76,32 @@ namespace DravoVia
 
         public bool ShowAxis
         {
-            get => bgn.IsVisible;
-            set => bgn.IsVisible = value;
+            get => _scaleLayer.IsVisible;
+            set => _scaleLayer.IsVisible = value;
         }
 
         public bool ShowNorth
         {
-            get => bgo.IsVisible;
-            set => bgo.IsVisible = value;
+            get => _axesLayer.IsVisible;
+            set => _axesLayer.IsVisible = value;
         }
 
         public bool ShowScale
         {
-            get => bgp.IsVisible;
+            get => _hudTextLayer.IsVisible;
             set
             {
-                bgp.IsVisible = value;
+                _hudTextLayer.IsVisible = value;
                 if (value)
                 {
-                    bgp.Geometry.Add(new XcScale(bgp.CameraOverride, Scene.ActiveCamera)
+                    _hudTextLayer.Geometry.Add(new XcScale(_hudTextLayer.CameraOverride, Scene.ActiveCamera)
                     {
-                        Imperial = (bgx.UserSettings.SelectedMeasurementUnits == "en-US")
+                        Imperial = (Settings_.UserSettings.SelectedMeasurementUnits == "en-US")
                     });
                 }
                 else
                 {
-                    bgp.Clear();
+                    _hudTextLayer.Clear();
                 }
             }
         }

@@ -30,7 +30,6 @@ namespace DravoVia
         private Visibility _projectionPanelVisibility = Visibility.Collapsed;
         private string _statusText = string.Empty;
         private string _documentTitle = string.Empty;
-        private string _openFileHeader = string.Empty;
         private bool _showToolbar = true;
         private bool _showStatusBar = true;
         private XcMethodResult _lastResult = new XcMethodResult();
@@ -49,23 +48,26 @@ namespace DravoVia
 
         public MainWindowViewModel(FrameworkElement graphicsControl, IXcGraphics graphics, IDialogService iDialogService, string settingsPath = null)
         {
-            UnitTestDispatcher = Dispatcher.CurrentDispatcher;
+            UIDispatcher_ = Dispatcher.CurrentDispatcher;
 
-            Graphics = graphics;
-            DialogService = iDialogService;
-            GraphicsControl = graphicsControl;
+            Graphics_ = graphics;
+            DialogService_ = iDialogService;
+            GraphicsControl_ = graphicsControl;
 
-            Client = new XceleRAYtorClient(
+            Client_ = new XceleRAYtorClient(
                     new XceleRAYtorClientConfig() { ClientStatusAndToken = APIUtils.GetToken() },
                     APIClientBase.ApiHttpClient);
 
-            if (Client.ClientStatus != DravoVia.API.APIUtils.ETokenResponse.SUCCESSFUL)
+            if (Client_.ClientStatus != DravoVia.API.APIUtils.ETokenResponse.SUCCESSFUL)
             {
                 UsageReportUtils.UsageReportingEnabled = false;
             }
 
             //Allows access publically, within same thread as creation
-            Instance = this;
+            Instance_ = this;
+
+            LicenseManager_ = new LicensingViewModel();
+            LicenseManager_.LicensingWindowClosed += OnLicensesUpdated;
 
             Log.Info("Main Window Starting Initialize");
             Graphics.ActiveScene = new XcScene();
@@ -75,17 +77,17 @@ namespace DravoVia
             Graphics.ActiveScene.ActiveCamera.SetViewport(0, 0, (int)graphicsControl.Width, (int)graphicsControl.Height);
 
 
-            Graphics.ActiveScene.ActiveCamera.TransformChanged += OnCameraChanged;
+            Graphics.ActiveScene.ActiveCamera.TransformChanged += OnCameraTransformChanged;
 
             Color themeColor = (Color)ColorConverter.ConvertFromString("#FF185E97");
             ThemeColor = new SolidColorBrush(themeColor);
 
-            _settings = new DravoVia.Settings.XcSettings();
+            Settings_ = new DravoVia.Settings.XcSettings();
 
             if (settingsPath != null)
-                _settings.CustomPath = settingsPath;
+                Settings_.CustomPath = settingsPath;
             
-            _settings.Load();
+            Settings_.Load();
            
             if (HasTouchInput())
             {
@@ -97,12 +99,12 @@ namespace DravoVia
             }
 
             //Update the background color                
-            Color color = Color.FromArgb((byte)_settings.UserSettings.BackgroundTopColor.A,
-                                         (byte)_settings.UserSettings.BackgroundTopColor.R,
-                                         (byte)_settings.UserSettings.BackgroundTopColor.G,
-                                         (byte)_settings.UserSettings.BackgroundTopColor.B);
+            Color color = Color.FromArgb((byte)Settings_.UserSettings.BackgroundTopColor.A,
+                                         (byte)Settings_.UserSettings.BackgroundTopColor.R,
+                                         (byte)Settings_.UserSettings.BackgroundTopColor.G,
+                                         (byte)Settings_.UserSettings.BackgroundTopColor.B);
 
-            (_graphicsControl as System.Windows.Controls.UserControl).Background = new SolidColorBrush(color);
+            (GraphicsControl_ as System.Windows.Controls.UserControl).Background = new SolidColorBrush(color);
 
             AutoDimensionBuilder.MainVM = this;
             DimensionBuilder.MainVM = this;
@@ -124,11 +126,11 @@ namespace DravoVia
 
             OpenIfcCommand = Command.CreateNew(OpenIfc, "Open", "Icon-Open", "fa-folder-open", "Opens an *.IFC or *.XRX file", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.Control, eKeyModifiers.None, "O");
 
-            OpenMostRecentFileCommand = Command.CreateNew(OpenMostRecentFile, "Open_Recent*.IFC", "Icon-Open", "fa-folder-open", "Opens an *.IFC or *.XRX file", eCommandLocation.BackStage, eLicenseTypes.FreeLicense, eKeyModifiers.None, eKeyModifiers.None);
+            OpenMostRecentFileCommand = Command.CreateNew(ReopenAction, "Open_Recent*.IFC", "Icon-Open", "fa-folder-open", "Opens an *.IFC or *.XRX file", eCommandLocation.BackStage, eLicenseTypes.FreeLicense, eKeyModifiers.None, eKeyModifiers.None);
 
             CloseIfcCommand = Command.CreateNew(CloseIfc, "Close", "Icon-Close", "file-x", "Closes active file", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.None);
 
-            ModelInfoCommand = Command.CreateNew(ModelInfo, "IFC Model Info", "Icon-ModelInfo", "fa-code", "Read out of IFC model info.", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.None);
+            ModelInfoCommand = Command.CreateNew(ActiveDocProperties, "IFC Model Info", "Icon-ModelInfo", "fa-code", "Read out of IFC model info.", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.None);
 
 
             DocumentPropertiesCommand = Command.CreateNew(DocumentProperties, "Properties", "Icon-DocumentProperties", "fa-align-left", "Display the document properties", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.None);
@@ -136,7 +138,7 @@ namespace DravoVia
             SettingsCommand = Command.CreateNew(OpenSettings, "Settings", "Icon-Preferences", "fa-cogs", "Open Settings", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.Control, eKeyModifiers.None, ",");
 
  
-            OpenLicenseWindowCommand = Command.CreateNew(OpenLicenseWindow, "License", "Icon-Open", "fa-folder-open", "Opens license window to validate or deny a license if expired.", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.None);
+            OpenLicenseWindowCommand = Command.CreateNew(ShowToolbar, "License", "Icon-Open", "fa-folder-open", "Opens license window to validate or deny a license if expired.", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.None);
 
 
             SaveDataCommand = Command.CreateNew(SaveData, "Save", "Icon-Save", "fa-save", "Save Data For QC", eCommandLocation.NotUsed, eLicenseTypes.FreeLicense, eKeyModifiers.Control, eKeyModifiers.None, "S");
@@ -149,49 +151,49 @@ namespace DravoVia
 
             UndoToIndexCommand = Command.CreateNew((index) => UndoToIndex(index), "Undo To Index");
 
-            ShowModelTreeCommand = Command.CreateNew(ShowModelTree_ToggleAllToolTrees, "Show/Hide Model Tree", "Icon-DocumentOutline", "familyTree", "Show or hide the model tree", eCommandLocation.ViewMenu, eLicenseTypes.FreeLicense, eKeyModifiers.None);
+            ShowModelTreeCommand = Command.CreateNew(ModelTreeFlyOutMethod, "Show/Hide Model Tree", "Icon-DocumentOutline", "familyTree", "Show or hide the model tree", eCommandLocation.ViewMenu, eLicenseTypes.FreeLicense, eKeyModifiers.None);
 
             ShowMarkupsCommand = Command.CreateNew(ShowMarkupsToggle, "Show/Hide Compass Markups", "Icon-DocumentOutline", "", "Show or hide compass markups imported from a .dxf", eCommandLocation.ViewMenu, eLicenseTypes.FreeLicense, eKeyModifiers.None);
 
-            ShowQCPaneCommand = Command.CreateNew(ShowQCPane_Toggle, "Show/Hide QC Dock", "Icon-DocumentOutline", "Bolt", "Show or hide the QC pane", eCommandLocation.ViewMenu, eLicenseTypes.FreeLicense, eKeyModifiers.None);
+            ShowQCPaneCommand = Command.CreateNew(ContentsFlyoutMethod, "Show/Hide QC Dock", "Icon-DocumentOutline", "Bolt", "Show or hide the QC pane", eCommandLocation.ViewMenu, eLicenseTypes.FreeLicense, eKeyModifiers.None);
 
             ResetWindowsCommand = Command.CreateNew(ResetWindows, "Reset Layout", "Icon-ResetLayout", "fa-list", "Resets the application layout to its initial state", eCommandLocation.ViewMenu, eLicenseTypes.FreeLicense, eKeyModifiers.None);
 
             #endregion
 
-            PropertyChanged += MainWindowViewModel_PropertyChanged;
+            PropertyChanged += OnDocumentPropertyChanged;
 
             #region manager initialization
 
 
-            PasswordManager = new DocumentPasswordManager(this);
-            ViewManager = new ViewManager(this);
-            TreeManager = new TreeManager(this);
-            CyteRelManager = new CyteRelManager(this);
-            BracingManager = new BracingManager(this);
-            ThemeColorManager = new ThemeColorManager(this);
-            DimensionManager = new DimensionManager(this);
-            TestManager = new TestManager(this);
-            InfoManager = new SurfaceInfoManager(this);
-            ReferencedDocsManager = new ReferencedDocsManager(this);
-            MarkNumberManager = new MarkNumbersManager(this);
-            DeadlineManager = new SchedulingManager(this);
-            PrintManager = new PrintManager(this);
-            GridManager = new GridManager(this);
-            CollaborationManager = new CollaborationManager(this);
-            ProgramSearchManager = new ProgramSearchManager(this);
-            MarkupManager = new MarkupManager(this);
-            BlockoutManager = new BlockoutManager(this);
-            FencingManager = new FencingManager(this);
-            FallProtectionManager = new FallProtectionManager(this);
-            QCManager = new QCManager(this);
-            ConnectionManager = new ConnectionManager(this);
-            AnnotationManager = new AnnotationManager(this);
-            StateManager = new StateManager(this);
+            DocumentPasswordManager_ = new DocumentPasswordManager(this);
+            ViewManager_ = new ViewManager(this);
+            TreeManager_ = new TreeManager(this);
+            CyteRelManager_ = new CyteRelManager(this);
+            BracingManager_ = new BracingManager(this);
+            ThemeColorManager_ = new ThemeColorManager(this);
+            DimensionManager_ = new DimensionManager(this);
+            TestManager_ = new TestManager(this);
+            SurfaceInfoManager_ = new SurfaceInfoManager(this);
+            ReferencedDocsManager_ = new ReferencedDocsManager(this);
+            MarkNumbersManager_ = new MarkNumbersManager(this);
+            SchedulingManager_ = new SchedulingManager(this);
+            PrintManager_ = new PrintManager(this);
+            GridManager_ = new GridManager(this);
+            CollaborationManager_ = new CollaborationManager(this);
+            ProgramSearchManager_ = new ProgramSearchManager(this);
+            MarkupManager_ = new MarkupManager(this);
+            BlockoutManager_ = new BlockoutManager(this);
+            FencingManager_ = new FencingManager(this);
+            FallProtectionManager_ = new FallProtectionManager(this);
+            QCManager_ = new QCManager(this);
+            ConnectionManager_ = new ConnectionManager(this);
+            AnnotationManager_ = new AnnotationManager(this);
+            StateManager_ = new StateManager(this);
             _unitTestingFlag = IsUnitTesting ? new ObservableFlag(true) : new ObservableFlag(null);
-            ViewsManager = new ViewsManager(this);
-            BOMManager = new BOMManager(this);
-            ErectionManager = new ErectionManager(this);
+            ViewsManager_ = new ViewsManager(this);
+            BOMManager_ = new BOMManager(this);
+            ErectionManager_ = new ErectionManager(this);
 
             //if we're in a test, fire here so the test doesn't need to wait for the on change event
             if (_unitTestingFlag.HasValue)
@@ -206,7 +208,7 @@ namespace DravoVia
             ShowModelTree = true;
             this.Settings.UserSettings.IsModified = false;
 
-            Tools = new Dictionary<string, ToolBase>();
+            Tools_ = new Dictionary<string, ToolBase>();
 
             foreach (Type type in Assembly.GetAssembly(typeof(ToolBase)).GetTypes()
                 .Where(myType => myType.IsClass && !myType.IsAbstract && myType.IsSubclassOf(typeof(ToolBase))))
@@ -214,13 +216,13 @@ namespace DravoVia
                 Tools.Add(type.Name, (ToolBase)Activator.CreateInstance(type, this));
             }
 
-            LaserManager = new LaserManager(this);
-            ProjectionManager = new ProjectionManager(this);
+            LaserManager_ = new LaserManager(this);
+            ProjectionManager_ = new ProjectionManager(this);
 
 
             this.Settings.LoadKeyboardShortcutSettings();
 
-            foreach (string s in _settings.UserSettings.RecentFilesCollection)
+            foreach (string s in Settings_.UserSettings.RecentFilesCollection)
             {
                 _recentIFCs.Add(s);
             }
@@ -269,14 +271,14 @@ namespace DravoVia
 
             _scaleLayer.CameraOverride = new XcCamera();
             _scaleLayer.CameraOverride.OrthoZoom = 30;
-            _scaleLayer.CameraOverride.SetViewport(0, 0, _settings.UserSettings.AxisSize, _settings.UserSettings.AxisSize);
+            _scaleLayer.CameraOverride.SetViewport(0, 0, Settings_.UserSettings.AxisSize, Settings_.UserSettings.AxisSize);
 
             _scaleLayer.CameraOverride.NearClipPlane = -40;
             _scaleLayer.CameraOverride.FarClipPlane = 40;
 
             DravoVia.Geometry.XcAxis xcAxis = new DravoVia.Geometry.XcAxis();
 
-            xcAxis.PixelLineLength = _settings.UserSettings.AxisSize / 3f;
+            xcAxis.PixelLineLength = Settings_.UserSettings.AxisSize / 3f;
             _scaleLayer.Geometry.Add(xcAxis);
 
             Graphics.ActiveScene.AddLayer("UtilityLayer", _scaleLayer);
@@ -288,7 +290,7 @@ namespace DravoVia
 
 
             XcCamera cam = new XcCamera { OrthoZoom = 2.5f, NearClipPlane = -40, FarClipPlane = 40 };
-            cam.SetViewport(_settings.UserSettings.AxisSize, 10, _settings.UserSettings.AxisSize, _settings.UserSettings.AxisSize);
+            cam.SetViewport(Settings_.UserSettings.AxisSize, 10, Settings_.UserSettings.AxisSize, Settings_.UserSettings.AxisSize);
 
             _axesLayer.CameraOverride = cam;
 

@@ -26,20 +26,20 @@ namespace DravoVia
         private void OnCameraTransformChanged(object sender, EventArgs e)
         {
             XcMatrix transform = (sender as XcCamera).Transform.ClearTranslation();
-            bgn.CameraOverride.Transform = transform;
-            bgo.CameraOverride.Transform = transform;
+            _scaleLayer.CameraOverride.Transform = transform;
+            _axesLayer.CameraOverride.Transform = transform;
         }
 
         internal void OnLicensesUpdated(object sender, EventArgs e)
         {
-            bool hideMarkups = bge.bcc();
+            bool hideMarkups = LicenseManager_.HasNoActiveLicense();
 
             if (hideMarkups)
             {
                 ShowMarkups = false;
             }
 
-            if (!bge.Licenses.ContainsKey(ale.jnh("MainWindowViewModel.cs", 59186)) || !bge.LicenseActivationStatus[ale.jnh("MainWindowViewModel.cs", 59186)])
+            if (!LicenseManager_.Licenses.ContainsKey(ale.jnh("MainWindowViewModel.cs", 59186)) || !LicenseManager_.LicenseActivationStatus[ale.jnh("MainWindowViewModel.cs", 59186)])
             {
                 ShowQCPane = false;
             }
@@ -81,14 +81,14 @@ namespace DravoVia
 
         private void CheckCompanySettingsPath()
         {
-            if (string.IsNullOrEmpty(bgx.CustomPath) && !System.IO.Directory.Exists(bgx.UserSettings.CompanySettingsPath))
+            if (string.IsNullOrEmpty(Settings_.CustomPath) && !System.IO.Directory.Exists(Settings_.UserSettings.CompanySettingsPath))
             {
-                bhb.Error(ale.jnh("MainWindowViewModel.cs", 62195) + bgx.UserSettings.CompanySettingsPath);
+                Log.Error(ale.jnh("MainWindowViewModel.cs", 62195) + Settings_.UserSettings.CompanySettingsPath);
                 SetStatusMessage(ale.jnh("MainWindowViewModel.cs", 58133));
                 string companySettingsPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + ale.jnh("MainWindowViewModel.cs", 61929);
-                bgx.ChangeCompanySettingsPath(companySettingsPath);
-                bgx.Load();
-                bgx.LoadKeyboardShortcutSettings();
+                Settings_.ChangeCompanySettingsPath(companySettingsPath);
+                Settings_.Load();
+                Settings_.LoadKeyboardShortcutSettings();
                 return;
             }
         }
@@ -131,7 +131,7 @@ namespace DravoVia
 
             if (e.PropertyName == ale.jnh("MainWindowViewModel.cs", 61604))
             {
-                UsageReportUtils.AddEntityToQueue(bfs.SelectedEntity);
+                UsageReportUtils.AddEntityToQueue(ActiveDoc_.SelectedEntity);
             }
         }
 
@@ -139,7 +139,7 @@ namespace DravoVia
         {
             string appName = Assembly.GetExecutingAssembly().GetName().Name;
 
-            if (bfs == null || string.IsNullOrEmpty(bfs.Filename))
+            if (ActiveDoc_ == null || string.IsNullOrEmpty(ActiveDoc_.Filename))
             {
                 WindowTitle = appName;
                 return;
@@ -148,14 +148,14 @@ namespace DravoVia
             string readOnly = ale.jnh("MainWindowViewModel.cs", 58254);
             string wasModified = ale.jnh("MainWindowViewModel.cs", 63355);
 
-            string title = Path.GetFileName(bfs.Filename);
+            string title = Path.GetFileName(ActiveDoc_.Filename);
             string roPart = string.Empty;
-            if (bfs.IsReadOnly)
+            if (ActiveDoc_.IsReadOnly)
             {
                 roPart = readOnly;
             }
             string modPart = string.Empty;
-            if (bfs.IsModified)
+            if (ActiveDoc_.IsModified)
             {
                 modPart = wasModified;
             }
@@ -166,7 +166,7 @@ namespace DravoVia
 
         public void DisplayMessage(string message)
         {
-            bfv.ShowMessageBox(message, ale.jnh("MainWindowViewModel.cs", 62431), null);
+            DialogService_.ShowMessageBox(message, ale.jnh("MainWindowViewModel.cs", 62431), null);
         }
 
         public void DisplayBugReportWindow(BugReport report)
@@ -177,29 +177,29 @@ namespace DravoVia
 
         public MessageBoxResult DisplayMessageYesNo(string message)
         {
-            return bfv.ShowMessageBoxYesNo(message, ale.jnh("MainWindowViewModel.cs", 58549));
+            return DialogService_.ShowMessageBoxYesNo(message, ale.jnh("MainWindowViewModel.cs", 58549));
         }
 
         public MessageBoxResult DisplayMessageYesNoCancel(string message)
         {
-            return bfv.ShowMessageBoxYesNoCancel(message, ale.jnh("MainWindowViewModel.cs", 60580));
+            return DialogService_.ShowMessageBoxYesNoCancel(message, ale.jnh("MainWindowViewModel.cs", 60580));
         }
 
         public void ShowCriticalNotes()
         {
-            bfv.CriticalNoteShown = true;
-            if (bgv != null)
+            DialogService_.CriticalNoteShown = true;
+            if (CriticalBracesWindow_ != null)
             {
-                bgv.Close();
-                bgv = null;
+                CriticalBracesWindow_.Close();
+                CriticalBracesWindow_ = null;
             }
 
             if (IsUnitTesting)
                 return;
 
-            if (bfs != null && bfs.SelectedEntity != null)
+            if (ActiveDoc_ != null && ActiveDoc_.SelectedEntity != null)
             {
-                if (bfs.SelectedEntity.HasNote && bfs.SelectedEntity.IsNoteCritical)
+                if (ActiveDoc_.SelectedEntity.HasNote && ActiveDoc_.SelectedEntity.IsNoteCritical)
                 {
                     var notesWindow = new NotesWindow(this)
                     {
@@ -220,9 +220,9 @@ namespace DravoVia
                     }));
                 }
 
-                if (bfs.ActiveTree != null && bfs.ActiveTree.Style == eTreeStyle.eTreeBoM)
+                if (ActiveDoc_.ActiveTree != null && ActiveDoc_.ActiveTree.Style == eTreeStyle.eTreeBoM)
                 {
-                    var criticalBraceEntities = bfs.ActiveTree.GetFlatTreeItems().Where(BracingManager.IsBrace).ToList();
+                    var criticalBraceEntities = ActiveDoc_.ActiveTree.GetFlatTreeItems().Where(BracingManager.IsBrace).ToList();
                     Dictionary<string, XcBraceLineItem> braceLineItems = new Dictionary<string, XcBraceLineItem>();
                     foreach (var criticalBrace in criticalBraceEntities)
                     {
@@ -239,7 +239,7 @@ namespace DravoVia
                                     }
                                 }
 
-                                if (braced != null && bfs.SelectedEntity == braced)
+                                if (braced != null && ActiveDoc_.SelectedEntity == braced)
                                 {
 
                                     var braceName = criticalBrace.TreeName;
@@ -277,15 +277,15 @@ namespace DravoVia
 
                     if (braceLineItems.Count > 0)
                     {
-                        bgv = new CriticalBracesWindow(braceLineItems.Values.ToList());
-                        bgv.Owner = Application.Current.MainWindow;
-                        GraphicsOptionsManager.ApplyTheme(bgv);
-                        SnapWindowLocation(bgv);
+                        CriticalBracesWindow_ = new CriticalBracesWindow(braceLineItems.Values.ToList());
+                        CriticalBracesWindow_.Owner = Application.Current.MainWindow;
+                        GraphicsOptionsManager.ApplyTheme(CriticalBracesWindow_);
+                        SnapWindowLocation(CriticalBracesWindow_);
 
                         // start CriticalBracesWindow when main window is done processing
                         Application.Current.MainWindow.Dispatcher.BeginInvoke(new Action(() =>
                         {
-                            bgv.ShowDialog();
+                            CriticalBracesWindow_.ShowDialog();
                         }));
                     }
                 }
@@ -296,7 +296,7 @@ namespace DravoVia
         {
             get
             {
-                return (!(bfv is DialogService));
+                return (!(DialogService_ is DialogService));
             }
         }
 
@@ -307,9 +307,9 @@ namespace DravoVia
                 return;
             }
 
-            foreach (var item in bge.LicenseActivationStatus)
+            foreach (var item in LicenseManager_.LicenseActivationStatus)
             {
-                bge.LicenseActivationStatus[item.Key] = true;
+                LicenseManager_.LicenseActivationStatus[item.Key] = true;
             }
 
             OnLicensesUpdated(null, null);
@@ -322,9 +322,9 @@ namespace DravoVia
                 return;
             }
 
-            foreach (var item in bge.LicenseActivationStatus)
+            foreach (var item in LicenseManager_.LicenseActivationStatus)
             {
-                bge.LicenseActivationStatus[item.Key] = false;
+                LicenseManager_.LicenseActivationStatus[item.Key] = false;
             }
 
             OnLicensesUpdated(null, null);
@@ -338,40 +338,40 @@ namespace DravoVia
 
         private async Task<XcMethodResult> OpenIfcFileAsync(string filename, bool readOnly, bool runAsync)
         {
-            OpenIfcCommand.IsEnabled = false;
-            if (bfs != null && !readOnly && bfs.IsModified)
+            OpenIfcCommand.CanExecute = false;
+            if (ActiveDoc_ != null && !readOnly && ActiveDoc_.IsModified)
             {
                 try
                 {
-                    string autoSavePath = Path.Combine(bfs.WorkingDirectory, Path.GetFileNameWithoutExtension(filename) + bfv.AutoSaveExtension);
-                    await bfs.Save(autoSavePath, true, true);
+                    string autoSavePath = Path.Combine(ActiveDoc_.WorkingDirectory, Path.GetFileNameWithoutExtension(filename) + DialogService_.AutoSaveExtension);
+                    await ActiveDoc_.Save(autoSavePath, true, true);
                 }
                 catch (Exception e)
                 {
-                    if (DravoViaCommandLoader.ErrorLogger.bbj)
+                    if (Log.IsErrorEnabled)
                     {
-                        DravoViaCommandLoader.ErrorLogger.Log(e);
+                        Log.Error(e);
                     }
-                    foreach (XcEntity entity in bfs.RootEntity.ContainedObjects)
+                    foreach (XcEntity entity in ActiveDoc_.RootEntity.ContainedObjects)
                     {
                         entity.IsSelected = false;
                     }
                 }
             }
             OpenIfcCommand.CustomData = "";
-            if (bfs != null)
+            if (ActiveDoc_ != null)
             {
-                OpenIfcCommand.CustomData = bfs.Filename;
+                OpenIfcCommand.CustomData = ActiveDoc_.Filename;
             }
-            Task<XcMethodResult> task = bfs.OpenIfc(filename, readOnly, bgx.ToIfcSettings(runAsync, false, bge, ""), bfv);
-            bge.StartPZTimers(PZTracking.IssueStatusesViewed, PZTracking.IssueStatusesOpenViewed);
+            Task<XcMethodResult> task = ActiveDoc_.OpenIfc(filename, readOnly, Settings_.ToIfcSettings(runAsync, false, LicenseManager_, ""), DialogService_);
+            LicenseManager_.StartPZTimers(PZTracking.IssueStatusesViewed, PZTracking.IssueStatusesOpenViewed);
             XcMethodResult openResult = await task;
             return openResult;
         }
 
         private void UpdateActiveDoc()
         {
-            if (bfs == null)
+            if (ActiveDoc_ == null)
             {
                 FirePropertyChanged(ale.jnh("MainWindowViewModel.cs", 58171));
                 return;
@@ -380,13 +380,13 @@ namespace DravoVia
             {
 
                 Stopwatch stopwatch = new Stopwatch();
-                if (bfs.IfcDoc != null)
+                if (ActiveDoc_.IfcDoc != null)
                 {
-                    foreach (IfcProduct product in bfs.IfcDoc.Products)
+                    foreach (IfcProduct product in ActiveDoc_.IfcDoc.Products)
                     {
-                        if (bfs.IfcDoc.Geometry.ContainsKey(product.id))
+                        if (ActiveDoc_.IfcDoc.Geometry.ContainsKey(product.id))
                         {
-                            var geometry = bfs.IfcDoc.Geometry[product.id];
+                            var geometry = ActiveDoc_.IfcDoc.Geometry[product.id];
                             if (product is IfcTendon || product is IfcReinforcingMesh || XcUtils.IsCageRebar(product))
                             {
                                 if (geometry is XcModel)
@@ -399,9 +399,9 @@ namespace DravoVia
                             }
                         }
                     }
-                    TreeBuilder.AttachGeometry(bfs);
+                    TreeBuilder.AttachGeometry(ActiveDoc_);
 
-                    foreach (XcEntity existingEntity in bfs.GetTree(eTreeStyle.eTreeTypes).GetFlatTreeItems(true))
+                    foreach (XcEntity existingEntity in ActiveDoc_.GetTree(eTreeStyle.eTreeTypes).GetFlatTreeItems(true))
                     {
                         if (existingEntity.Geometry != null)
                         {
@@ -420,12 +420,12 @@ namespace DravoVia
                     }
 
                     stopwatch.Start();
-                    System.Threading.Tasks.Parallel.ForEach(bfs.IfcDoc.Geometry.Values, mdl =>
+                    System.Threading.Tasks.Parallel.ForEach(ActiveDoc_.IfcDoc.Geometry.Values, mdl =>
                     {
                     });
 
                     var geomLayer = GetGeometryLayer();
-                    foreach (var mdl in bfs.IfcDoc.Geometry.Values)
+                    foreach (var mdl in ActiveDoc_.IfcDoc.Geometry.Values)
                     {
                         geomLayer.Geometry.Add(mdl);
                     }
@@ -439,23 +439,23 @@ namespace DravoVia
                 GetGeometryLayer().GenerateOctree();
                 stopwatch.Stop();
 
-                GraphicsOptionsManager.SetGraphicsOptions(bfs, GetGeometryLayer(), bgx);
+                GraphicsOptionsManager.SetGraphicsOptions(ActiveDoc_, GetGeometryLayer(), Settings_);
 
-                if (string.IsNullOrEmpty(bfs.MeasurementRounding))
+                if (string.IsNullOrEmpty(ActiveDoc_.MeasurementRounding))
                 {
-                    bfs.MeasurementRounding = bgx.UserSettings.SelectedMeasurementRounding;
+                    ActiveDoc_.MeasurementRounding = Settings_.UserSettings.SelectedMeasurementRounding;
                 }
 
                 // Check if this model has form model for laser
-                if (bfs.CustomData.ContainsKey(ale.jnh("MainWindowViewModel.cs", 61928)))
+                if (ActiveDoc_.CustomData.ContainsKey(ale.jnh("MainWindowViewModel.cs", 61928)))
                 {
                     FileInfo formTexture = null;
-                    if (bfs.CustomData.ContainsKey(ale.jnh("MainWindowViewModel.cs", 63569)))
+                    if (ActiveDoc_.CustomData.ContainsKey(ale.jnh("MainWindowViewModel.cs", 63569)))
                     {
-                        formTexture = ResourceUtils.GetFile(bfs, ale.jnh("MainWindowViewModel.cs", 63289), ale.jnh("MainWindowViewModel.cs", 63208));
+                        formTexture = ResourceUtils.GetFile(ActiveDoc_, ale.jnh("MainWindowViewModel.cs", 63289), ale.jnh("MainWindowViewModel.cs", 63208));
                     }
 
-                    var objData = ObjReader.Read(ResourceUtils.GetFile(bfs, ale.jnh("MainWindowViewModel.cs", 57954), ale.jnh("MainWindowViewModel.cs", 63208)).FullName, formTexture != null ? formTexture.Name : null);
+                    var objData = ObjReader.Read(ResourceUtils.GetFile(ActiveDoc_, ale.jnh("MainWindowViewModel.cs", 57954), ale.jnh("MainWindowViewModel.cs", 63208)).FullName, formTexture != null ? formTexture.Name : null);
                     if (objData.Model != null)
                     {
                         LaserManager.FormModel = objData.Model;
@@ -466,22 +466,22 @@ namespace DravoVia
                     }
                 }
 
-                var codeCompliance = bfs.GetTree(eTreeStyle.eTreeCodeCompliance);
+                var codeCompliance = ActiveDoc_.GetTree(eTreeStyle.eTreeCodeCompliance);
                 if (codeCompliance != null && codeCompliance.Items.Count == 1 && codeCompliance.Items[0].ImgSource == ale.jnh("MainWindowViewModel.cs", 60133))
                 {
                     Task.Factory.StartNew(() =>
                     {
-                        bfs.RunCodeAnalysis(false, false);
+                        ActiveDoc_.RunCodeAnalysis(false, false);
                     });
                 }
-                Scene.WatermarkText = bfs.Watermark;
+                Scene.WatermarkText = ActiveDoc_.Watermark;
 
                 UpdateWindowTitle();
                 FirePropertyChanged(ale.jnh("MainWindowViewModel.cs", 61742));
                 FirePropertyChanged(ale.jnh("MainWindowViewModel.cs", 58171));
 
-                bfs.IsModified = false;
-                bgj = false;
+                ActiveDoc_.IsModified = false;
+                Flag_ = false;
                 FirePropertyChanged(ale.jnh("MainWindowViewModel.cs", 63109));
 
                 ViewManager.ShowAll();
@@ -489,25 +489,25 @@ namespace DravoVia
 
                 Scene.OriginalExtents = Scene.GetExtents(null).Clone();
 
-                if (bfs.XmlResult != null)
+                if (ActiveDoc_.XmlResult != null)
                 {
                     string appVersion = FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).ProductVersion;
-                    var splitDocVersion = bfs.XmlResult.Message.Split('.');
+                    var splitDocVersion = ActiveDoc_.XmlResult.Message.Split('.');
                     Version modelVersion = new Version(int.Parse(splitDocVersion[0]), int.Parse(splitDocVersion[1]), int.Parse(splitDocVersion[2]), int.Parse(splitDocVersion[3]));
                     var splitApplicationVersion = appVersion.Split('.');
                     Version currentVersion = new Version(int.Parse(splitApplicationVersion[0]), int.Parse(splitApplicationVersion[1]), int.Parse(splitApplicationVersion[2]), int.Parse(splitApplicationVersion[3]));
                     if (modelVersion > currentVersion)
                     {
                         DisplayMessage(ale.jnh("MainWindowViewModel.cs", 58513));
-                        bgl = true;
+                        Flag2_ = true;
                     }
                 }
 
                 var tickets = Tools[ale.jnh("MainWindowViewModel.cs", 60065)] as RevisionManagmentTool;
                 tickets.RevisionEntries.Clear();
-                if (bfs.CustomData.ContainsKey(ale.jnh("MainWindowViewModel.cs", 58948)))
+                if (ActiveDoc_.CustomData.ContainsKey(ale.jnh("MainWindowViewModel.cs", 58948)))
                 {
-                    var revisionEntries = CustomDataUtils.DeserializeRevisionEntries(bfs.CustomData[ale.jnh("MainWindowViewModel.cs", 58948)]);
+                    var revisionEntries = CustomDataUtils.DeserializeRevisionEntries(ActiveDoc_.CustomData[ale.jnh("MainWindowViewModel.cs", 58948)]);
                     foreach (var entry in revisionEntries)
                     {
                         tickets.RevisionEntries.Add(entry);
@@ -525,7 +525,7 @@ namespace DravoVia
 
             }
 
-            IfcColor c = bgx.IfcColorSettings.GetColor(type, entity.IfcObj.GetType().Name);
+            IfcColor c = Settings_.IfcColorSettings.GetColor(type, entity.IfcObj.GetType().Name);
             if (c != null)
             {
                 geometry.DrawColor = c.GetXcColor();
@@ -535,22 +535,22 @@ namespace DravoVia
             {
                 if (geometry is XcModel)
                 {
-                    (geometry as XcModel).EdgeColor = bgx.UserSettings.ConcreteWireframeColor;
+                    (geometry as XcModel).EdgeColor = Settings_.UserSettings.ConcreteWireframeColor;
                 }
                 else if (geometry is XcMesh)
                 {
-                    (geometry as XcMesh).EdgeColor = bgx.UserSettings.ConcreteWireframeColor;
+                    (geometry as XcMesh).EdgeColor = Settings_.UserSettings.ConcreteWireframeColor;
                 }
             }
             else
             {
                 if (geometry is XcModel)
                 {
-                    (geometry as XcModel).EdgeColor = bgx.UserSettings.WireFrameColor;
+                    (geometry as XcModel).EdgeColor = Settings_.UserSettings.WireFrameColor;
                 }
                 else if (geometry is XcMesh)
                 {
-                    (geometry as XcMesh).EdgeColor = bgx.UserSettings.WireFrameColor;
+                    (geometry as XcMesh).EdgeColor = Settings_.UserSettings.WireFrameColor;
                 }
             }
         }
@@ -574,15 +574,15 @@ namespace DravoVia
         public async void OpenIfc(string filename, bool readOnly, bool runAsync)
         {
             {
-                if (bfs != null)
+                if (ActiveDoc_ != null)
                 {
                     LogServiceManager.PerformAction(LogServiceActionName.LoadNewModel);
                 }
 
                 if (ActiveDoc == null)
                 {
-                    bfs = new XcDoc(new IFCSettings("Default"));
-                    ActiveDoc = bfs;
+                    ActiveDoc_ = new XcDoc(new IFCSettings("Default"));
+                    ActiveDoc = ActiveDoc_;
                 }
 
                 var taskResult = await OpenIfcFileAsync(filename, readOnly, runAsync);

@@ -27,7 +27,7 @@ namespace DravoVia
     {
         private void CloseActiveDoc()
         {
-            bhb.Info("Closing active doc");
+            Log.Info("Closing active doc");
             CloseTools();
 
             ProjectionManager.StopProjection();
@@ -37,7 +37,7 @@ namespace DravoVia
             LaserManager.MultiLaserFormModel = null;
             LaserManager.ClearMultiLasers();
 
-            if (bfs != null)
+            if (ActiveDoc_ != null)
             {
                 var lay = GetGeometryLayer();
 
@@ -49,8 +49,8 @@ namespace DravoVia
 
                 Scene.WatermarkText = string.Empty;
                 Scene.SubWatermarkText = string.Empty;
-                bfs.Close();
-                bfs = null;
+                ActiveDoc_.Close();
+                ActiveDoc_ = null;
             }
             
             ClearUndoList();
@@ -68,16 +68,16 @@ namespace DravoVia
                 }
                 catch (Exception e)
                 {
-                    bhb.Error(e, "Delete files from temporary folder " + file);
+                    Log.Error(e, "Delete files from temporary folder " + file);
                 }
             }
 
             Refresh();
-            bgl = false;
+            Flag2_ = false;
         }
         private void ActiveDocProperties()
         {
-            if (bfs == null || string.IsNullOrEmpty(bfs.Filename))
+            if (ActiveDoc_ == null || string.IsNullOrEmpty(ActiveDoc_.Filename))
             {
                 return;
             }
@@ -89,24 +89,24 @@ namespace DravoVia
                 return;
             }
 
-            var appInfo = IfcUtils.GetIfcApplication(bfs.IfcDoc);
+            var appInfo = IfcUtils.GetIfcApplication(ActiveDoc_.IfcDoc);
             string authorName;
 
             var appName = appInfo.ApplicationFullName.Value;
 
             if (appName.Contains("Autodesk"))
             {
-                authorName = (bfs.IfcDoc.InstancesOfType(typeof(IfcPerson)).First() as IfcPerson)
+                authorName = (ActiveDoc_.IfcDoc.InstancesOfType(typeof(IfcPerson)).First() as IfcPerson)
                     .FamilyName.ToString();
             }
             else if (appName.Contains("Tekla"))
             {
-                authorName = (bfs.IfcDoc.InstancesOfType(typeof(IfcPerson)).First() as IfcPerson).Id
+                authorName = (ActiveDoc_.IfcDoc.InstancesOfType(typeof(IfcPerson)).First() as IfcPerson).Id
                     .ToString();
             }
             else if (appName.Contains("DDS-CAD"))
             {
-                authorName = (bfs.IfcDoc.InstancesOfType(typeof(IfcPerson)).First() as IfcPerson)
+                authorName = (ActiveDoc_.IfcDoc.InstancesOfType(typeof(IfcPerson)).First() as IfcPerson)
                     .GivenName.ToString();
             }
             else if (appName.Contains("Extended IFC"))
@@ -129,10 +129,10 @@ namespace DravoVia
             var current = revTool.RevisionEntries.Last().ToString();
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("项目文件");
-            sb.AppendLine(bfs.Filename);
+            sb.AppendLine(ActiveDoc_.Filename);
             sb.AppendLine();
             sb.AppendLine("Nurbs模型");
-            sb.AppendLine(bfs.IfcDoc.Geometry.Count
+            sb.AppendLine(ActiveDoc_.IfcDoc.Geometry.Count
                 .ToString());
             sb.AppendLine();
             sb.AppendLine("三角面计数");
@@ -157,7 +157,7 @@ namespace DravoVia
 
         private void ShowToolbar()
         {
-            bge.ShowWindow();
+            LicenseManager_.ShowWindow();
         }
 
         private void Help()
@@ -207,7 +207,7 @@ namespace DravoVia
 
         private void CheckUpdates()
         {
-            var maintDate = bge.ActiveCompany?.MaintenanceDate;
+            var maintDate = LicenseManager_.ActiveCompany?.MaintenanceDate;
 
             if (maintDate != null && maintDate <= DateTime.Today)
             {
@@ -238,7 +238,7 @@ namespace DravoVia
                 catch (Exception e)
                 {
                     vers = null;
-                    bhb.Error(e, "Update version exception from web request");
+                    Log.Error(e, "Update version exception from web request");
                 }
             }
 
@@ -253,7 +253,7 @@ namespace DravoVia
 
             if (newVersion > currVersion)
             {
-                bhb.Info("Found update to app from #" + currVersion + " to #" + newVersion);
+                Log.Info("Found update to app from #" + currVersion + " to #" + newVersion);
 
                 if (MessageBox.Show(
                     "There's an update available\r\n\r\nCurrent version: " + currVersion + " New version: " +
@@ -302,10 +302,10 @@ namespace DravoVia
 
             if (window.DialogResult == true)
             {
-                bgx.Load();
-                bgx.LoadKeyboardShortcutSettings();
+                Settings_.Load();
+                Settings_.LoadKeyboardShortcutSettings();
 
-                bhc?.Invoke(
+                SettingsChanged?.Invoke(
                     this,
                     EventArgs
                         .Empty);

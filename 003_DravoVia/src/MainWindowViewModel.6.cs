@@ -33,37 +33,37 @@ namespace DravoVia
         public void LoadSettings(string oldGraphicsBackend)
         {
             var watch = Stopwatch.StartNew();
-            bool mustReCreateGraphics = oldGraphicsBackend != m_settings.UserSettings.GraphicsBackend;
+            bool mustReCreateGraphics = oldGraphicsBackend != Settings_.UserSettings.GraphicsBackend;
 
-            Scene.BackgroundTop = m_settings.UserSettings.BackgroundTopColor;
-            Scene.BackgroundBottom = m_settings.UserSettings.BackgroundBottomColor;
-            Scene.BasePlaneColor = m_settings.UserSettings.BasePlaneColor;
+            Scene.BackgroundTop = Settings_.UserSettings.BackgroundTopColor;
+            Scene.BackgroundBottom = Settings_.UserSettings.BackgroundBottomColor;
+            Scene.BasePlaneColor = Settings_.UserSettings.BasePlaneColor;
 
-            Scene.SetHighlightColor(m_settings.UserSettings.SelectedItemColor);
+            Scene.SetHighlightColor(Settings_.UserSettings.SelectedItemColor);
             Scene.IsHeadLightEnabled = true;
 
 
 
-            eAntialiasingMode antialiasingMode = (eAntialiasingMode)Enum.Parse(typeof(eAntialiasingMode), m_settings.UserSettings.AntialiasingMode);
-            m_graphics.SetAntiAliasingMode(antialiasingMode);
+            eAntialiasingMode antialiasingMode = (eAntialiasingMode)Enum.Parse(typeof(eAntialiasingMode), Settings_.UserSettings.AntialiasingMode);
+            Graphics_.SetAntiAliasingMode(antialiasingMode);
 
             ShowAxis = true;
-            int axisSize = m_settings.UserSettings.AxisSize;
-            m_geoLayer.CameraOverride.SetViewport(0, 0, axisSize, axisSize);
+            int axisSize = Settings_.UserSettings.AxisSize;
+            _scaleLayer.CameraOverride.SetViewport(0, 0, axisSize, axisSize);
 
-            m_logger.Info("8 graphics options");
-            m_graphics.ActiveScene.BaseLineWidth = m_settings.UserSettings.BaseLineWidth;
-            GraphicsOptionsManager.SetGraphicsOptions(m_doc, GetGeometryLayer(), m_settings);
+            Log.Info("8 graphics options");
+            Graphics_.ActiveScene.BaseLineWidth = Settings_.UserSettings.BaseLineWidth;
+            GraphicsOptionsManager.SetGraphicsOptions(ActiveDoc_, GetGeometryLayer(), Settings_);
 
-            m_logger.Info("9 Set Graphics options completed");
+            Log.Info("9 Set Graphics options completed");
             UsageReportUtils.AddRecord("Load Setting Perf", $"8&9 GraphicsOptions Performance: {watch.ElapsedMilliseconds} ms");
             CyteRelManager.ConnectPTAsync();
 
             watch.Restart();
 
-            DocTranslator.PropertyTranslators = m_settings.UniversalIfcSettings.PropertyTranslators;
-            DocTranslator.ConversionRules = m_settings.ConversionSettings.ConversionRules;
-            Scene.HiddenEdgeOpacity = m_settings.UserSettings.HiddenEdgeOpacity / 100.0;
+            DocTranslator.PropertyTranslators = Settings_.UniversalIfcSettings.PropertyTranslators;
+            DocTranslator.ConversionRules = Settings_.ConversionSettings.ConversionRules;
+            Scene.HiddenEdgeOpacity = Settings_.UserSettings.HiddenEdgeOpacity / 100.0;
 
             UpdateTheme();
 
@@ -71,7 +71,7 @@ namespace DravoVia
             UsageReportUtils.AddRecord("Load Setting Perf", $"10 PropertyTranslators and ConversionRule & HiddenEdgeOpacity: {watch.ElapsedMilliseconds} ms");
             watch.Stop();
 
-            m_settings.UserSettings.ApplyQuickAccessSizeSetting();
+            Settings_.UserSettings.ApplyQuickAccessSizeSetting();
         }
 
         private void LoadDimensionMenu()
@@ -79,9 +79,9 @@ namespace DravoVia
             ObservableCollection<Control> baseUnitCollection = new ObservableCollection<Control>();
             MenuItem baseUnitColMenuItems;
 
-            if (m_doc != null)
+            if (ActiveDoc_ != null)
             {
-                if (XcUtils.IsProductionAssembly(m_doc))
+                if (XcUtils.IsProductionAssembly(ActiveDoc_))
                 {
                     baseUnitColMenuItems = CreateMenuItemToggle("Inches", "drawing_dimensions");
                     baseUnitColMenuItems.IsCheckable = true;
@@ -124,7 +124,7 @@ namespace DravoVia
                     baseUnitColMenuItems.ToolTip = "For parts with an unknown dimension, RAYtor will keep the pattern aligned on a perfect vertical and horizontal axis. Additionally, it will not report the piece count at the bottom of the work area as it is not possible to know the size of the bed. Setting the dimension units below will likely yield the most accurate calculation of number of pieces per nest.";
                     baseUnitCollection.Add(baseUnitColMenuItems);
                 }
-                else if (XcUtils.IsStructure(m_doc))
+                else if (XcUtils.IsStructure(ActiveDoc_))
                 {
                     baseUnitColMenuItems = CreateMenuItemToggle("Show Dimensions In 2D View", "collaboration_respond");
                     baseUnitColMenuItems.IsCheckable = true;
@@ -194,7 +194,7 @@ namespace DravoVia
 
         public void SnapWindowLocation(System.Windows.Window win)
         {
-            var point = m_mainWindow.PointToScreen(new Point(0, 0));
+            var point = Application.Current.MainWindow.PointToScreen(new Point(0, 0));
             win.Left = point.X;
             win.Top = point.Y;
         }
@@ -204,18 +204,18 @@ namespace DravoVia
         /// </summary>
         public void Refresh()
         {
-            m_refreshRequestCount++;
+            Counter_++;
 
-            if (m_refreshRequestCount > 1)
+            if (Counter_ > 1)
                 //Refresh is already pending. Do not issue a new refresh request to ease the pressure on the rendering backend.
                 return;
 
-            m_dispatcher.BeginInvoke(RefreshInternal);
+            UIDispatcher_.BeginInvoke(new Action(RepaintInternal));
         }
 
         public async Task DisposeLicenses()
         {
-            await RemoveComputerFromDb();
+            await LicenseManager_.ReleaseActivationsAsync();
             UsageReportUtils.AddRecord("Action", "Disposing Computer License");
         }
     }

@@ -82,8 +82,8 @@ namespace DravoVia
 
         private void ReopenAction()
         {
-            if (bgz.Count > 0 && File.Exists(bgz[0]))
-                OpenIfc(bgz[0], false, true);
+            if (_recentIFCs.Count > 0 && File.Exists(_recentIFCs[0]))
+                OpenIfc(_recentIFCs[0], false, true);
         }
 
         public void SetCursor(Cursor cursor, bool setInputCursor)
@@ -98,12 +98,12 @@ namespace DravoVia
 
         private void NotesCommandAction()
         {
-            bji();
+            ShowCriticalNotes();
         }
 
         private void ShowCriticalBracesWindow()
         {
-            bgv.Show();
+            CriticalBracesWindow_.Show();
         }
 
         private void CompleteNotesAuth(Task action)
@@ -118,20 +118,20 @@ namespace DravoVia
 
         private void RepaintInternal()
         {
-            ((object)bfu as XcGLControl)?.Draw();
-            bjf = 0;
+            ((object)GraphicsControl_ as XcGLControl)?.Draw();
+            Counter_ = 0;
         }
 
         private async void CheckForNewTickets()
         {
-            if (bft.ClientStatus != APIUtils.ETokenResponse.Valid)
+            if (Client_.ClientStatus != APIUtils.ETokenResponse.Valid)
                 return;
 
             try
             {
                 NewTicketMessageVisibility = System.Windows.Visibility.Collapsed;
                 var userSettings = Settings.UserSettings;
-                List<Ticket> tickets = (await bft.ApiTicketsUserAsync(Environment.UserName)).ToList();
+                List<Ticket> tickets = (await Client_.ApiTicketsUserAsync(Environment.UserName)).ToList();
                 if (tickets.Any())
                 {
                     tickets.Sort((a, b) => DateTime.Compare(a.LastUpdated, b.LastUpdated));
@@ -155,7 +155,7 @@ namespace DravoVia
 
         private async Task AwaitPendingWorkAsync()
         {
-            await bge.bbx();
+            await LicenseManager_.ReleaseActivationsAsync();
         }
 
         private async Task<XcMethodResult> LoadIfcDocumentAsync(string pathName, bool loadOption, bool runInBackground)
@@ -213,7 +213,7 @@ namespace DravoVia
                 }
 
                 stopwatch.Stop();
-                bhb.Info("Load time: " + stopwatch.ElapsedMilliseconds.ToString() + " ms");
+                Log.Info("Load time: " + stopwatch.ElapsedMilliseconds.ToString() + " ms");
             }
             catch (Exception ex)
             {
@@ -227,7 +227,7 @@ namespace DravoVia
             IsRibbonEnabled = true;
             if (!string.IsNullOrEmpty(result.Message))
             {
-                bhb.Info(result.Message);
+                Log.Info(result.Message);
                 DisplayMessage(result.Message);
             }
             if (result.Success)
@@ -241,14 +241,14 @@ namespace DravoVia
         {
             if (!File.Exists(PathName))
             {
-                bgz.Remove(PathName); // remove from list if not exists
-                bhb.Error("File does not exist at path: " + PathName);
+                _recentIFCs.Remove(PathName); // remove from list if not exists
+                Log.Error("File does not exist at path: " + PathName);
                 DisplayMessage("File does not exist at path: " + PathName);
                 return;
             }
             ActiveDoc = null;
 
-            bhb.Info("Opening IFC File: " + PathName);
+            Log.Info("Opening IFC File: " + PathName);
 
             ProgressVisibility = System.Windows.Visibility.Visible;
             IsRibbonEnabled = false;
@@ -263,36 +263,36 @@ namespace DravoVia
                                                             + MacroRecorder.OpenDelimiter2 + lastWriteTime;
             if (loadAsync)
             {
-                bgk = await LoadIfcDocumentAsync(PathName, loadOption, true);
+                _lastResult = await LoadIfcDocumentAsync(PathName, loadOption, true);
             }
             else
             {
-                bgk = AsyncHelpers.RunSync(() => LoadIfcDocumentAsync(PathName, loadOption, false));
+                _lastResult = AsyncHelpers.RunSync(() => LoadIfcDocumentAsync(PathName, loadOption, false));
             }
 
-            if (bgz.Contains(PathName))
+            if (_recentIFCs.Contains(PathName))
             {
-                bgz.Remove(PathName);
-                bgz.Insert(0,PathName);
+                _recentIFCs.Remove(PathName);
+                _recentIFCs.Insert(0,PathName);
             }
-            else if (bgz.Count < 11)
+            else if (_recentIFCs.Count < 11)
             {
-                bgz.Insert(0,PathName);
+                _recentIFCs.Insert(0,PathName);
             }
             else
             {
-                bgz.RemoveAt(bgz.Count - 1);
-                bgz.Insert(0,PathName);
+                _recentIFCs.RemoveAt(_recentIFCs.Count - 1);
+                _recentIFCs.Insert(0,PathName);
             }
             FirePropertyChanged("RecentFileItems");
             
-            bgx.UserSettings.RecentFilesCollection.Clear();
-            foreach (string recentFile in bgz)
+            Settings_.UserSettings.RecentFilesCollection.Clear();
+            foreach (string recentFile in _recentIFCs)
             {
-                bgx.UserSettings.RecentFilesCollection.Add(recentFile);
+                Settings_.UserSettings.RecentFilesCollection.Add(recentFile);
             }
             
-            bgx.Save();
+            Settings_.Save();
         }
     }
 }

@@ -18,13 +18,13 @@ namespace DravoVia
     {
         public void SaveData()
         {
-            if (bge.bcc())
+            if (LicenseManager_.HasNoActiveLicense())
             {
                 DisplayMessage(ale.jnh("\u0550\u0460䶲먬\xd938ꙉ\xdeca첎", 58297));
                 return;
             }
 
-            DravoVia.Core.XcDoc activeDoc = bfs;
+            DravoVia.Core.XcDoc activeDoc = ActiveDoc_;
             if (activeDoc == null || !activeDoc.HasData())
             {
                 return;
@@ -35,7 +35,7 @@ namespace DravoVia
                 DisplayMessage(ale.jnh("\u0550\u0460䶲먬\xd938ꙉ\xdeca첎", 59721));
                 return;
             }
-            else if (bgl)
+            else if (Flag2_)
             {
                 DisplayMessage(ale.jnh("\u0550\u0460䶲먬\xd938ꙉ\xdeca첎", 58457));
                 return;
@@ -89,11 +89,11 @@ namespace DravoVia
                     var result = DisplayMessageYesNo(ale.jnh("\u0550\u0460䶲먬\xd938ꙉ\xdeca첎", 58189));
 
                     UsageReportUtils.AddRecord(ale.jnh("摘", 62855), $"{ale.jnh("Modified document save issue (", 60440)}{destFileWriteTime}{ale.jnh(" : ", 63381)}{lastRead}{ale.jnh(") : ", 60052)}{activeDoc.Filename}");
-                    bhb.Error(ale.jnh("", 63038) + $"{ale.jnh("Modified document save issue (", 60440)}{destFileWriteTime}{ale.jnh(" : ", 63381)}{lastRead}{ale.jnh(") : ", 60052)}{activeDoc.Filename}");
+                    Log.Error(ale.jnh("", 63038) + $"{ale.jnh("Modified document save issue (", 60440)}{destFileWriteTime}{ale.jnh(" : ", 63381)}{lastRead}{ale.jnh(") : ", 60052)}{activeDoc.Filename}");
 
                     if (result == MessageBoxResult.Yes)
                     {
-                        OpenIfc(bfs.Filename, false, true);
+                        OpenIfc(ActiveDoc_.Filename, false, true);
                     }
 
                     return;
@@ -116,7 +116,7 @@ namespace DravoVia
             }
             else
             {
-                bhb.Error(result1.Message);
+                Log.Error(result1.Message);
                 UsageReportUtils.AddRecord(ale.jnh("摘", 62855), result1.Message);
                 DisplayMessage(result1.Message);
             }
@@ -124,13 +124,13 @@ namespace DravoVia
 
         public void SaveAs()
         {
-            if (bge.bcc())
+            if (LicenseManager_.HasNoActiveLicense())
             {
                 DisplayMessage(ale.jnh("\u0550\u0460䶲먬\xd938ꙉ\xdeca첎", 57530));
                 return;
             }
 
-            DravoVia.Core.XcDoc activeDoc = bfs;
+            DravoVia.Core.XcDoc activeDoc = ActiveDoc_;
             if (activeDoc == null || !activeDoc.HasData())
             {
                 return;
@@ -141,7 +141,7 @@ namespace DravoVia
                 DisplayMessage(ale.jnh("\u0550\u0460䶼먺\xd925ꙏ\xdef8첓懒寳", 58508));
                 return;
             }
-            else if (bgl)
+            else if (Flag2_)
             {
                 DisplayMessage(ale.jnh("\u0550\u0460䶼먺\xd925ꙏ\xdef8첓懒寳", 59769));
                 return;
@@ -163,7 +163,7 @@ namespace DravoVia
 
             var saveFileDialog = new Microsoft.Win32.SaveFileDialog();
 
-            var fileInfo = new FileInfo(bfs.Filename);
+            var fileInfo = new FileInfo(ActiveDoc_.Filename);
             saveFileDialog.InitialDirectory = fileInfo.DirectoryName;
             saveFileDialog.Filter = ale.jnh("\u0550\u0460䶽먳\xd93aꙆ\xdef3첎懓", 61895);
             saveFileDialog.ValidateNames = true;
@@ -229,7 +229,7 @@ namespace DravoVia
                         }
                         else
                         {
-                            bhb.Error(result.Message);
+                            Log.Error(result.Message);
                             DisplayMessage(result.Message);
                             activeDoc.Filename = filename1;
                         }
@@ -237,34 +237,34 @@ namespace DravoVia
                 }
                 else
                 {
-                    if (saveFileDialog.FileName == bfs.Filename)
+                    if (saveFileDialog.FileName == ActiveDoc_.Filename)
                     {
                         DisplayMessage(ale.jnh("\u0550\u0460䶼癣棲\xdedc㘿瑝쫑乿酮", 58193));
                         return;
                     }
 
-                    FileManager.SingleFileExport(bfs, saveFileDialog.FileName);
+                    FileManager.SingleFileExport(ActiveDoc_, saveFileDialog.FileName);
                 }
             }
         }
 
         public bool PromptForSave()
         {
-            if (bge.bcd() && bfs != null)
+            if (LicenseManager_.HasActiveLicense() && ActiveDoc_ != null)
             {
-                if (bfs.IsModified)
+                if (ActiveDoc_.IsModified)
                 {
-                    if ((DravoVia.Core.XcUtils.IsProductionAssembly(bfs) ||
-                         DravoVia.Core.XcUtils.IsStructure(bfs)))
+                    if ((DravoVia.Core.XcUtils.IsProductionAssembly(ActiveDoc_) ||
+                         DravoVia.Core.XcUtils.IsStructure(ActiveDoc_)))
                     {
-                        var dn = Path.GetFileNameWithoutExtension(bfs.Filename);
+                        var dn = Path.GetFileNameWithoutExtension(ActiveDoc_.Filename);
 
                         var r = DisplayMessageYesNoCancel(ale.jnh("\u0550\u0460丞머⧻\xd953ꙑ\xdefa첗懒寳棽瑃", 63506) + dn + ale.jnh("\u0550\u0460丞머⧻\xd919ꙓ\xdeec첑", 62593));
 
                         if (r == MessageBoxResult.Yes)
                         {
                             SaveData();
-                            UsageReportUtils.AddRecord(ale.jnh("\u0550\u0460丞然⯎\xd955Ꙁ\xdee2첖懏休", 58781), bfs.Filename);
+                            UsageReportUtils.AddRecord(ale.jnh("\u0550\u0460丞然⯎\xd955Ꙁ\xdee2첖懏休", 58781), ActiveDoc_.Filename);
                         }
                         else if (r == MessageBoxResult.Cancel)
                         {
@@ -279,7 +279,7 @@ namespace DravoVia
 
         public void Watermark()
         {
-            DravoVia.Core.XcDoc activeDoc = bfs;
+            DravoVia.Core.XcDoc activeDoc = ActiveDoc_;
             if (activeDoc == null) return;
 
             var watermarkWindow = new WatermarkWindow();
@@ -296,7 +296,7 @@ namespace DravoVia
 
         public void Undo()
         {
-            DravoVia.Core.XcDoc activeDoc = bfs;
+            DravoVia.Core.XcDoc activeDoc = ActiveDoc_;
             if (activeDoc == null) return;
 
             activeDoc.Undo();
@@ -331,32 +331,32 @@ namespace DravoVia
 
         public void SetStatusMessage(string message)
         {
-            bgb = message;
+            _statusText = message;
             FirePropertyChanged(ale.jnh("㴀オ砹ୗ帧㘩殘ẫ有", 60601));
         }
 
         public void ClearStatusMessage()
         {
-            bgb = string.Empty;
+            _statusText = string.Empty;
             FirePropertyChanged(ale.jnh("㴀オ砹", 57354));
         }
 
         public void SetInfoMessage(string message)
         {
-            bgc = message;
+            InfoMessage_ = message;
             FirePropertyChanged(ale.jnh("㴀オ砹ୗ帧㘩殘ẫ有", 62443));
         }
 
         public void ClearInfoMessage()
         {
-            bgc = string.Empty;
+            InfoMessage_ = string.Empty;
             FirePropertyChanged(ale.jnh("㴀オ砹ඔ棃柝㈳㐸", 59340));
         }
 
         public void MoveRecentFileToTop(string file)
         {
-            bgz.Remove(file);
-            bgz.Insert(0, file);
+            _recentIFCs.Remove(file);
+            _recentIFCs.Insert(0, file);
         }
 
         public void OpenInReadOnlyMode(string file)
@@ -370,12 +370,12 @@ namespace DravoVia
 
         public void RemoveAllRecentFiles()
         {
-            bgz.Clear();
+            _recentIFCs.Clear();
         }
 
         public void RemoveRecentFile(string file)
         {
-            bgz.Remove(file);
+            _recentIFCs.Remove(file);
         }
 
         public void UpdateTheme()
@@ -417,7 +417,7 @@ namespace DravoVia
 
         public void DragDropEntities(XcEntity sourceEnt, XcEntity targetEnt, DragDropKeyStates keyState)
         {
-            var canDrag = this.bge.bcd();
+            var canDrag = this.LicenseManager_.HasActiveLicense();
 
             if (canDrag == true)
             {

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Media;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 
@@ -29,14 +31,24 @@ namespace DravoVia
         private IDialogService DialogService_;
         private double Progress_;
         private bool ProgressIsIndeterminate_;
-        internal LicenseHandler XceleRAYtor_;
+        private LicensingViewModel LicenseManager_;
         private int SelectedRibbonTabIndex_;
+        private int PreviousRibbonTabIndex_;
         private int Counter_;
         private bool Flag_;
         private bool Flag2_;
-        private XcLayer LayerA_;
-        private XcLayer LayerB_;
-        private XcLayer LayerC_;
+        private bool IsRibbonEnabled_ = true;
+        private bool ShowModelTree_;
+        private bool UseKeyBindings_ = true;
+        private bool IsViewWindowPinned_;
+        private Visibility PtConnectingVisibility_;
+        private Visibility NewTicketMessageVisibility_;
+        private string InfoMessage_;
+        private ObservableCollection<Control> DimensionMenuItems_;
+        private ObservableFlag _unitTestingFlag;
+        private XcLayer _scaleLayer;
+        private XcLayer _axesLayer;
+        private XcLayer _hudTextLayer;
         private CriticalBracesWindow CriticalBracesWindow_;
         private XcSettings Settings_;
         private readonly ViewManager ViewManager_;
@@ -121,6 +133,7 @@ namespace DravoVia
         public StateManager StateManager => StateManager_;
         public BOMManager BOMManager => BOMManager_;
         public Dictionary<string, ToolBase> Tools => Tools_;
+        internal LicensingViewModel LicenseManager => LicenseManager_;
 
 
         public Command HelpCommand { get; set; }
@@ -203,12 +216,12 @@ namespace DravoVia
 
         public Visibility ProgressVisibility
         {
-            get { return bfx; }
+            get { return _busyIndicatorVisibility; }
             set
             {
-                if (bfx != value)
+                if (_busyIndicatorVisibility != value)
                 {
-                    bfx = value;
+                    _busyIndicatorVisibility = value;
                     FirePropertyChanged(ale.jnh("", 57937));
                 }
             }
@@ -229,22 +242,22 @@ namespace DravoVia
 
         public Visibility PtConnectingVisibility
         {
-            get { return bfz; }
+            get { return PtConnectingVisibility_; }
             set
             {
-                bfz = value;
+                PtConnectingVisibility_ = value;
                 FirePropertyChanged(ale.jnh("", 61334));
             }
         }
 
         public Visibility NewTicketMessageVisibility
         {
-            get { return bga; }
+            get { return NewTicketMessageVisibility_; }
             set
             {
-                if (bga != value)
+                if (NewTicketMessageVisibility_ != value)
                 {
-                    bga = value;
+                    NewTicketMessageVisibility_ = value;
                     FirePropertyChanged(ale.jnh("", 63112));
                 }
             }
@@ -254,14 +267,14 @@ namespace DravoVia
         {
             get
             {
-                return bgb;
+                return _statusText;
 
             }
         }
 
         public string InfoMessage
         {
-            get { return bgc; }
+            get { return InfoMessage_; }
         }
 
         /// <summary>
@@ -269,8 +282,8 @@ namespace DravoVia
         /// </summary>
         public SolidColorBrush ThemeColor
         {
-            get { return bgu; }
-            set { bgu = value; FirePropertyChanged(ale.jnh("", 62452)); }
+            get { return _themeColorBrush; }
+            set { _themeColorBrush = value; FirePropertyChanged(ale.jnh("", 62452)); }
         }
 
         /// <summary>
@@ -280,13 +293,13 @@ namespace DravoVia
         {
             get
             {
-                return bgd;
+                return _documentTitle;
             }
             set
             {
-                if (bgd != value)
+                if (_documentTitle != value)
                 {
-                    bgd = value;
+                    _documentTitle = value;
                     FirePropertyChanged(ale.jnh("", 58429));
                 }
             }
@@ -372,7 +385,7 @@ namespace DravoVia
             }
             set
             {
-                Settings.UserSettings.ShowMarkups = (XceleRAYtor_.HasActiveLicense() ? value : false);
+                Settings.UserSettings.ShowMarkups = (LicenseManager_.HasActiveLicense() ? value : false);
                 FirePropertyChanged(ale.jnh("", 60971));
                 FirePropertyChanged(ale.jnh("", 63733));
 
@@ -400,7 +413,7 @@ namespace DravoVia
             get { return Settings.UserSettings.ShowQCPane; }
             set
             {
-                Settings.UserSettings.ShowQCPane = (XceleRAYtor_.LicenseActivationStatus[ale.jnh("", 61033)] ? value : false);
+                Settings.UserSettings.ShowQCPane = (LicenseManager_.LicenseActivationStatus[ale.jnh("", 61033)] ? value : false);
 
 
                 FirePropertyChanged(ale.jnh("", 59912));
@@ -461,26 +474,26 @@ namespace DravoVia
         /// </summary>
         public Visibility DesignLicenseVisibility
         {
-            get { return XceleRAYtor_.LicenseHasAccess_Green(eLicenseTypes.Design_Verification); }
+            get { return LicenseManager_.LicenseHasAccess_Green(eLicenseTypes.Design_Verification); }
         }
 
         public Visibility ErectionLicenseVisibility
         {
-            get { return XceleRAYtor_.LicenseHasAccess_Green(eLicenseTypes.Erection); }
+            get { return LicenseManager_.LicenseHasAccess_Green(eLicenseTypes.Erection); }
         }
         public Visibility SchedulingLicenseVisibility
         {
-            get { return XceleRAYtor_.LicenseHasAccess_Green(eLicenseTypes.Scheduling); }
+            get { return LicenseManager_.LicenseHasAccess_Green(eLicenseTypes.Scheduling); }
         }
 
         public Visibility LaserLicenseVisibility
         {
-            get { return XceleRAYtor_.LicenseHasAccess_Green(eLicenseTypes.Laser); }
+            get { return LicenseManager_.LicenseHasAccess_Green(eLicenseTypes.Laser); }
         }
 
         public Visibility QCLicenseVisibility
         {
-            get { return XceleRAYtor_.LicenseHasAccess_Green(eLicenseTypes.QC); }
+            get { return LicenseManager_.LicenseHasAccess_Green(eLicenseTypes.QC); }
         }
 
         /// <summary>
@@ -490,7 +503,7 @@ namespace DravoVia
         {
             get
             {
-                return XceleRAYtor_.HasActiveLicense() ? Visibility.Visible : Visibility.Collapsed;
+                return LicenseManager_.HasActiveLicense() ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
@@ -502,10 +515,10 @@ namespace DravoVia
         /// </summary>
         public bool ShowModelTree
         {
-            get { return bgi; }
+            get { return ShowModelTree_; }
             set
             {
-                bgi = value;
+                ShowModelTree_ = value;
                 FirePropertyChanged(ale.jnh("", 62434));
                 if (value)
                 {
@@ -533,7 +546,7 @@ namespace DravoVia
             set
             {
                 Settings.UserSettings.TreeWidth = (float)value.Value;
-                bgr = value;
+                _leftPaneWidth = value;
                 FirePropertyChanged(ale.jnh("", 62614));
             }
         }
@@ -551,7 +564,7 @@ namespace DravoVia
             set
             {
                 Settings.UserSettings.RightPaneWidth = (float)value.Value;
-                bgq = value;
+                _rightPaneWidth = value;
                 FirePropertyChanged(ale.jnh("", 59370));
             }
         }
@@ -569,7 +582,7 @@ namespace DravoVia
             set
             {
                 Settings.UserSettings.PropertiesHeight = (float)value.Value;
-                bgs = value;
+                _bottomRowHeight = value;
                 FirePropertyChanged(ale.jnh("", 57729));
             }
         }
@@ -587,7 +600,7 @@ namespace DravoVia
             set
             {
                 Settings.UserSettings.TreeHeight = (float)value.Value;
-                bgt = value;
+                _topRowHeight = value;
                 FirePropertyChanged(ale.jnh("", 60536));
             }
         }
@@ -602,7 +615,7 @@ namespace DravoVia
             PropertiesHeight = new GridLength(300.0);
             ShowMarkups = true;
             ShowModelTree = true;
-            if (XceleRAYtor_.HasActiveLicense())
+            if (LicenseManager_.HasActiveLicense())
                 RightPaneWidth = new GridLength(250.0);
         }
 
@@ -614,11 +627,11 @@ namespace DravoVia
         {
             get
             {
-                return bgw;
+                return IsViewWindowPinned_;
             }
             set
             {
-                bgw = value;
+                IsViewWindowPinned_ = value;
             }
         }
 

@@ -421,14 +421,14 @@ public abstract class ToolBase : InputEventsBase
 
         if (_license == eLicenseTypes.AccessControl)
         {
-            if (_mainVM.LicenseManagerAccessor.IsDemo())
+            if (_mainVM.LicenseManager.HasNoActiveLicense())
             {
                 return "'" + _license + "' license not activated";
             }
         }
         else if (_license != eLicenseTypes.All)
         {
-            if (!_mainVM.LicenseManagerAccessor.LicenseActivationStatus[_license.ToString()])
+            if (!_mainVM.LicenseManager.LicenseActivationStatus[_license.ToString()])
             {
                 return "'" + _license + "' module not licensed";
             }

@@ -75,7 +75,7 @@ namespace DravoVia
                     string compName = Environment.MachineName;
                     string compUser = Environment.UserName;
                     var ipAddresses = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
-                    var activeCompany = MainWindowViewModel.Instance.LicenseInfo.ActiveCompany;
+                    var activeCompany = MainWindowViewModel.Instance.LicenseManager.ActiveCompany;
                     string activeCompanyName = activeCompany?.Name ?? "No Active Company";
                     customData.Append($"{activeCompanyName}, ");
 
@@ -110,7 +110,7 @@ namespace DravoVia
                     }
                     customData.Append($", ");
 
-                    foreach (var pair in MainWindowViewModel.Instance.LicenseInfo.LicenseActivationStatus)
+                    foreach (var pair in MainWindowViewModel.Instance.LicenseManager.LicenseActivationStatus)
                     {
                         if (pair.Value)
                         {
