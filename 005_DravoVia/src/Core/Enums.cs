@@ -86,7 +86,12 @@ namespace DravoVia.Core
         Collaboration,
         Views,
         Tests,
-        Misc
+        Misc,
+        NotUsed,
+        BackStage,
+        ViewMenu,
+        TopBar,
+        Removed
     }
 
     public enum eConversionNameType
@@ -156,6 +161,22 @@ namespace DravoVia.Core
         Erection,
         Design,
         UniversalIFC,
+        NONE = None,
+        FreeLicense,
+        CannonLicense,
+        Internal,
+        All,
+        AccessControl,
+        Professional,
+        Design_Verification,
+        NotSupported,
+        LayoutOptimizer,
+        RayTracing,
+        RayTracingLayout,
+        AdvancedKerf,
+        IndustryCAD,
+        BlueCloud,
+        ThreeDP,
         Any
     }
 
@@ -164,7 +185,8 @@ namespace DravoVia.Core
         /// <summary>
         /// None is the zero value, so a default requirement asks for no cyterel.
         /// </summary>
-        None, Cloud, Legacy, CloudOrLegacy
+        None, Cloud, Legacy, CloudOrLegacy,
+        Required, RequiredWithData, OptionalRequiredWithData, Hidden
     }
 
     /// <summary>
@@ -216,6 +238,11 @@ namespace DravoVia.Core
         Steps,
         MultiLaser,
         Views,
+        Default,
+        FallProtection,
+        eTreeBoM,
+        eTreeTypes,
+        eTreeCodeCompliance,
         Any
     }
 
@@ -239,7 +266,10 @@ namespace DravoVia.Core
         None,
         AnyOrNone,
         Core,
-        PleatedSteel
+        PleatedSteel,
+        Document,
+        Collater,
+        NA
     }
 
     /// <summary>
