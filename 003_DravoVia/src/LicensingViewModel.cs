@@ -13,6 +13,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using DravoVia;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 using DravoVia.UI;
 
@@ -315,7 +316,7 @@ namespace DravoVia
                     {
                         if (cached.Value)
                         {
-                            await akp.jii(client, this, cached.Key).ConfigureAwait(false);
+                            await client.ActivateLicense(this, cached.Key).ConfigureAwait(false);
                         }
                     }
                 }
@@ -385,7 +386,7 @@ namespace DravoVia
                     {
                         if (license.CompanyGuid != Guid.Empty)
                         {
-                            await akp.jik(client, this, license).ConfigureAwait(false);
+                            await client.RenewActivation(this, license).ConfigureAwait(false);
                         }
                     }
                     LicensingWindowClosed?.Invoke(null, null);
@@ -468,7 +469,7 @@ namespace DravoVia
             windowOpen = false;
         }
 
-        private void StartRefreshTimer()
+        internal void StartRefreshTimer()
         {
             if (refreshTimer != null)
             {
@@ -540,17 +541,17 @@ namespace DravoVia
                     licenses.Clear();
                     foreach (License license in companyLicenses)
                     {
-                        if (license.Type != ELicenseType.None && !licenses.ContainsKey(license.Type.ToString()))
+                        if (license.Type != eLicenseType.None && !licenses.ContainsKey(license.Type.ToString()))
                         {
                             licenses.Add(license.Type.ToString(), license);
                         }
                     }
-                    foreach (string text in Enum.GetNames(typeof(ELicenseType)))
+                    foreach (string text in Enum.GetNames(typeof(eLicenseType)))
                     {
                         if (!(text == ale.jnh("", 58768)) && !licenses.ContainsKey(text))
                         {
                             License license = new License();
-                            license.Type = (ELicenseType)Enum.Parse(typeof(ELicenseType), text);
+                            license.Type = (eLicenseType)Enum.Parse(typeof(eLicenseType), text);
                             licenses.Add(license.Type.ToString(), license);
                         }
                     }
@@ -581,11 +582,11 @@ namespace DravoVia
                         }
                         if (activations.Any(a => a.Username == Environment.UserName && a.ComputerName == Environment.MachineName && a.LicenseGuid == license.Guid))
                         {
-                            await akp.jii(client, this, license).ConfigureAwait(false);
+                            await client.ActivateLicense(this, license).ConfigureAwait(false);
                         }
                         else
                         {
-                            akp.jim(this, license);
+                            this.UpdateActivationStatus(license);
                         }
                     }
                     FirePropertyChanged(ale.jnh("", 58116));
@@ -617,7 +618,7 @@ namespace DravoVia
                 await client.ApiActivationsCompanyAsync(ActiveCompany.Guid).ConfigureAwait(false);
                 foreach (License license in Licenses.Values)
                 {
-                    await akp.jij(client, this, license);
+                    await client.DeactivateLicense(this, license);
                 }
                 ResetLicenses();
                 cachedLicenses.Clear();
@@ -643,7 +644,7 @@ namespace DravoVia
                     {
                         LicenseActivations[license.Type.ToString()].Add(activation);
                     }
-                    akp.jim(this, license);
+                    this.UpdateActivationStatus(license);
                 }
                 FirePropertyChanged(ale.jnh("", 60836));
                 FirePropertyChanged(ale.jnh("", 59930));
@@ -659,12 +660,12 @@ namespace DravoVia
             licenseActivationStatus.Clear();
             licenseActivations.Clear();
             licenseCounts.Clear();
-            foreach (string text in Enum.GetNames(typeof(ELicenseType)))
+            foreach (string text in Enum.GetNames(typeof(eLicenseType)))
             {
                 if (!(text == ((_1_1)akg.bkj[0]).bkh[11]))
                 {
                     License license = new License();
-                    license.Type = (ELicenseType)Enum.Parse(typeof(ELicenseType), text);
+                    license.Type = (eLicenseType)Enum.Parse(typeof(eLicenseType), text);
                     license.Guid = Guid.Empty;
                     licenses.Add(license.Type.ToString(), license);
                     licenseActivationStatus.Add(license.Type.ToString(), false);
@@ -750,7 +751,7 @@ namespace DravoVia
                 {
                     License license = new License();
                     string[] array2 = array[i].Split(',');
-                    license.Type = (ELicenseType)Enum.Parse(typeof(ELicenseType), array2[0]);
+                    license.Type = (eLicenseType)Enum.Parse(typeof(eLicenseType), array2[0]);
                     cachedLicenses.Add(license, bool.Parse(array2[1]));
                 }
             }
@@ -831,6 +832,32 @@ namespace DravoVia
                     break;
             }
             return Visibility.Collapsed;
+        }
+
+        private bool IsActive(string licenseType)
+        {
+            return LicenseActivationStatus.TryGetValue(licenseType, out bool active) && active;
+        }
+
+        /// <summary>
+        /// Visible when the licence of that kind is activated on this computer; a free licence needs none.
+        /// </summary>
+        public Visibility LicenseHasAccess_Green(eLicenseTypes licenseType)
+        {
+            return licenseType == eLicenseTypes.FreeLicense || IsActive(licenseType.ToString()) ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        public bool HasDesignLicense()
+        {
+            return IsActive(nameof(eLicenseType.Design));
+        }
+
+        /// <summary>
+        /// The utilities product, the universal IFC licence, is activated.
+        /// </summary>
+        public bool IsInUtilitiesShrinkwrap()
+        {
+            return IsActive(nameof(eLicenseType.UniversalIFC));
         }
 
         public bool HasNoActiveLicense()

@@ -12,10 +12,10 @@ namespace DravoVia
     /// </summary>
     sealed partial class LicensingWindow : Window
     {
-        private Licensing _LicensingViewModel;
+        private LicensingViewModel _LicensingViewModel;
         private XceleRAYtorClient _api;
 
-        internal LicensingWindow(Licensing licensingViewModel, XceleRAYtorClient api)
+        internal LicensingWindow(LicensingViewModel licensingViewModel, XceleRAYtorClient api)
         {
             //  Initialize viewmodel, window properties and event listeners
             DataContext = licensingViewModel;
@@ -45,7 +45,7 @@ namespace DravoVia
 
         private void LicensingWindow_Closing(object sender, CancelEventArgs e)
         {
-            _LicensingViewModel.License();
+            _LicensingViewModel.ClearCredentialsIfLoggedOut();
         }
 
         private async void Lic_Checked(object sender, RoutedEventArgs e)

@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Documents;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.IFC.IFC2x3;
@@ -364,7 +365,7 @@ namespace DravoVia
                 OpenIfcCommand.CustomData = ActiveDoc_.Filename;
             }
             Task<XcMethodResult> task = ActiveDoc_.OpenIfc(filename, readOnly, Settings_.ToIfcSettings(runAsync, false, LicenseManager_, ""), DialogService_);
-            LicenseManager_.StartPZTimers(PZTracking.IssueStatusesViewed, PZTracking.IssueStatusesOpenViewed);
+            LicenseManager_.StartRefreshTimer();
             XcMethodResult openResult = await task;
             return openResult;
         }

@@ -7,12 +7,12 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Graphics.OpenGL;
 using DravoVia.IFC;
 using DravoVia.UI;
-using AsyncHelpers = DravoVia.Core.AsyncHelpers;
 using Cursor = System.Windows.Input.Cursor;
 
 namespace DravoVia

@@ -30,7 +30,7 @@ namespace DravoVia
                 return;
             }
 
-            if (activeDoc.DocAccessMode == DravoVia.Core.eDocAccessMode.ReadOnly)
+            if (activeDoc.DocAccessMode == DravoVia.Core.eDocAccessMode.ReadOnlyAlways)
             {
                 DisplayMessage(ale.jnh("\u0550\u0460䶲먬\xd938ꙉ\xdeca첎", 59721));
                 return;
@@ -136,7 +136,7 @@ namespace DravoVia
                 return;
             }
 
-            if (activeDoc.DocAccessMode == DravoVia.Core.eDocAccessMode.ReadOnly)
+            if (activeDoc.DocAccessMode == DravoVia.Core.eDocAccessMode.ReadOnlyAlways)
             {
                 DisplayMessage(ale.jnh("\u0550\u0460䶼먺\xd925ꙏ\xdef8첓懒寳", 58508));
                 return;

@@ -2,7 +2,10 @@ using DravoVia.Core;
 using DravoVia.UI;
 using DravoVia.Database;
 using DravoVia.Geometry;
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -428,7 +431,7 @@ public abstract class ToolBase : InputEventsBase
         }
         else if (_license != eLicenseTypes.All)
         {
-            if (!_mainVM.LicenseManager.LicenseActivationStatus[_license.ToString()])
+            if (_mainVM.LicenseManager.LicenseHasAccess_Green(_license) != Visibility.Visible)
             {
                 return "'" + _license + "' module not licensed";
             }

@@ -11,7 +11,7 @@ namespace DravoVia.Converters
         {
             if (value is License license)
             {
-                return $"{((MainWindowViewModel)System.Windows.Application.Current.MainWindow.DataContext).SettingsViewModel.LicenseActiationSeats[license.Type.ToString()]}/{license.Seats}";
+                return $"{((MainWindowViewModel)System.Windows.Application.Current.MainWindow.DataContext).LicenseManager.GetLicenseCounts()[license.Type.ToString()]}/{license.Seats}";
             }
             return "";
         }

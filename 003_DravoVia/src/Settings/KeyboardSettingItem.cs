@@ -279,9 +279,9 @@ namespace DravoVia.Settings
         {
             MainWindowViewModel vm = MainWindowViewModel.Instance;
 
-            if (_license != eLicenseTypes.NONE && vm.TheGUIConfiguration.WhatIsTheMinimumLicense(_license) == Visibility.Collapsed)
+            if (_license != eLicenseTypes.NONE && vm.LicenseManager.LicenseHasAccess_Green(_license) == Visibility.Collapsed)
             {
-                if (_license == eLicenseTypes.Professional && vm.TheGUIConfiguration.IsInUtilitiesShrinkwrap())
+                if (_license == eLicenseTypes.Professional && vm.LicenseManager.IsInUtilitiesShrinkwrap())
                 {
                 }
                 else
