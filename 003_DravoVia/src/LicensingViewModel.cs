@@ -469,7 +469,7 @@ namespace DravoVia
             windowOpen = false;
         }
 
-        internal void StartRefreshTimer()
+        private void StartRefreshTimer()
         {
             if (refreshTimer != null)
             {

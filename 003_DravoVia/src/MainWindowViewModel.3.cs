@@ -194,14 +194,15 @@ namespace DravoVia
             ViewsManager_ = new ViewsManager(this);
             BOMManager_ = new BOMManager(this);
             ErectionManager_ = new ErectionManager(this);
+            NotificationManager_ = new NotificationManager(this);
 
             //if we're in a test, fire here so the test doesn't need to wait for the on change event
             if (_unitTestingFlag.HasValue)
             {
-                CollaborationManager_SubscriptionChanged(null, null);
+                OnLicensesUpdated(null, null);
             }
 
-            _unitTestingFlag.ValueChanged += CollaborationManager_SubscriptionChanged;
+            _unitTestingFlag.ValueChanged += OnLicensesUpdated;
 
             #endregion
 

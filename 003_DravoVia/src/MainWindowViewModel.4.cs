@@ -104,7 +104,7 @@ namespace DravoVia
                     ActiveDoc.PropertyChanged += OnActiveDocPropertyChanged;
                 }
 
-                UpdateScreen();
+                Refresh();
                 CachedImages.Clear();
             }
         }
@@ -337,39 +337,6 @@ namespace DravoVia
             SetStatusMessage(status);
         }
 
-        private async Task<XcMethodResult> OpenIfcFileAsync(string filename, bool readOnly, bool runAsync)
-        {
-            OpenIfcCommand.CanExecute = false;
-            if (ActiveDoc_ != null && !readOnly && ActiveDoc_.IsModified)
-            {
-                try
-                {
-                    string autoSavePath = Path.Combine(ActiveDoc_.WorkingDirectory, Path.GetFileNameWithoutExtension(filename) + DialogService_.AutoSaveExtension);
-                    await ActiveDoc_.Save(autoSavePath, true, true);
-                }
-                catch (Exception e)
-                {
-                    if (Log.IsErrorEnabled)
-                    {
-                        Log.Error(e);
-                    }
-                    foreach (XcEntity entity in ActiveDoc_.RootEntity.ContainedObjects)
-                    {
-                        entity.IsSelected = false;
-                    }
-                }
-            }
-            OpenIfcCommand.CustomData = "";
-            if (ActiveDoc_ != null)
-            {
-                OpenIfcCommand.CustomData = ActiveDoc_.Filename;
-            }
-            Task<XcMethodResult> task = ActiveDoc_.OpenIfc(filename, readOnly, Settings_.ToIfcSettings(runAsync, false, LicenseManager_, ""), DialogService_);
-            LicenseManager_.StartRefreshTimer();
-            XcMethodResult openResult = await task;
-            return openResult;
-        }
-
         private void UpdateActiveDoc()
         {
             if (ActiveDoc_ == null)
@@ -572,30 +539,9 @@ namespace DravoVia
             OpenIfc(openFileDialog.FileName, openFileDialog.ReadOnlyChecked, true);
         }
 
-        public async void OpenIfc(string filename, bool readOnly, bool runAsync)
+        public void OpenIfc(string filename, bool readOnly, bool runAsync)
         {
-            {
-                if (ActiveDoc_ != null)
-                {
-                    LogServiceManager.PerformAction(LogServiceActionName.LoadNewModel);
-                }
-
-                if (ActiveDoc == null)
-                {
-                    ActiveDoc_ = new XcDoc(new IFCSettings("Default"));
-                    ActiveDoc = ActiveDoc_;
-                }
-
-                var taskResult = await OpenIfcFileAsync(filename, readOnly, runAsync);
-                if (taskResult.Success)
-                {
-                }
-                else
-                {
-                    ShowAlert(taskResult.Message, XcAlertStatus.FAILED);
-                    UpdateWindowTitle();
-                }
-            }
+            ProcessIfcStory(filename, readOnly, runAsync);
         }
 
         public void OpenPath(string path, bool readOnly)

@@ -48,11 +48,11 @@ namespace DravoVia
 
                 Scene.WatermarkText = string.Empty;
                 Scene.SubWatermarkText = string.Empty;
+                ActiveDoc_.ClearUndoHistory();
                 ActiveDoc_.Close();
                 ActiveDoc_ = null;
             }
             
-            ClearUndoList();
             ThemeColorManager.DetermineThemeColor();
             ClearStatusMessage();
             ClearInfoMessage();

@@ -86,7 +86,7 @@ namespace DravoVia
                 OpenIfc(_recentIFCs[0], false, true);
         }
 
-        public void SetCursor(Cursor cursor, bool setInputCursor)
+        public void SetCursor(Cursor cursor, bool setInputCursor = false)
         {
             if (IsUnitTesting) return;
             if (setInputCursor)
@@ -293,6 +293,52 @@ namespace DravoVia
             }
             
             Settings_.Save();
+        }
+
+        /// <summary>
+        /// Looks for the help documents shipped beside the program (the manual Help opens, the release notes
+        /// ReleaseNotes shows) and logs those that are missing.
+        /// </summary>
+        private void LoadHelpDocs()
+        {
+            string dir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            foreach (string helpDoc in new[] { @"\XceleRAYtor_Manual.pdf", @"\releaseNotes.md" })
+            {
+                if (!File.Exists(dir + helpDoc))
+                    Log.Warn("Help document not found: " + dir + helpDoc);
+            }
+        }
+
+        /// <summary>
+        /// Gives the main window's file menu and quick access items the view model's commands.
+        /// </summary>
+        private void WireCommands()
+        {
+            if (Application.Current?.MainWindow is not MainWindow window)
+                return;
+
+            window.mnuOpenIfc.Command = OpenIfcCommand;
+            window.mnuSave.Command = SaveDataCommand;
+            window.mnuSaveAs.Command = SaveAsCommand;
+            window.mnuSettings.Command = SettingsCommand;
+            window.QuickUndo.Command = UndoCommand;
+        }
+
+        /// <summary>
+        /// The file menu lists the recent files (RecentFilesCollection): tells it the list changed.
+        /// </summary>
+        private void UpdateRecentFilesMenu()
+        {
+            FirePropertyChanged(nameof(RecentFilesCollection));
+        }
+
+        /// <summary>
+        /// Once the managers exist, applies the settings to what they show (AnnotationManager and the others
+        /// listen to SettingsChanged).
+        /// </summary>
+        private void AnnotationCommand_SettingsClick(object sender, RoutedEventArgs e)
+        {
+            SettingsChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -131,7 +131,7 @@ namespace DravoVia
                 }
             }
 
-            if (e.PropertyName == nameof(MainWindowViewModel.SelectedTab))
+            if (e.PropertyName == nameof(MainWindowViewModel.SelectedRibbonTabIndex))
             {
                 _tcpClient = null;
             }

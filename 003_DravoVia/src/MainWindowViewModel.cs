@@ -80,6 +80,7 @@ namespace DravoVia
         private readonly AnnotationManager AnnotationManager_;
         private readonly StateManager StateManager_;
         private readonly BOMManager BOMManager_;
+        private readonly NotificationManager NotificationManager_;
         private readonly Dictionary<string, ToolBase> Tools_;
         private OptionsBar OptionsBarDefault_;
         private OptionsBar OptionsBarActive_;
@@ -132,6 +133,7 @@ namespace DravoVia
         public AnnotationManager AnnotationManager => AnnotationManager_;
         public StateManager StateManager => StateManager_;
         public BOMManager BOMManager => BOMManager_;
+        public NotificationManager NotificationManager => NotificationManager_;
         public Dictionary<string, ToolBase> Tools => Tools_;
         internal LicensingViewModel LicenseManager => LicenseManager_;
 
