@@ -37,6 +37,10 @@ public class Constants
     public const string ROUNDING_EIGHTH = "1/8\"";
     public const string ROUNDING_SIXTEENTH = "1/16\"";
     public const string XRAY_BLUE = "#2b579a";
+    /// <summary>The program's command line (App): a first argument that opens no document, a second that opens it without the user interface (compared in lower case), and the usage record of a file opened from it.</summary>
+    public const string XcelNoDocText = "nodoc";
+    public const string XcelNoGUIParam = "-nogui";
+    public const string ActivationFileOpenedEvent = "Activation File Opened";
     public const string NO_ZONES_MESSAGE = "This document does not have Zones. Create Zones before using.";
     public const string NO_LEVELS_MESSAGE = "This document does not have Levels. Create Levels before using.";
     public const string IMG_ARCH_DRAWING_ASSEMBLY = "ArchDrawingAssembly";
