@@ -29,6 +29,24 @@ namespace DravoVia
 		public static bool LicensesInitialized = false;
 		public static bool GLControlInitialized = false;
 
+		// Names of the usage records the start and the main window add.
+		public const string Init_Graphics = "Init Graphics";
+		public const string Init_Checking_Update = "Init Checking Update";
+		public const string Init_Checking_Update_Not_Optin = "Init Checking Update Not Opted In";
+		public const string Init_Plugin_Loaded = "Init Plugin Loaded";
+		public const string CATEGORY_EXCEPTIONTHROWN = "Exception Thrown";
+		public const string MachineId_Application_Close = "Application Close";
+		public const string Button_Quick_Menu_Toggle = "Quick Menu Toggle";
+		public const string Button_RecentFile_OpenFile = "Recent File Open";
+
+		// The recent files' context menu (its headers, which MainWindow switches on) and the separators of the record of an opened recent file.
+		public const string RECENT_FILE_OPEN_IN_EXPLORER = "Open containing folder";
+		public const string RECENT_FILE_OPEN_IN_READ_ONLY = "Open Read Only";
+		public const string RECENT_FILE_BUMP_UP = "Bump up";
+		public const string RECENT_FILE_REMOVE = "Remove";
+		public const string RECENT_FILE_FILEINFO = "$";
+		public const string RECENT_FILE_FILEACCESS = "$";
+
 		public static void AddStartRecord(MainWindowViewModel mainVM)
 		{
 			if (!UsageReportingEnabled)
