@@ -1,0 +1,25 @@
+// The program's hidden-string lookups (ale.jnh, AAb.ajX, Caldarix.jnh): each hands on to StringDecryptor (linked from
+// 009). No key or resource ships, so the strings are not decoded and a call that rests on one throws at run time.
+internal static class ale
+{
+    public static string jnh(string value, int index)
+    {
+        return StringDecryptor.Decrypt(value, index);
+    }
+}
+
+internal static class AAb
+{
+    public static string ajX(int index)
+    {
+        return StringDecryptor.Decrypt("", index);
+    }
+}
+
+internal static class Caldarix
+{
+    public static string jnh(string value, int index)
+    {
+        return StringDecryptor.Decrypt(value, index);
+    }
+}
