@@ -10,7 +10,30 @@ namespace DravoVia.Geometry
         ShadedWithWireframe,
         HiddenEdge = HiddenEdges,
         OutlineAndCenter,
-        CenterOnly
+        CenterOnly,
+        // names the program (003) uses
+        Component,
+        Default,
+        FLAT,
+        Flat,
+        FlatWithEdge,
+        ForceOff,
+        Gradient,
+        MaterialColor,
+        Midtone,
+        NoLighting,
+        None,
+        Objects,
+        Phong,
+        Smooth,
+        SmoothWithEdges,
+        Solid,
+        Surface_And_Wireframe,
+        Transparent,
+        Triangles,
+        WingedEdgesOnly,
+        WireDrawing,
+        WireframeOnefaceGoraud
     }
 
     //Orthographic
