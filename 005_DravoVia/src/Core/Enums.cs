@@ -639,6 +639,7 @@ namespace DravoVia.Core
         ASSEMBLY,
         BeamPieceMark,
         BlockoutInstance,
+        ConnectionPlate,
         ConcreteBlock,
         DeckPanel,
         EET_CONCRETE_ELEMENT,
