@@ -966,7 +966,7 @@ namespace DravoVia
 
 			_mainVM.DimensionManager.DimensionType = eDimensionType.Strand;
 
-			if (!_mainVM.ActiveDoc.SelectedEntity.IsConcreteEntity() && _mainVM.ActiveDoc.SelectedEntity?.EntityType != eEntityType.ConnectionPlate)
+			if (!_mainVM.ActiveDoc.SelectedEntity.IsConcreteEntity() && _mainVM.ActiveDoc.SelectedEntity?.EntityType != eStWpcEEntityType.ConnectionPlate)
 			{
 				return;
 			}
@@ -1242,7 +1242,7 @@ namespace DravoVia
 					}
 				}
 
-				if (entity.IsConcreteEntity() || _mainVM.ActiveDoc.SelectedEntity?.EntityType == eEntityType.ConnectionPlate)
+				if (entity.IsConcreteEntity() || _mainVM.ActiveDoc.SelectedEntity?.EntityType == eStWpcEEntityType.ConnectionPlate)
 				{
 					DimensionPiece(entity, doc);
 				}
@@ -1277,7 +1277,7 @@ namespace DravoVia
 				return;
 			}
 
-			if (entity.EntityType == eEntityType.ConnectionPlate)
+			if (entity.EntityType == eStWpcEEntityType.ConnectionPlate)
 			{
 				CurrentConcretes = new List<XcEntity> { entity };
 				XcModel model = entity.Geometry as XcModel;

@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 
 namespace DravoVia
@@ -38,9 +39,9 @@ namespace DravoVia
                 CreatedBy = Environment.UserName,
                 LastUpdated = DateTime.UtcNow,
                 CreatedAt = DateTime.UtcNow,
-                Category = ETicketCategory.SoftwareIssue,
+                Category = eTicketCategory.SoftwareIssue,
                 Guid = Guid.NewGuid(),
-                Status = ETicketStatus.Open
+                Status = eTicketStatus.Open
             };
 
             await client.ApiTicketsPostAsync(ticket);

@@ -12,6 +12,7 @@ using Fluent;
 using System.Windows.Automation.Peers;
 using System.Reflection.Emit;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 
 namespace DravoVia
 {
@@ -192,7 +193,7 @@ namespace DravoVia
             if ((int)m_tool.SelectedTicket.Category == index)
                 return;
 
-            m_tool.SelectedTicket.Category = (ETicketCategory)index;
+            m_tool.SelectedTicket.Category = (eTicketCategory)index;
         }
 
         private void MenuItem_Click(object sender, RoutedEventArgs e)

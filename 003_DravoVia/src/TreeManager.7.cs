@@ -98,7 +98,7 @@ namespace DravoVia
 
                 // *** Delete Old Steps if present ***
 
-                XcTree treeToRemove = doc.Trees.Where(c => c.Type == eTreeType.ByStep).FirstOrDefault();
+                XcTree treeToRemove = doc.Trees.Where(c => c.Style == eTreeStyle.Steps).FirstOrDefault();
                 if (treeToRemove != null)
                 {
                     doc.Trees.Remove(treeToRemove);
@@ -142,7 +142,7 @@ namespace DravoVia
             {
                 doc.ClearUndoHistory();
 
-                XcTree activeTree =  doc.Trees.Where(c => c.Type == eTreeType.ByStep).FirstOrDefault();
+                XcTree activeTree =  doc.Trees.Where(c => c.Style == eTreeStyle.Steps).FirstOrDefault();
 
                 XcEntity selectedStep = XcUtils.GetPAConcreteEntity(activeTree.Items);
 
