@@ -2,6 +2,7 @@ namespace DravoVia;
 
 using DravoVia.Core;
 using DravoVia.Geometry;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;

@@ -13,6 +13,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using DravoVia;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 using DravoVia.UI;
 

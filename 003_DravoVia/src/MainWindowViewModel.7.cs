@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Graphics.OpenGL;

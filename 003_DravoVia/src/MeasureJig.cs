@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using DravoVia.Core;
 using DravoVia.Geometry;
+using DravoVia.Settings;
 
 namespace DravoVia
 {

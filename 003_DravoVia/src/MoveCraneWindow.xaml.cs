@@ -1,5 +1,8 @@
 using DravoVia.Core;
 using DravoVia.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

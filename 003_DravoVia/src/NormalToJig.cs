@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Input;
 using DravoVia.Core;
 using DravoVia.Geometry;

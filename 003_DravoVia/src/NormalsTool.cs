@@ -1,3 +1,4 @@
+using System;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Laser;

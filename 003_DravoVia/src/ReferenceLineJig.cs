@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Input;
 using DravoVia.Core;
 using DravoVia.Geometry;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.Threading.Tasks;
+using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.UI;
 

@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 
 namespace DravoVia

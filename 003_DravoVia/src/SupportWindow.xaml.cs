@@ -12,6 +12,7 @@ using Fluent;
 using System.Windows.Automation.Peers;
 using System.Reflection.Emit;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 
 namespace DravoVia
 {

@@ -1,5 +1,8 @@
 using DravoVia.Database;
 using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq.Expressions;
 using System.Xml.Schema;
 using System.Xml.Serialization;

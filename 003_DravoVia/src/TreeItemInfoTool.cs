@@ -1,4 +1,5 @@
 using DravoVia.Core;
+using DravoVia.Geometry;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

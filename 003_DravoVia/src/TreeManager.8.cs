@@ -9,6 +9,7 @@ using DravoVia.Core;
 using DravoVia.Database;
 using DravoVia.Geometry;
 using DravoVia.IFC;
+using DravoVia.UI;
 
 namespace DravoVia
 {

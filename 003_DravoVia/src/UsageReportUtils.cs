@@ -10,6 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 
 

@@ -15,6 +15,7 @@ using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Graphics;
 using DravoVia.UI;
+using Font = System.Drawing.Font;
 
 namespace DravoVia
 {

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 
 namespace DravoVia.Converters
 {

@@ -9,6 +9,7 @@ using System.Windows.Controls;
 
 using APIDravoViaClient = DravoVia.API.DravoViaClient;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Converters;
 
 namespace DravoVia.Settings
