@@ -8,8 +8,6 @@ using System.Windows.Media;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.UI;
-using Line = DravoVia.Geometry.Line;
-using Point = DravoVia.Geometry.Point;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace DravoVia

@@ -27,7 +27,6 @@ using DravoVia.Laser;
 using DravoVia.Settings;
 using DravoVia.UI;
 using Newtonsoft.Json;
-using IfcPerimeterOffsetTypeEnum = DravoVia.Settings.IfcPerimeterOffsetTypeEnum;
 using System.Threading.Tasks;
 using DravoVia.IFC.IFC2x3;
 

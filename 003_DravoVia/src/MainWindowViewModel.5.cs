@@ -16,7 +16,6 @@ using DravoVia.IFC;
 using DravoVia.IFC.IFC2x3;
 using DravoVia.Settings;
 using DravoVia.UI;
-using GlobalParameters = DravoVia.Core.GlobalParameters;
 using Orientation = System.Windows.Controls.Orientation;
 using Path = System.IO.Path;
 using Task = System.Threading.Tasks.Task;

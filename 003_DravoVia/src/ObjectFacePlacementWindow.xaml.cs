@@ -6,7 +6,6 @@ using Core = DravoVia.Core;
 using UI = DravoVia.UI;
 using Geom = DravoVia.Geometry;
 using Laser = DravoVia.Laser;
-using WMath = XceleRAYtor.Math2D;
 
 namespace DravoVia
 {

@@ -11,8 +11,6 @@ using Xce = DravoVia;
 using UI = DravoVia.UI;
 using Geom = DravoVia.Geometry;
 using Laser = DravoVia.Laser;
-using LST = DravoVia.Core.LaserShared.States;
-using WMath = XceleRAYtor.Math2D;
 
 namespace DravoVia
 {
