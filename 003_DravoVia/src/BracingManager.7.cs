@@ -24,7 +24,7 @@ namespace DravoVia
                 return;
             }
 
-            if (this.dnv.ActiveDoc?.ActiveTree == null)
+            if (this.MainVM.ActiveDoc?.ActiveTree == null)
             {
                 return;
             }
@@ -45,7 +45,7 @@ namespace DravoVia
 
             if (strap.Geometry != null)
             {
-                this.dnv.GetGeometryLayer().Geometry.Remove(strap.Geometry);
+                this.MainVM.GetGeometryLayer().Geometry.Remove(strap.Geometry);
                 strap.Geometry = null;
             }
 
@@ -114,8 +114,8 @@ namespace DravoVia
                 // Prefs
                 ConcreteInfoPrefs ciPrefs = new ConcreteInfoPrefs
                 {
-                    MinBlockoutLengthFeet = this.dnv.Settings.UserSettings.MinBlockoutLengthFeet,
-                    MinBlockoutWidthFeet = this.dnv.Settings.UserSettings.MinBlockoutWidthFeet,
+                    MinBlockoutLengthFeet = this.MainVM.Settings.UserSettings.MinBlockoutLengthFeet,
+                    MinBlockoutWidthFeet = this.MainVM.Settings.UserSettings.MinBlockoutWidthFeet,
                 };
                 ConcreteInfo ci = ConcreteInfoManager.GetConcreteInfo(mainGeometryParent, ciPrefs, ciDict: ciDict);
 
@@ -398,7 +398,7 @@ namespace DravoVia
 
                 if (braceGroup != null && braceGroup.Geometry != null)
                 {
-                    this.dnv.GetGeometryLayer().Geometry.Add(braceGroup);
+                    this.MainVM.GetGeometryLayer().Geometry.Add(braceGroup);
                     strap.Geometry = braceGroup;
 
                     // Get snapping point
@@ -415,7 +415,7 @@ namespace DravoVia
                 this.FailedBraces.Add(failedBrace);
             }
 
-            this.dnv.Refresh();
+            this.MainVM.Refresh();
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace DravoVia
         /// </summary>
         public void UpdateBraceBeamGeometry(XcEntity braceBeam)
         {
-            if (this.dnv.ActiveDoc == null)
+            if (this.MainVM.ActiveDoc == null)
             {
                 return;
             }
@@ -546,7 +546,7 @@ namespace DravoVia
             // If we're regenerating, remove the previous generated geometry
             if (braceBeam.Geometry != null)
             {
-                this.dnv.GetGeometryLayer().Geometry.Remove(braceBeam.Geometry);
+                this.MainVM.GetGeometryLayer().Geometry.Remove(braceBeam.Geometry);
                 braceBeam.Geometry = null;
             }
 
@@ -584,10 +584,10 @@ namespace DravoVia
             XcGeometry braceBeamGeometry = this.GenerateBraceBeamGeometry(rodStartPos, rodEndPos, sideDimen1, sideDimen2, s1ConnectionPos, s1ConnectionVec, s1Offset, s1Spacing, s1Thickness, braceType, braceSize, braceBeam);
             braceBeamGeometry.HitTestable = false;
 
-            this.dnv.GetGeometryLayer().Geometry.Add(braceBeamGeometry);
+            this.MainVM.GetGeometryLayer().Geometry.Add(braceBeamGeometry);
             braceBeam.Geometry = braceBeamGeometry as XcModel;
 
-            this.dnv.Refresh();
+            this.MainVM.Refresh();
         }
     }
 }

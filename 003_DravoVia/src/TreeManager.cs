@@ -90,11 +90,11 @@ namespace DravoVia
         {
             get
             {
-                return hbq;
+                return _pieceTexts;
             }
             set
             {
-                hbq = value;
+                _pieceTexts = value;
                 FirePropertyChanged("PieceTextItems");
             }
         }
@@ -180,7 +180,7 @@ namespace DravoVia
         {
             get
             {
-                return hbl;
+                return _searchResults;
             }
         }
 
@@ -188,11 +188,11 @@ namespace DravoVia
         {
             get
             {
-                return hbe;
+                return _searchText;
             }
             set
             {
-                hbe = value;
+                _searchText = value;
                 // clear the message when the user changes the text
                 SearchMessage = string.Empty;
                 FirePropertyChanged("SearchText");
@@ -230,11 +230,11 @@ namespace DravoVia
         {
             get
             {
-                return hbh;
+                return _selectedSearchOption;
             }
             set
             {
-                hbh = value;
+                _selectedSearchOption = value;
                 FirePropertyChanged("SelectedSearchOption");
             }
         }
@@ -243,11 +243,11 @@ namespace DravoVia
         {
             get
             {
-                return hbi;
+                return _searchMessage;
             }
             set
             {
-                hbi = value;
+                _searchMessage = value;
                 FirePropertyChanged("SearchMessage");
                 FirePropertyChanged("SearchHasMessage");
                 FirePropertyChanged("SearchMessageVisibility");
@@ -264,7 +264,7 @@ namespace DravoVia
             set
             {
                 _searchGroupByIndex = value;
-                SetSearchResultSorting();
+                UpdateFilteredSearchItems();
                 FirePropertyChanged("SearchGroupByIndex");
                 FirePropertyChanged("IsSearchGroupByStep");
             }
