@@ -67,12 +67,12 @@ namespace DravoVia
 				g.Geometry.Add(secondPiece);
 				XcVector3 directionToGo = -stringerNormal;
 				XcRay rayToIsect = new XcRay(p12 + directionToGo * 0.001f, directionToGo);
-				HitInfo hitToCheckS = model.HitTest(0, 0, rayToIsect, _transform);
+				HitInfo hitToCheckS = model.HitTest(0, 0, rayToIsect, _transformUtils);
 
 				if (hitToCheckS == null)
 				{
 					rayToIsect = new XcRay(p13 + directionToGo * 0.001f, directionToGo);
-					hitToCheckS = model.HitTest(0, 0, rayToIsect, _transform);
+					hitToCheckS = model.HitTest(0, 0, rayToIsect, _transformUtils);
 				}
 				if (hitToCheckS != null)
 				{
@@ -118,12 +118,12 @@ namespace DravoVia
 				g.Geometry.Add(firstPiece);
 				XcVector3 directionToGo = -stringerNormal;
 				XcRay rayToIsect = new XcRay(p11 + directionToGo * 0.001f, directionToGo);
-				HitInfo hitToCheckS = model.HitTest(0, 0, rayToIsect, _transform);
+				HitInfo hitToCheckS = model.HitTest(0, 0, rayToIsect, _transformUtils);
 
 				if (hitToCheckS == null)
 				{
 					rayToIsect = new XcRay(p12 + directionToGo * 0.001f, directionToGo);
-					hitToCheckS = model.HitTest(0, 0, rayToIsect, _transform);
+					hitToCheckS = model.HitTest(0, 0, rayToIsect, _transformUtils);
 				}
 				if (hitToCheckS != null)
 				{
@@ -357,7 +357,7 @@ namespace DravoVia
 
 			float magi = (startPoint - intsect).Length;
 
-			if (!float.IsInfinity(magi) && !IsValueANumber(magi))
+			if (!float.IsInfinity(magi) && !float.IsNaN(magi))
 			{
 				length = magi;
 				ent.CustomData["CW_KB_L"] = length.ToString();
@@ -370,7 +370,7 @@ namespace DravoVia
 
 			XcVector3 IBeamFaceAlongCenter = XcVector3.Cross(XcVector3.UnitZ, directionTmp.Normalized());
 
-			if (IsPointNaN(IBeamFaceAlongCenter))
+			if (GeomUtils.IsVectorNaN(IBeamFaceAlongCenter))
 			{
 				IBeamFaceAlongCenter = XcVector3.UnitY;
 			}

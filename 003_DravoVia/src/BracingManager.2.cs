@@ -146,7 +146,7 @@ namespace DravoVia
 
       if (ent.ImgSource == Constants.BRACE_BRACE_ICON)
       {
-        UpdateBraceProps(ent);
+        AssignBraceCustomData(ent);
         return ent;
       }
 
@@ -154,7 +154,7 @@ namespace DravoVia
       brace.ImgSource = Constants.BRACE_BRACE_ICON;
       brace.TreeName = Constants.BRACE_BRACE_ICON;
       ent.AddMoveChild(brace);
-      UpdateBraceProps(brace);
+      AssignBraceCustomData(brace);
 
       CurrentBraces = new List<XcEntity>() { brace };
 
@@ -172,7 +172,7 @@ namespace DravoVia
 
       if (ent.ImgSource == Constants.BRACE_STRAP_ICON)
       {
-        UpdateStrapProps(ent);
+        CheckFixObjectData(ent);
         return ent;
       }
 
@@ -180,7 +180,7 @@ namespace DravoVia
       strap.ImgSource = Constants.BRACE_STRAP_ICON;
       strap.TreeName = Constants.BRACE_STRAP_NAME;
       ent.AddMoveChild(strap);
-      UpdateStrapProps(strap);
+      CheckFixObjectData(strap);
 
       CurrentBraces = new List<XcEntity>() { strap };
 
@@ -198,7 +198,7 @@ namespace DravoVia
 
       if (ent.ImgSource == Constants.BRACE_SOLDIER_ICON)
       {
-        UpdateSoldierProps(ent);
+        CheckFixObjectData(ent);
         return ent;
       }
 
@@ -206,7 +206,7 @@ namespace DravoVia
       soldier.ImgSource = Constants.BRACE_SOLDIER_ICON;
       soldier.TreeName = Constants.BRACE_SOLDIER_NAME;
       ent.AddMoveChild(soldier);
-      UpdateSoldierProps(soldier);
+      CheckFixObjectData(soldier);
 
       CurrentBraces = new List<XcEntity>() { soldier };
 
@@ -223,7 +223,7 @@ namespace DravoVia
 
       if (ent.ImgSource == Constants.BRACE_ANGLE_ICON)
       {
-        UpdateAngleProps(ent);
+        AssignAngleCustomData(ent);
         return ent;
       }
 
@@ -231,7 +231,7 @@ namespace DravoVia
       angle.ImgSource = Constants.BRACE_ANGLE_ICON;
       angle.TreeName = Constants.BRACE_ANGLE_NAME;
       ent.AddMoveChild(angle);
-      UpdateAngleProps(angle);
+      AssignAngleCustomData(angle);
 
       CurrentBraces = new List<XcEntity>() { angle };
 
@@ -294,7 +294,7 @@ namespace DravoVia
 
       if (ent != null && ent.ImgSource == Constants.BRACE_BRACE_BEAM_ICON)
       {
-        UpdateBraceBeamProps(ent);
+        AssignISecCustomData(ent);
         return ent;
       }
 
@@ -309,7 +309,7 @@ namespace DravoVia
       braceBeam.ImgSource = Constants.BRACE_BRACE_BEAM_ICON;
       braceBeam.TreeName = Constants.BRACE_BRACE_BEAM_NAME;
       ent.AddMoveChild(braceBeam);
-      UpdateBraceBeamProps(braceBeam);
+      AssignISecCustomData(braceBeam);
 
       CurrentBraces.Clear();
       CurrentBraces.Add(braceBeam);

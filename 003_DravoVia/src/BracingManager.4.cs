@@ -240,7 +240,7 @@ namespace DravoVia
                 List<XcFace> faces2 = new List<XcFace>();
                 List<XcFace> faces3 = new List<XcFace>();
 
-                GetFaces(info, faces0, faces1, faces2, faces3);
+                GetDimensionFacesForConcrete(info, faces0, faces1, faces2, faces3);
 
                 XcVector3 fDir0 = XcVector3.Zero, fDir1 = XcVector3.Zero, fDir2 = XcVector3.Zero, fDir3 = XcVector3.Zero;
 
@@ -487,7 +487,7 @@ namespace DravoVia
             }
             if (braceFaces != null && braceFaces.Any())
             {
-                XcGeometryGroup geomBrace = CreateNewBraceGeom(parGeom, braceType, groupNumber, footingOffsetVerticalAdjust,
+                XcGeometryGroup geomBrace = CreateBraceGeometry(parGeom, braceType, groupNumber, footingOffsetVerticalAdjust,
                     footingWidth, footingDepth, footingOffsetHorizontalAdjust, embeddmentMode, braceIndex, footingSetting, extensionOffsetVerticalAdjust, extensionOffsetHorizontalAdjust,
                     row, extensionSetting, headingSetting, extensionLength, headingLength, column, braceFaces, braceDirection, upDirection, widthFactor, ext, plateThickness, color, geometryValid);
                 if (geomBrace != null && geomBrace.Geometry != null)

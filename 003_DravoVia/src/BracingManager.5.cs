@@ -40,7 +40,7 @@ namespace DravoVia
             XcExtents ext = bim?.GetExtents(true);
             if (ext == null) { return; }
 
-            RefreshSoldierCD(soldier);
+            CheckFixObjectData(soldier);
 
             if (soldier.CustomData.ContainsKey(global::ale.jnh("", 57731)))
             {
@@ -103,7 +103,7 @@ namespace DravoVia
                 List<XcFace> faces2 = new List<XcFace>();
                 List<XcFace> faces3 = new List<XcFace>();
 
-                AdjacentConcreteInfos(cInfo, faces0, faces1, faces2, faces3);
+                GetDimensionFacesForConcrete(cInfo, faces0, faces1, faces2, faces3);
                 XcVector3 norm0 = XcVector3.Zero;
                 XcVector3 norm1 = XcVector3.Zero;
                 XcVector3 norm2 = XcVector3.Zero;
@@ -244,8 +244,8 @@ namespace DravoVia
                 {
                     if (bim != null)
                     {
-                        XcVector3 xcv0 = GetBarryCenter(faces0, bim);
-                        XcVector3 xcv1 = GetBarryCenter(faces1, bim);
+                        XcVector3 xcv0 = GetFaceCenter(faces0, bim);
+                        XcVector3 xcv1 = GetFaceCenter(faces1, bim);
 
                         GeomUtils.dist_to_plane_normalized_v3(xcv0, xcv1, faces0.Last().GetFacingDirection(false));
                     }

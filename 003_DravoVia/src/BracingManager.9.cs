@@ -30,7 +30,7 @@ namespace DravoVia
             float headingLengthMeters = GeomUtils.InchesToMeters(headingLength);
             float headingWidthMeters = GeomUtils.InchesToMeters(headingWidth);
 
-            XcVector3 center = dot(faces).GetCenterPoint();
+            XcVector3 center = GetFacesExtents(faces).GetCenterPoint();
             XcVector3 bottomCenter = new XcVector3(center.X, center.Y, extents.MinZ) - (dir2 * thickness / 2f) + XcVector3.UnitZ * elevationMeters;
 
             XcGeometryGroup group = new XcGeometryGroup { EntityId = model.EntityId };
@@ -522,7 +522,7 @@ namespace DravoVia
 
             group.HighlightColor = MainVM.Settings.UserSettings.SelectedItemColor;
 
-            FirePropertyChanged(nameof(Braces));
+            FirePropertyChanged(nameof(CurrentBraces));
             return group;
         }
         #endregion

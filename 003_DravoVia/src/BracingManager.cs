@@ -54,7 +54,7 @@ namespace DravoVia
 
             FailedBraces.Clear();
 
-            ShowBracesCommand = Command.CreateNew(ShowBracesAction, "", "", "", "", eCommandLocation.None, eLicenseTypes.None, eKeyModifiers.None, eKeyModifiers.None, "");
+            ShowBracesCommand = Command.CreateNew(ToggleShowBraces, "", "", "", "", eCommandLocation.None, eLicenseTypes.None, eKeyModifiers.None, eKeyModifiers.None, "");
         }
 
         public bool ShowBraces

@@ -71,7 +71,7 @@ namespace DravoVia
                 brace.CustomData.Remove("orientation");
             }
 
-            AssignBraceSectionCustomData(brace.LinkedEntities);
+            InitializeConnector(brace.LinkedEntities);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace DravoVia
 
             if (!angle.CustomData.ContainsKey("material")) angle.CustomData["material"] = "Cast Steel";
 
-            AssignBraceSectionCustomData(angle.LinkedEntities);
+            InitializeConnector(angle.LinkedEntities);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace DravoVia
 
             if (!angle.CustomData.ContainsKey("end_restraint")) angle.CustomData["end_restraint"] = "2";
 
-            AssignBraceSectionCustomData(angle.LinkedEntities);
+            InitializeConnector(angle.LinkedEntities);
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace DravoVia
 
             if (!isec.CustomData.ContainsKey("material")) isec.CustomData["material"] = "Cast Steel";
 
-            AssignBraceSectionCustomData(isec.LinkedEntities);
+            InitializeConnector(isec.LinkedEntities);
         }
 
         #endregion

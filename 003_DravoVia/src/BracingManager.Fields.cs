@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.Linq;
+using DravoVia.Core;
+using DravoVia.Geometry;
+using DravoVia.UI;
+
+namespace DravoVia
+{
+    // Helpers of the bracing manager that the other pieces call and none declares.
+    public partial class BracingManager : ViewModelBase
+    {
+        // A brace connects two entities: its linked list holds one slot for each end.
+        private void InitializeConnector(List<XcEntity> linkedEntities)
+        {
+            while (linkedEntities.Count < 2)
+                linkedEntities.Add(null);
+        }
+
+        // The concrete's faces in the four plan directions: along the width, the length and their opposites.
+        private void GetDimensionFacesForConcrete(ConcreteInfo info, List<XcFace> width, List<XcFace> length, List<XcFace> negWidth, List<XcFace> negLength)
+        {
+            width.AddRange(info.SideFaces1);
+            length.AddRange(info.EndFaces1);
+            negWidth.AddRange(info.SideFaces2);
+            negLength.AddRange(info.EndFaces2);
+        }
+
+        // Drop faces that lie at the centre of an earlier face of the list (the same face found twice).
+        private void CleanCloseFaces(List<XcFace> faces, XcModel model)
+        {
+            for (int i = faces.Count - 1; i > 0; i--)
+            {
+                XcVector3 center = faces[i].GetCenterPoint(true);
+                if (faces.Take(i).Any(f => GeomUtils.VectorEquals(f.GetCenterPoint(true), center)))
+                    faces.RemoveAt(i);
+            }
+        }
+
+        private void CheckTreeNames(XcEntity angle)
+        {
+            if (string.IsNullOrEmpty(angle.TreeName))
+                angle.TreeName = Constants.BRACE_ANGLE_NAME;
+        }
+    }
+}
