@@ -48,6 +48,8 @@ namespace DravoVia
 
         public bool MarkAtFront => gde == 0;
 
+        public double PieceLength => gcm;
+
         public eAxleTypes AxleType
         {
             get => (eAxleTypes)gdf;
