@@ -392,7 +392,7 @@ namespace DravoVia
                             braceFaces = faceA;
                             braceDirection = fDirA;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirA);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace DravoVia
                             braceFaces = faceB;
                             braceDirection = fDirB;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirB);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {
@@ -423,7 +423,7 @@ namespace DravoVia
                             braceFaces = faceC;
                             braceDirection = fDirC;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirC);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {
@@ -439,7 +439,7 @@ namespace DravoVia
                             braceFaces = faceD;
                             braceDirection = fDirD;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirD);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {

@@ -278,7 +278,7 @@ namespace DravoVia
 							selectedFaces = largestWidthFaces;
 							faceDirection1 = largestWidthFacingDir;
 							vertical1 = XcVector3.Cross(XcVector3.UnitZ, largestWidthFacingDir);
-							length1 = Length(selectedFaces, model);
+							length1 = GetFacesLength(selectedFaces, model);
 						}
 						else
 						{
@@ -294,7 +294,7 @@ namespace DravoVia
 							selectedFaces = largestLenFaces;
 							faceDirection1 = largestLenFacingDir;
 							vertical1 = XcVector3.Cross(XcVector3.UnitZ, largestLenFacingDir);
-							length1 = Length(selectedFaces, model);
+							length1 = GetFacesLength(selectedFaces, model);
 						}
 						else
 						{
@@ -310,7 +310,7 @@ namespace DravoVia
 							selectedFaces = largestNegWidthFaces;
 							faceDirection1 = largestNegWidthFacingDir;
 							vertical1 = XcVector3.Cross(XcVector3.UnitZ, largestNegWidthFacingDir);
-							length1 = Length(selectedFaces, model);
+							length1 = GetFacesLength(selectedFaces, model);
 						}
 						else
 						{
@@ -326,7 +326,7 @@ namespace DravoVia
 							selectedFaces = largestNegLenFaces;
 							faceDirection1 = largestNegLenFacingDir;
 							vertical1 = XcVector3.Cross(XcVector3.UnitZ, largestNegLenFacingDir);
-							length1 = Length(selectedFaces, model);
+							length1 = GetFacesLength(selectedFaces, model);
 						}
 						else
 						{

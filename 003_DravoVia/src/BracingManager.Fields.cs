@@ -25,8 +25,9 @@ namespace DravoVia
             negLength.AddRange(info.EndFaces2);
         }
 
-        // Drop faces that lie at the centre of an earlier face of the list (the same face found twice).
-        private void CleanCloseFaces(List<XcFace> faces, XcModel model)
+        // Drop faces that lie at the centre of an earlier face of the list (the same face found twice);
+        // gives the lowest height of the faces that stay, where the brace stands.
+        private float CleanCloseFaces(List<XcFace> faces, XcModel model)
         {
             for (int i = faces.Count - 1; i > 0; i--)
             {
@@ -34,6 +35,7 @@ namespace DravoVia
                 if (faces.Take(i).Any(f => GeomUtils.VectorEquals(f.GetCenterPoint(true), center)))
                     faces.RemoveAt(i);
             }
+            return faces.Count == 0 ? 0f : faces.Min(f => f.GetExtents(true).MinZ);
         }
 
         private void CheckTreeNames(XcEntity angle)

@@ -69,7 +69,7 @@ namespace DravoVia
             var bindings = new Binding
             {
                 Mode = BindingMode.OneWay,
-                Path = new PropertyPath(BindableShowLaborHours.Translate())
+                Path = new PropertyPath("MarkNumbersManager.ShowLaborHours")
             };
             manhours.SetBinding(ToggleButton.IsCheckedProperty, bindings);
             manhours.Command = _mainWindowViewModel.MarkNumbersManager.ShowLaborHoursCommand;
@@ -77,7 +77,7 @@ namespace DravoVia
             var bindingc = new Binding
             {
                 Mode = BindingMode.OneWay,
-                Path = new PropertyPath(BindableShowCraneHours.Translate())
+                Path = new PropertyPath("MarkNumbersManager.ShowCraneHours")
             };
             craneHours.SetBinding(ToggleButton.IsCheckedProperty, bindingc);
             craneHours.Command = _mainWindowViewModel.MarkNumbersManager.ShowCraneHoursCommand;
@@ -152,7 +152,7 @@ namespace DravoVia
 
         private void OnActiveDocPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == ActiveTree.Translate())
+            if (e.PropertyName == nameof(XcDoc.ActiveTree))
             {
                 XcDoc activeDoc = _mainWindowViewModel.ActiveDoc;
                 if (activeDoc == null)
@@ -178,7 +178,7 @@ namespace DravoVia
         }
         private void OnSearchResultEntitiesChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
-            FirePropertyChanged(_filteredSearchItems.Translate());
+            FirePropertyChanged(nameof(SearchResultEntitiesGrouped));
         }
 
         private void UpdateFilteredSearchItems()
@@ -263,7 +263,7 @@ namespace DravoVia
             List<XcSearchResultItem> list = _searchResults.ToList();
             list.Sort((g1, g2) => g1.GroupName.CompareTo(g2.GroupName));
             _searchResults = new ObservableCollection<XcSearchResultItem>(list);
-            FirePropertyChanged(_filteredSearchItems.Translate());
+            FirePropertyChanged(nameof(SearchResultEntitiesGrouped));
 
         }
         #endregion
