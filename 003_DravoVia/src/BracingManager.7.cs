@@ -63,7 +63,7 @@ namespace DravoVia
                 return;
             }
 
-            this.GetStrapData(strap);
+            this.CheckFixObjectData(strap);
             if (strap.CustomData.ContainsKey(GeometryMgmtData.STRAP_PARAMETER_COLLAR_DIAM))
             {
                 float.TryParse(strap.CustomData[GeometryMgmtData.STRAP_PARAMETER_COLLAR_DIAM], out collarDiam);
@@ -124,7 +124,7 @@ namespace DravoVia
                 List<XcFace> eastFaces = new List<XcFace>();
                 List<XcFace> westFaces = new List<XcFace>();
 
-                this.DecomposeColumnToFaces(ci, northFaces, southFaces, eastFaces, westFaces);
+                this.GetDimensionFacesForConcrete(ci, northFaces, southFaces, eastFaces, westFaces);
 
                 XcVector3 northFacingVector = XcVector3.Zero;
                 XcVector3 southFacingVector = XcVector3.Zero;
@@ -441,7 +441,7 @@ namespace DravoVia
             eBraceBeamType braceType = eBraceBeamType.W_Rod;
             eBraceBeamSize braceSize = eBraceBeamSize.Normal;
 
-            this.GetBraceBeamData(braceBeam);
+            this.AssignISecCustomData(braceBeam);
 
             if (braceBeam.CustomData.ContainsKey(GeometryMgmtData.BRACE_PARAMETER_ROD_START_POS))
             {
