@@ -101,12 +101,6 @@ namespace DravoVia.Geometry
             }
         }
 
-        public override XcMatrix Transform
-        {
-            get { return base.Transform; }
-            set { base.Transform = value; }
-        }
-
         #endregion
 
         #region Public Methods
