@@ -169,6 +169,19 @@ namespace DravoVia.Geometry
 
         public float Length => MathF.Sqrt(X * X + Y * Y + Z * Z);
 
+        /// <summary>
+        /// Whether the vector equals the other within GeomUtils' float tolerance (or the given one).
+        /// </summary>
+        public bool VectorEquals(XcVector3 other)
+        {
+            return GeomUtils.VectorEquals(this, other);
+        }
+
+        public bool VectorEquals(XcVector3 other, float tolerance)
+        {
+            return GeomUtils.VectorEquals(this, other, tolerance);
+        }
+
         public float LengthSquared => X * X + Y * Y + Z * Z;
         #endregion
 
