@@ -10,7 +10,12 @@ namespace DravoVia.Geometry
         ShadedWithWireframe,
         HiddenEdge = HiddenEdges,
         OutlineAndCenter,
-        CenterOnly
+        CenterOnly,
+        // named by the program's other versions
+        FLAT, None, NoLighting, Smooth, SmoothWithEdges, FlatWithEdge, Phong, Gradient, Midtone, Solid, Transparent,
+        MaterialColor, Default, ForceOff, WireDrawing, Surface_And_Wireframe, WireframeOnefaceGoraud, Triangles,
+        Objects, Component, WingedEdgesOnly,
+        Flat = FLAT
     }
 
     //Orthographic
@@ -19,7 +24,11 @@ namespace DravoVia.Geometry
         Top, Bottom,
         Left, Right,
         Front, Back,
-        Isometric
+        Isometric,
+        // named by the program's other versions
+        XYTop, XYBottom, XZLeft, XZRight, YZFront, YZBack,
+        NORTH, SOUTH, EAST, WEST,
+        TOP = Top, BOTTOM = Bottom, ISO = Isometric
     }
 
     public enum eGraphicsBackend
@@ -32,7 +41,7 @@ namespace DravoVia.Geometry
     /// </summary>
     public enum eLevelOfDetail
     {
-        OnlyEssential, Full, Feature, Low, Medium, LOW = Low
+        OnlyEssential, Full, Feature, Low, Medium, LOD_0, LOW = Low
     }
 
     public enum eAntialiasingMode
@@ -41,17 +50,20 @@ namespace DravoVia.Geometry
         FastApproximateAntialiasing = FXAA,
         SuperSampling = SSAA,
         MultisampledSuperSampling = MSAA,
-        HardwareMSAA
+        HardwareMSAA,
+        Off, Full, Major, End
     }
 
     public enum eDimensionEntityType
     {
-        None, Point, Line
+        None, Point, Line,
+        Vertex, Center, LineNearestPt, External, IfcData, StWpcENode, StWpcEEntity, TEMP_POINT
     }
 
     public enum eDimensionStyle
     {
-        Chain, Ordinate, OrdinateValueOnly
+        Chain, Ordinate, OrdinateValueOnly,
+        Normal, Stacked, DoubleEnded
     }
 
     public enum eDefinedElevationDir
@@ -60,16 +72,17 @@ namespace DravoVia.Geometry
     }
     public enum eShape3dType
     {
-        Rectangle = 1, Circle = 2, Ellipse = 2, Arrow = 3, Cloud = 4
+        Rectangle = 1, Circle = 2, Ellipse = 2, Arrow = 3, Cloud = 4,
+        RECTANGLE = Rectangle, ELLIPSE = Ellipse, ARROW = Arrow, CLOUD = Cloud
     }
 
     public enum eTopMostPriority
     {
         None,
-        Low,
-        Plane,
         Medium,
         High,
+        Low,
+        Plane,
         ENTITY
     }
 
@@ -91,7 +104,9 @@ namespace DravoVia.Geometry
     {
         Left,
         Center,
-        Right
+        Right,
+        Below,
+        Inline
     }
 
     /// <summary>
@@ -152,7 +167,17 @@ namespace DravoVia.Geometry
         Pill,
         Triangle,
         ElevRef,
-        None
+        None,
+        ROUNDED,
+        Round,
+        OutlineRectangle,
+        TwoPoint,
+        TableCell,
+        Line,
+        Dot,
+        ELEV_RIGHT,
+        NONE = None,
+        CIRCLE = Circle
     }
 
     public enum eImagePositionType
@@ -188,6 +213,17 @@ namespace DravoVia.Geometry
         Text,
         Number,
         UserName,
-        CheckBox
+        CheckBox,
+        String,
+        Numeric,
+        Int,
+        Decimal,
+        Bool,
+        Date,
+        User,
+        CheckMark,
+        DaysTill,
+        Left,
+        Username = UserName
     }
 }
