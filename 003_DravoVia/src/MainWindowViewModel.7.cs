@@ -7,12 +7,12 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 using DravoVia.Geometry;
 using DravoVia.Graphics.OpenGL;
 using DravoVia.IFC;
 using DravoVia.UI;
-using AsyncHelpers = DravoVia.Core.AsyncHelpers;
 using Cursor = System.Windows.Input.Cursor;
 
 namespace DravoVia
@@ -82,11 +82,11 @@ namespace DravoVia
 
         private void ReopenAction()
         {
-            if (bgz.Count > 0 && File.Exists(bgz[0]))
-                OpenIfc(bgz[0], false, true);
+            if (_recentIFCs.Count > 0 && File.Exists(_recentIFCs[0]))
+                OpenIfc(_recentIFCs[0], false, true);
         }
 
-        public void SetCursor(Cursor cursor, bool setInputCursor)
+        public void SetCursor(Cursor cursor, bool setInputCursor = false)
         {
             if (IsUnitTesting) return;
             if (setInputCursor)
@@ -98,12 +98,12 @@ namespace DravoVia
 
         private void NotesCommandAction()
         {
-            bji();
+            ShowCriticalNotes();
         }
 
         private void ShowCriticalBracesWindow()
         {
-            bgv.Show();
+            CriticalBracesWindow_.Show();
         }
 
         private void CompleteNotesAuth(Task action)
@@ -118,20 +118,20 @@ namespace DravoVia
 
         private void RepaintInternal()
         {
-            ((object)bfu as XcGLControl)?.Draw();
-            bjf = 0;
+            ((object)GraphicsControl_ as XcGLControl)?.Draw();
+            Counter_ = 0;
         }
 
         private async void CheckForNewTickets()
         {
-            if (bft.ClientStatus != APIUtils.ETokenResponse.Valid)
+            if (Client_.ClientStatus != APIUtils.ETokenResponse.Valid)
                 return;
 
             try
             {
                 NewTicketMessageVisibility = System.Windows.Visibility.Collapsed;
                 var userSettings = Settings.UserSettings;
-                List<Ticket> tickets = (await bft.ApiTicketsUserAsync(Environment.UserName)).ToList();
+                List<Ticket> tickets = (await Client_.ApiTicketsUserAsync(Environment.UserName)).ToList();
                 if (tickets.Any())
                 {
                     tickets.Sort((a, b) => DateTime.Compare(a.LastUpdated, b.LastUpdated));
@@ -155,7 +155,7 @@ namespace DravoVia
 
         private async Task AwaitPendingWorkAsync()
         {
-            await bge.bbx();
+            await LicenseManager_.ReleaseActivationsAsync();
         }
 
         private async Task<XcMethodResult> LoadIfcDocumentAsync(string pathName, bool loadOption, bool runInBackground)
@@ -213,7 +213,7 @@ namespace DravoVia
                 }
 
                 stopwatch.Stop();
-                bhb.Info("Load time: " + stopwatch.ElapsedMilliseconds.ToString() + " ms");
+                Log.Info("Load time: " + stopwatch.ElapsedMilliseconds.ToString() + " ms");
             }
             catch (Exception ex)
             {
@@ -227,7 +227,7 @@ namespace DravoVia
             IsRibbonEnabled = true;
             if (!string.IsNullOrEmpty(result.Message))
             {
-                bhb.Info(result.Message);
+                Log.Info(result.Message);
                 DisplayMessage(result.Message);
             }
             if (result.Success)
@@ -241,14 +241,14 @@ namespace DravoVia
         {
             if (!File.Exists(PathName))
             {
-                bgz.Remove(PathName); // remove from list if not exists
-                bhb.Error("File does not exist at path: " + PathName);
+                _recentIFCs.Remove(PathName); // remove from list if not exists
+                Log.Error("File does not exist at path: " + PathName);
                 DisplayMessage("File does not exist at path: " + PathName);
                 return;
             }
             ActiveDoc = null;
 
-            bhb.Info("Opening IFC File: " + PathName);
+            Log.Info("Opening IFC File: " + PathName);
 
             ProgressVisibility = System.Windows.Visibility.Visible;
             IsRibbonEnabled = false;
@@ -263,36 +263,82 @@ namespace DravoVia
                                                             + MacroRecorder.OpenDelimiter2 + lastWriteTime;
             if (loadAsync)
             {
-                bgk = await LoadIfcDocumentAsync(PathName, loadOption, true);
+                _lastResult = await LoadIfcDocumentAsync(PathName, loadOption, true);
             }
             else
             {
-                bgk = AsyncHelpers.RunSync(() => LoadIfcDocumentAsync(PathName, loadOption, false));
+                _lastResult = AsyncHelpers.RunSync(() => LoadIfcDocumentAsync(PathName, loadOption, false));
             }
 
-            if (bgz.Contains(PathName))
+            if (_recentIFCs.Contains(PathName))
             {
-                bgz.Remove(PathName);
-                bgz.Insert(0,PathName);
+                _recentIFCs.Remove(PathName);
+                _recentIFCs.Insert(0,PathName);
             }
-            else if (bgz.Count < 11)
+            else if (_recentIFCs.Count < 11)
             {
-                bgz.Insert(0,PathName);
+                _recentIFCs.Insert(0,PathName);
             }
             else
             {
-                bgz.RemoveAt(bgz.Count - 1);
-                bgz.Insert(0,PathName);
+                _recentIFCs.RemoveAt(_recentIFCs.Count - 1);
+                _recentIFCs.Insert(0,PathName);
             }
             FirePropertyChanged("RecentFileItems");
             
-            bgx.UserSettings.RecentFilesCollection.Clear();
-            foreach (string recentFile in bgz)
+            Settings_.UserSettings.RecentFilesCollection.Clear();
+            foreach (string recentFile in _recentIFCs)
             {
-                bgx.UserSettings.RecentFilesCollection.Add(recentFile);
+                Settings_.UserSettings.RecentFilesCollection.Add(recentFile);
             }
             
-            bgx.Save();
+            Settings_.Save();
+        }
+
+        /// <summary>
+        /// Looks for the help documents shipped beside the program (the manual Help opens, the release notes
+        /// ReleaseNotes shows) and logs those that are missing.
+        /// </summary>
+        private void LoadHelpDocs()
+        {
+            string dir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            foreach (string helpDoc in new[] { @"\XceleRAYtor_Manual.pdf", @"\releaseNotes.md" })
+            {
+                if (!File.Exists(dir + helpDoc))
+                    Log.Warn("Help document not found: " + dir + helpDoc);
+            }
+        }
+
+        /// <summary>
+        /// Gives the main window's file menu and quick access items the view model's commands.
+        /// </summary>
+        private void WireCommands()
+        {
+            if (Application.Current?.MainWindow is not MainWindow window)
+                return;
+
+            window.mnuOpenIfc.Command = OpenIfcCommand;
+            window.mnuSave.Command = SaveDataCommand;
+            window.mnuSaveAs.Command = SaveAsCommand;
+            window.mnuSettings.Command = SettingsCommand;
+            window.QuickUndo.Command = UndoCommand;
+        }
+
+        /// <summary>
+        /// The file menu lists the recent files (RecentFilesCollection): tells it the list changed.
+        /// </summary>
+        private void UpdateRecentFilesMenu()
+        {
+            FirePropertyChanged(nameof(RecentFilesCollection));
+        }
+
+        /// <summary>
+        /// Once the managers exist, applies the settings to what they show (AnnotationManager and the others
+        /// listen to SettingsChanged).
+        /// </summary>
+        private void AnnotationCommand_SettingsClick(object sender, RoutedEventArgs e)
+        {
+            SettingsChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

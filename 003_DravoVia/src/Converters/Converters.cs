@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 
 namespace DravoVia.Converters
 {
@@ -11,7 +12,7 @@ namespace DravoVia.Converters
         {
             if (value is License license)
             {
-                return $"{((MainWindowViewModel)System.Windows.Application.Current.MainWindow.DataContext).SettingsViewModel.LicenseActiationSeats[license.Type.ToString()]}/{license.Seats}";
+                return $"{((MainWindowViewModel)System.Windows.Application.Current.MainWindow.DataContext).LicenseManager.GetLicenseCounts()[license.Type.ToString()]}/{license.Seats}";
             }
             return "";
         }
