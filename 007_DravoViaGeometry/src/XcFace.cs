@@ -244,7 +244,7 @@ namespace DravoVia.Geometry
             return ret;
         }
 
-        public XcVector3 GetCenterPoint(bool useTransform)
+        public XcVector3 GetCenterPoint(bool useTransform = true)
         {
             return GetExtents(useTransform).GetCenterPoint();
         }

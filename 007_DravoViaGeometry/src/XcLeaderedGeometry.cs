@@ -19,6 +19,7 @@ namespace DravoVia.Geometry
         private float textHeightMultiplier = 1f;
         private bool isBillboard = false;
         private XcPlane basePlane = null;
+        private float leaderThickness = 1f;
 
         #endregion
 
@@ -139,6 +140,19 @@ namespace DravoVia.Geometry
         }
 
         /// <summary>
+        /// Width of the leader line (a line width multiplier)
+        /// </summary>
+        public float LeaderThickness
+        {
+            get { return leaderThickness; }
+            set
+            {
+                leaderThickness = value;
+                NeedsRebuild = true;
+            }
+        }
+
+        /// <summary>
         /// When set, the geometry is shown only from the side it faces (right cross down)
         /// </summary>
         public bool FaceCulling { get; set; } = false;
@@ -193,6 +207,7 @@ namespace DravoVia.Geometry
             XcLine leaderLine = new XcLine(Position, LeaderPosition)
             {
                 DrawColor = DrawColor,
+                LineWidthMultiplier = LeaderThickness,
                 Tag = GeomUtils.AnnotationLeaderLineTag
             };
             Geometry.Add(leaderLine);

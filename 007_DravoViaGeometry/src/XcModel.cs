@@ -173,7 +173,7 @@ namespace DravoVia.Geometry
             return ext == null ? XcVector3.Zero : ext.GetCenterPoint();
         }
 
-        public List<XcFace> GetSimpleFaces(bool useTransform)
+        public List<XcFace> GetSimpleFaces(bool useTransform = true)
         {
             List<XcFace> faces = new List<XcFace>();
             foreach (XcMesh mesh in Meshes)
@@ -188,7 +188,7 @@ namespace DravoVia.Geometry
             return faces;
         }
 
-        public List<XcLine> GetSimpleEdges(bool useTransform)
+        public List<XcLine> GetSimpleEdges(bool useTransform = true)
         {
             List<XcLine> lines = new List<XcLine>();
             foreach (XcMesh mesh in Meshes)
