@@ -15,6 +15,7 @@ using DravoVia;
 using DravoVia.API;
 using DravoVia.API.Common.Models;
 using DravoVia.Core;
+using DravoVia.Settings;
 using DravoVia.UI;
 
 namespace DravoVia
@@ -316,7 +317,7 @@ namespace DravoVia
                     {
                         if (cached.Value)
                         {
-                            await client.ActivateLicense(this, cached.Key).ConfigureAwait(false);
+                            await SettingsHelper.UpdateLicenseActivationsCreateAsync(client, this, cached.Key).ConfigureAwait(false);
                         }
                     }
                 }
@@ -386,7 +387,7 @@ namespace DravoVia
                     {
                         if (license.CompanyGuid != Guid.Empty)
                         {
-                            await client.RenewActivation(this, license).ConfigureAwait(false);
+                            await SettingsHelper.UpdateLicenseActivationAsync(client, this, license).ConfigureAwait(false);
                         }
                     }
                     LicensingWindowClosed?.Invoke(null, null);
@@ -582,11 +583,11 @@ namespace DravoVia
                         }
                         if (activations.Any(a => a.Username == Environment.UserName && a.ComputerName == Environment.MachineName && a.LicenseGuid == license.Guid))
                         {
-                            await client.ActivateLicense(this, license).ConfigureAwait(false);
+                            await SettingsHelper.UpdateLicenseActivationsCreateAsync(client, this, license).ConfigureAwait(false);
                         }
                         else
                         {
-                            this.UpdateActivationStatus(license);
+                            SettingsHelper.UpdateLicenseActivations(this, license);
                         }
                     }
                     FirePropertyChanged(ale.jnh("", 58116));
@@ -618,7 +619,7 @@ namespace DravoVia
                 await client.ApiActivationsCompanyAsync(ActiveCompany.Guid).ConfigureAwait(false);
                 foreach (License license in Licenses.Values)
                 {
-                    await client.DeactivateLicense(this, license);
+                    await SettingsHelper.RemoveLicenseActivationAsync(client, this, license);
                 }
                 ResetLicenses();
                 cachedLicenses.Clear();
@@ -644,7 +645,7 @@ namespace DravoVia
                     {
                         LicenseActivations[license.Type.ToString()].Add(activation);
                     }
-                    this.UpdateActivationStatus(license);
+                    SettingsHelper.UpdateLicenseActivations(this, license);
                 }
                 FirePropertyChanged(ale.jnh("", 60836));
                 FirePropertyChanged(ale.jnh("", 59930));

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using DravoVia.API;
+using DravoVia.Settings;
 
 namespace DravoVia
 {
@@ -52,7 +53,7 @@ namespace DravoVia
         {
             if(sender is ToggleButton lic)
             {
-                await _api.ActivateLicense(_LicensingViewModel, _LicensingViewModel.Licenses[lic.Name]);
+                await SettingsHelper.UpdateLicenseActivationsCreateAsync(_api, _LicensingViewModel, _LicensingViewModel.Licenses[lic.Name]);
                 if (!_LicensingViewModel.LicenseActivationStatus[lic.Name])
                 {
                     lic.IsChecked = false;
@@ -64,7 +65,7 @@ namespace DravoVia
         {
             if (sender is ToggleButton lic)
             {
-                await _api.DeactivateLicense(_LicensingViewModel, _LicensingViewModel.Licenses[lic.Name]);
+                await SettingsHelper.RemoveLicenseActivationAsync(_api, _LicensingViewModel, _LicensingViewModel.Licenses[lic.Name]);
                 if (_LicensingViewModel.LicenseActivationStatus[lic.Name])
                 {
                     lic.IsChecked = true;

@@ -7,15 +7,16 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 
-using APIDravoViaClient = DravoVia.API.DravoViaClient;
+using APIDravoViaClient = DravoVia.API.XceleRAYtorClient;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Converters;
 
 namespace DravoVia.Settings
 {
     internal static class SettingsHelper
     {
-        internal static async Task UpdateLicenseActivationAsync(APIDravoViaClient client, SettingsViewModel instance, License license)
+        internal static async Task UpdateLicenseActivationAsync(APIDravoViaClient client, LicensingViewModel instance, License license)
         {
             if (instance.LicenseActivationStatus[license.Type.ToString()])
             {
@@ -59,7 +60,7 @@ namespace DravoVia.Settings
             }
         }
 
-        internal static async Task UpdateLicenseActivationsCreateAsync(APIDravoViaClient client, SettingsViewModel instance, License license)
+        internal static async Task UpdateLicenseActivationsCreateAsync(APIDravoViaClient client, LicensingViewModel instance, License license)
         {
             if (instance.LicenseActivations[license.Type.ToString()].Count == 0)
             {
@@ -98,7 +99,7 @@ namespace DravoVia.Settings
             instance.LicenseActivationStatus[license.Type.ToString()] = true;
         }
 
-        internal static async Task RemoveLicenseActivationAsync(APIDravoViaClient client, SettingsViewModel instance, License license)
+        internal static async Task RemoveLicenseActivationAsync(APIDravoViaClient client, LicensingViewModel instance, License license)
         {
             if (instance.LicenseActivations[license.Type.ToString()].Count == 0)
             {
@@ -123,7 +124,7 @@ namespace DravoVia.Settings
             instance.LicenseActivationStatus[license.Type.ToString()] = false;
         }
 
-        private static async Task<bool> HasActivationsAsync(APIDravoViaClient client, SettingsViewModel instance, License license)
+        private static async Task<bool> HasActivationsAsync(APIDravoViaClient client, LicensingViewModel instance, License license)
         {
             Activation activation = instance.LicenseActivations[license.Type.ToString()].FirstOrDefault(a => a.Username == Environment.UserName && a.ComputerName == Environment.MachineName && a.LicenseGuid == license.Guid && a.InstanceId == Process.GetCurrentProcess().Id);
 
@@ -135,11 +136,11 @@ namespace DravoVia.Settings
             }
 
             int seats = GetLicenseActivationSeats(instance.LicenseActivations[license.Type.ToString()].Where(a => a.LicenseGuid == license.Guid && a.ExpirationDate > DateTime.UtcNow && (a.Username != Environment.UserName && a.ComputerName != Environment.MachineName)).ToList()).Count;
-            instance.LicenseActiationSeats[license.Type.ToString()] = seats;
+            instance.GetLicenseCounts()[license.Type.ToString()] = seats;
             return seats < license.Seats;
         }
 
-        public static void UpdateLicenseActivations(SettingsViewModel instance, License license)
+        public static void UpdateLicenseActivations(LicensingViewModel instance, License license)
         {
             List<Activation> activations = GetLicenseActivationSeats(instance.LicenseActivations[license.Type.ToString()].Where(a => a.LicenseGuid == license.Guid && a.ExpirationDate > DateTime.UtcNow).ToList());
             instance.LicenseActivations[license.Type.ToString()].Clear();
@@ -149,7 +150,7 @@ namespace DravoVia.Settings
                 instance.LicenseActivations[license.Type.ToString()].Add(activation);
                 seats++;
             }
-            instance.LicenseActiationSeats[license.Type.ToString()] = seats;
+            instance.GetLicenseCounts()[license.Type.ToString()] = seats;
         }
 
         private static List<Activation> GetLicenseActivationSeats(ICollection<Activation> activations)
