@@ -60,7 +60,7 @@ public partial class FallProtectionTool : ToolBase
         if (propertyName == "SelectedEntity")
         {
             var ent = doc.SelectedEntity;
-            if (ent == null || ent.ImgSource != FallProtManager.IMG_FALLPROTECTION)
+            if (ent == null || ent.ImgSource != FallProtectionManager.IMG_FALLPROTECTION)
             {
                 _fallProtectionPropertiesWindow?.Close();
                 return;
@@ -86,7 +86,7 @@ public partial class FallProtectionTool : ToolBase
                 if (hitInfo.InnerHitInfo.InnerHitInfo.Geometry is XcFace)
                 {
                     var ent = doc.GetEntity(model);
-                    if (ent == null || ent.ImgSource != FallProtManager.IMG_FALLPROTOVERVIEW) return;
+                    if (ent == null || ent.ImgSource != FallProtectionManager.IMG_FALLPROTOVERVIEW) return;
                     doc.SelectEntity(ent, false);
                 }
                 else if (hitInfo.InnerHitInfo.InnerHitInfo.Geometry is XcLine)
@@ -124,9 +124,9 @@ public partial class FallProtectionTool : ToolBase
             createdEnt.Geometry = geom;
             geom.HitTestable = true;
             SetEntityCustomData(createdEnt);
-            createdEnt.TreeName = ent.CustomData[FallProtManager.PROP_LEVEL] 
+            createdEnt.TreeName = ent.CustomData[FallProtectionManager.PROP_LEVEL] 
                                           + " " +
-                                          ent.CustomData[FallProtManager.PROP_ORIENTATION] +
+                                          ent.CustomData[FallProtectionManager.PROP_ORIENTATION] +
                                           $"-Column";
             layer.Geometry.Add(geom);
         }
@@ -229,7 +229,7 @@ public partial class FallProtectionTool : ToolBase
             if (tree != null)
             {
                 foreach (var ent in tree.GetFlatTreeItems().Where(a => 
-                             a.ImgSource == FallProtManager.IMG_FALLPROTECTION))
+                             a.ImgSource == FallProtectionManager.IMG_FALLPROTECTION))
                 {
                     if (ent == null) continue;
                     if (ent.Geometry is XcModel model) //so that we only modify models not bb/betas
@@ -244,7 +244,7 @@ public partial class FallProtectionTool : ToolBase
         if (doc?.ActiveTree is null) return;
         _fallProtectionJig!.Start();
         var ent = doc.SelectedEntity;
-        if (ent != null && ent.ImgSource == FallProtManager.IMG_FALLPROTECTION)
+        if (ent != null && ent.ImgSource == FallProtectionManager.IMG_FALLPROTECTION)
         {
             doc.SelectEntity(ent, false);
         }
@@ -267,7 +267,7 @@ public partial class FallProtectionTool : ToolBase
         UpdateJig();
         _mainVM.Refresh();
         foreach (var ent in tree.GetFlatTreeItems(showAll:true)
-                     .Where(a => a.ImgSource == FallProtManager.IMG_FALLPROTTUBE))
+                     .Where(a => a.ImgSource == FallProtectionManager.IMG_FALLPROTTUBE))
         {
             ent.IsVisible = true;
         }
