@@ -287,26 +287,37 @@ namespace DravoVia.Geometry
             center /= section.Count;
             XcVector3 normal = GetNormal(section);
 
-            // the rings: the section moved along the path, turned with each change of direction
+            // the rings: the section carried along the path, turned with each segment (no twist); at an inner corner
+            // the ring is stretched onto the plane halfway between the two segments, so the section keeps its size
             List<XcVector3[]> rings = new List<XcVector3[]>();
-            XcVector3 previousTangent = normal;
+            XcVector3 previousDirection = normal;
             XcMatrix rotation = XcMatrix.Identity;
             for (int i = 0; i < pathPts.Count; i++)
             {
-                XcVector3 tangent;
+                XcVector3 incoming = i > 0 ? (pathPts[i] - pathPts[i - 1]).Normalized() : (pathPts[1] - pathPts[0]).Normalized();
                 if (i == 0)
-                    tangent = (pathPts[1] - pathPts[0]).Normalized();
-                else if (i == pathPts.Count - 1)
-                    tangent = (pathPts[i] - pathPts[i - 1]).Normalized();
-                else
-                    tangent = ((pathPts[i] - pathPts[i - 1]).Normalized() + (pathPts[i + 1] - pathPts[i]).Normalized()).Normalized();
-
-                rotation = rotation * RotationBetween(previousTangent, tangent);
-                previousTangent = tangent;
+                {
+                    rotation = rotation * RotationBetween(previousDirection, incoming);
+                    previousDirection = incoming;
+                }
 
                 XcVector3[] ring = new XcVector3[section.Count];
                 for (int j = 0; j < section.Count; j++)
                     ring[j] = pathPts[i] + XcVector3.TransformVector(section[j] - center, rotation);
+
+                if (i > 0 && i < pathPts.Count - 1)
+                {
+                    XcVector3 outgoing = (pathPts[i + 1] - pathPts[i]).Normalized();
+                    XcVector3 miter = (incoming + outgoing).Normalized();
+                    float along = XcVector3.Dot(miter, incoming);
+                    if (along > 1e-4f)
+                    {
+                        for (int j = 0; j < ring.Length; j++)
+                            ring[j] += incoming * (XcVector3.Dot(miter, pathPts[i] - ring[j]) / along);
+                    }
+                    rotation = rotation * RotationBetween(incoming, outgoing);
+                    previousDirection = outgoing;
+                }
                 rings.Add(ring);
             }
 
@@ -492,8 +503,8 @@ namespace DravoVia.Geometry
                 }
                 if (!clipped)
                 {
-                    // degenerate rest (collinear points): drop a flat corner
-                    int flat = Enumerable.Range(0, poly.Count).FirstOrDefault(i => Math.Abs(Cross2d(px, py, poly[(i + poly.Count - 1) % poly.Count], poly[i], poly[(i + 1) % poly.Count])) <= 1e-12f);
+                    // no ear left: drop the flattest corner
+                    int flat = Enumerable.Range(0, poly.Count).OrderBy(i => Math.Abs(Cross2d(px, py, poly[(i + poly.Count - 1) % poly.Count], poly[i], poly[(i + 1) % poly.Count]))).First();
                     poly.RemoveAt(flat);
                 }
             }
@@ -636,7 +647,7 @@ namespace DravoVia.Geometry
 
         private static bool PointInTriangle2d(float[] px, float[] py, int p, int a, int b, int c)
         {
-            return Cross2d(px, py, a, b, p) >= 0 && Cross2d(px, py, b, c, p) >= 0 && Cross2d(px, py, c, a, p) >= 0;
+            return Cross2d(px, py, a, b, p) > 0 && Cross2d(px, py, b, c, p) > 0 && Cross2d(px, py, c, a, p) > 0;
         }
 
         /// <summary>
@@ -652,31 +663,24 @@ namespace DravoVia.Geometry
             }
             int h = hole[hStart];
 
-            // the nearest outline point whose bridge crosses no edge
+            // the nearest outline point whose bridge crosses no edge and leaves it on the inner side (an end of an
+            // earlier bridge is in the outline twice: the bridge goes to the copy whose corner it enters)
             int best = -1;
             float bestDist = float.MaxValue;
-            for (int i = 0; i < outer.Count; i++)
-            {
-                int o = outer[i];
-                float d = (px[o] - px[h]) * (px[o] - px[h]) + (py[o] - py[h]) * (py[o] - py[h]);
-                if (d >= bestDist || px[o] < px[h])
-                    continue;
-                if (BridgeCrosses(h, o, outer, px, py) || BridgeCrosses(h, o, hole, px, py))
-                    continue;
-                best = i;
-                bestDist = d;
-            }
-            if (best < 0)
+            for (int pass = 0; pass < 2 && best < 0; pass++)
             {
                 for (int i = 0; i < outer.Count; i++)
                 {
                     int o = outer[i];
                     float d = (px[o] - px[h]) * (px[o] - px[h]) + (py[o] - py[h]) * (py[o] - py[h]);
-                    if (d < bestDist && !BridgeCrosses(h, o, outer, px, py) && !BridgeCrosses(h, o, hole, px, py))
-                    {
-                        best = i;
-                        bestDist = d;
-                    }
+                    if (d >= bestDist || (pass == 0 && px[o] < px[h]))
+                        continue;
+                    if (!LocallyInside(outer[(i + outer.Count - 1) % outer.Count], o, outer[(i + 1) % outer.Count], h, px, py))
+                        continue;
+                    if (BridgeCrosses(h, o, outer, px, py) || BridgeCrosses(h, o, hole, px, py))
+                        continue;
+                    best = i;
+                    bestDist = d;
                 }
             }
             if (best < 0)
@@ -690,6 +694,16 @@ namespace DravoVia.Geometry
             for (int i = best; i < outer.Count; i++)
                 ret.Add(outer[i]);
             return ret;
+        }
+
+        /// <summary>
+        /// True when point p lies in the inner side of the corner prev-o-next of a counter-clockwise loop
+        /// </summary>
+        private static bool LocallyInside(int prev, int o, int next, int p, float[] px, float[] py)
+        {
+            if (Cross2d(px, py, prev, o, next) > 0)
+                return Cross2d(px, py, prev, o, p) > 0 && Cross2d(px, py, o, next, p) > 0;
+            return Cross2d(px, py, prev, o, p) > 0 || Cross2d(px, py, o, next, p) > 0;
         }
 
         private static bool BridgeCrosses(int h, int o, List<int> loop, float[] px, float[] py)

@@ -12,6 +12,7 @@ namespace DravoVia.Geometry
 
         private readonly List<XcGeometry> geometry = new List<XcGeometry>();
         private BoundsOctree<XcGeometry> octree = null;
+        private int octreeGeometryCount = -1;
 
         #endregion
 
@@ -28,6 +29,11 @@ namespace DravoVia.Geometry
         public bool HitTestEnabled { get; set; } = true;
         public bool IsDepthBufferEnabled { get; set; } = true;
         public bool IsSectionable { get; set; } = true;
+
+        /// <summary>
+        /// When cleared, the layer is left out of the scene's extents (screen texts, axes, scale)
+        /// </summary>
+        public bool ExtentsEnabled { get; set; } = true;
 
         /// <summary>
         /// Drawn over the scene in screen space
@@ -50,7 +56,8 @@ namespace DravoVia.Geometry
         public object LayerLock { get; } = new object();
 
         /// <summary>
-        /// Set when geometry was added, removed or moved, so that the octree is built again before it is used
+        /// Set when geometry was moved, so that the octree is built again before it is used (it is also built again when
+        /// the number of geometry changed)
         /// </summary>
         public bool NeedsExtentsUpdate { get; set; } = true;
 
@@ -61,7 +68,7 @@ namespace DravoVia.Geometry
         {
             get
             {
-                if (octree == null || NeedsExtentsUpdate)
+                if (octree == null || NeedsExtentsUpdate || octreeGeometryCount != Geometry.Count)
                     GenerateOctree();
                 return octree;
             }
@@ -100,6 +107,7 @@ namespace DravoVia.Geometry
                     if (geomExt != null && geomExt.MinX <= geomExt.MaxX)
                         octree.Add(geom, geomExt);
                 }
+                octreeGeometryCount = Geometry.Count;
             }
             NeedsExtentsUpdate = false;
         }
