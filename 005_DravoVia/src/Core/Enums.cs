@@ -91,7 +91,8 @@ namespace DravoVia.Core
         BackStage,
         ViewMenu,
         TopBar,
-        Removed
+        Removed,
+        None
     }
 
     public enum eConversionNameType
@@ -177,6 +178,10 @@ namespace DravoVia.Core
         IndustryCAD,
         BlueCloud,
         ThreeDP,
+        Art,
+        Block,
+        Pro,
+        Enterprise,
         Any
     }
 
