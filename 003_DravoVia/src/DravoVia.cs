@@ -473,7 +473,7 @@ namespace DravoVia
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (value is not API.Ticket ticket)
+            if (value is not API.Common.Models.Ticket ticket)
                 return "";
 
             return "Ticket " + this.GenerateId(ticket.Guid);

@@ -200,7 +200,7 @@ namespace DravoVia
 
             if (ActiveDoc_ != null && ActiveDoc_.SelectedEntity != null)
             {
-                if (ActiveDoc_.SelectedEntity.HasNote && ActiveDoc_.SelectedEntity.IsNoteCritical)
+                if (!string.IsNullOrEmpty(ActiveDoc_.SelectedEntity.Note) && ActiveDoc_.SelectedEntity.IsNoteCritical)
                 {
                     var notesWindow = new NotesWindow(this)
                     {

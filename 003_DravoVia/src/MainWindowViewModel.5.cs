@@ -189,7 +189,7 @@ namespace DravoVia
                 .Location)!;
             var txt = File.ReadAllText(dir + @"\releaseNotes.md");
             var w   = new RichTextWindow(txt);
-            w.textBox.ReadOnly = true;
+            w.textBox.IsReadOnly = true;
             w.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             w.Width = 670;
             w.Height = 650;

@@ -63,7 +63,7 @@ namespace DravoVia
 
             DocTranslator.PropertyTranslators = Settings_.UniversalIfcSettings.PropertyTranslators;
             DocTranslator.ConversionRules = Settings_.ConversionSettings.ConversionRules;
-            Scene.HiddenEdgeOpacity = Settings_.UserSettings.HiddenEdgeOpacity / 100.0;
+            Scene.HiddenEdgeOpacity = Settings_.UserSettings.HiddenEdgeOpacity / 100f;
 
             UpdateTheme();
 

@@ -8,6 +8,11 @@ namespace DravoVia
 {
     public class RevisionManagmentTool : ToolBase
     {
+        /// <summary>
+        /// The tool's key in MainWindowViewModel.Tools (the tools are keyed by their type's name).
+        /// </summary>
+        public const string NAME = nameof(RevisionManagmentTool);
+
         public ObservableCollection<XcRevisionEntry> RevisionEntries { get { return _revisionEntries; } }
         private ObservableCollection<XcRevisionEntry> _revisionEntries = new ObservableCollection<XcRevisionEntry>();
 

@@ -202,7 +202,7 @@ public abstract class ToolBase : InputEventsBase
             case eCyteRelRequirements.Required:
                 if (_mainVM.CyteRelManager.CyteRelService != null)
                 {
-                    if (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Okuma &&
+                    if (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Legacy &&
                         _mainVM.CyteRelManager.CyteRelService.IsConnected)
                     {
                         return null;
@@ -217,7 +217,7 @@ public abstract class ToolBase : InputEventsBase
             case eCyteRelRequirements.RequiredWithData:
                 if (_mainVM.CyteRelManager.CyteRelService != null)
                 {
-                    if (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Haas &&
+                    if (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Cloud &&
                         _mainVM.CyteRelManager.CyteRelService.IsConnected)
                     {
                         return null;
@@ -233,8 +233,8 @@ public abstract class ToolBase : InputEventsBase
             case eCyteRelRequirements.OptionalRequiredWithData:
                 if (_mainVM.CyteRelManager.CyteRelService != null)
                 {
-                    if (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Haas ||
-                        (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Okuma &&
+                    if (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Cloud ||
+                        (_mainVM.CyteRelManager.CyteRelService.CyteRelType == eCyteRelType.Legacy &&
                         _mainVM.CyteRelManager.CyteRelService.IsConnected))
                     {
                         return null;

@@ -67,9 +67,9 @@ namespace DravoVia.Settings
                 instance.LicenseActivations[license.Type.ToString()].Clear();
                 // Get all current activations of the company.
                 ICollection<Activation> activations = await client.ApiActivationsCompanyAsync(license.CompanyGuid);
-                foreach (Activation activation in activations)
+                foreach (Activation current in activations)
                 {
-                    instance.LicenseActivations[license.Type.ToString()].Add(activation);
+                    instance.LicenseActivations[license.Type.ToString()].Add(current);
                 }
             }
             
