@@ -751,7 +751,7 @@ namespace DravoVia
 		{
 			get
 			{
-				if (_mainVM.ToolModeManager.IsFreeMeasuring())
+				if (IsFreeMeasuring)
 					return Visibility.Collapsed;
 				return Visibility.Visible;
 			}
@@ -777,7 +777,7 @@ namespace DravoVia
 			RestoreDeletedCommand = Command.CreateNew(RestoreDeleted, Res.Dim_Tool_RestoreDeleted_Name);
 			MapViewToggleCommand = Command.CreateNew(ToggleMapView, Res.Dim_Tool_ToggleMapView_Name);
 			PreviousPieceCommand = Command.CreateNew(PreviousPiece, Res.Dim_Tool_PreviousPiece_Name);
-			_mainVM.ToolModeManager.ErectionSettingsUpdated += GridChanged;
+			_mainVM.SettingsChanged += GridChanged;
 			GetLayer().HitTestEnabled = true;
 		}
 
