@@ -10,6 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using DravoVia.API;
+using DravoVia.API.Common.Models;
 using DravoVia.Core;
 
 
@@ -28,6 +29,24 @@ namespace DravoVia
 		public static bool StartRecordAdded = false;
 		public static bool LicensesInitialized = false;
 		public static bool GLControlInitialized = false;
+
+		// Names of the usage records the start and the main window add.
+		public const string Init_Graphics = "Init Graphics";
+		public const string Init_Checking_Update = "Init Checking Update";
+		public const string Init_Checking_Update_Not_Optin = "Init Checking Update Not Opted In";
+		public const string Init_Plugin_Loaded = "Init Plugin Loaded";
+		public const string CATEGORY_EXCEPTIONTHROWN = "Exception Thrown";
+		public const string MachineId_Application_Close = "Application Close";
+		public const string Button_Quick_Menu_Toggle = "Quick Menu Toggle";
+		public const string Button_RecentFile_OpenFile = "Recent File Open";
+
+		// The recent files' context menu (its headers, which MainWindow switches on) and the separators of the record of an opened recent file.
+		public const string RECENT_FILE_OPEN_IN_EXPLORER = "Open containing folder";
+		public const string RECENT_FILE_OPEN_IN_READ_ONLY = "Open Read Only";
+		public const string RECENT_FILE_BUMP_UP = "Bump up";
+		public const string RECENT_FILE_REMOVE = "Remove";
+		public const string RECENT_FILE_FILEINFO = "$";
+		public const string RECENT_FILE_FILEACCESS = "$";
 
 		public static void AddStartRecord(MainWindowViewModel mainVM)
 		{
@@ -75,7 +94,7 @@ namespace DravoVia
                     string compName = Environment.MachineName;
                     string compUser = Environment.UserName;
                     var ipAddresses = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
-                    var activeCompany = MainWindowViewModel.Instance.LicenseInfo.ActiveCompany;
+                    var activeCompany = MainWindowViewModel.Instance.LicenseManager.ActiveCompany;
                     string activeCompanyName = activeCompany?.Name ?? "No Active Company";
                     customData.Append($"{activeCompanyName}, ");
 
@@ -110,7 +129,7 @@ namespace DravoVia
                     }
                     customData.Append($", ");
 
-                    foreach (var pair in MainWindowViewModel.Instance.LicenseInfo.LicenseActivationStatus)
+                    foreach (var pair in MainWindowViewModel.Instance.LicenseManager.LicenseActivationStatus)
                     {
                         if (pair.Value)
                         {

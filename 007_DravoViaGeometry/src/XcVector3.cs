@@ -50,7 +50,7 @@ namespace DravoVia.Geometry
                 this = FromHash(text);
                 return;
             }
-            string[] parts = text.Split(new[] { separator, "," }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = text.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries);
             float.TryParse(parts.Length > 0 ? parts[0].Trim() : "", out X);
             float.TryParse(parts.Length > 1 ? parts[1].Trim() : "", out Y);
             float.TryParse(parts.Length > 2 ? parts[2].Trim() : "", out Z);
@@ -168,6 +168,19 @@ namespace DravoVia.Geometry
         #region Normalize
 
         public float Length => MathF.Sqrt(X * X + Y * Y + Z * Z);
+
+        /// <summary>
+        /// Whether the vector equals the other within GeomUtils' float tolerance (or the given one).
+        /// </summary>
+        public bool VectorEquals(XcVector3 other)
+        {
+            return GeomUtils.VectorEquals(this, other);
+        }
+
+        public bool VectorEquals(XcVector3 other, float tolerance)
+        {
+            return GeomUtils.VectorEquals(this, other, tolerance);
+        }
 
         public float LengthSquared => X * X + Y * Y + Z * Z;
         #endregion
@@ -478,6 +491,14 @@ namespace DravoVia.Geometry
                 axis = Cross(from, MathF.Abs(from.X) < 0.9f ? UnitX : UnitY);
             }
             return XcQuaternion.FromAxisAngle(axis, CalculateAngle(from, to));
+        }
+
+        /// <summary>
+        /// The distance from this point to the other
+        /// </summary>
+        public float Distance(XcVector3 other)
+        {
+            return GeomUtils.Distance(this, other);
         }
 
         /// <summary>

@@ -7,6 +7,18 @@ namespace DravoVia.Tests.Geometry
 {
     public class SceneGeometryTests
     {
+        // Screen-to-world conversion that gives the same ray for every screen point
+        class FixedRay : ITransformUtils
+        {
+            readonly XcRay ray;
+            public FixedRay(XcRay ray) { this.ray = ray; }
+            public XcRay GetRay(int screenX, int screenY, bool perspective) => ray;
+            public XcVector3 ScreenToModel(float screenX, float screenY, float screenZ) => throw new System.NotSupportedException();
+            public XcVector3 WorldToScreen(XcVector3 modelPt) => throw new System.NotSupportedException();
+            public List<XcVector3> WorldToScreen(IEnumerable<XcVector3> points) => throw new System.NotSupportedException();
+            public float PixelsToMeters(float pixels) => throw new System.NotSupportedException();
+        }
+
         static XcMesh Box(float x, float y, float z, float size = 2)
         {
             return Modeller.CreateBox(new XcVector3(x, y, z), size, size, size);
@@ -39,6 +51,12 @@ namespace DravoVia.Tests.Geometry
             Assert.Same(mesh, hits[0].InnerHitInfo.Geometry);
             Assert.Same(low, hits[1].Geometry);
 
+            // the same through the layer's octree, the ray coming from the screen point
+            List<HitInfo> octreeHits = layer.HitTest(0, 0, new FixedRay(new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ)), false, true);
+            Assert.Equal(new XcGeometry[] { model, low }, octreeHits.Select(h => h.Geometry));
+            layer.Geometry.Remove(low);
+            Assert.Single(layer.HitTest(0, 0, new FixedRay(new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ)), false, true));
+
             layer.HitTestEnabled = false;
             Assert.Empty(layer.HitTest(0, 0, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ), null));
         }
@@ -59,7 +77,7 @@ namespace DravoVia.Tests.Geometry
             moved.IsVisible = false;
             Assert.Equal(1f, model.GetVisibleExtents().MaxX);
 
-            XcLayer hud = new XcLayer() { IsHUDLayer = true };
+            XcLayer hud = new XcLayer() { IsHUDLayer = true, ExtentsEnabled = false };
             hud.Geometry.Add(Box(100, 0, 0));
             XcLayer other = new XcLayer();
             other.Geometry.Add(Box(0, 0, -20));
@@ -69,7 +87,7 @@ namespace DravoVia.Tests.Geometry
             scene.AddLayer("HUD", hud);
             scene.AddLayer("Other", other);
             XcExtents sceneExt = scene.GetExtents();
-            Assert.Equal(11f, sceneExt.MaxX); // the HUD layer is left out
+            Assert.Equal(11f, sceneExt.MaxX); // the screen layer does not count
             Assert.Equal(-21f, sceneExt.MinZ);
             Assert.Equal(-1f, scene.GetExtents(new[] { "Other" }).MinZ);
             Assert.Equal(1f, scene.GetVisibleExtents().MaxX);
@@ -122,6 +140,22 @@ namespace DravoVia.Tests.Geometry
             model.Meshes.Add(box);
             box.Transform = XcMatrix.CreateTranslation(0, 0, 5);
             Assert.Equal(6f, model.GetConcreteTop().GetExtents(true).GetCenterPoint().Z, 4);
+        }
+
+        [Fact]
+        public void Extrusion_of_an_outline_with_a_hole_is_closed_and_faces_out()
+        {
+            // outline given clockwise and closed, hole given either way: both are turned as the extrusion needs
+            List<XcVector3> outline = new List<XcVector3> { new(0, 0, 0), new(0, 4, 0), new(4, 4, 0), new(4, 0, 0), new(0, 0, 0) };
+            List<XcVector3> hole = new List<XcVector3> { new(1, 1, 0), new(3, 1, 0), new(3, 3, 0), new(1, 3, 0) };
+            XcMesh mesh = Modeller.CreateExtrudedMesh(new List<List<XcVector3>> { outline, hole }, -XcVector3.UnitZ, 2);
+
+            // the signed volume is positive only when every triangle faces out
+            float signedVolume = mesh.MeshData.GetTriangles().Sum(t => GeomUtils.SignedVolumeOfTriangle(t.Vertex1, t.Vertex2, t.Vertex3));
+            Assert.Equal(24f, signedVolume, 3);
+            Assert.Equal(-2f, mesh.GetExtents(false).MinZ);
+            Assert.Null(mesh.HitTest(0, 0, new XcRay(new XcVector3(2, 2, 5), -XcVector3.UnitZ), null)); // through the hole
+            Assert.Equal(10, mesh.SimpleFaces.Count); // 2 caps, 4 outer and 4 inner sides
         }
 
         [Fact]
