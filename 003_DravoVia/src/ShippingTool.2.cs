@@ -73,7 +73,7 @@ namespace DravoVia
             var paConcreteEntity = XcUtils.GetPAConcreteEntity(tree.Items);
             if (paConcreteEntity == null)
             {
-                gcb.Error(StringLibrary.StringLookupById(57758));//No access to finished geometry data
+                _Logger.Error(StringLibrary.StringLookupById(57758));//No access to finished geometry data
                 return;
             }
 

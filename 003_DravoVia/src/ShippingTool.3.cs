@@ -35,7 +35,7 @@ namespace DravoVia
 
                 if (rackOffsets == null)
                 {
-                    gcb.Error(LocalizationHelper.GetString("E_WindowNotAvailable"));
+                    _Logger.Error(LocalizationHelper.GetString("E_WindowNotAvailable"));
                     return null;
                 }
                 if (rackOffsets.Count == 0)
@@ -176,7 +176,7 @@ namespace DravoVia
             // The trailer consists of several items
             if (trailerEnt.Geometry is not XcGeometryGroup trailerModel)
             {
-                gcb.Error(LocalizationHelper.GetString("E_DificultiesDeterminingGeometry", "aggregation type. No Geometry Container found")); // "Schwierigkeiten bei der Bestimmung der Geometrie. Aggregations-Typ"
+                _Logger.Error(LocalizationHelper.GetString("E_DificultiesDeterminingGeometry", "aggregation type. No Geometry Container found")); // "Schwierigkeiten bei der Bestimmung der Geometrie. Aggregations-Typ"
                 _mainVM.DisplayMessage(LocalizationHelper.GetString("E_DificultiesDeterminingGeometry", "aggregation type. No Geometry Container found")); // "Schwierigkeiten bei der Bestimmung der Geometrie. Aggregations-Typ"
                 return;
             }
@@ -206,7 +206,7 @@ namespace DravoVia
             // Since the equipment is possibly a composite element
             if (equipEnt.Geometry is not XcGeometryGroup equipModel)
             {
-                gcb.Error(LocalizationHelper.GetString("E_DificultiesDeterminingGeometry", "aggregation type. No Geometry Container found")); // "Schwierigkeiten bei der Bestimmung der Geometrie. Aggregations-Typ"
+                _Logger.Error(LocalizationHelper.GetString("E_DificultiesDeterminingGeometry", "aggregation type. No Geometry Container found")); // "Schwierigkeiten bei der Bestimmung der Geometrie. Aggregations-Typ"
                 _mainVM.DisplayMessage(LocalizationHelper.GetString("E_DificultiesDeterminingGeometry", "aggregation type. No Geometry Container found")); // "Schwierigkeiten bei der Bestimmung der Geometrie. Aggregations-Typ"
                 return;
             }
@@ -240,7 +240,7 @@ namespace DravoVia
             // The trailer consists of several items
             if (trailerEnt.Geometry is not XcGeometryGroup trailerModel)
             {
-                gcb.Error(LocalizationHelper.GetString("error_determining_geometry"));
+                _Logger.Error(LocalizationHelper.GetString("error_determining_geometry"));
                 _mainVM.DisplayMessage(LocalizationHelper.GetString("error_determining_geometry"));
                 return;
             }
@@ -255,7 +255,7 @@ namespace DravoVia
             }
             else
             {
-                gcb.Error(LocalizationHelper.GetString("error_determining_geometry"));
+                _Logger.Error(LocalizationHelper.GetString("error_determining_geometry"));
                 _mainVM.DisplayMessage(LocalizationHelper.GetString("error_determining_geometry"));
                 return;
             }

@@ -392,6 +392,8 @@ namespace DravoVia
             }
 
 
+            Recalculate();
+
             ShippingCalculatorWindow dlg = new ShippingCalculatorWindow(this);
             _mainVM.SnapWindowLocation(dlg);
             dlg.Owner = System.Windows.Application.Current.MainWindow;

@@ -112,4 +112,62 @@ namespace DravoVia
         gxErectionWireBoomLength,
         gxErectionWireGeometry
     }
+
+    /// <summary>
+    /// Hidden custom data keys of the shipping tool's equipment: each hands on to StringDecryptor (linked from 009); no key
+    /// or resource ships, so a call throws at run time.
+    /// </summary>
+    internal static class cu
+    {
+        public static string adi() => StringDecryptor.Decrypt("adi", 0);
+        public static string aqg() => StringDecryptor.Decrypt("aqg", 0);
+        public static string atb() => StringDecryptor.Decrypt("atb", 0);
+        public static string bdz() => StringDecryptor.Decrypt("bdz", 0);
+        public static string blk() => StringDecryptor.Decrypt("blk", 0);
+        public static string bxr() => StringDecryptor.Decrypt("bxr", 0);
+        public static string dkw() => StringDecryptor.Decrypt("dkw", 0);
+        public static string dmy() => StringDecryptor.Decrypt("dmy", 0);
+        public static string drt() => StringDecryptor.Decrypt("drt", 0);
+        public static string fcp() => StringDecryptor.Decrypt("fcp", 0);
+        public static string fsf() => StringDecryptor.Decrypt("fsf", 0);
+        public static string fsn() => StringDecryptor.Decrypt("fsn", 0);
+        public static string fui() => StringDecryptor.Decrypt("fui", 0);
+        public static string hay() => StringDecryptor.Decrypt("hay", 0);
+        public static string hdg() => StringDecryptor.Decrypt("hdg", 0);
+        public static string hfg() => StringDecryptor.Decrypt("hfg", 0);
+        public static string hfn() => StringDecryptor.Decrypt("hfn", 0);
+        public static string htu() => StringDecryptor.Decrypt("htu", 0);
+        public static string ibu() => StringDecryptor.Decrypt("ibu", 0);
+        public static string iej() => StringDecryptor.Decrypt("iej", 0);
+        public static string iot() => StringDecryptor.Decrypt("iot", 0);
+        public static string iql() => StringDecryptor.Decrypt("iql", 0);
+        public static string jct() => StringDecryptor.Decrypt("jct", 0);
+        public static string jec() => StringDecryptor.Decrypt("jec", 0);
+        public static string jmr() => StringDecryptor.Decrypt("jmr", 0);
+        public static string jvk() => StringDecryptor.Decrypt("jvk", 0);
+        public static string lmg() => StringDecryptor.Decrypt("lmg", 0);
+        public static string mei() => StringDecryptor.Decrypt("mei", 0);
+        public static string mfb() => StringDecryptor.Decrypt("mfb", 0);
+        public static string mxl() => StringDecryptor.Decrypt("mxl", 0);
+        public static string ngo() => StringDecryptor.Decrypt("ngo", 0);
+        public static string nlr() => StringDecryptor.Decrypt("nlr", 0);
+        public static string nsl() => StringDecryptor.Decrypt("nsl", 0);
+        public static string qjr() => StringDecryptor.Decrypt("qjr", 0);
+        public static string ryy() => StringDecryptor.Decrypt("ryy", 0);
+        public static string rzf() => StringDecryptor.Decrypt("rzf", 0);
+        public static string sfs() => StringDecryptor.Decrypt("sfs", 0);
+        public static string sod() => StringDecryptor.Decrypt("sod", 0);
+        public static string tej() => StringDecryptor.Decrypt("tej", 0);
+        public static string tght() => StringDecryptor.Decrypt("tght", 0);
+        public static string tpa() => StringDecryptor.Decrypt("tpa", 0);
+        public static string trw() => StringDecryptor.Decrypt("trw", 0);
+        public static string ucd() => StringDecryptor.Decrypt("ucd", 0);
+        public static string ujl() => StringDecryptor.Decrypt("ujl", 0);
+        public static string viw() => StringDecryptor.Decrypt("viw", 0);
+        public static string vqj() => StringDecryptor.Decrypt("vqj", 0);
+        public static string vrc() => StringDecryptor.Decrypt("vrc", 0);
+        public static string yev() => StringDecryptor.Decrypt("yev", 0);
+        public static string yht() => StringDecryptor.Decrypt("yht", 0);
+        public static string ylx() => StringDecryptor.Decrypt("ylx", 0);
+    }
 }
