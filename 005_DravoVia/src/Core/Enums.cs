@@ -8,7 +8,11 @@ namespace DravoVia.Core
         Triangle,
         Polygon,
         EndFaces,
-        Coplanar
+        Coplanar,
+        // names the program (003) uses
+        FormMinMax,
+        Placement,
+        Vertex
     }
 
     public enum eFacePlacementType
@@ -17,13 +21,18 @@ namespace DravoVia.Core
         BottomRight,
         TopLeft,
         TopRight,
-        Center
+        Center,
+        // names the program (003) uses
+        Artwork
     }
 
     public enum eNormalType
     {
         Face,
-        Vertex
+        Vertex,
+        // names the program (003) uses
+        Simplified,
+        Smooth
     }
 
     public enum eBoundingType
@@ -36,13 +45,19 @@ namespace DravoVia.Core
     public enum eMeshType
     {
         Meshes,
-        Rings
+        Rings,
+        // names the program (003) uses
+        FirstRing,
+        MeshPreview
     }
 
     public enum ePointType
     {
         Points,
-        Origins
+        Origins,
+        // names the program (003) uses
+        MESHVERTS,
+        ORIGINS
     }
 
     public enum eBenchmarkGeometryType
@@ -51,12 +66,18 @@ namespace DravoVia.Core
         HiddenEdges,
         Text,
         Lines,
-        Nodes
+        Nodes,
+        // names the program (003) uses
+        Points,
+        ShadedWithWireframe,
+        Wireframe
     }
 
     public enum eEdgeType
     {
-        WingedEdges
+        WingedEdges,
+        // names the program (003) uses
+        Nones
     }
 
     public enum ePropertyTranslationOption
@@ -64,7 +85,10 @@ namespace DravoVia.Core
         Metadata,
         Name,
         Description,
-        ObjectType
+        ObjectType,
+        // names the program (003) uses
+        EntityType,
+        IFCEntityAttribute
     }
 
     public enum ePropertyType
@@ -72,7 +96,12 @@ namespace DravoVia.Core
         Code,
         Description,
         Mark,
-        PartName
+        PartName,
+        // names the program (003) uses
+        Color,
+        Global,
+        Layer,
+        Task
     }
 
     public enum eCommandLocation
@@ -102,7 +131,15 @@ namespace DravoVia.Core
         DrainFlange,
         JunctionBox,
         ErectionDevice,
-        MeshSurface
+        MeshSurface,
+        // names the program (003) uses
+        ConversionTypeBOSS,
+        ConversionTypeCOG,
+        ConversionTypeCORE,
+        ConversionTypeDETAIL,
+        ConversionTypeDIE,
+        ConversionTypeJIG,
+        ConversionTypeRODS
     }
 
     public enum eConcreteInfoAnalysisType
@@ -110,7 +147,9 @@ namespace DravoVia.Core
         Faces,
         Blockouts,
         Reveals,
-        Insertions
+        Insertions,
+        // names the program (003) uses
+        None
     }
 
     public enum eSearchOption
@@ -118,7 +157,13 @@ namespace DravoVia.Core
         TreeName,
         ProductCode,
         MarkNumber,
-        Parent
+        Parent,
+        // names the program (003) uses
+        ALL,
+        CODE,
+        ENTITY,
+        MARK,
+        Name
     }
 
     public enum eGridType
@@ -145,7 +190,12 @@ namespace DravoVia.Core
         X_Axis,
         Y_Axis,
         Z_Axis,
-        Axis
+        Axis,
+        // names the program (003) uses
+        FromEdge,
+        X,
+        Y,
+        Z
     }
 
     /// <summary>
@@ -229,14 +279,23 @@ namespace DravoVia.Core
         HighSide,
         Clearances,
         StructureDim,
-        LowSide
+        LowSide,
+        // names the program (003) uses
+        DoNotMove,
+        Face,
+        Key,
+        Planes,
+        Strand
     }
 
     public enum eErectionDimensionDimType
     {
         Origin,
         HighSide,
-        Bottom
+        Bottom,
+        // names the program (003) uses
+        Bot,
+        Top
     }
 
     /// <summary>
@@ -402,7 +461,11 @@ namespace DravoVia.Core
     {
         Colors,
         OnlyDifferent,
-        FixConcrete
+        FixConcrete,
+        // names the program (003) uses
+        CloseReset,
+        CompareAll,
+        ToggleOnlyDifferent
     }
 
     /// <summary>
@@ -512,7 +575,21 @@ namespace DravoVia.Core
         Tekla,
         AutoCAD,
         Unknown,
-        Unassigned
+        Unassigned,
+        // names the program (003) uses
+        Buyout,
+        CyteRel,
+        Erector,
+        General,
+        HelpDoc,
+        In2D3D,
+        KPM,
+        Nesting,
+        Rhino,
+        RstabV10,
+        SpeedSteel,
+        UltimateSteel,
+        XRAYDETAIL
     }
 
     /// <summary>
@@ -534,7 +611,12 @@ namespace DravoVia.Core
         Concrete,
         Shipping,
         Storage,
-        FallProtection
+        FallProtection,
+        // names the program (003) uses
+        ConcretePoints,
+        Curb,
+        Numbered,
+        Rebar
     }
 
     /// <summary>
@@ -553,7 +635,18 @@ namespace DravoVia.Core
         Code,
         PartName,
         SWConfiguration,
-        Default
+        Default,
+        // names the program (003) uses
+        AUTOSTEP_NAME_ANGLE_LEVEL,
+        AUTOSTEP_NAME_CRGROUP_MATERIAL,
+        AUTOSTEP_NAME_CUSTOM,
+        AUTOSTEP_NAME_FABTABTYPE_LEVEL,
+        AssemblyComponent,
+        AssemblyWithBOMnumbers,
+        ConfigName,
+        PartNumber,
+        ProductCode,
+        SplitPart
     }
 
     /// <summary>
@@ -718,12 +811,22 @@ namespace DravoVia.Core
         W12x14,
         W8x35,
         S24x121,
-        S12x35
+        S12x35,
+        // names the program (003) uses
+        Normal,
+        W10_45,
+        W14_22,
+        W16_36,
+        W18_50,
+        W18_97,
+        W21_147
     }
 
     public enum eBraceBeamType
     {
-        Beam
+        Beam,
+        // names the program (003) uses
+        W_Rod
     }
 
     public enum eBraceHeading
@@ -735,7 +838,14 @@ namespace DravoVia.Core
         ColumnBrace,
         SingleBoltShoe,
         DoubleBoltShoe,
-        TripleBoltShoe
+        TripleBoltShoe,
+        // names the program (003) uses
+        Left,
+        LeftHead,
+        Right,
+        RightStop,
+        TENSION,
+        Welded
     }
 
     public enum eBraceFooting
@@ -756,7 +866,22 @@ namespace DravoVia.Core
         SpandrelSaddle,
         TeeBracing,
         ColumnBrace,
-        ITBeamSaddle
+        ITBeamSaddle,
+        // names the program (003) uses
+        Adjustable,
+        Angle,
+        Basic,
+        Check,
+        Clamp,
+        Housed,
+        NonFlat,
+        Plate,
+        Sleve,
+        SteelAngle,
+        Timber,
+        TwoByFour,
+        TwoBySix,
+        Welded
     }
 
     public enum eFallProtectionAnchor
@@ -769,7 +894,10 @@ namespace DravoVia.Core
         Both,
         Start,
         End,
-        Removable
+        Removable,
+        // names the program (003) uses
+        GapAnchor,
+        WallAnchor
     }
 
     public enum eShippingTrailerType
@@ -780,7 +908,14 @@ namespace DravoVia.Core
         /// </summary>
         Flat = 1,
         DropDeck = 2,
-        Belly = 3
+        Belly = 3,
+        // names the program (003) uses
+        AntonovAN124,
+        Drone,
+        Flatbed,
+        RGN,
+        StepDeck,
+        TIE_DOWN
     }
 
     public enum eShippingEquipmentType
@@ -790,7 +925,16 @@ namespace DravoVia.Core
         /// </summary>
         Rack = 1,
         Dunnage = 2,
-        Rocker = 3
+        Rocker = 3,
+        // names the program (003) uses
+        BOX,
+        Equipment,
+        RACK,
+        Spacer,
+        Stakes,
+        Stanchion,
+        Trailer,
+        WCB
     }
 
     public enum eDualDeckOption
@@ -798,7 +942,11 @@ namespace DravoVia.Core
         Pour1,
         Pour2,
         Trusses,
-        Selected
+        Selected,
+        // names the program (003) uses
+        Auto,
+        FirstPour,
+        SecondPour
     }
 
     public enum eRibbonTab
@@ -835,7 +983,20 @@ namespace DravoVia.Core
         Above,
         Below,
         Into,
-        None
+        None,
+        // names the program (003) uses
+        MOVED_TO_SAME_LEVEL,
+        MOVED_TO_SAME_PARENT,
+        MOVED_UP,
+        MOVE_AFTER,
+        MOVE_BEFORE,
+        MOVE_INTO,
+        MoveAfter,
+        MoveBefore,
+        MoveCenter,
+        MoveIn,
+        NONE,
+        NOT_ALLOWED
     }
 
     public enum eGLTestType
@@ -843,7 +1004,12 @@ namespace DravoVia.Core
         Clipping,
         RayCast,
         CameraPosition,
-        MousePosition
+        MousePosition,
+        // names the program (003) uses
+        DeltaTime,
+        InvProj,
+        MousePositionData,
+        NearestHit
     }
 
     public enum eLineJigPointMode
