@@ -42,7 +42,21 @@ namespace DravoVia.Geometry
         Top, Bottom,
         Left, Right,
         Front, Back,
-        Isometric
+        Isometric,
+        // names the program (003) uses: the compass names are the views from that side (NORTH looks along +Y)
+        TOP = Top,
+        BOTTOM = Bottom,
+        ISO = Isometric,
+        NORTH = Front,
+        SOUTH = Back,
+        WEST = Left,
+        EAST = Right,
+        XYBottom = Isometric + 1,
+        XYTop,
+        XZLeft,
+        XZRight,
+        YZBack,
+        YZFront
     }
 
     public enum eGraphicsBackend
@@ -55,7 +69,9 @@ namespace DravoVia.Geometry
     /// </summary>
     public enum eLevelOfDetail
     {
-        OnlyEssential, Full, Feature, Low, Medium, LOW = Low
+        OnlyEssential, Full, Feature, Low, Medium, LOW = Low,
+        // names the program (003) uses
+        LOD_0 = 5
     }
 
     public enum eAntialiasingMode
@@ -64,17 +80,35 @@ namespace DravoVia.Geometry
         FastApproximateAntialiasing = FXAA,
         SuperSampling = SSAA,
         MultisampledSuperSampling = MSAA,
-        HardwareMSAA
+        HardwareMSAA,
+        // names the program (003) uses
+        End,
+        Full,
+        Major,
+        Off
     }
 
     public enum eDimensionEntityType
     {
-        None, Point, Line
+        None, Point, Line,
+        // names the program (003) uses
+        Center,
+        External,
+        IfcData,
+        LineNearestPt,
+        StWpcEEntity,
+        StWpcENode,
+        TEMP_POINT,
+        Vertex
     }
 
     public enum eDimensionStyle
     {
-        Chain, Ordinate, OrdinateValueOnly
+        Chain, Ordinate, OrdinateValueOnly,
+        // names the program (003) uses
+        DoubleEnded,
+        Normal,
+        Stacked
     }
 
     public enum eDefinedElevationDir
@@ -83,7 +117,12 @@ namespace DravoVia.Geometry
     }
     public enum eShape3dType
     {
-        Rectangle = 1, Circle = 2, Ellipse = 2, Arrow = 3, Cloud = 4
+        Rectangle = 1, Circle = 2, Ellipse = 2, Arrow = 3, Cloud = 4,
+        // names the program (003) uses
+        ARROW,
+        CLOUD,
+        ELLIPSE,
+        RECTANGLE
     }
 
     public enum eTopMostPriority
@@ -114,7 +153,10 @@ namespace DravoVia.Geometry
     {
         Left,
         Center,
-        Right
+        Right,
+        // names the program (003) uses
+        Below,
+        Inline
     }
 
     /// <summary>
@@ -175,7 +217,18 @@ namespace DravoVia.Geometry
         Pill,
         Triangle,
         ElevRef,
-        None
+        None,
+        // names the program (003) uses
+        CIRCLE,
+        Dot,
+        ELEV_RIGHT,
+        Line,
+        NONE,
+        OutlineRectangle,
+        ROUNDED,
+        Round,
+        TableCell,
+        TwoPoint
     }
 
     public enum eImagePositionType
@@ -211,6 +264,18 @@ namespace DravoVia.Geometry
         Text,
         Number,
         UserName,
-        CheckBox
+        CheckBox,
+        // names the program (003) uses
+        Bool,
+        CheckMark,
+        Date,
+        DaysTill,
+        Decimal,
+        Int,
+        Left,
+        Numeric,
+        String,
+        User,
+        Username
     }
 }
