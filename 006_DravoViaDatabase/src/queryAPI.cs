@@ -19,6 +19,10 @@ namespace DravoVia.Database
         Cloud,
         Legacy,
         Fake,
+        // names the program (003) uses
+        Haas,
+        None,
+        Okuma
     }
 
     /// <summary>
