@@ -69,10 +69,10 @@ namespace DravoVia
             PasteCommand = Command.CreateNew(this.Paste, "", "", "", "", eCommandLocation.DeviceContextMenu, eLicenseTypes.Simulation, eKeyModifiers.Control, eKeyModifiers.None, "");
 
 
-            hbx = Command.CreateNew(this.PreviousStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            hby = Command.CreateNew(this.NextStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            hbz = Command.CreateNew(this.PreviousStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            hca = Command.CreateNew(this.NextStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            PreviousStepCommand = Command.CreateNew(this.PreviousStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            NextStepCommand = Command.CreateNew(this.NextStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            PreviousStepItemCommand = Command.CreateNew(this.PreviousStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            NextStepItemCommand = Command.CreateNew(this.NextStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             
 
             ImageImportCommand = Command.CreateNew(this.ImportImage, "", "", "", "", eCommandLocation.FileMenu, eLicenseTypes.Default);

@@ -171,7 +171,7 @@ namespace DravoVia
         }
         private void OnActiveDocSearchFilterChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == SearchFilter.Translate() && hbm != null)
+            if (e.PropertyName == SearchFilter.Translate() && _searchResultsWindow != null)
             {
                 Search();
             }
@@ -184,7 +184,7 @@ namespace DravoVia
         private void UpdateFilteredSearchItems()
         {
             hbl.Clear();
-            if (hbj == 1)
+            if (_searchGroupByIndex == 1)
             {
                 foreach (XcEntity ent in hbk)
                 {
@@ -202,7 +202,7 @@ namespace DravoVia
                     }
                 }
             }
-            else if (hbj == 2)
+            else if (_searchGroupByIndex == 2)
             {
                 foreach (XcEntity ent in hbk)
                 {
@@ -224,7 +224,7 @@ namespace DravoVia
                     }
                 }
             }
-            else if (hbj == 3)
+            else if (_searchGroupByIndex == 3)
             {
                 foreach (XcEntity ent in hbk)
                 {
@@ -242,7 +242,7 @@ namespace DravoVia
                     }
                 }
             }
-            else if (hbj == 4)
+            else if (_searchGroupByIndex == 4)
             {
                 foreach (XcEntity ent in hbk)
                 {

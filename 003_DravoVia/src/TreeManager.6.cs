@@ -198,7 +198,7 @@ namespace DravoVia
 			if (data.Model == null)
 			{
 				string msg = "Error during obj loading";
-				hbd.Error(msg);
+				_log.Error(msg);
 				hbc.DisplayMessage(msg);
 				return;
 			}
@@ -301,7 +301,7 @@ namespace DravoVia
 				if (result == false)
 				{
 					err = "Error during obj writing";
-					hbd.Error(err);
+					_log.Error(err);
 					hbc.DisplayMessage(err);
 					return;
 				}
@@ -313,7 +313,7 @@ namespace DravoVia
 					if (result == false)
 					{
 						err = "Error during material writing";
-						hbd.Error(err);
+						_log.Error(err);
 						hbc.DisplayMessage(err);
 						return;
 					}

@@ -232,7 +232,7 @@ namespace DravoVia
             OptionsDialogWindow dlg = null;
             if (doc == null || !doc.Trees.Any(c => c.Style == eTreeStyle.Steps))
             {
-                hbd.Info("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
+                _log.Info("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
                 hbc.DisplayMessage("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
                 return;
             }

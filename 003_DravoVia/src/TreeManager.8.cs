@@ -26,16 +26,16 @@ namespace DravoVia
             if (doc?.ActiveTree == null)
                 return;
 
-            if(string.IsNullOrEmpty(hbe))
+            if(string.IsNullOrEmpty(_searchText))
                 return;
 
-            string cmd = "Text=" + hbe + ";Search Option=" + hbh + ";";
+            string cmd = "Text=" + _searchText + ";Search Option=" + hbh + ";";
 
-            if (hbf)
+            if (_searchMatchCase)
             {
                 cmd += "Entire Building=True" + ";";
             }
-            if (hbg)
+            if (_searchMatchWord)
             {
                 cmd += "Exact Match=True" + ";";
             }
@@ -50,7 +50,7 @@ namespace DravoVia
 
             foreach (var item in doc.ActiveTree.GetFlatTreeItems(true))
             {                
-                if (Search(item, hbe, hbf, hbg, option))
+                if (Search(item, _searchText, _searchMatchCase, _searchMatchWord, option))
                 {
                     searchResults.Add(item);
                     itemsFound++;
@@ -69,7 +69,7 @@ namespace DravoVia
             }
             SearchMessage = itemsFound.ToString() + " treeitems found.";
 
-            UpdateSearchResults();
+            UpdateFilteredSearchItems();
         }
 
         private bool Search(XcEntity item, string text, bool entireBuilding, bool exactMatch, eSearchOption option)
@@ -82,14 +82,14 @@ namespace DravoVia
                     {
                         case eSearchOption.ALL:
                         case eSearchOption.ENTITY:
-                            return (item.TreeName.Equals(hbe));
+                            return (item.TreeName.Equals(_searchText));
                         case eSearchOption.CODE:
                             if (item.IfcObj != null)
-                                return (item.GetCode().Equals(hbe));
+                                return (item.GetCode().Equals(_searchText));
                             break;
                         case eSearchOption.MARK:
                             if (item.Properties != null && item.Properties.Count > 0)
-                                return (item.MarkNumber.Equals(hbe));
+                                return (item.MarkNumber.Equals(_searchText));
                             break;
                     }
                 }
@@ -99,14 +99,14 @@ namespace DravoVia
                     {
                         case eSearchOption.ALL:
                         case eSearchOption.ENTITY:
-                            return (item.TreeName.ToUpper().Equals(hbe.ToUpper()));
+                            return (item.TreeName.ToUpper().Equals(_searchText.ToUpper()));
                         case eSearchOption.CODE:
                             if (item.IfcObj != null)
-                                return (item.GetCode().ToUpper().Equals(hbe.ToUpper()));
+                                return (item.GetCode().ToUpper().Equals(_searchText.ToUpper()));
                             break;
                         case eSearchOption.MARK:
                             if (item.Properties != null && item.Properties.Count > 0)
-                                return (item.MarkNumber.ToUpper().Equals(hbe.ToUpper()));
+                                return (item.MarkNumber.ToUpper().Equals(_searchText.ToUpper()));
                             break;
                     }
                 }
@@ -119,14 +119,14 @@ namespace DravoVia
                     {
                         case eSearchOption.ALL:
                         case eSearchOption.ENTITY:
-                            return (item.TreeName.Contains(hbe));
+                            return (item.TreeName.Contains(_searchText));
                         case eSearchOption.CODE:
                             if (item.IfcObj != null)
-                                return (item.GetCode().Contains(hbe));
+                                return (item.GetCode().Contains(_searchText));
                             break;
                         case eSearchOption.MARK:
                             if (item.Properties != null && item.Properties.Count > 0)
-                                return (item.MarkNumber.Contains(hbe));
+                                return (item.MarkNumber.Contains(_searchText));
                             break;
                     }
                 }
@@ -136,14 +136,14 @@ namespace DravoVia
                     {
                         case eSearchOption.ALL:
                         case eSearchOption.ENTITY:
-                            return (item.TreeName.ToUpper().Contains(hbe.ToUpper()));
+                            return (item.TreeName.ToUpper().Contains(_searchText.ToUpper()));
                         case eSearchOption.CODE:
                             if (item.IfcObj != null)
-                                return (item.GetCode().ToUpper().Contains(hbe.ToUpper()));
+                                return (item.GetCode().ToUpper().Contains(_searchText.ToUpper()));
                             break;
                         case eSearchOption.MARK:
                             if (item.Properties != null && item.Properties.Count > 0)
-                                return (item.MarkNumber.ToUpper().Contains(hbe.ToUpper()));
+                                return (item.MarkNumber.ToUpper().Contains(_searchText.ToUpper()));
                             break;
                     }
                 }
@@ -155,17 +155,17 @@ namespace DravoVia
         {
             if (hbc.ActiveDoc == null)
                 return;
-            if (hbm != null)
+            if (_searchResultsWindow != null)
                 return;            
 
-            hbj = 0;
-            hbm = new SearchResultsWindow(this, hbc);
-            hbm.Owner = Application.Current.MainWindow;
-            hbm.Show();
+            _searchGroupByIndex = 0;
+            _searchResultsWindow = new SearchResultsWindow(this, hbc);
+            _searchResultsWindow.Owner = Application.Current.MainWindow;
+            _searchResultsWindow.Show();
         }
         public void ClearSearchResultsWindow()
         {
-            hbm = null;
+            _searchResultsWindow = null;
         }
 
         public void RenameTreeItem(string name)

@@ -188,11 +188,11 @@ namespace DravoVia
         {
             get
             {
-                return hbe;
+                return _searchText;
             }
             set
             {
-                hbe = value;
+                _searchText = value;
                 // clear the message when the user changes the text
                 SearchMessage = string.Empty;
                 FirePropertyChanged("SearchText");
@@ -243,11 +243,11 @@ namespace DravoVia
         {
             get
             {
-                return hbi;
+                return _searchMessage;
             }
             set
             {
-                hbi = value;
+                _searchMessage = value;
                 FirePropertyChanged("SearchMessage");
                 FirePropertyChanged("SearchHasMessage");
                 FirePropertyChanged("SearchMessageVisibility");
@@ -264,7 +264,7 @@ namespace DravoVia
             set
             {
                 _searchGroupByIndex = value;
-                SetSearchResultSorting();
+                UpdateFilteredSearchItems();
                 FirePropertyChanged("SearchGroupByIndex");
                 FirePropertyChanged("IsSearchGroupByStep");
             }

@@ -1,0 +1,82 @@
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Windows.Controls;
+using DravoVia.Core;
+
+namespace DravoVia
+{
+    /// <summary>
+    /// TreeManager's state that the other pieces use under their obfuscated names, and the names they translate.
+    /// </summary>
+    public partial class TreeManager
+    {
+        // names of properties, bindings and texts (Translate() gives the text: no translations ship)
+        private const string ActiveTree = "ActiveTree";
+        private const string SearchFilter = "SearchFilter";
+        private const string _filteredSearchItems = "SearchResultEntitiesGrouped";
+        private const string BindableConstructionPackage = "ConstructionPackage";
+        private const string BindablePieceMark = "PieceMark";
+        private const string BindablePropertyValue = "PropertyValue";
+        private const string BindableShowLaborHours = "MarkNumbersManager.ShowLaborHours";
+        private const string BindableShowCraneHours = "MarkNumbersManager.ShowCraneHours";
+        private const string ManhoursVarious = "Manhours";
+        private const string CraneHoursVarious = "CraneHours";
+        private const string VariousStr = "Various";
+        private const string NameDelimiter = "|";
+        private const string PropertyWindowCaption = "PropertyWindowCaption";
+
+        private MainWindowViewModel hbc;
+        private string hbh = nameof(eSearchOption.ALL); // the selected search option
+        private readonly ObservableCollection<XcEntity> hbk = new ObservableCollection<XcEntity>(); // search results
+        private readonly ObservableCollection<XcSearchResultItem> hbl = new ObservableCollection<XcSearchResultItem>(); // search results by group
+        private string hbn; // auto name option
+        private string hbo; // auto steps option
+        private ObservableCollection<Control> hbp = new ObservableCollection<Control>(); // show menu
+        private ObservableCollection<XcPieceText> hbq = new ObservableCollection<XcPieceText>(); // piece texts
+        private ObservableCollection<Control> hbr = new ObservableCollection<Control>(); // erection menu
+        private ObservableCollection<Control> hbs = new ObservableCollection<Control>(); // concrete info menu
+        private readonly ObservableCollection<XcEntity> hbt = new ObservableCollection<XcEntity>(); // copied items
+        private bool hbu; // keep names when naming steps
+
+        /// <summary>
+        /// The view menu's controls (CreateViewControls)
+        /// </summary>
+        public ObservableCollection<Control> Controls { get; set; } = new ObservableCollection<Control>();
+
+        /// <summary>
+        /// A new document gets its view menu, and its tree and search filter are followed
+        /// </summary>
+        private void OnMainWindowPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName != "ActiveDoc")
+                return;
+            XcDoc doc = hbc.ActiveDoc;
+            if (doc != null)
+            {
+                doc.PropertyChanged -= OnActiveDocPropertyChanged;
+                doc.PropertyChanged += OnActiveDocPropertyChanged;
+                OnActiveDocPropertyChanged(doc, new PropertyChangedEventArgs(ActiveTree));
+            }
+            CreateViewControls();
+        }
+
+        /// <summary>
+        /// The step items list is filled nowhere, so there is nothing to follow
+        /// </summary>
+        private void OnStepItemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+        }
+    }
+
+    internal static class TranslateExtensions
+    {
+        /// <summary>
+        /// The text of a name (no translations ship: the name itself)
+        /// </summary>
+        public static string Translate(this string name)
+        {
+            return name;
+        }
+    }
+}
