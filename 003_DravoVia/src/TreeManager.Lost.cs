@@ -29,7 +29,7 @@ namespace DravoVia
         private MainWindowViewModel hbc;
         private string hbh = nameof(eSearchOption.ALL); // the selected search option
         private readonly ObservableCollection<XcEntity> hbk = new ObservableCollection<XcEntity>(); // search results
-        private readonly ObservableCollection<XcSearchResultItem> hbl = new ObservableCollection<XcSearchResultItem>(); // search results by group
+        private ObservableCollection<XcSearchResultItem> hbl = new ObservableCollection<XcSearchResultItem>(); // search results by group
         private string hbn; // auto name option
         private string hbo; // auto steps option
         private ObservableCollection<Control> hbp = new ObservableCollection<Control>(); // show menu
