@@ -15,14 +15,14 @@ namespace DravoVia
     {
         public XcEntity GetAddCrane()
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null)
                 return null;
             if (doc.ActiveTree.Style != eTreeStyle.Erection)
                 return null;
             drx = 1;
             var cranes = new List<XcEntity>();
-            foreach (var ent in drh.ActiveDoc.ActiveTree.GetFlatTreeItems())
+            foreach (var ent in MVM.ActiveDoc.ActiveTree.GetFlatTreeItems())
             {
                 if (ent.TreeName.Contains(ale.jnh("Crane", 61840)))
                 {
@@ -59,7 +59,7 @@ namespace DravoVia
 
         public XcEntity GetAddZone()
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null)
                 return null;
             if (ActiveCrane != null)
@@ -77,21 +77,21 @@ namespace DravoVia
             }
             else
             {
-                drh.DisplayMessage(ale.jnh("Select a pre-erect area in the tree to add your zone to.", 60422));
+                MVM.DisplayMessage(ale.jnh("Select a pre-erect area in the tree to add your zone to.", 60422));
                 return null;
             }
         }
 
         private void AutoPieceNumbers()
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null || !doc.Trees.Any(a => a.Style == eTreeStyle.Erection))
             {
-                dro.Info(ale.jnh("No Erection Manager tree", 61827));
-                drh.DisplayMessage(ale.jnh("No Erection Manager tree", 61827));
+                logger.Info(ale.jnh("No Erection Manager tree", 61827));
+                MVM.DisplayMessage(ale.jnh("No Erection Manager tree", 61827));
                 return;
             }
-            var hasWarning = drh.DisplayMessageYesNo(ale.jnh("Are you sure you want to automatically renumber all zones and pieces?", 57345));
+            var hasWarning = MVM.DisplayMessageYesNo(ale.jnh("Are you sure you want to automatically renumber all zones and pieces?", 57345));
             if (hasWarning != System.Windows.MessageBoxResult.Yes)
                 return;
             if (doc.ActiveTree.Style != eTreeStyle.Erection)
@@ -116,12 +116,12 @@ namespace DravoVia
 
         public void AddPiece(bool useSettings)
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null || doc.ActiveTree.Style != eTreeStyle.Erection)
                 return;
             if (ActiveZone == null)
             {
-                drh.DisplayMessage(ale.jnh("Select a zone in the tree to add your activities to.", 58089));
+                MVM.DisplayMessage(ale.jnh("Select a zone in the tree to add your activities to.", 58089));
                 return;
             }
             ActiveZone.IsExpanded = true;
@@ -143,7 +143,7 @@ namespace DravoVia
                 if (useSettings)
                 {
                     //Check for and add any Auto Activities
-                    var autoactivity = drh.Settings.ActivitySettings.AutoActivityItems.FirstOrDefault(i =>
+                    var autoactivity = MVM.Settings.ActivitySettings.AutoActivityItems.FirstOrDefault(i =>
                         i.IfcClasses.Split(',').Contains(tent.IfcClass) || i.TeklaClasses.Split(',').Contains(tent.TeklaClass));
                     if (autoactivity != null)
                     {
@@ -172,7 +172,7 @@ namespace DravoVia
 
         public void Clear()
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null || doc.ActiveTree.Style != eTreeStyle.Erection)
                 return;
             doc.DeselectAll();
@@ -182,7 +182,7 @@ namespace DravoVia
 
         public void Delete()
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null || doc.ActiveTree.Style != eTreeStyle.Erection)
                 return;
             var ents = doc.GetSelectedEntities();
@@ -218,7 +218,7 @@ namespace DravoVia
                 }
                 else if (imgSource == ale.jnh("SupportShore", 60311) || imgSource == ale.jnh("", 62733))
                 {
-                    var com = new DeleteStepItemCommand(ent, doc, drh);
+                    var com = new DeleteStepItemCommand(ent, doc, MVM);
                     com.Execute();
                     doc.InsertUndoCommand(com);
                 }
@@ -234,7 +234,7 @@ namespace DravoVia
         {
             if (crane.Geometry != null)
             {
-                drh.GetGeometryLayer().Geometry.Remove(crane.Geometry);
+                MVM.GetGeometryLayer().Geometry.Remove(crane.Geometry);
             }
             var children = crane.Children.ToArray();
             for (int j = 0; j < children.Length; j++)
@@ -297,7 +297,7 @@ namespace DravoVia
                 brace.IsSelected = false;
                 if (brace.Geometry != null)
                 {
-                    drh.GetGeometryLayer().Geometry.Remove(brace.Geometry);
+                    MVM.GetGeometryLayer().Geometry.Remove(brace.Geometry);
                 }
             }
         }
@@ -306,7 +306,7 @@ namespace DravoVia
         {
             if (fence.Geometry != null)
             {
-                drh.GetGeometryLayer().Geometry.Remove(fence.Geometry);
+                MVM.GetGeometryLayer().Geometry.Remove(fence.Geometry);
             }
             doc.ActiveTree.Items.Remove(fence);
             fence.IsSelected = false;
@@ -320,7 +320,7 @@ namespace DravoVia
 
         public void Export(bool runAsync)
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             var sels = doc.GetSelectedEntities();
             var options = new OptionsDialogWindow();
             options.Message = ale.jnh("Do you want to include Metadata for drawings? Options are in the image overrides", 57388);
@@ -344,8 +344,8 @@ namespace DravoVia
             }
             catch (Exception ex)
             {
-                dro.Error(ex, ale.jnh("Error with PDF Report Export", 62530));
-                drh.DisplayMessage(ale.jnh("Unable to export PDF Daily Reports. Possible problem with input file.\n", 60086) + ex.Message);
+                logger.Error(ex, ale.jnh("Error with PDF Report Export", 62530));
+                MVM.DisplayMessage(ale.jnh("Unable to export PDF Daily Reports. Possible problem with input file.\n", 60086) + ex.Message);
             }
         }
 
@@ -354,10 +354,10 @@ namespace DravoVia
             var newName = activity as string;
             if (string.IsNullOrEmpty(newName))
             {
-                drh.DisplayMessage(ale.jnh("Invalid activity name.", 63487));
+                MVM.DisplayMessage(ale.jnh("Invalid activity name.", 63487));
                 return;
             }
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null)
                 return;
             if (doc.ActiveTree.Style != eTreeStyle.Erection)
@@ -365,7 +365,7 @@ namespace DravoVia
             var pents = doc.GetSelectedEntities();
             if (pents.Count < 1)
             {
-                drh.DisplayMessage(ale.jnh("Select one or more pieces or activities in the tree to add your activities to.", 59217));
+                MVM.DisplayMessage(ale.jnh("Select one or more pieces or activities in the tree to add your activities to.", 59217));
                 return;
             }
             foreach (var pent in pents)

@@ -14,7 +14,7 @@ namespace DravoVia
         //거푸집 현황
         private void GenerateErection(bool includeSets)
         {
-            var doc = _viewModel.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null)
                 return;
 
@@ -24,7 +24,7 @@ namespace DravoVia
                 if (tree == null || tree.Style != eTreeStyle.FormWork)
                     return;
 
-                Logger.Info("2DShop DrawingManager_CreateErectionFloors executed");
+                logger.Info("2DShop DrawingManager_CreateErectionFloors executed");
 
                 //엑셀 파일을 생성 (엑셀생성)
                 dynamic excelApp = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
@@ -61,11 +61,11 @@ namespace DravoVia
                 string projectName = null;
                 if (IsShowingM)
                 {
-                    projectName = "M" + _viewModel.ActiveDoc.GetProjectNumber();
+                    projectName = "M" + MVM.ActiveDoc.GetProjectNumber();
                 }
                 else
                 {
-                    projectName = _viewModel.ActiveDoc.GetProjectNumber();
+                    projectName = MVM.ActiveDoc.GetProjectNumber();
                 }
 
                 //구분층
@@ -161,7 +161,7 @@ namespace DravoVia
                 if (tree == null || tree.Style != eTreeStyle.FormWork)
                     return;
 
-                Logger.Info("2DShop DrawingManager_CreateErectionFloors executed");
+                logger.Info("2DShop DrawingManager_CreateErectionFloors executed");
 
                 //엑셀 파일을 생성 (엑셀생성)
                 dynamic excelApp = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
@@ -195,7 +195,7 @@ namespace DravoVia
 
                 //projectName
                 int row = 2;
-                string projectName = "M" + _viewModel.ActiveDoc.GetProjectNumber();
+                string projectName = "M" + MVM.ActiveDoc.GetProjectNumber();
 
                 //구분층
                 var partFloorItems = tree.Items.Where(x => x != null).ToList();
@@ -269,11 +269,11 @@ namespace DravoVia
 
         private void CreateErectionLayer()
         {
-            _erectionLayer.Clear();
+            erectionLayer.Clear();
 
             if (!_showErection)
                 return;
-            var doc = _viewModel.ActiveDoc;
+            var doc = MVM.ActiveDoc;
             if (doc == null)
                 return;
 
@@ -305,11 +305,11 @@ namespace DravoVia
                                 }
                                 mesh.IsTransparent = true;
 
-                                _erectionLayer.Geometry.Add(mesh);
+                                erectionLayer.Geometry.Add(mesh);
 
 
                                 var textGeo = CreateText(extents, concrete.TreeName);
-                                _erectionLayer.Geometry.Add(textGeo);
+                                erectionLayer.Geometry.Add(textGeo);
                             }
 
                         }
@@ -318,13 +318,13 @@ namespace DravoVia
                 }
             }
 
-            _viewModel.Refresh();
+            MVM.Refresh();
         }
 
         private XcText3d CreateText(XcExtents extents, string text)
         {
             var xcText3D = new XcText3d("Consolas");
-            GraphicsOptionsManager.SetGraphicsOptions(_viewModel.ActiveDoc, xcText3D, _viewModel.Settings, false);
+            GraphicsOptionsManager.SetGraphicsOptions(MVM.ActiveDoc, xcText3D, MVM.Settings, false);
 
 
             xcText3D.Text = text;

@@ -20,26 +20,26 @@ namespace DravoVia
     /// </summary>
     private void ImportCyteRel()
     {
-      var doc = drh.ActiveDoc;
+      var doc = MVM.ActiveDoc;
       if (doc == null)
       {
-        drh.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
+        MVM.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
         return;
       }
 
       if (doc.GetDocType() != eDocType.Model)
       {
-        drh.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
+        MVM.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
         return;
       }
 
       // Get load list items.
-      var projNum = drh.ActiveDoc.GetProjectNumber();
+      var projNum = MVM.ActiveDoc.GetProjectNumber();
       List<PtLoadListItem> loadList = new List<PtLoadListItem>();
-      var res = drh.CyteRelManager.CyteRelService.ReadLoadList(projNum, loadList);
+      var res = MVM.CyteRelManager.CyteRelService.ReadLoadList(projNum, loadList);
       if (!res.Success)
       {
-        drh.DisplayMessage(res.Message);
+        MVM.DisplayMessage(res.Message);
         return;
       }
 
@@ -53,7 +53,7 @@ namespace DravoVia
         }
       }
 
-      if (numShippedPieces > 0 && drh.DisplayMessageYesNo("Warning: Project contains " + numShippedPieces + " shipped pieces.\n\nAre you sure you want to proceed?") != MessageBoxResult.Yes)
+      if (numShippedPieces > 0 && MVM.DisplayMessageYesNo("Warning: Project contains " + numShippedPieces + " shipped pieces.\n\nAre you sure you want to proceed?") != MessageBoxResult.Yes)
         return;
 
       ImportDataFromPT(doc, loadList);
@@ -63,7 +63,7 @@ namespace DravoVia
 
     private void ImportDataFromPT(XcDoc doc, List<PtLoadListItem> loadList)
     {
-      if(drh.DisplayMessageYesNo("This action will delete all sequence information currently loaded into this model. Are you sure you want to continue?") != MessageBoxResult.Yes)
+      if(MVM.DisplayMessageYesNo("This action will delete all sequence information currently loaded into this model. Are you sure you want to continue?") != MessageBoxResult.Yes)
         return;
 
       doc.SetTree(eTreeStyle.WorkAreas);
@@ -136,7 +136,7 @@ namespace DravoVia
       }
 
       doc.DeselectAll();
-      drh.ViewManager.ShowAll();
+      MVM.ViewManager.ShowAll();
     }
 
     private void UpdateStatusMessage()
@@ -147,7 +147,7 @@ namespace DravoVia
         cName = ActiveCrane.TreeName;
       if (ActiveZone != null)
         zName = ActiveZone.TreeName;
-      drh.SetStatusMessage("Crane: " + cName + " | Zone: " + zName);
+      MVM.SetStatusMessage("Crane: " + cName + " | Zone: " + zName);
     }
 
     private void ToggleColoredZones()
@@ -157,14 +157,14 @@ namespace DravoVia
 
     private Dictionary<string, XcEntity> GetPAFilePath(XcDoc doc)
     {
-      drh.SetCursor(Cursors.Wait, true);
+      MVM.SetCursor(Cursors.Wait, true);
       
       var sks = new Dictionary<string, XcEntity>();
 
       var pieces = doc.GetSelectedEntities();
       if (drn.Count == 0)
       {
-        var res = drh.CyteRelManager.CyteRelService.ReadJobs(drn);
+        var res = MVM.CyteRelManager.CyteRelService.ReadJobs(drn);
         if (!res.Success)
         {
 
@@ -175,7 +175,7 @@ namespace DravoVia
               var path = piece.IfcObj.GetFullHierarchy();
               if (!string.IsNullOrEmpty(path))
               {
-                var file = PieceLibraryTool.GetOfflineFile(drh, path);
+                var file = PieceLibraryTool.GetOfflineFile(MVM, path);
                 if (file != null)
                 {
                   sks.Add(file.FullName, piece);
@@ -187,14 +187,14 @@ namespace DravoVia
 
           if (sks.Count == 0)
           {
-            dro.Error(res.Message);
-            drh.DisplayMessage(Resources.ERROR_FAILED_TO_READ_PROJECT);
-            drh.SetCursor(Cursors.Arrow, true);
+            logger.Error(res.Message);
+            MVM.DisplayMessage(Resources.ERROR_FAILED_TO_READ_PROJECT);
+            MVM.SetCursor(Cursors.Arrow, true);
             return null;
           }
           else
           {
-            drh.SetCursor(Cursors.Arrow, true);
+            MVM.SetCursor(Cursors.Arrow, true);
             return sks;
           }
         }
@@ -205,7 +205,7 @@ namespace DravoVia
       {
         if (string.IsNullOrEmpty(job.PieceDrawingPath))
         {
-          drh.DisplayMessage(Resources.ERROR_INFO_NOT_SET + job.Number + Resources.ERROR_PROJECT_NOT_LOADED);
+          MVM.DisplayMessage(Resources.ERROR_INFO_NOT_SET + job.Number + Resources.ERROR_PROJECT_NOT_LOADED);
           return null;
         }
 
@@ -244,14 +244,14 @@ namespace DravoVia
             }
             else
             {
-              dro.Log(LogLevel.Info, "PA Folder doesn't exist: " + filepath);
+              logger.Log(LogLevel.Info, "PA Folder doesn't exist: " + filepath);
               return null;
             }
           }
           catch (UnauthorizedAccessException ex)
           {
-            dro.Log(LogLevel.Error, "Xcelerator doesn't have correct permissions to read " + filepath, ex);
-            drh.DisplayMessage("Xcelerator doesn't have correct permissions to read " + filepath);
+            logger.Log(LogLevel.Error, "Xcelerator doesn't have correct permissions to read " + filepath, ex);
+            MVM.DisplayMessage("Xcelerator doesn't have correct permissions to read " + filepath);
             return null;
           }
         }
@@ -282,12 +282,12 @@ namespace DravoVia
           }
           catch (KeyNotFoundException)
           {
-            drh.DisplayMessage("Some source files having missing directories or SOP might be unavailable");
+            MVM.DisplayMessage("Some source files having missing directories or SOP might be unavailable");
           }
           catch (Exception)
           {
-            drh.SetCursor(Cursors.Arrow, true);
-            drh.DisplayMessage(Resources.ERROR_RSB_FILE_FAILED);
+            MVM.SetCursor(Cursors.Arrow, true);
+            MVM.DisplayMessage(Resources.ERROR_RSB_FILE_FAILED);
             return null;
           }
         }
@@ -299,32 +299,32 @@ namespace DravoVia
           {
             msg += item + ",";
           }
-          drh.DisplayMessage(msg);
+          MVM.DisplayMessage(msg);
         }
       }
       else
       {
-        drh.SetCursor(Cursors.Arrow, true);
-        drh.DisplayMessage(Resources.ERROR_PROJECT_MISSING);
+        MVM.SetCursor(Cursors.Arrow, true);
+        MVM.DisplayMessage(Resources.ERROR_PROJECT_MISSING);
         return null;
       }
 
-      drh.SetCursor(Cursors.Arrow, true);
+      MVM.SetCursor(Cursors.Arrow, true);
       return sks;
     }
 
     private void LaunchRSB()
     {
-      var doc = drh.ActiveDoc;
+      var doc = MVM.ActiveDoc;
       if (doc == null)
       {
-        drh.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
+        MVM.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
         return;
       }
 
       if (doc.GetDocType() != eDocType.Model)
       {
-        drh.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
+        MVM.DisplayMessage(Resources.ERROR_NO_MODEL_LOADED);
         return;
       }
 
@@ -337,7 +337,7 @@ namespace DravoVia
 
       if (filesToCopy.Count > 3)
       {
-        if (drh.DisplayMessageYesNo("Do you want to continue to launch " + filesToCopy.Count + " SOP files ?") == MessageBoxResult.No)
+        if (MVM.DisplayMessageYesNo("Do you want to continue to launch " + filesToCopy.Count + " SOP files ?") == MessageBoxResult.No)
           return;
       }
 
@@ -356,10 +356,10 @@ namespace DravoVia
 
     private void MoveCrane()
     {
-      var zone = drh.ErectionManager.ActiveZone;
+      var zone = MVM.ErectionManager.ActiveZone;
       if (zone == null)
       {
-        drh.DisplayMessage(Resources.ERROR_NO_ZONE);
+        MVM.DisplayMessage(Resources.ERROR_NO_ZONE);
         return;
       }
 
@@ -367,21 +367,21 @@ namespace DravoVia
 
       if (crane == null || crane.ImgSource != "Crane.png")
       {
-        dro.Error(Resources.ERROR_INVALID_ZONE + zone.TreeName);
-        drh.DisplayMessage(Resources.ERROR_INVALID_ZONE + zone.TreeName);
+        logger.Error(Resources.ERROR_INVALID_ZONE + zone.TreeName);
+        MVM.DisplayMessage(Resources.ERROR_INVALID_ZONE + zone.TreeName);
         return;
       }
 
       XcGeometryGroup craneArm = crane.Geometry as XcGeometryGroup;
       if (craneArm == null)
       {
-        dro.Error(Resources.ERROR_INVALID_CRANE);
-        drh.DisplayMessage(Resources.ERROR_INVALID_CRANE);
+        logger.Error(Resources.ERROR_INVALID_CRANE);
+        MVM.DisplayMessage(Resources.ERROR_INVALID_CRANE);
         return;
       }
 
       var selectedItems = new List<XcEntity>();
-      foreach (var item in drh.ActiveDoc.SelectedEntities)
+      foreach (var item in MVM.ActiveDoc.SelectedEntities)
       {
         if (item.IsConcreteEntity() && item.Parent == zone)
           selectedItems.Add(item);
@@ -401,7 +401,7 @@ namespace DravoVia
         craneArm.SetTransformRecursive(selectedItems.First().Transform);
 
 
-        var window = new MoveCraneWindow(selectedItems, craneArm, drh, true) { Owner = Application.Current.MainWindow };
+        var window = new MoveCraneWindow(selectedItems, craneArm, MVM, true) { Owner = Application.Current.MainWindow };
         window.Show();
       }
       else
@@ -421,7 +421,7 @@ namespace DravoVia
 
         if (containsTransform)
         {
-          if (drh.DisplayMessageYesNo($"This action will reset position information for all items in '{zone}'. Do you want to proceed?") == MessageBoxResult.Yes)
+          if (MVM.DisplayMessageYesNo($"This action will reset position information for all items in '{zone}'. Do you want to proceed?") == MessageBoxResult.Yes)
           {
             foreach (var item in zone.Children)
             {
@@ -431,7 +431,7 @@ namespace DravoVia
           }
         }
 
-        var window = new MoveCraneWindow(zone, craneArm, drh, true) { Owner = Application.Current.MainWindow };
+        var window = new MoveCraneWindow(zone, craneArm, MVM, true) { Owner = Application.Current.MainWindow };
         window.Show();
       }
     }

@@ -16,25 +16,25 @@ namespace DravoVia
     {
         private void CraneProperties()
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
 
             if (doc == null) return;
 
             if (!XcUtils.IsStructure(doc))
             {
-                drh.DisplayMessage("Please make your selection on Structure");
+                MVM.DisplayMessage("Please make your selection on Structure");
                 return;
             }
             var selId = doc.SelectedEntity;
 
             if (selId == null || (selId.ImgSource != "CraneIcon" && selId.ImgSource != "TowerCraneIcon"))
             {
-                drh.DisplayMessage("Please make your selection on a Crane Tree");
+                MVM.DisplayMessage("Please make your selection on a Crane Tree");
                 return;
             }
             else if (selId.ImgSource == "CraneIcon")
             {
-                CranePropertiesWindow craneProperties = new CranePropertiesWindow(drh, selId, this, true)
+                CranePropertiesWindow craneProperties = new CranePropertiesWindow(MVM, selId, this, true)
                 {
                     Owner = Application.Current.MainWindow
                 };
@@ -44,7 +44,7 @@ namespace DravoVia
 
             else if (selId.ImgSource == "TowerCraneIcon")
             {
-                CranePropertiesWindow craneProperties = new CranePropertiesWindow(drh, selId, this, false)
+                CranePropertiesWindow craneProperties = new CranePropertiesWindow(MVM, selId, this, false)
                 {
                     Owner = Application.Current.MainWindow
                 };
@@ -54,7 +54,7 @@ namespace DravoVia
         }
         private void UpdateCranes()
         {
-            var doc = drh.ActiveDoc;
+            var doc = MVM.ActiveDoc;
 
             if (doc == null) return;
 

@@ -21,7 +21,7 @@ namespace DravoVia
         public void UpdateCraneGeometry(XcEntity ent, bool isCrane,
             float liftDistance = -1f, float boomAngleOverride = -1f, float jibAngleOverride = -1f)
         {
-            XcDoc doc = drh.ActiveDoc;
+            XcDoc doc = MVM.ActiveDoc;
 
             if (doc == null) return;
 
@@ -40,7 +40,7 @@ namespace DravoVia
             {
                 // Remove existing crane geometry.
 
-                drh.GetGeometryLayer().Geometry.Remove(craneBase.Geometry);
+                MVM.GetGeometryLayer().Geometry.Remove(craneBase.Geometry);
                 craneBase.Geometry = null;
             }
 
@@ -154,7 +154,7 @@ namespace DravoVia
             }
 
 
-            XcExtents doc_exts = drh.Scene.GetExtents(null);
+            XcExtents doc_exts = MVM.Scene.GetExtents(null);
             XcVector3 diagCenter = doc_exts.GetCenterPoint();
 
             float twoDiag = (float)doc_exts.GetDistance() * 2.0f;
@@ -306,7 +306,7 @@ namespace DravoVia
             XcVector3 ptCraneTip = boomBase + deltaNet * boomHeight;
 
             XcPolyLine plrope2 = new XcPolyLine();
-            plrope2.DrawColor = drh.Settings.UserSettings.AnnotationColor;
+            plrope2.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
             plrope2.LineWidthMultiplier = 1.0f;
             plrope2.Points.Add(pt4End);
             plrope2.Points.Add(pt4Start);
@@ -337,7 +337,7 @@ namespace DravoVia
 
             XcLine lp1 = new XcLine(hookTop, new XcVector3(hookTop.X, hookTop.Y, 0f));
 
-            lp1.DrawColor = drh.Settings.UserSettings.AnnotationColor;
+            lp1.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             if (float.IsNaN(boomAngleOverride))
                 lp1.DrawColor = XcColor.Red;
@@ -346,24 +346,24 @@ namespace DravoVia
             craneGroup.Geometry.Add(lp1);
 
             XcLines pl = dl_dist_interval(maxLiftHeight);
-            pl.DrawColor = drh.Settings.UserSettings.AnnotationColor;
+            pl.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl);
 
             XcLines pl2 = dl_dist_interval(maxLiftHeight - markerInterval1);
-            pl2.DrawColor = drh.Settings.UserSettings.AnnotationColor;
+            pl2.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl2);
 
 
             XcLines pl3 = dl_dist_interval(maxLiftHeight - markerInterval2);
-            pl3.DrawColor = drh.Settings.UserSettings.AnnotationColor;
+            pl3.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl3);
 
 
             XcLines pl4 = dl_dist_interval(maxLiftHeight - markerInterval3);
-            pl4.DrawColor = drh.Settings.UserSettings.AnnotationColor;
+            pl4.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl4);
 
@@ -378,7 +378,7 @@ namespace DravoVia
             {
 
                 XcLines pl7 = dl_dist_interval(liftDistance);
-                pl7.DrawColor = drh.Settings.UserSettings.Annotation2Color;
+                pl7.DrawColor = MVM.Settings.UserSettings.Annotation2Color;
 
 
                 craneGroup.Geometry.Add(pl7);
@@ -412,7 +412,7 @@ namespace DravoVia
 
             XcText3d t1 = new XcText3d("Arial");
 
-            GraphicsOptionsManager.SetGraphicsOptions(drh.ActiveDoc, t1, drh.Settings, false);
+            GraphicsOptionsManager.SetGraphicsOptions(MVM.ActiveDoc, t1, MVM.Settings, false);
 
             t1.Position = new XcVector3(0f, maxLiftHeight, 0f);
             t1.DirectionRight = XcVector3.UnitX;
@@ -424,7 +424,7 @@ namespace DravoVia
 
             XcText3d t2 = new XcText3d("Arial");
 
-            GraphicsOptionsManager.SetGraphicsOptions(drh.ActiveDoc, t2, drh.Settings, false);
+            GraphicsOptionsManager.SetGraphicsOptions(MVM.ActiveDoc, t2, MVM.Settings, false);
 
             t2.Position = new XcVector3(0f, maxLiftHeight - markerInterval1, 0f);
             t2.DirectionRight = XcVector3.UnitX;
@@ -436,7 +436,7 @@ namespace DravoVia
 
             XcText3d t3 = new XcText3d("Arial");
 
-            GraphicsOptionsManager.SetGraphicsOptions(drh.ActiveDoc, t3, drh.Settings, false);
+            GraphicsOptionsManager.SetGraphicsOptions(MVM.ActiveDoc, t3, MVM.Settings, false);
 
             t3.Position = new XcVector3(0f, maxLiftHeight - markerInterval2, 0f);
             t3.DirectionRight = XcVector3.UnitX;
@@ -448,7 +448,7 @@ namespace DravoVia
 
             XcText3d t4 = new XcText3d("Arial");
 
-            GraphicsOptionsManager.SetGraphicsOptions(drh.ActiveDoc, t4, drh.Settings, false);
+            GraphicsOptionsManager.SetGraphicsOptions(MVM.ActiveDoc, t4, MVM.Settings, false);
 
             t4.Position = new XcVector3(0f, maxLiftHeight - markerInterval3, 0f);
             t4.DirectionRight = XcVector3.UnitX;
@@ -464,7 +464,7 @@ namespace DravoVia
             {
                 t5 = new XcText3d("Arial");
 
-                GraphicsOptionsManager.SetGraphicsOptions(drh.ActiveDoc, t5, drh.Settings, false);
+                GraphicsOptionsManager.SetGraphicsOptions(MVM.ActiveDoc, t5, MVM.Settings, false);
 
                 t5.Position = new XcVector3(0f, liftDistance, 0f);
                 t5.DirectionRight = XcVector3.UnitX;
@@ -486,23 +486,23 @@ namespace DravoVia
             else
                 craneTransform = XcMatrix.CreateTranslation(-25f, -25f, 0f);
 
-            GraphicsOptionsManager.SetGraphicsOptions(drh.ActiveDoc, craneGroup, drh.Settings, false);
+            GraphicsOptionsManager.SetGraphicsOptions(MVM.ActiveDoc, craneGroup, MVM.Settings, false);
 
             if (liftDistance > 0f)
-                t5.DrawColor = drh.Settings.UserSettings.Annotation2Color;
+                t5.DrawColor = MVM.Settings.UserSettings.Annotation2Color;
 
             foreach (var geo in craneGroup.Geometry)
                 geo.Transform = craneTransform;
 
             craneBase.Geometry = craneGroup;
 
-            drh.GetGeometryLayer().Geometry.Add(craneGroup);
+            MVM.GetGeometryLayer().Geometry.Add(craneGroup);
 
             if (liftDistance > 0f)
                 CraneStatus = t5.Text + " Boom " + Math.Round(boomRightAngle, 0) + " (deg)";
 
 
-            drh.Refresh();
+            MVM.Refresh();
         }
 
 

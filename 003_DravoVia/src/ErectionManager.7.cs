@@ -160,16 +160,16 @@ namespace DravoVia
         }
         public void UpdateCraneModel(XcEntity selEnt)
         {
-            XcDoc doc = drh.ActiveDoc;
+            XcDoc doc = MVM.ActiveDoc;
             if (doc == null) return;
             XcTree crane_tree = doc.Trees.FirstOrDefault(o => o.Visible && o.TreeImgSource == AbstractIFC.eImgSource.gxCraneTree);
             if (crane_tree == null) return;
 
             // Clear crane proxy geometry.
-            if ((drh.Settings.UserSettings.PersistantCraneViewState == false) || (selEnt == null) || !(XcUtils.IsConcreteEntity(selEnt) || (selEnt.ImgSource == AbstractIFC.eImgSource.gxElement)))
+            if ((MVM.Settings.UserSettings.PersistantCraneViewState == false) || (selEnt == null) || !(XcUtils.IsConcreteEntity(selEnt) || (selEnt.ImgSource == AbstractIFC.eImgSource.gxElement)))
             {
                 HideCranes();
-                drh.Refresh();
+                MVM.Refresh();
                 return;
             }
 
@@ -313,7 +313,7 @@ namespace DravoVia
                     }
                 }
             }
-            drh.Refresh();
+            MVM.Refresh();
         }
 
 
@@ -335,7 +335,7 @@ namespace DravoVia
             }
 
             // Calc crane main boom angle so the crane is not hit by anything and remove aux boom angle.
-            List<XcEntity> check_ents = drh.ActiveDoc.ActiveTree.GetFlatTreeItems().Where(p => p.Visible && p.Geometry != null).ToList();
+            List<XcEntity> check_ents = MVM.ActiveDoc.ActiveTree.GetFlatTreeItems().Where(p => p.Visible && p.Geometry != null).ToList();
 
             bool not_in_way = false;
             XcVector3 direction = (to_point - from_point); direction.Normalize();
@@ -476,7 +476,7 @@ namespace DravoVia
 
         private void HideCranes()
         {
-            XcDoc act_doc = drh.ActiveDoc;
+            XcDoc act_doc = MVM.ActiveDoc;
             if (act_doc == null) return;
             XcTree crane_tree = act_doc.Trees.Where(o => o.Visible && o.TreeImgSource == AbstractIFC.eImgSource.gxCraneTree).FirstOrDefault();
             if (crane_tree == null) return;

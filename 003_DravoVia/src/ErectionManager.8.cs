@@ -70,18 +70,18 @@ namespace DravoVia
 
 		private void ToggleCraneViewState()
 		{
-			if (drh == null)
+			if (MVM == null)
 			{
 				return;
 			}
-			drh.Settings.UserSettings.PersistantCraneViewState = !drh.Settings.UserSettings.PersistantCraneViewState;
-			if (!drh.IsUnitTesting)
+			MVM.Settings.UserSettings.PersistantCraneViewState = !MVM.Settings.UserSettings.PersistantCraneViewState;
+			if (!MVM.IsUnitTesting)
 			{
-				drh.Settings.Save();
+				MVM.Settings.Save();
 			}
-			if (drh.ActiveDoc != null)
+			if (MVM.ActiveDoc != null)
 			{
-				UpdateCraneModel(drh.ActiveDoc.SelectedEntity);
+				UpdateCraneModel(MVM.ActiveDoc.SelectedEntity);
 			}
 		}
 	}
