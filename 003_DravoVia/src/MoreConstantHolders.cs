@@ -24,7 +24,7 @@ namespace DravoVia
     public static class XDocSettings
     {
         public const string pathShowBraces = "BracingManager.ShowBraces";
-        public const string pathShowCranes = "ErectionManager.ShowCranes";
+        public const string pathShowCranes = "Settings.UserSettings.PersistantCraneViewState";
         public const string pathShowFences = "FencingManager.ShowFences";
         public const string pathShowFoundations = "ViewManager.ShowFoundations";
         public const string pathShowJoints = "ViewManager.ShowJoints";
