@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using DravoVia.Commands;
 using DravoVia.Core;
 
 namespace DravoVia
