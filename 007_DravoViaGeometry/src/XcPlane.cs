@@ -163,8 +163,10 @@ namespace DravoVia.Geometry
         /// </summary>
         public double[] GetEquation()
         {
-            XcVector3 n = XcVector3.TransformVector(normal, Transform).Normalized();
-            XcVector3 o = XcVector3.TransformPosition(origin, Transform);
+            // An untransformed plane keeps its own origin: transforming an origin at infinity would give NaN.
+            bool moved = Transform != XcMatrix.Identity;
+            XcVector3 n = (moved ? XcVector3.TransformVector(normal, Transform) : normal).Normalized();
+            XcVector3 o = moved ? XcVector3.TransformPosition(origin, Transform) : origin;
             return new double[] { n.X, n.Y, n.Z, -XcVector3.Dot(n, o) };
         }
 

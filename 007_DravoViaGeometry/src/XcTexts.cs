@@ -36,7 +36,7 @@ namespace DravoVia.Geometry
 
         public XcVector3[] GetTexCoords()
         {
-            return CollectPerVertex((text, c, k) => c == null ? XcVector3.Zero : c.TextureCoords[k]);
+            return CollectPerVertex((text, c, k) => c == null ? XcVector3.Zero : c.TextureCoords[3 - k]);
         }
 
         /// <summary>
