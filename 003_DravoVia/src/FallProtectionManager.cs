@@ -80,6 +80,28 @@ namespace DravoVia
                 UpdateFallProtectionGeometry(entity);
         }
 
+        /// <summary>
+        /// Puts the item's start on the ground, the lowest point of the model: the ground height (inches, as the
+        /// properties window shows heights) is kept in the item's data.
+        /// </summary>
+        public void GroundFallProtectionStartZ(XcEntity entity)
+        {
+            XcExtents extents = _mainVM.GetGeometryLayer().GetExtents();
+            entity.CustomData[XceCoreConstants.GroundZ] = GeomUtils.MetersToInches(extents.MinZ).ToString();
+            UpdateFallProtectionGeometry(entity);
+        }
+
+        /// <summary>
+        /// Puts the item's start back at the height the model gave it (kept in its data; the bottom of its geometry
+        /// when the model gave none).
+        /// </summary>
+        public void ResetFallProtectionStartZ(XcEntity entity)
+        {
+            if (!entity.CustomData.ContainsKey(XceCoreConstants.BimGeneratedZ) && entity.Geometry != null)
+                entity.CustomData[XceCoreConstants.BimGeneratedZ] = GeomUtils.MetersToInches(entity.Geometry.GetExtents(true).MinZ).ToString();
+            UpdateFallProtectionGeometry(entity);
+        }
+
         private static string GetData(XcEntity entity, string key, string fallback)
         {
             if (entity != null && entity.CustomData.TryGetValue(key, out string value))
