@@ -164,7 +164,7 @@ namespace DravoVia
       var pieces = doc.GetSelectedEntities();
       if (jobs.Count == 0)
       {
-        var res = MVM.CyteRelManager.CyteRelService.ReadJobs(jobs);
+        var res = MVM.CyteRelManager.CyteRelService.ReadJobs(drn);
         if (!res.Success)
         {
 

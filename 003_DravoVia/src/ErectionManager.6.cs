@@ -345,24 +345,24 @@ namespace DravoVia
             lp1.LineWidthMultiplier = 1.0f;
             craneGroup.Geometry.Add(lp1);
 
-            XcLines pl = CreateArc2(maxLiftHeight);
+            XcLines pl = dl_dist_interval(maxLiftHeight);
             pl.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl);
 
-            XcLines pl2 = CreateArc2(maxLiftHeight - markerInterval1);
+            XcLines pl2 = dl_dist_interval(maxLiftHeight - markerInterval1);
             pl2.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl2);
 
 
-            XcLines pl3 = CreateArc2(maxLiftHeight - markerInterval2);
+            XcLines pl3 = dl_dist_interval(maxLiftHeight - markerInterval2);
             pl3.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl3);
 
 
-            XcLines pl4 = CreateArc2(maxLiftHeight - markerInterval3);
+            XcLines pl4 = dl_dist_interval(maxLiftHeight - markerInterval3);
             pl4.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl4);
@@ -377,7 +377,7 @@ namespace DravoVia
             if (liftDistance > 0f)
             {
 
-                XcLines pl7 = CreateArc2(liftDistance);
+                XcLines pl7 = dl_dist_interval(liftDistance);
                 pl7.DrawColor = MVM.Settings.UserSettings.Annotation2Color;
 
 

@@ -71,8 +71,8 @@ namespace DravoVia
 
             PreviousStepCommand = Command.CreateNew(this.PreviousStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             NextStepCommand = Command.CreateNew(this.NextStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            PreviousStepItemCommand = Command.CreateNew(this.PreviousStepItem, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            NextStepItemCommand = Command.CreateNew(this.NextStepItem, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            PreviousStepItemCommand = Command.CreateNew(this.PreviousStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            NextStepItemCommand = Command.CreateNew(this.NextStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             
 
             ImageImportCommand = Command.CreateNew(this.ImportImage, "", "", "", "", eCommandLocation.FileMenu, eLicenseTypes.Default);

@@ -183,7 +183,7 @@ namespace DravoVia
 
         private void UpdateFilteredSearchItems()
         {
-            _searchResults.Clear();
+            hbl.Clear();
             if (_searchGroupByIndex == 1)
             {
                 foreach (XcEntity ent in hbk)

@@ -199,7 +199,7 @@ namespace DravoVia
 			{
 				string msg = "Error during obj loading";
 				_log.Error(msg);
-				_mainWindowViewModel.DisplayMessage(msg);
+				hbc.DisplayMessage(msg);
 				return;
 			}
 
@@ -302,7 +302,7 @@ namespace DravoVia
 				{
 					err = "Error during obj writing";
 					_log.Error(err);
-					_mainWindowViewModel.DisplayMessage(err);
+					hbc.DisplayMessage(err);
 					return;
 				}
 
@@ -314,7 +314,7 @@ namespace DravoVia
 					{
 						err = "Error during material writing";
 						_log.Error(err);
-						_mainWindowViewModel.DisplayMessage(err);
+						hbc.DisplayMessage(err);
 						return;
 					}
 				}

@@ -233,7 +233,7 @@ namespace DravoVia
             if (doc == null || !doc.Trees.Any(c => c.Style == eTreeStyle.Steps))
             {
                 _log.Info("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
-                _mainWindowViewModel.DisplayMessage("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
+                hbc.DisplayMessage("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
                 return;
             }
 

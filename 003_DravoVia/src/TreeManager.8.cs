@@ -29,7 +29,7 @@ namespace DravoVia
             if(string.IsNullOrEmpty(_searchText))
                 return;
 
-            string cmd = "Text=" + _searchText + ";Search Option=" + _selectedSearchOption + ";";
+            string cmd = "Text=" + _searchText + ";Search Option=" + hbh + ";";
 
             if (_searchMatchCase)
             {
@@ -159,7 +159,7 @@ namespace DravoVia
                 return;            
 
             _searchGroupByIndex = 0;
-            _searchResultsWindow = new SearchResultsWindow(this, _mainWindowViewModel);
+            _searchResultsWindow = new SearchResultsWindow(this, hbc);
             _searchResultsWindow.Owner = Application.Current.MainWindow;
             _searchResultsWindow.Show();
         }
