@@ -271,7 +271,7 @@ namespace DravoVia
         {
             erectionLayer.Clear();
 
-            if (!showColoredZones)
+            if (!_showErection)
                 return;
             var doc = MVM.ActiveDoc;
             if (doc == null)

@@ -280,7 +280,7 @@ namespace DravoVia
             XcVector3 boomBase = get_crane_origin(craneBase);
             XcVector3 boomTip = boomBase + deltaNet * boomHeight;
 
-            var boomMesh = CreateCraneBoomMesh(boomBase, deltaNet, boomHeight, boomRightOffset);
+            var boomMesh = CreateCrane(boomBase, deltaNet, boomHeight, boomRightOffset);
 
             craneGroup.Geometry.AddRange(boomMesh);
 
@@ -294,7 +294,7 @@ namespace DravoVia
             XcMatrix translate = XcMatrix.CreateTranslation(boomBase);
             boomBack.TransformBy(translate);
 
-            boomBack.DrawColor = highlightColor;
+            boomBack.DrawColor = drt;
 
 
             craneGroup.Geometry.Add(boomBack);
@@ -322,7 +322,7 @@ namespace DravoVia
 
                 XcVector3 deltaNet3 = XcVector3.TransformVector(XcVector3.UnitX, transY2);
 
-                var luffingJibMesh = CreateCraneBoomMesh(boomTip, deltaNet3, luffingJibLength, boomRightOffset * 0.666f);
+                var luffingJibMesh = CreateCrane(boomTip, deltaNet3, luffingJibLength, boomRightOffset * 0.666f);
 
                 craneGroup.Geometry.AddRange(luffingJibMesh);
 
@@ -367,7 +367,7 @@ namespace DravoVia
 
             craneGroup.Geometry.Add(pl4);
 
-            XcLines pl5 = CreateArc2(boomHookClearance);
+            XcLines pl5 = dl_dist_interval(boomHookClearance);
             pl5.DrawColor = XcColor.Red;
 
 

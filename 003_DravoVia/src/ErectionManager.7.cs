@@ -50,8 +50,8 @@ namespace DravoVia
             lm.MeshData.TextureQuality = eTextureQuality.Low;
             lm.DrawColor = XcColor.White;
             lm.CreateNormals();
-            lm.MeshData.BitmapImageBytes = macroTemplate;
-            lm.MeshData.TextureHash = macroTemplatePath;
+            lm.MeshData.BitmapImageBytes = drp;
+            lm.MeshData.TextureHash = drq;
             lm.DrawDoubleSided = true;
 
             List<XcMesh> RVal = new List<XcMesh>();
@@ -100,10 +100,10 @@ namespace DravoVia
                 tc.Add(v1);
             }
             py.MeshData.TextureCoords = tc.ToArray();
-            py.DrawColor = highlightColor;
+            py.DrawColor = drt;
             py.MeshData.TextureQuality = eTextureQuality.Low;
-            py.MeshData.BitmapImageBytes = secondMacroTemplate;
-            py.MeshData.TextureHash = secondMacroTemplatePath;
+            py.MeshData.BitmapImageBytes = drr;
+            py.MeshData.TextureHash = drs;
             py.DrawDoubleSided = true;
             return py;
 
@@ -254,7 +254,7 @@ namespace DravoVia
 
                         XcVector3 direction = (pick_pt - from_point);
                         XcVector3 dir = direction.Normalized();
-                        XcVector3 gantry_sz = get_crane_origin(parent_crane);
+                        XcVector3 gantry_sz = GetCraneGantry(parent_crane);
                         XcVector3 local_aim_point = from_point + gantry_sz.X * dir;
                         Tuple<float, float> angles = calculateCraneAngles(local_aim_point, pick_pt, max_reach, min_reach, force_main_angle);
                         XcQuaternion crane_gantry_rot = XcVector3.CalculateRotation(left_vec, dir);

@@ -40,16 +40,16 @@ namespace DravoVia
 
         public TreeManager(MainWindowViewModel mainVM)
         {
-            _mainWindowViewModel = mainVM;
-            _mainWindowViewModel.PropertyChanged += OnMainWindowPropertyChanged;
+            hbc = mainVM;
+            hbc.PropertyChanged += OnMainWindowPropertyChanged;
 
             ShowAllCommand = Command.CreateNew(this.ShowAll, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             HideAllCommand = Command.CreateNew(this.HideAll, "");
             IsolateSelectionCommand = Command.CreateNew(this.IsolateSelection, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             ExpandAllCommand = Command.CreateNew(this.ExpandAll, "");
             CollapseAllCommand = Command.CreateNew(this.CollapseAll, "");
-            SetOpaqueCommand = Command.CreateNew(this.PurgeTransparency, "");
-            SetTransparentCommand = Command.CreateNew(this.ApplyTransparency, "");
+            SetOpaqueCommand = Command.CreateNew(this.SetOpaqueMode, "");
+            SetTransparentCommand = Command.CreateNew(this.SetTransparentMode, "");
             ShowSelectedCommand = Command.CreateNew(this.ShowSelected, "");
             HideSelectedCommand = Command.CreateNew(this.HideSelected, "");
             SearchCommand = Command.CreateNew(this.Search, "");
@@ -88,7 +88,7 @@ namespace DravoVia
             SelectedAutoStepsOption = AutoStepsOptions.First();
 
             _stepItems.CollectionChanged += OnStepItemsCollectionChanged;
-            ReadCustomPieceText(_mainWindowViewModel.Settings.UserSettings.CheckedPieceTexts);
+            ReadCustomPieceText(hbc.Settings.UserSettings.CheckedPieceTexts);
         }
 
 

@@ -65,11 +65,11 @@ namespace DravoVia
 							plane.Origin += (plane.DirectionRight * ((plane.DirectionRightSize)/2));
 							plane.Origin += (plane.DirectionDown *((plane.DirectionDownSize)/2));
                         }
-						plane.OutlineColor = _mainWindowViewModel.Settings.UserSettings.SelectedItemColor;
+						plane.OutlineColor = hbc.Settings.UserSettings.SelectedItemColor;
 						plane.Transform = ent.Transform;
 						ent.Geometry = plane;
-						_mainWindowViewModel.GetGeometryLayer().Geometry.Add(plane);
-						_mainWindowViewModel.Refresh();
+						hbc.GetGeometryLayer().Geometry.Add(plane);
+						hbc.Refresh();
 					}
 				}
 				if (ent.Children.Count > 0)
@@ -81,13 +81,13 @@ namespace DravoVia
 
 		public void ImportImage()
 		{
-			XcDoc doc = _mainWindowViewModel.ActiveDoc;
+			XcDoc doc = hbc.ActiveDoc;
 			if (doc == null)
 				return;
 
 			if (doc.ActiveTree.Style != eTreeStyle.ComponentBrowser && doc.ActiveTree.Style != eTreeStyle.MoldAssembly)
 			{
-				_mainWindowViewModel.DisplayMessage("Import Image is not allowed for TreeStyle: " + doc.ActiveTree.Style +
+				hbc.DisplayMessage("Import Image is not allowed for TreeStyle: " + doc.ActiveTree.Style +
 										  " (Allowed types: ComponentBrowser & MoldAssembly)");
 				return;
 			}
@@ -147,9 +147,9 @@ namespace DravoVia
 			var geom = new XcPlane();
 			geom.BitmapImageBytes = b;
 			geom.SetHeight((float)img.Width / img.Height);
-			geom.OutlineColor = _mainWindowViewModel.Settings.UserSettings.SelectedItemColor;
+			geom.OutlineColor = hbc.Settings.UserSettings.SelectedItemColor;
 			geom.TextureHash = Path.GetFileNameWithoutExtension(path);
-			_mainWindowViewModel.GetGeometryLayer().Geometry.Add(geom);
+			hbc.GetGeometryLayer().Geometry.Add(geom);
 			var cmd = new NewTreeItemCommand(doc.ActiveTree, doc);
 
 			cmd.Execute();
@@ -161,12 +161,12 @@ namespace DravoVia
 			entity.Geometry = geom;
 			entity.CustomData.Add("OriginalPath", key); //source file
 			entity.CustomData.Add("PlanePath", key);
-			_mainWindowViewModel.Refresh();
+			hbc.Refresh();
 			doc.SelectEntity(entity, false);
 
 			if (openTransformWindow)
 			{
-				_mainWindowViewModel.Tools["TransformCommand"].IsActive = true;
+				hbc.Tools["TransformCommand"].IsActive = true;
 			}
 
 			return entity;
@@ -184,13 +184,13 @@ namespace DravoVia
 
 		public void ImportObjFromPath(string filename)
 		{
-			if (_mainWindowViewModel.ActiveDoc != null)
+			if (hbc.ActiveDoc != null)
 			{
-				var e = ImportObjAsEntity(filename, _mainWindowViewModel.ActiveDoc);
+				var e = ImportObjAsEntity(filename, hbc.ActiveDoc);
 				if (e == null)
 					return;
 
-				_mainWindowViewModel.ActiveDoc.ActiveTree.Items.Add(e);
+				hbc.ActiveDoc.ActiveTree.Items.Add(e);
 				return;
 			}
 			
@@ -207,7 +207,7 @@ namespace DravoVia
 			doc.Filename = filename;
 			var tree = new XcTree(eTreeStyle.Nothing);
 
-			var layer = _mainWindowViewModel.GetGeometryLayer();
+			var layer = hbc.GetGeometryLayer();
 			foreach (var mesh in data.Model.Meshes)
 			{
 				var entity = new XcEntity(doc);
@@ -220,7 +220,7 @@ namespace DravoVia
 			doc.Trees.Add(tree);
 			doc.ActiveTree = tree;
 			doc.IsLoaded = true;
-			_mainWindowViewModel.ActiveDoc = doc;
+			hbc.ActiveDoc = doc;
 		}
 
 		public XcEntity ImportObjAsEntity(string filename, XcDoc doc, string lastPart = null, string materialFile = null)
@@ -232,15 +232,15 @@ namespace DravoVia
 			var data = ObjReader.Read(filename);
 			entity.Geometry = data.Model;
 
-			_mainWindowViewModel.GetGeometryLayer().Geometry.Add(entity.Geometry);
+			hbc.GetGeometryLayer().Geometry.Add(entity.Geometry);
 
 			if (String.IsNullOrEmpty(lastPart))
 				lastPart = Path.GetFileNameWithoutExtension(filename);
 
-			entity.CustomData["GeometryHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, filename, lastPart + ".obj");
+			entity.CustomData["GeometryHash"] = ResourceUtils.AddFile(hbc.ActiveDoc, entity, filename, lastPart + ".obj");
 			if (!String.IsNullOrEmpty(data.MaterialPath))
 			{
-				entity.CustomData[@"MaterialHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, data.MaterialPath, lastPart + ".mtl");
+				entity.CustomData[@"MaterialHash"] = ResourceUtils.AddFile(hbc.ActiveDoc, entity, data.MaterialPath, lastPart + ".mtl");
 			}
 
 			if (File.Exists(Path.ChangeExtension(filename, ".points")))
@@ -248,13 +248,13 @@ namespace DravoVia
 				entity.ObjPoints.AddRange(ObjReader.ReadPoints(Path.ChangeExtension(filename, ".points")));
 			}
 
-			_mainWindowViewModel.Refresh();
+			hbc.Refresh();
 			return entity;
 		}
 
 		public async void ExportObj()
 		{
-			var selectedGeometries = _mainWindowViewModel.SelectedEntities.Where(s => s.Geometry is XcModel).ToList();
+			var selectedGeometries = hbc.SelectedEntities.Where(s => s.Geometry is XcModel).ToList();
 			if (selectedGeometries.Count == 0)
 				return;
 			var model = new XcModel { Label = selectedGeometries.First().Label, Name= selectedGeometries.First().TreeName };
@@ -297,7 +297,7 @@ namespace DravoVia
 				// this is async to avoid freezes while writing large files
 				string err;
 				bool result = await ObjWriter.WriteAsync(model, filename, Path.GetFileName(materialFile), materials,
-					_mainWindowViewModel.Settings.UserSettings.UnitLength);
+					hbc.Settings.UserSettings.UnitLength);
 				if (result == false)
 				{
 					err = "Error during obj writing";
@@ -326,7 +326,7 @@ namespace DravoVia
 			{
 				string txhash;
 				txhash = ent.CustomData["MaterialHash"];
-				var b = _mainWindowViewModel.ActiveDoc.Resources[txhash];
+				var b = hbc.ActiveDoc.Resources[txhash];
 
 				string tempPath = Path.GetTempFileName();
 				string tempPath2 = Path.GetTempFileName();
@@ -336,7 +336,7 @@ namespace DravoVia
 				if (ent.CustomData.ContainsKey("GeometryHash"))
 				{
 					txhash = ent.CustomData["GeometryHash"];
-					b = _mainWindowViewModel.ActiveDoc.Resources[txhash];
+					b = hbc.ActiveDoc.Resources[txhash];
 					System.IO.File.WriteAllBytes(tempPath2, b);
 					data = ObjReader.Read(tempPath, Path.GetFileName(tempPath2));
 					
@@ -357,7 +357,7 @@ namespace DravoVia
 						geomLocal.Meshes.ForEach(item => item.Transform = transform);
 					}
 				}
-				_mainWindowViewModel.GetGeometryLayer().Geometry.Add(ent.Geometry);
+				hbc.GetGeometryLayer().Geometry.Add(ent.Geometry);
 				File.Delete(tempPath);
 				File.Delete(tempPath2);
 			}
@@ -366,7 +366,7 @@ namespace DravoVia
 
 		public void CloneData()
 		{
-			DataCloning.Clone(_mainWindowViewModel);
+			DataCloning.Clone(hbc);
 		}
 	}
 }

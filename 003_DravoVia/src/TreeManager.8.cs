@@ -22,7 +22,7 @@ namespace DravoVia
         public void Search()
         {
 
-            XcDoc doc = _mainWindowViewModel.ActiveDoc;
+            XcDoc doc = hbc.ActiveDoc;
             if (doc?.ActiveTree == null)
                 return;
 
@@ -42,7 +42,7 @@ namespace DravoVia
 
             SearchCommand.CustomData = cmd;
 
-            eSearchOption option = (eSearchOption)Enum.Parse(typeof(eSearchOption), _selectedSearchOption);
+            eSearchOption option = (eSearchOption)Enum.Parse(typeof(eSearchOption), hbh);
 
             doc.DeselectAll();
             int itemsFound = 0;
@@ -153,7 +153,7 @@ namespace DravoVia
 
         void SearchResults()
         {
-            if (_mainWindowViewModel.ActiveDoc == null)
+            if (hbc.ActiveDoc == null)
                 return;
             if (_searchResultsWindow != null)
                 return;            
@@ -170,7 +170,7 @@ namespace DravoVia
 
         public void RenameTreeItem(string name)
         {
-            foreach (XcEntity entity in _mainWindowViewModel.ActiveDoc.GetSelectedEntities())
+            foreach (XcEntity entity in hbc.ActiveDoc.GetSelectedEntities())
             {
                 if (entity.IsMultiSelected)
                 {
@@ -181,10 +181,10 @@ namespace DravoVia
         }
         async void ExportGeomsAsObj()
         {
-            XcDoc doc = _mainWindowViewModel.ActiveDoc;
+            XcDoc doc = hbc.ActiveDoc;
             if (doc == null)
             {
-                _mainWindowViewModel.DisplayMessage("Please open a document to be exported.");
+                hbc.DisplayMessage("Please open a document to be exported.");
                 return;
             }
 
@@ -197,23 +197,23 @@ namespace DravoVia
 
             if (dlg.ShowDialog() == true)
             {
-                _mainWindowViewModel.ProgressVisibility = Visibility.Visible;
-                _mainWindowViewModel.IsRibbonEnabled = false;
+                hbc.ProgressVisibility = Visibility.Visible;
+                hbc.IsRibbonEnabled = false;
 
-                IFC.ReportProgressDelegate handler = new ReportProgressDelegate(_mainWindowViewModel.ProgressChanged);
-                bool result = await Task.Run(() => ObjWriter.Write(doc, dlg.FileName, _mainWindowViewModel.Settings.UserSettings.ObjExportEdges, handler));
-                _mainWindowViewModel.Progress = 0;
-                _mainWindowViewModel.ProgressVisibility = Visibility.Hidden;
-                _mainWindowViewModel.ClearStatusMessage();
-                _mainWindowViewModel.IsRibbonEnabled = true;
+                IFC.ReportProgressDelegate handler = new ReportProgressDelegate(hbc.ProgressChanged);
+                bool result = await Task.Run(() => ObjWriter.Write(doc, dlg.FileName, hbc.Settings.UserSettings.ObjExportEdges, handler));
+                hbc.Progress = 0;
+                hbc.ProgressVisibility = Visibility.Hidden;
+                hbc.ClearStatusMessage();
+                hbc.IsRibbonEnabled = true;
 
                 if (result)
                 {
-                    _mainWindowViewModel.DisplayMessage("Document was successfully exported.");
+                    hbc.DisplayMessage("Document was successfully exported.");
                 }
                 else
                 {
-                    _mainWindowViewModel.DisplayMessage("Document export was cancelled.");
+                    hbc.DisplayMessage("Document export was cancelled.");
                 }
             }
         }

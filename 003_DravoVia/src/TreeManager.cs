@@ -90,11 +90,11 @@ namespace DravoVia
         {
             get
             {
-                return _pieceTexts;
+                return hbq;
             }
             set
             {
-                _pieceTexts = value;
+                hbq = value;
                 FirePropertyChanged("PieceTextItems");
             }
         }
@@ -180,7 +180,7 @@ namespace DravoVia
         {
             get
             {
-                return _searchResults;
+                return hbl;
             }
         }
 
@@ -230,11 +230,11 @@ namespace DravoVia
         {
             get
             {
-                return _selectedSearchOption;
+                return hbh;
             }
             set
             {
-                _selectedSearchOption = value;
+                hbh = value;
                 FirePropertyChanged("SelectedSearchOption");
             }
         }
