@@ -280,7 +280,7 @@ namespace DravoVia
             XcVector3 boomBase = get_crane_origin(craneBase);
             XcVector3 boomTip = boomBase + deltaNet * boomHeight;
 
-            var boomMesh = CreateCrane(boomBase, deltaNet, boomHeight, boomRightOffset);
+            var boomMesh = CreateCraneBoomMesh(boomBase, deltaNet, boomHeight, boomRightOffset);
 
             craneGroup.Geometry.AddRange(boomMesh);
 
@@ -322,7 +322,7 @@ namespace DravoVia
 
                 XcVector3 deltaNet3 = XcVector3.TransformVector(XcVector3.UnitX, transY2);
 
-                var luffingJibMesh = CreateCrane(boomTip, deltaNet3, luffingJibLength, boomRightOffset * 0.666f);
+                var luffingJibMesh = CreateCraneBoomMesh(boomTip, deltaNet3, luffingJibLength, boomRightOffset * 0.666f);
 
                 craneGroup.Geometry.AddRange(luffingJibMesh);
 
@@ -345,29 +345,29 @@ namespace DravoVia
             lp1.LineWidthMultiplier = 1.0f;
             craneGroup.Geometry.Add(lp1);
 
-            XcLines pl = dl_dist_interval(maxLiftHeight);
+            XcLines pl = CreateArc2(maxLiftHeight);
             pl.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl);
 
-            XcLines pl2 = dl_dist_interval(maxLiftHeight - markerInterval1);
+            XcLines pl2 = CreateArc2(maxLiftHeight - markerInterval1);
             pl2.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl2);
 
 
-            XcLines pl3 = dl_dist_interval(maxLiftHeight - markerInterval2);
+            XcLines pl3 = CreateArc2(maxLiftHeight - markerInterval2);
             pl3.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl3);
 
 
-            XcLines pl4 = dl_dist_interval(maxLiftHeight - markerInterval3);
+            XcLines pl4 = CreateArc2(maxLiftHeight - markerInterval3);
             pl4.DrawColor = MVM.Settings.UserSettings.AnnotationColor;
 
             craneGroup.Geometry.Add(pl4);
 
-            XcLines pl5 = dl_dist_interval(boomHookClearance);
+            XcLines pl5 = CreateArc2(boomHookClearance);
             pl5.DrawColor = XcColor.Red;
 
 
@@ -377,7 +377,7 @@ namespace DravoVia
             if (liftDistance > 0f)
             {
 
-                XcLines pl7 = dl_dist_interval(liftDistance);
+                XcLines pl7 = CreateArc2(liftDistance);
                 pl7.DrawColor = MVM.Settings.UserSettings.Annotation2Color;
 
 

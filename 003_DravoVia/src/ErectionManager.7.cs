@@ -254,7 +254,7 @@ namespace DravoVia
 
                         XcVector3 direction = (pick_pt - from_point);
                         XcVector3 dir = direction.Normalized();
-                        XcVector3 gantry_sz = GetCraneGantry(parent_crane);
+                        XcVector3 gantry_sz = get_crane_origin(parent_crane);
                         XcVector3 local_aim_point = from_point + gantry_sz.X * dir;
                         Tuple<float, float> angles = calculateCraneAngles(local_aim_point, pick_pt, max_reach, min_reach, force_main_angle);
                         XcQuaternion crane_gantry_rot = XcVector3.CalculateRotation(left_vec, dir);

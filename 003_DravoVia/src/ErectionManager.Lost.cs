@@ -17,5 +17,24 @@ namespace DravoVia
         private XcColor drt = XcColor.Gray; // colour of the crane's model
         private int drx; // number the next crane gets
         private bool _showErection; // CreateErectionLayer draws nothing until set
+
+        /// <summary>
+        /// Draw or clear the coloured zone markers of the erection layer
+        /// </summary>
+        private void ShowHideMarkers()
+        {
+            _showErection = showColoredZones;
+            CreateErectionLayer();
+            MVM.Refresh();
+        }
+
+        /// <summary>
+        /// The ribbon's toggles follow the manager's state: tell them after the document changed
+        /// </summary>
+        private void UpdateRibbon()
+        {
+            FirePropertyChanged(nameof(ShowColoredZones));
+            FirePropertyChanged(nameof(IsShowingM));
+        }
     }
 }

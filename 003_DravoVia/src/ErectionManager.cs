@@ -176,7 +176,7 @@ namespace DravoVia
             AddActivityCommand = Command.CreateNew(AddActivity, AAb.ajX(4311));
             ImportCyteRelCommand = Command.CreateNew(ImportCyteRel, AAb.ajX(4312), AAb.ajX(4313), AAb.ajX(4314), AAb.ajX(4315), eCommandLocation.Construction, eLicenseTypes.Pt4_7, eKeyModifiers.None, eKeyModifiers.None);
             ShowColoredZonesCommand = Command.CreateNew(ToggleColoredZones, AAb.ajX(4316), AAb.ajX(4317), AAb.ajX(4318), AAb.ajX(4319), eCommandLocation.Construction, eLicenseTypes.PtCXT, eKeyModifiers.None, eKeyModifiers.None);
-            OpenProductionAssebmlyCommand = Command.CreateNew(DoOpenProductionAssebmlyCommand, AAb.ajX(4320), AAb.ajX(4321), AAb.ajX(4322), AAb.ajX(4323), eCommandLocation.Conceptualize, eLicenseTypes.PtCXT, eKeyModifiers.None, eKeyModifiers.None);
+            OpenProductionAssebmlyCommand = Command.CreateNew(LaunchRSB, AAb.ajX(4320), AAb.ajX(4321), AAb.ajX(4322), AAb.ajX(4323), eCommandLocation.Conceptualize, eLicenseTypes.PtCXT, eKeyModifiers.None, eKeyModifiers.None);
             MoveCraneCommand = Command.CreateNew(MoveCrane, AAb.ajX(4324), AAb.ajX(4325), AAb.ajX(4326), AAb.ajX(4327), eCommandLocation.Construction, eLicenseTypes.Pt4_7, eKeyModifiers.None, eKeyModifiers.None);
             CranePropertiesCommand = Command.CreateNew(CraneProperties, AAb.ajX(4328), AAb.ajX(4329), AAb.ajX(4330), AAb.ajX(4331), eCommandLocation.Construction, eLicenseTypes.Pt4_7, eKeyModifiers.None, eKeyModifiers.None);
             ShowCranesCommand = Command.CreateNew(ToggleCraneViewState, AAb.ajX(4332), AAb.ajX(4333), AAb.ajX(4334), AAb.ajX(4335), eCommandLocation.View, eLicenseTypes.PtCXT, eKeyModifiers.None, eKeyModifiers.None);

@@ -31,7 +31,7 @@ namespace DravoVia
             // Racks get special treatment, as they require the concrete heights as an additional parameter.
             if (equipment.EquipmentType == eShippingEquipmentType.Rack)
             {
-                rackOffsets = GetRackOffsets(ent);
+                rackOffsets = GetTieDowns(ent);
 
                 if (rackOffsets == null)
                 {
@@ -313,7 +313,7 @@ namespace DravoVia
             {
                 if (equip.CustomData.ContainsKey(Constants.TYPE) && equip.CustomData[Constants.TYPE] == Constants.TYPE_EQUIPMENT)
                 {
-                    RepositionRack(equip);
+                    CenterRackAtTieDown(equip);
                     if (equip.CustomData.ContainsKey(Constants.RACK_HEIGHT))
                         equip.CustomData.Remove(Constants.RACK_HEIGHT);
 

@@ -16,6 +16,7 @@ namespace DravoVia
         private double gck; // offset of the piece's start from the trailer's first point
         private double gcl; // weight of the tractor (Tractor Weight of the piece, in pounds)
         private double gcm; // length of the piece
+        public double PieceLength => gcm; // PercentageToHeadboardCalculator reads it
         private double gcn; // position of the spreader support on the piece
         private XcEntity gcr; // the selected trailer
         private double gcs; // where the spread is on the trailer (SpreadLocX, plus the hardware weight)

@@ -48,8 +48,8 @@ namespace DravoVia
             IsolateSelectionCommand = Command.CreateNew(this.IsolateSelection, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             ExpandAllCommand = Command.CreateNew(this.ExpandAll, "");
             CollapseAllCommand = Command.CreateNew(this.CollapseAll, "");
-            SetOpaqueCommand = Command.CreateNew(this.SetOpaqueMode, "");
-            SetTransparentCommand = Command.CreateNew(this.SetTransparentMode, "");
+            SetOpaqueCommand = Command.CreateNew(this.PurgeTransparency, "");
+            SetTransparentCommand = Command.CreateNew(this.ApplyTransparency, "");
             ShowSelectedCommand = Command.CreateNew(this.ShowSelected, "");
             HideSelectedCommand = Command.CreateNew(this.HideSelected, "");
             SearchCommand = Command.CreateNew(this.Search, "");
@@ -71,8 +71,8 @@ namespace DravoVia
 
             PreviousStepCommand = Command.CreateNew(this.PreviousStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             NextStepCommand = Command.CreateNew(this.NextStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            PreviousStepItemCommand = Command.CreateNew(this.PreviousStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            NextStepItemCommand = Command.CreateNew(this.NextStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            PreviousStepItemCommand = Command.CreateNew(this.PreviousStepItem, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            NextStepItemCommand = Command.CreateNew(this.NextStepItem, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             
 
             ImageImportCommand = Command.CreateNew(this.ImportImage, "", "", "", "", eCommandLocation.FileMenu, eLicenseTypes.Default);

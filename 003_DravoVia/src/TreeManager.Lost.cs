@@ -67,6 +67,26 @@ namespace DravoVia
         private void OnStepItemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
         }
+
+        /// <summary>
+        /// The option buttons of the search and auto steps panels, one per option name
+        /// </summary>
+        private void SetupOptions()
+        {
+            foreach (string name in SearchOptions)
+                _searchOptionControls.Add(CreateOptionButton(name, nameof(SearchOptions), () => SelectedSearchOption = name));
+            foreach (string name in AutoNameOptions)
+                _autoNameOptionControls.Add(CreateOptionButton(name, nameof(AutoNameOptions), () => SelectedAutoNameOption = name));
+            foreach (string name in AutoStepsOptions)
+                _autoStepsOptionControls.Add(CreateOptionButton(name, nameof(AutoStepsOptions), () => SelectedAutoStepsOption = name));
+        }
+
+        private static RadioButton CreateOptionButton(string name, string group, System.Action select)
+        {
+            RadioButton button = new RadioButton { Content = name, GroupName = group };
+            button.Checked += (s, e) => select();
+            return button;
+        }
     }
 
     internal static class TranslateExtensions
