@@ -117,7 +117,7 @@ namespace DravoVia
                     MinBlockoutLengthFeet = this.MainVM.Settings.UserSettings.MinBlockoutLengthFeet,
                     MinBlockoutWidthFeet = this.MainVM.Settings.UserSettings.MinBlockoutWidthFeet,
                 };
-                ConcreteInfo ci = ConcreteInfoManager.GetConcreteInfo(mainGeometryParent, ciPrefs, ciDict: ciDict);
+                ConcreteInfo ci = ConcreteInfoManager.GetConcreteInfo(mainGeometryParent, ciPrefs, ciDict);
 
                 List<XcFace> northFaces = new List<XcFace>();
                 List<XcFace> southFaces = new List<XcFace>();

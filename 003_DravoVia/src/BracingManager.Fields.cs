@@ -16,13 +16,14 @@ namespace DravoVia
                 linkedEntities.Add(null);
         }
 
-        // The concrete's faces in the four plan directions: along the width, the length and their opposites.
-        private void GetDimensionFacesForConcrete(ConcreteInfo info, List<XcFace> width, List<XcFace> length, List<XcFace> negWidth, List<XcFace> negLength)
+        // The concrete's faces in the four plan directions, two opposite pairs (the callers' defaults: -Y, +Y, +X, -X):
+        // the wall analysis's two sides, then its two ends.
+        private void GetDimensionFacesForConcrete(ConcreteInfo info, List<XcFace> faces0, List<XcFace> faces1, List<XcFace> faces2, List<XcFace> faces3)
         {
-            width.AddRange(info.SideFaces1);
-            length.AddRange(info.EndFaces1);
-            negWidth.AddRange(info.SideFaces2);
-            negLength.AddRange(info.EndFaces2);
+            faces0.AddRange(info.SideFaces1);
+            faces1.AddRange(info.SideFaces2);
+            faces2.AddRange(info.EndFaces1);
+            faces3.AddRange(info.EndFaces2);
         }
 
         // Drop faces that lie at the centre of an earlier face of the list (the same face found twice);
