@@ -274,7 +274,7 @@ namespace DravoVia
 
             if (bracefaces != null && bracefaces.Any())
             {
-                XcGeometryGroup group = CreateGeometry(bim, wallheight, closed, wallthick, bracefaces, norm, up, z,
+                XcGeometryGroup group = CreateStrutOrTieMesh(bim, wallheight, closed, wallthick, bracefaces, norm, up, z,
                                                        ext);
 
                 if (group != null)

@@ -365,7 +365,7 @@ namespace DravoVia
 
 			if (faces != null && faces.Any())
 			{
-				var group = CreateLaidMeshBrace(model, width, ribDepth, type, height, invRibs, faces, faceDirection1, vertical1, length1, concreteExtent);
+				var group = CreateTemplateOrKickerMesh(model, width, ribDepth, type, height, invRibs, faces, faceDirection1, vertical1, length1, concreteExtent);
 				if (group != null && group.Geometry != null)
 				{
 					MainVM.GetGeometryLayer().Geometry.Add(group);

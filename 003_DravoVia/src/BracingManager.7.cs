@@ -305,7 +305,7 @@ namespace DravoVia
                             faces = resolvedNorthFaces;
                             facingVector = resolvedNorthVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedNorthVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -321,7 +321,7 @@ namespace DravoVia
                             faces = resolvedEastFaces;
                             facingVector = resolvedEastVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedEastVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -337,7 +337,7 @@ namespace DravoVia
                             faces = resolvedSouthFaces;
                             facingVector = resolvedSouthVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedSouthVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -353,7 +353,7 @@ namespace DravoVia
                             faces = resolvedWestFaces;
                             facingVector = resolvedWestVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedWestVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -394,7 +394,7 @@ namespace DravoVia
             // Generate the brace geometry
             if (faces != null && faces.Any())
             {
-                XcGeometryGroup braceGroup = this.GenerateBraceGeometry(strap, mainModel, collarDiam, braceThickness, braceLength, faces, facingVector, widthVector, braceWidth, extents);
+                XcGeometryGroup braceGroup = this.CreateStringerToColumnConnections(strap, mainModel, collarDiam, braceThickness, braceLength, faces, facingVector, widthVector, braceWidth, extents);
 
                 if (braceGroup != null && braceGroup.Geometry != null)
                 {
@@ -581,7 +581,7 @@ namespace DravoVia
             }
 
             // Generate the brace beam geometry
-            XcGeometry braceBeamGeometry = this.GenerateBraceBeamGeometry(rodStartPos, rodEndPos, sideDimen1, sideDimen2, s1ConnectionPos, s1ConnectionVec, s1Offset, s1Spacing, s1Thickness, braceType, braceSize, braceBeam);
+            XcGeometry braceBeamGeometry = this.CreateKneeBracingMesh(rodStartPos, rodEndPos, sideDimen1, sideDimen2, s1ConnectionPos, s1ConnectionVec, s1Offset, s1Spacing, s1Thickness, braceType, braceSize, braceBeam);
             braceBeamGeometry.HitTestable = false;
 
             this.MainVM.GetGeometryLayer().Geometry.Add(braceBeamGeometry);

@@ -27,7 +27,7 @@ namespace DravoVia
         }
 
         // Drop faces that lie at the centre of an earlier face of the list (the same face found twice);
-        // gives the lowest height of the faces that stay, where the brace stands.
+        // gives the width the faces that stay span (the callers' other branches take it from the extents or GetFacesWidth).
         private float CleanCloseFaces(List<XcFace> faces, XcModel model)
         {
             for (int i = faces.Count - 1; i > 0; i--)
@@ -36,7 +36,7 @@ namespace DravoVia
                 if (faces.Take(i).Any(f => GeomUtils.VectorEquals(f.GetCenterPoint(true), center)))
                     faces.RemoveAt(i);
             }
-            return faces.Count == 0 ? 0f : faces.Min(f => f.GetExtents(true).MinZ);
+            return GetFacesWidth(faces);
         }
 
         private void CheckTreeNames(XcEntity angle)
