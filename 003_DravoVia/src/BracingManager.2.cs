@@ -198,7 +198,7 @@ namespace DravoVia
 
       if (ent.ImgSource == Constants.BRACE_SOLDIER_ICON)
       {
-        CheckFixObjectData(ent);
+        AssignAngle2CustomData(ent);
         return ent;
       }
 
@@ -206,7 +206,7 @@ namespace DravoVia
       soldier.ImgSource = Constants.BRACE_SOLDIER_ICON;
       soldier.TreeName = Constants.BRACE_SOLDIER_NAME;
       ent.AddMoveChild(soldier);
-      CheckFixObjectData(soldier);
+      AssignAngle2CustomData(soldier);
 
       CurrentBraces = new List<XcEntity>() { soldier };
 

@@ -77,7 +77,7 @@ namespace DravoVia
                 return;
 
             /* Get Brace Properities */
-            UpdateBraceTransform(brace);
+            SetDefaultCustomData(brace);
             if (brace.CustomData.ContainsKey(StaticStrings.CDBraceAssemblyNumber)) 
             {
                 string braceAssemblyNumber = brace.CustomData[StaticStrings.CDBraceAssemblyNumber];

@@ -40,7 +40,7 @@ namespace DravoVia
             XcExtents ext = bim?.GetExtents(true);
             if (ext == null) { return; }
 
-            CheckFixObjectData(soldier);
+            AssignAngle2CustomData(soldier);
 
             if (soldier.CustomData.ContainsKey(global::ale.jnh("", 57731)))
             {
