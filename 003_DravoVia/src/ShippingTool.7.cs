@@ -96,7 +96,7 @@ public partial class ShippingTool : ToolBase
       this._mainVM.DisplayMessage(ale.jnh("", 62632));
       return (XcEntity) null;
     }
-    XcEntity xcEntity1 = this.TryToFindItem(selectedEntity, true, true, ale.jnh("", 61189));
+    XcEntity xcEntity1 = TryToFindItem(selectedEntity, true, true, ale.jnh("", 61189));
     if (xcEntity1 == null)
     {
       this._mainVM.DisplayMessage(ale.jnh("", 62632));
