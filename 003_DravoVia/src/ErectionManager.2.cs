@@ -20,7 +20,7 @@ namespace DravoVia
                 return null;
             if (doc.ActiveTree.Style != eTreeStyle.Erection)
                 return null;
-            drx = 1;
+            nextIndex = 1;
             var cranes = new List<XcEntity>();
             foreach (var ent in MVM.ActiveDoc.ActiveTree.GetFlatTreeItems())
             {
@@ -31,7 +31,7 @@ namespace DravoVia
             }
             foreach (var crane in cranes)
             {
-                drx++;
+                nextIndex++;
             }
 
             ActiveCrane = null;
@@ -42,7 +42,7 @@ namespace DravoVia
             com.Execute();
             doc.InsertUndoCommand(com);
             var newCrane = com.TreeItem;
-            newCrane.TreeName = ale.jnh("Crane", 61840) + drx.ToString();
+            newCrane.TreeName = ale.jnh("Crane", 61840) + nextIndex.ToString();
             newCrane.IsTreeNameReadOnly = false;
             newCrane.ImgSource = ale.jnh("Crane", 61840);
             UpdateCraneGeometry(newCrane, true);

@@ -271,7 +271,7 @@ namespace DravoVia
         {
             erectionLayer.Clear();
 
-            if (!_showErection)
+            if (!showColoredZones)
                 return;
             var doc = MVM.ActiveDoc;
             if (doc == null)

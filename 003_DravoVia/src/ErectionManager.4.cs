@@ -162,9 +162,9 @@ namespace DravoVia
       var sks = new Dictionary<string, XcEntity>();
 
       var pieces = doc.GetSelectedEntities();
-      if (drn.Count == 0)
+      if (jobs.Count == 0)
       {
-        var res = MVM.CyteRelManager.CyteRelService.ReadJobs(drn);
+        var res = MVM.CyteRelManager.CyteRelService.ReadJobs(jobs);
         if (!res.Success)
         {
 
@@ -200,7 +200,7 @@ namespace DravoVia
         }
       }
 
-      var job = drn.Where(x => x.Number == doc.GetProjectNumber()).FirstOrDefault();
+      var job = jobs.Where(x => x.Number == doc.GetProjectNumber()).FirstOrDefault();
       if (job != null)
       {
         if (string.IsNullOrEmpty(job.PieceDrawingPath))

@@ -294,7 +294,7 @@ namespace DravoVia
             XcMatrix translate = XcMatrix.CreateTranslation(boomBase);
             boomBack.TransformBy(translate);
 
-            boomBack.DrawColor = drt;
+            boomBack.DrawColor = highlightColor;
 
 
             craneGroup.Geometry.Add(boomBack);

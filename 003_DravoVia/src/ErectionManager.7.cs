@@ -50,8 +50,8 @@ namespace DravoVia
             lm.MeshData.TextureQuality = eTextureQuality.Low;
             lm.DrawColor = XcColor.White;
             lm.CreateNormals();
-            lm.MeshData.BitmapImageBytes = drp;
-            lm.MeshData.TextureHash = drq;
+            lm.MeshData.BitmapImageBytes = macroTemplate;
+            lm.MeshData.TextureHash = macroTemplatePath;
             lm.DrawDoubleSided = true;
 
             List<XcMesh> RVal = new List<XcMesh>();
@@ -100,10 +100,10 @@ namespace DravoVia
                 tc.Add(v1);
             }
             py.MeshData.TextureCoords = tc.ToArray();
-            py.DrawColor = drt;
+            py.DrawColor = highlightColor;
             py.MeshData.TextureQuality = eTextureQuality.Low;
-            py.MeshData.BitmapImageBytes = drr;
-            py.MeshData.TextureHash = drs;
+            py.MeshData.BitmapImageBytes = secondMacroTemplate;
+            py.MeshData.TextureHash = secondMacroTemplatePath;
             py.DrawDoubleSided = true;
             return py;
 

@@ -40,8 +40,8 @@ namespace DravoVia
 
         public TreeManager(MainWindowViewModel mainVM)
         {
-            hbc = mainVM;
-            hbc.PropertyChanged += OnMainWindowPropertyChanged;
+            _mainWindowViewModel = mainVM;
+            _mainWindowViewModel.PropertyChanged += OnMainWindowPropertyChanged;
 
             ShowAllCommand = Command.CreateNew(this.ShowAll, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             HideAllCommand = Command.CreateNew(this.HideAll, "");
@@ -88,7 +88,7 @@ namespace DravoVia
             SelectedAutoStepsOption = AutoStepsOptions.First();
 
             _stepItems.CollectionChanged += OnStepItemsCollectionChanged;
-            ReadCustomPieceText(hbc.Settings.UserSettings.CheckedPieceTexts);
+            ReadCustomPieceText(_mainWindowViewModel.Settings.UserSettings.CheckedPieceTexts);
         }
 
 

@@ -19,12 +19,12 @@ namespace DravoVia
         public void TogglePieceTextWindow()
         {
             CloseTogglePieceWindow();
-            if (hbc.IsUnitTesting)
+            if (_mainWindowViewModel.IsUnitTesting)
                 return;
             if (_pieceTextWindow == null || _pieceTextWindow.IsLoaded == false)
             {
                 _pieceTextWindow = new PieceTextWindow();
-                _pieceTextWindow.DataContext = hbc;
+                _pieceTextWindow.DataContext = _mainWindowViewModel;
             }
             _pieceTextWindow.Title = PropertyWindowCaption.Translate();
             _pieceTextWindow.Width = 175;
@@ -36,7 +36,7 @@ namespace DravoVia
             checkboxMargin.Right = 10;
             checkboxMargin.Top = 5;
             checkboxMargin.Bottom = 5;
-            foreach (XcPieceText pieceText in hbc.Settings.PieceTextSettings.PieceTexts)
+            foreach (XcPieceText pieceText in _mainWindowViewModel.Settings.PieceTextSettings.PieceTexts)
             {
                 CheckBox textCheckbox = new CheckBox();
                 textCheckbox.Margin = checkboxMargin;
@@ -47,7 +47,7 @@ namespace DravoVia
                     Mode = BindingMode.TwoWay
                 };
                 textCheckbox.SetBinding(ToggleButton.IsCheckedProperty, binding);
-                textCheckbox.Command = hbc.MarkNumbersManager.ShowCustomPieceTextCommand;
+                textCheckbox.Command = _mainWindowViewModel.MarkNumbersManager.ShowCustomPieceTextCommand;
                 textCheckbox.CommandParameter = pieceText;
                 textCheckbox.IsChecked = pieceText.IsVisible;
                 pieceText.PropertyChanged += OnPieceTextPropertyChange;
@@ -72,26 +72,26 @@ namespace DravoVia
                 Path = new PropertyPath(BindableShowLaborHours.Translate())
             };
             manhours.SetBinding(ToggleButton.IsCheckedProperty, bindings);
-            manhours.Command = hbc.MarkNumbersManager.ShowLaborHoursCommand;
-            manhours.IsChecked = hbc.MarkNumbersManager.ShowLaborHours;
+            manhours.Command = _mainWindowViewModel.MarkNumbersManager.ShowLaborHoursCommand;
+            manhours.IsChecked = _mainWindowViewModel.MarkNumbersManager.ShowLaborHours;
             var bindingc = new Binding
             {
                 Mode = BindingMode.OneWay,
                 Path = new PropertyPath(BindableShowCraneHours.Translate())
             };
             craneHours.SetBinding(ToggleButton.IsCheckedProperty, bindingc);
-            craneHours.Command = hbc.MarkNumbersManager.ShowCraneHoursCommand;
-            craneHours.IsChecked = hbc.MarkNumbersManager.ShowCraneHours;
-            if (hbc.CyteRelManager.CyteRelService.IsConnected == false)
+            craneHours.Command = _mainWindowViewModel.MarkNumbersManager.ShowCraneHoursCommand;
+            craneHours.IsChecked = _mainWindowViewModel.MarkNumbersManager.ShowCraneHours;
+            if (_mainWindowViewModel.CyteRelManager.CyteRelService.IsConnected == false)
             {
                 manhours.IsEnabled = false;
                 craneHours.IsEnabled = false;
             }
             contentStackPanel.Children.Add(manhours);
             contentStackPanel.Children.Add(craneHours);
-            hbc.Settings.PieceTextSettings.PieceTextsPT.Clear();
-            hbc.Settings.PieceTextSettings.PieceTextsPT.Add(pieceTextManhours);
-            hbc.Settings.PieceTextSettings.PieceTextsPT.Add(pieceTextCraneHours);
+            _mainWindowViewModel.Settings.PieceTextSettings.PieceTextsPT.Clear();
+            _mainWindowViewModel.Settings.PieceTextSettings.PieceTextsPT.Add(pieceTextManhours);
+            _mainWindowViewModel.Settings.PieceTextSettings.PieceTextsPT.Add(pieceTextCraneHours);
 
             ScrollViewer ScrollablePanel = new ScrollViewer();
             ScrollablePanel.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
@@ -105,14 +105,14 @@ namespace DravoVia
 
         private void OnPieceTextPropertyChange(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            UpdateCheckedPieceTexts(hbc.Settings.UserSettings.CheckedPieceTexts);
-            hbc.Settings.UserSettings.IsModified = true;
+            UpdateCheckedPieceTexts(_mainWindowViewModel.Settings.UserSettings.CheckedPieceTexts);
+            _mainWindowViewModel.Settings.UserSettings.IsModified = true;
         }
 
         public void UpdateCheckedPieceTexts(List<string> checkedPieceTexts)
         {
             checkedPieceTexts.Clear();
-            foreach (XcPieceText pt in hbc.Settings.PieceTextSettings.PieceTexts)
+            foreach (XcPieceText pt in _mainWindowViewModel.Settings.PieceTextSettings.PieceTexts)
             {
                 if (pt.IsVisible)
                     if(!checkedPieceTexts.Contains(pt.PropertyValue))
@@ -129,15 +129,15 @@ namespace DravoVia
 
         public void ReadCustomPieceText(List<string> customPieceText)
         {
-            if (hbc.Settings.PieceTextSettings.PieceTexts.Count > 0)
+            if (_mainWindowViewModel.Settings.PieceTextSettings.PieceTexts.Count > 0)
             {
-                foreach (XcPieceText stringToUnselect in hbc.Settings.PieceTextSettings.PieceTexts)
+                foreach (XcPieceText stringToUnselect in _mainWindowViewModel.Settings.PieceTextSettings.PieceTexts)
                 {
                     stringToUnselect.IsVisible = false;
                 }
                 foreach (string str in customPieceText)
                 {
-                    foreach (XcPieceText pieceText in hbc.Settings.PieceTextSettings.PieceTexts)
+                    foreach (XcPieceText pieceText in _mainWindowViewModel.Settings.PieceTextSettings.PieceTexts)
                     {
                         if (str.Contains(pieceText.PropertyValue))
                         {
@@ -154,7 +154,7 @@ namespace DravoVia
         {
             if (e.PropertyName == ActiveTree.Translate())
             {
-                XcDoc activeDoc = hbc.ActiveDoc;
+                XcDoc activeDoc = _mainWindowViewModel.ActiveDoc;
                 if (activeDoc == null)
                     return;
                 XcTree activeTree = activeDoc.ActiveTree;
@@ -183,7 +183,7 @@ namespace DravoVia
 
         private void UpdateFilteredSearchItems()
         {
-            hbl.Clear();
+            _searchResults.Clear();
             if (_searchGroupByIndex == 1)
             {
                 foreach (XcEntity ent in hbk)
@@ -191,14 +191,14 @@ namespace DravoVia
                     string groupName = ent.GetCode();
                     if (ent.IsStep)
                         groupName = "Duplicate";
-                    XcSearchResultItem? found = hbl.Where(item => item.GroupName == groupName).FirstOrDefault();
+                    XcSearchResultItem? found = _searchResults.Where(item => item.GroupName == groupName).FirstOrDefault();
                     if (found != null)
                         found.GroupedEnts.Add(ent);
                     else
                     {
-                        hbl.Add(new XcSearchResultItem { GroupName = groupName });
-                        hbl[hbl.Count - 1].SearchText = SearchText;
-                        hbl[hbl.Count - 1].GroupedEnts.Add(ent);
+                        _searchResults.Add(new XcSearchResultItem { GroupName = groupName });
+                        _searchResults[_searchResults.Count - 1].SearchText = SearchText;
+                        _searchResults[_searchResults.Count - 1].GroupedEnts.Add(ent);
                     }
                 }
             }
@@ -213,14 +213,14 @@ namespace DravoVia
                         groupName = found.Value.RemoveSingleQuotes();
                     else
                         groupName = "Not Assigned";
-                    XcSearchResultItem? found2 = hbl.Where(item => item.GroupName == groupName).FirstOrDefault();
+                    XcSearchResultItem? found2 = _searchResults.Where(item => item.GroupName == groupName).FirstOrDefault();
                     if (found2 != null)
                         found2.GroupedEnts.Add(ent);
                     else
                     {
-                        hbl.Add(new XcSearchResultItem { GroupName = groupName });
-                        hbl[hbl.Count - 1].SearchText = SearchText;
-                        hbl[hbl.Count - 1].GroupedEnts.Add(ent);
+                        _searchResults.Add(new XcSearchResultItem { GroupName = groupName });
+                        _searchResults[_searchResults.Count - 1].SearchText = SearchText;
+                        _searchResults[_searchResults.Count - 1].GroupedEnts.Add(ent);
                     }
                 }
             }
@@ -231,14 +231,14 @@ namespace DravoVia
                     string groupName = ent.ObjectType;
                     if (string.IsNullOrEmpty(groupName))
                         groupName = "Not Assigned";
-                    XcSearchResultItem? found = hbl.Where(item => item.GroupName == groupName).FirstOrDefault();
+                    XcSearchResultItem? found = _searchResults.Where(item => item.GroupName == groupName).FirstOrDefault();
                     if (found != null)
                         found.GroupedEnts.Add(ent);
                     else
                     {
-                        hbl.Add(new XcSearchResultItem { GroupName = groupName });
-                        hbl[hbl.Count - 1].SearchText = SearchText;
-                        hbl[hbl.Count - 1].GroupedEnts.Add(ent);
+                        _searchResults.Add(new XcSearchResultItem { GroupName = groupName });
+                        _searchResults[_searchResults.Count - 1].SearchText = SearchText;
+                        _searchResults[_searchResults.Count - 1].GroupedEnts.Add(ent);
                     }
                 }
             }
@@ -249,20 +249,20 @@ namespace DravoVia
                     string? groupName = ent.GetTopLevelConcreteParent()?.TreeName;
                     if (string.IsNullOrEmpty(groupName))
                         groupName = "Not Assigned";
-                    XcSearchResultItem? found = hbl.FirstOrDefault(item => item.GroupName == groupName);
+                    XcSearchResultItem? found = _searchResults.FirstOrDefault(item => item.GroupName == groupName);
                     if (found != null)
                         found.GroupedEnts.Add(ent);
                     else
                     {
-                        hbl.Add(new XcSearchResultItem { GroupName = groupName });
-                        hbl[hbl.Count - 1].SearchText = SearchText;
-                        hbl[hbl.Count - 1].GroupedEnts.Add(ent);
+                        _searchResults.Add(new XcSearchResultItem { GroupName = groupName });
+                        _searchResults[_searchResults.Count - 1].SearchText = SearchText;
+                        _searchResults[_searchResults.Count - 1].GroupedEnts.Add(ent);
                     }
                 }
             }
-            List<XcSearchResultItem> list = hbl.ToList();
+            List<XcSearchResultItem> list = _searchResults.ToList();
             list.Sort((g1, g2) => g1.GroupName.CompareTo(g2.GroupName));
-            hbl = new ObservableCollection<XcSearchResultItem>(list);
+            _searchResults = new ObservableCollection<XcSearchResultItem>(list);
             FirePropertyChanged(_filteredSearchItems.Translate());
 
         }

@@ -14,13 +14,13 @@ namespace DravoVia
         private void CreateViewControls()
         {
             Controls = [];
-            var control = hbc.CreateMenuItemToggle(Strings.SurfaceDimsText, Strings.SurfaceDimsDescr);
+            var control = _mainWindowViewModel.CreateMenuItemToggle(Strings.SurfaceDimsText, Strings.SurfaceDimsDescr);
             control.Command = ShowAllCommand;
             Controls.Add(control);
-            control = hbc.CreateMenuItemToggle(Strings.IsolateSelectionText, Strings.IsolateSelectionDescr);
+            control = _mainWindowViewModel.CreateMenuItemToggle(Strings.IsolateSelectionText, Strings.IsolateSelectionDescr);
             control.Command = IsolateSelectionCommand;
             Controls.Add(control);
-            control = hbc.CreateMenuItemToggle(Strings.FollowSelectionText, Strings.FollowSelectionDescr);
+            control = _mainWindowViewModel.CreateMenuItemToggle(Strings.FollowSelectionText, Strings.FollowSelectionDescr);
             control.IsCheckable = true;
             Binding binding = new()
             {
@@ -28,10 +28,10 @@ namespace DravoVia
                 Path = new PropertyPath("IsFollowSelection"),
             };
             control.SetBinding(MenuItem.IsCheckedProperty, binding);
-            control.Command = hbc.ViewManager.ShowToSelItemCommand;
+            control.Command = _mainWindowViewModel.ViewManager.ShowToSelItemCommand;
             control.ToolTip = Strings.FollowSelectionTip;
             Controls.Add(control);
-            control = hbc.CreateMenuItemToggle(Strings.ShowRelatedSurfacesText, Strings.ShowRelatedSurfacesDescr);
+            control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowRelatedSurfacesText, Strings.ShowRelatedSurfacesDescr);
             control.IsCheckable = true;
             binding = new()
             {
@@ -39,12 +39,12 @@ namespace DravoVia
                 Path = new PropertyPath(XvConst.pathShowRelated),
             };
             control.SetBinding(MenuItem.IsCheckedProperty, binding);
-            control.Command = hbc.ViewManager.ShowReferencedDocumentsCommand;
+            control.Command = _mainWindowViewModel.ViewManager.ShowReferencedDocumentsCommand;
             control.ToolTip = Strings.ShowRelatedSurfacesTip;
             Controls.Add(control);
             System.Windows.Controls.Separator separator = new();
             Controls.Add(separator);
-            control = hbc.CreateMenuItemToggle(Strings.ShowMarkLinesText, Strings.ShowMarkLinesDescr);
+            control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowMarkLinesText, Strings.ShowMarkLinesDescr);
             control.IsCheckable = true;
             binding = new()
             {
@@ -52,14 +52,14 @@ namespace DravoVia
                 Path = new PropertyPath(XDocSettings.pathShowML),
             };
             control.SetBinding(MenuItem.IsCheckedProperty, binding);
-            control.Command = hbc.ViewManager.ShowBasePlaneCommand;
+            control.Command = _mainWindowViewModel.ViewManager.ShowBasePlaneCommand;
             Controls.Add(control);
-            XcDoc adoc = hbc.ActiveDoc;
+            XcDoc adoc = _mainWindowViewModel.ActiveDoc;
             if (adoc != null)
             {
                 if (XcUtils.IsProductionAssembly(adoc))
                 {
-                    control = hbc.CreateMenuItemToggle(Strings.ShowPartPlanCheck, Strings.ShowPartPlanDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowPartPlanCheck, Strings.ShowPartPlanDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -67,9 +67,9 @@ namespace DravoVia
                         Path = new PropertyPath(XXSettings.pathShowPartPlan),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowMarkEndCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowMarkEndCommand;
                     Controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowXLBorderCheck, Strings.ShowXLBorderDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowXLBorderCheck, Strings.ShowXLBorderDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -77,12 +77,12 @@ namespace DravoVia
                         Path = new PropertyPath(XvConst.pathShowXLBorder),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.LaserManager.HideFormCommand;
+                    control.Command = _mainWindowViewModel.LaserManager.HideFormCommand;
                     Controls.Add(control);
                 }
                 if (XcUtils.IsStructure(adoc))
                 {
-                    control = hbc.CreateMenuItemToggle(Strings.ShowFoundationsCheck, Strings.ShowFoundationsDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowFoundationsCheck, Strings.ShowFoundationsDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -90,10 +90,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowFoundations),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowFoundationsCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowFoundationsCommand;
                     control.ToolTip = Strings.ShowFoundationsTip;
                     Controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowUnschedPiecesCheck, Strings.ShowUnschedPiecesDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowUnschedPiecesCheck, Strings.ShowUnschedPiecesDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -101,13 +101,13 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowUnschPieces),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowUnschedPiecesCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowUnschedPiecesCommand;
                     control.ToolTip = Strings.ShowUnschedPiecesTip;
                     Controls.Add(control);
                     separator = new();
                     Controls.Add(separator);
                     ObservableCollection<System.Windows.Controls.Control> controls = [];
-                    control = hbc.CreateMenuItemToggle(Strings.ApplyBlockoutsText, Strings.ApplyBlockoutsDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ApplyBlockoutsText, Strings.ApplyBlockoutsDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -121,10 +121,10 @@ namespace DravoVia
                         Path = new PropertyPath(XvConst.pathIsAnyBlockout),
                     };
                     control.SetBinding(MenuItem.IsEnabledProperty, binding);
-                    control.Command = hbc.BlockoutManager.ShowBlockoutsCommand;
+                    control.Command = _mainWindowViewModel.BlockoutManager.ShowBlockoutsCommand;
                     control.ToolTip = Strings.ApplyBlockoutsTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowSurfaceInfosCheck, Strings.ShowSurfaceInfosDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowSurfaceInfosCheck, Strings.ShowSurfaceInfosDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -132,10 +132,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowSurfInfos),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowSurfaceInfosCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowSurfaceInfosCommand;
                     control.ToolTip = Strings.ShowSurfaceInfosTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowMarkEndsCheck, Strings.ShowMarkEndsDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowMarkEndsCheck, Strings.ShowMarkEndsDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -143,10 +143,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowMarkEnds),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowMarkEndsCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowMarkEndsCommand;
                     control.ToolTip = Strings.ShowMarkEndsTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowConnectionsText, Strings.ShowConnectionsTip);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowConnectionsText, Strings.ShowConnectionsTip);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -154,10 +154,10 @@ namespace DravoVia
                         Path = new PropertyPath(XcConst.pathShowConns),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ConnectionManager.ShowConnectionsCommand;
+                    control.Command = _mainWindowViewModel.ConnectionManager.ShowConnectionsCommand;
                     control.ToolTip = Strings.ShowConnectionsTipInfo;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemContainer(Strings.ConcreteInfoCheckText, Strings.ShowUnschedPiecesDescr);
+                    control = _mainWindowViewModel.CreateMenuItemContainer(Strings.ConcreteInfoCheckText, Strings.ShowUnschedPiecesDescr);
                     ConcreteInfoItems = controls;
                     binding = new();
                     binding.Source = this;
@@ -165,7 +165,7 @@ namespace DravoVia
                     control.SetBinding(System.Windows.Controls.ItemsControl.ItemsSourceProperty, binding);
                     Controls.Add(control);
                     controls = [];
-                    control = hbc.CreateMenuItemToggle(Strings.ShowGridCheck, Strings.ShowGridTip);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowGridCheck, Strings.ShowGridTip);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -173,9 +173,9 @@ namespace DravoVia
                         Path = new PropertyPath(XvConst.pathShowGrid),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.GridManager.ShowGridCommand;
+                    control.Command = _mainWindowViewModel.GridManager.ShowGridCommand;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowGridNumbText, Strings.ShowGridNumbTip);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowGridNumbText, Strings.ShowGridNumbTip);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -183,9 +183,9 @@ namespace DravoVia
                         Path = new PropertyPath(XvConst.pathShowGridDim),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.GridManager.ShowGridDimsCommand;
+                    control.Command = _mainWindowViewModel.GridManager.ShowGridDimsCommand;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowColoredZonesCheck, Strings.ShowColoredZonesTip);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowColoredZonesCheck, Strings.ShowColoredZonesTip);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -193,10 +193,10 @@ namespace DravoVia
                         Path = new PropertyPath(XcConst.pathColoredZones),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ErectionManager.ShowColoredZonesCommand;
+                    control.Command = _mainWindowViewModel.ErectionManager.ShowColoredZonesCommand;
                     control.ToolTip = Strings.ShowColoredZonesDescr;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowCranesCheck, Strings.ShowCranesDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowCranesCheck, Strings.ShowCranesDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -204,10 +204,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowCranes),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ErectionManager.ShowCranesCommand;
+                    control.Command = _mainWindowViewModel.ErectionManager.ShowCranesCommand;
                     control.ToolTip = Strings.ShowCranesTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowBracesCheck, Strings.ShowBracesDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowBracesCheck, Strings.ShowBracesDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -215,10 +215,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowBraces),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.BracingManager.ShowBracesCommand;
+                    control.Command = _mainWindowViewModel.BracingManager.ShowBracesCommand;
                     control.ToolTip = Strings.ShowBracesTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowTempFencesCheck, Strings.ShowTempFencesDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowTempFencesCheck, Strings.ShowTempFencesDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -226,10 +226,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowFences),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.FencingManager.ShowFencesCommand;
+                    control.Command = _mainWindowViewModel.FencingManager.ShowFencesCommand;
                     control.ToolTip = Strings.ShowTempFencesTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowImagesText, Strings.ShowImagesTip);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowImagesText, Strings.ShowImagesTip);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -237,10 +237,10 @@ namespace DravoVia
                         Path = new PropertyPath(XvConst.pathShowImages),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowImagesCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowImagesCommand;
                     control.ToolTip = Strings.ShowImagesTipInfo;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowObjsCheck, Strings.ShowObjsDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowObjsCheck, Strings.ShowObjsDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -248,10 +248,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowObjs),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowObjsCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowObjsCommand;
                     control.ToolTip = Strings.ShowObjsTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowJointThreadsCheck, Strings.ShowJointsDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowJointThreadsCheck, Strings.ShowJointsDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -259,10 +259,10 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowJoints),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowJointsCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowJointsCommand;
                     control.ToolTip = Strings.ShowJointThreadsDescr;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowRCAreasCheck, Strings.ShowObjsDescr);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowRCAreasCheck, Strings.ShowObjsDescr);
                     control.IsCheckable = true;
                     binding = new()
                     {
@@ -270,17 +270,17 @@ namespace DravoVia
                         Path = new PropertyPath(XDocSettings.pathShowRCAreas),
                     };
                     control.SetBinding(MenuItem.IsCheckedProperty, binding);
-                    control.Command = hbc.ViewManager.ShowAreasCommand;
+                    control.Command = _mainWindowViewModel.ViewManager.ShowAreasCommand;
                     control.ToolTip = Strings.ShowRCAreasTip;
                     controls.Add(control);
-                    control = hbc.CreateMenuItemContainer(Strings.ErectionCheckText, Strings.ShowCranesDescr);
+                    control = _mainWindowViewModel.CreateMenuItemContainer(Strings.ErectionCheckText, Strings.ShowCranesDescr);
                     ErectionItems = controls;
                     binding = new();
                     binding.Source = this;
                     binding.Path = new PropertyPath("ErectionItems");
                     control.SetBinding(System.Windows.Controls.ItemsControl.ItemsSourceProperty, binding);
                     Controls.Add(control);
-                    control = hbc.CreateMenuItemToggle(Strings.ShowPieceTextWindow, Strings.ShowPieceTextWindowDesc);
+                    control = _mainWindowViewModel.CreateMenuItemToggle(Strings.ShowPieceTextWindow, Strings.ShowPieceTextWindowDesc);
                     binding = new();
                     binding.Source = this;
                     binding.Path = new PropertyPath("Parent");

@@ -13,7 +13,7 @@ namespace DravoVia {
     public partial class TreeManager : ViewModelBase {
 
         public void MoveStepItemUp() {
-            var doc = hbc.ActiveDoc;
+            var doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null) return;
             var ent = doc.SelectedEntity;
             if (ent == null) return;
@@ -47,7 +47,7 @@ namespace DravoVia {
         }
 
         public void MoveStepItemDown() {
-            var doc = hbc.ActiveDoc;
+            var doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null) return;
             var ent = doc.SelectedEntity;
             if (ent == null) return;
@@ -84,7 +84,7 @@ namespace DravoVia {
             bool execute) {
             var operation = eDragDropOperation.NONE;
 
-            var doc = hbc.ActiveDoc;
+            var doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null) return operation;
             var activeTree = doc.ActiveTree;
             if (activeTree == null) return operation;
@@ -332,11 +332,11 @@ namespace DravoVia {
         }
 
         public void Copy() {
-            if (hbc.ActiveDoc == null) return;
+            if (_mainWindowViewModel.ActiveDoc == null) return;
             CopiedEnts.Clear();
 
             List<string> entTypesNotSupported = new List<string>();
-            foreach (var ent in hbc.ActiveDoc.GetSelectedEntities()) {
+            foreach (var ent in _mainWindowViewModel.ActiveDoc.GetSelectedEntities()) {
                 if (ent.ImgSource != "Steps.StartElement" && ent.ImgSource != "Elements.Part" &&
                     ent.ImgSource != "Elements.Part.Reciprocal" &&
                     ent.ImgSource != "Elements.Layer" &&
@@ -355,17 +355,17 @@ namespace DravoVia {
                 sb.Append(type + " | ");
             }
             if (entTypesNotSupported.Count > 0)
-                hbc.DisplayMessage($"Items of type {sb.ToString()} are not currently supported and won't be copied");
+                _mainWindowViewModel.DisplayMessage($"Items of type {sb.ToString()} are not currently supported and won't be copied");
         }
 
         public void Paste() {
-            var doc = hbc.ActiveDoc;
+            var doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null) return;
             var ent = doc.SelectedEntity;
             var selEnt = ent;
             if (ent != null && !ent.IsStep) {
                 if (ent.Parent == null) {
-                    hbc.DisplayMessage("Can't paste here");
+                    _mainWindowViewModel.DisplayMessage("Can't paste here");
                     return;
                 }
                 ent = ent.Parent;
@@ -383,7 +383,7 @@ namespace DravoVia {
                         ent = selEnt;
                     }
 
-                    var command = new PasteCommand(ent, item, doc, hbc);
+                    var command = new PasteCommand(ent, item, doc, _mainWindowViewModel);
                     command.Execute();
                     doc.InsertUndoCommand(command);
 
@@ -391,28 +391,28 @@ namespace DravoVia {
 
                     if (isBrace) {
                         if (newItem.ImgSource == "Construction.Brace") {
-                            hbc.BracingManager.UpdateBraceGeometry(newItem, null, null);
+                            _mainWindowViewModel.BracingManager.UpdateBraceGeometry(newItem, null, null);
                         }
                         else if (newItem.ImgSource == "Supports.Soldier") {
-                            hbc.BracingManager.UpdateSoldierGeometry(newItem, null, null);
+                            _mainWindowViewModel.BracingManager.UpdateSoldierGeometry(newItem, null, null);
                         }
                         else if (newItem.ImgSource == "Supports.Angle") {
-                            hbc.BracingManager.UpdateAngleGeometry(newItem, null, null);
+                            _mainWindowViewModel.BracingManager.UpdateAngleGeometry(newItem, null, null);
                         }
                         else if (newItem.ImgSource == "Supports.Strap") {
-                            hbc.BracingManager.UpdateStrapGeometry(newItem, null, null);
+                            _mainWindowViewModel.BracingManager.UpdateStrapGeometry(newItem, null, null);
                         }
                         else if (newItem.ImgSource == "Construction.Strut") {
-                            hbc.BracingManager.UpdateBraceBeamGeometry(newItem);
+                            _mainWindowViewModel.BracingManager.UpdateBraceBeamGeometry(newItem);
                         }
                     }
                     else {
                         if (newItem.Geometry != null) {
                             if (item.ImgSource == "Logistics.Waste") {
-                                hbc.LaserManager.LaserLayer.Geometry.Add(newItem.Geometry);
+                                _mainWindowViewModel.LaserManager.LaserLayer.Geometry.Add(newItem.Geometry);
                             }
                             else {
-                                hbc.GetGeometryLayer().Geometry.Add(newItem.Geometry);
+                                _mainWindowViewModel.GetGeometryLayer().Geometry.Add(newItem.Geometry);
                             }
                         }
                     }
@@ -425,7 +425,7 @@ namespace DravoVia {
         }
 
         public void Delete(List<XcEntity> entsToDelete) {
-            var doc = hbc.ActiveDoc;
+            var doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null) return;
 
             var activeTree = doc.ActiveTree;
@@ -433,7 +433,7 @@ namespace DravoVia {
 
             bool execute = true;
 
-            foreach (var tool in hbc.Tools.Values) {
+            foreach (var tool in _mainWindowViewModel.Tools.Values) {
                 if (tool.IsActive) execute = tool.Delete();
             }
 
@@ -453,19 +453,19 @@ namespace DravoVia {
                     DeleteLaserItems();
                 }
                 else if (activeTree.Style == eTreeStyle.REPORT) {
-                    hbc.ViewsManager.Delete(entsToDelete, doc);
+                    _mainWindowViewModel.ViewsManager.Delete(entsToDelete, doc);
                 }
-                hbc.ViewManager.ShowHideTreeItems(null);
+                _mainWindowViewModel.ViewManager.ShowHideTreeItems(null);
             }
         }
 
         void DeleteLaserItems() {
-            hbc.LaserManager.Delete();
+            _mainWindowViewModel.LaserManager.Delete();
         }
 
         void DeleteStepItems(List<XcEntity> entsToDelete, XcDoc doc) {
             if (entsToDelete.Count > 0) {
-                var comm = new DeleteCommand(entsToDelete, doc, hbc);
+                var comm = new DeleteCommand(entsToDelete, doc, _mainWindowViewModel);
                 comm.Execute();
 
                 doc.InsertUndoCommand(comm);
@@ -474,7 +474,7 @@ namespace DravoVia {
 
         void DeleteObjectItems(List<XcEntity> entsToDelete, XcDoc doc) {
             if (entsToDelete.Count > 0) {
-                var comm = new DeleteCommand(entsToDelete, doc, hbc);
+                var comm = new DeleteCommand(entsToDelete, doc, _mainWindowViewModel);
                 comm.Execute();
 
                 doc.InsertUndoCommand(comm);
@@ -482,43 +482,43 @@ namespace DravoVia {
         }
 
         void DeleteLogisticsItems(List<XcEntity> entsToDelete, XcDoc doc) {
-            hbc.SchedulingManager.Delete();
+            _mainWindowViewModel.SchedulingManager.Delete();
         }
 
         void PreviousStep() {
-            var doc = hbc.ActiveDoc;
+            var doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null) return;
             TreeUtils.PreviousStep(doc);
         }
 
         void NextStep() {
-            var doc = hbc.ActiveDoc;
+            var doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null) return;
             TreeUtils.NextStep(doc);
         }
 
         void PreviousStepItem() {
-            if (hbc.ActiveDoc.StepItems.Count == 0 ||
-                hbc.ActiveDoc.SelectedStepItem == null) return;
-            var index = hbc.ActiveDoc.StepItems.IndexOf(hbc.ActiveDoc.SelectedStepItem);
+            if (_mainWindowViewModel.ActiveDoc.StepItems.Count == 0 ||
+                _mainWindowViewModel.ActiveDoc.SelectedStepItem == null) return;
+            var index = _mainWindowViewModel.ActiveDoc.StepItems.IndexOf(_mainWindowViewModel.ActiveDoc.SelectedStepItem);
             if (index == 0) return;
 
             if (index > 0) {
-                hbc.ActiveDoc.SelectedStepItem = hbc.ActiveDoc.StepItems[index - 1];
+                _mainWindowViewModel.ActiveDoc.SelectedStepItem = _mainWindowViewModel.ActiveDoc.StepItems[index - 1];
             }
         }
 
         void NextStepItem() {
-            if (hbc.ActiveDoc.StepItems.Count == 0) return;
-            if (hbc.ActiveDoc.SelectedStepItem == null) {
-                hbc.ActiveDoc.SelectedStepItem = hbc.ActiveDoc.StepItems[0];
+            if (_mainWindowViewModel.ActiveDoc.StepItems.Count == 0) return;
+            if (_mainWindowViewModel.ActiveDoc.SelectedStepItem == null) {
+                _mainWindowViewModel.ActiveDoc.SelectedStepItem = _mainWindowViewModel.ActiveDoc.StepItems[0];
                 return;
             }
-            var index = hbc.ActiveDoc.StepItems.IndexOf(hbc.ActiveDoc.SelectedStepItem);
-            if (index == hbc.ActiveDoc.StepItems.Count - 1) return;
+            var index = _mainWindowViewModel.ActiveDoc.StepItems.IndexOf(_mainWindowViewModel.ActiveDoc.SelectedStepItem);
+            if (index == _mainWindowViewModel.ActiveDoc.StepItems.Count - 1) return;
 
             if (index >= 0) {
-                hbc.ActiveDoc.SelectedStepItem = hbc.ActiveDoc.StepItems[index + 1];
+                _mainWindowViewModel.ActiveDoc.SelectedStepItem = _mainWindowViewModel.ActiveDoc.StepItems[index + 1];
             }
         }
 
@@ -532,9 +532,9 @@ namespace DravoVia {
         public void DeleteNoteLink(object dataContext) {
             if (dataContext == null) return;
             var gid = GetLink(dataContext);
-            if (hbc.ActiveDoc.Resources.ContainsKey(gid)) {
+            if (_mainWindowViewModel.ActiveDoc.Resources.ContainsKey(gid)) {
                 var ent = dataContext as XcEntity;
-                ResourceUtils.RemoveEntryFromCustomData(hbc.ActiveDoc, ent, gid, "");
+                ResourceUtils.RemoveEntryFromCustomData(_mainWindowViewModel.ActiveDoc, ent, gid, "");
             }
 
             SetLink(dataContext, null);

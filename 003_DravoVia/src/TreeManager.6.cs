@@ -65,11 +65,11 @@ namespace DravoVia
 							plane.Origin += (plane.DirectionRight * ((plane.DirectionRightSize)/2));
 							plane.Origin += (plane.DirectionDown *((plane.DirectionDownSize)/2));
                         }
-						plane.OutlineColor = hbc.Settings.UserSettings.SelectedItemColor;
+						plane.OutlineColor = _mainWindowViewModel.Settings.UserSettings.SelectedItemColor;
 						plane.Transform = ent.Transform;
 						ent.Geometry = plane;
-						hbc.GetGeometryLayer().Geometry.Add(plane);
-						hbc.Refresh();
+						_mainWindowViewModel.GetGeometryLayer().Geometry.Add(plane);
+						_mainWindowViewModel.Refresh();
 					}
 				}
 				if (ent.Children.Count > 0)
@@ -81,13 +81,13 @@ namespace DravoVia
 
 		public void ImportImage()
 		{
-			XcDoc doc = hbc.ActiveDoc;
+			XcDoc doc = _mainWindowViewModel.ActiveDoc;
 			if (doc == null)
 				return;
 
 			if (doc.ActiveTree.Style != eTreeStyle.ComponentBrowser && doc.ActiveTree.Style != eTreeStyle.MoldAssembly)
 			{
-				hbc.DisplayMessage("Import Image is not allowed for TreeStyle: " + doc.ActiveTree.Style +
+				_mainWindowViewModel.DisplayMessage("Import Image is not allowed for TreeStyle: " + doc.ActiveTree.Style +
 										  " (Allowed types: ComponentBrowser & MoldAssembly)");
 				return;
 			}
@@ -147,9 +147,9 @@ namespace DravoVia
 			var geom = new XcPlane();
 			geom.BitmapImageBytes = b;
 			geom.SetHeight((float)img.Width / img.Height);
-			geom.OutlineColor = hbc.Settings.UserSettings.SelectedItemColor;
+			geom.OutlineColor = _mainWindowViewModel.Settings.UserSettings.SelectedItemColor;
 			geom.TextureHash = Path.GetFileNameWithoutExtension(path);
-			hbc.GetGeometryLayer().Geometry.Add(geom);
+			_mainWindowViewModel.GetGeometryLayer().Geometry.Add(geom);
 			var cmd = new NewTreeItemCommand(doc.ActiveTree, doc);
 
 			cmd.Execute();
@@ -161,12 +161,12 @@ namespace DravoVia
 			entity.Geometry = geom;
 			entity.CustomData.Add("OriginalPath", key); //source file
 			entity.CustomData.Add("PlanePath", key);
-			hbc.Refresh();
+			_mainWindowViewModel.Refresh();
 			doc.SelectEntity(entity, false);
 
 			if (openTransformWindow)
 			{
-				hbc.Tools["TransformCommand"].IsActive = true;
+				_mainWindowViewModel.Tools["TransformCommand"].IsActive = true;
 			}
 
 			return entity;
@@ -184,13 +184,13 @@ namespace DravoVia
 
 		public void ImportObjFromPath(string filename)
 		{
-			if (hbc.ActiveDoc != null)
+			if (_mainWindowViewModel.ActiveDoc != null)
 			{
-				var e = ImportObjAsEntity(filename, hbc.ActiveDoc);
+				var e = ImportObjAsEntity(filename, _mainWindowViewModel.ActiveDoc);
 				if (e == null)
 					return;
 
-				hbc.ActiveDoc.ActiveTree.Items.Add(e);
+				_mainWindowViewModel.ActiveDoc.ActiveTree.Items.Add(e);
 				return;
 			}
 			
@@ -199,7 +199,7 @@ namespace DravoVia
 			{
 				string msg = "Error during obj loading";
 				_log.Error(msg);
-				hbc.DisplayMessage(msg);
+				_mainWindowViewModel.DisplayMessage(msg);
 				return;
 			}
 
@@ -207,7 +207,7 @@ namespace DravoVia
 			doc.Filename = filename;
 			var tree = new XcTree(eTreeStyle.Nothing);
 
-			var layer = hbc.GetGeometryLayer();
+			var layer = _mainWindowViewModel.GetGeometryLayer();
 			foreach (var mesh in data.Model.Meshes)
 			{
 				var entity = new XcEntity(doc);
@@ -220,7 +220,7 @@ namespace DravoVia
 			doc.Trees.Add(tree);
 			doc.ActiveTree = tree;
 			doc.IsLoaded = true;
-			hbc.ActiveDoc = doc;
+			_mainWindowViewModel.ActiveDoc = doc;
 		}
 
 		public XcEntity ImportObjAsEntity(string filename, XcDoc doc, string lastPart = null, string materialFile = null)
@@ -232,15 +232,15 @@ namespace DravoVia
 			var data = ObjReader.Read(filename);
 			entity.Geometry = data.Model;
 
-			hbc.GetGeometryLayer().Geometry.Add(entity.Geometry);
+			_mainWindowViewModel.GetGeometryLayer().Geometry.Add(entity.Geometry);
 
 			if (String.IsNullOrEmpty(lastPart))
 				lastPart = Path.GetFileNameWithoutExtension(filename);
 
-			entity.CustomData["GeometryHash"] = ResourceUtils.AddFile(hbc.ActiveDoc, entity, filename, lastPart + ".obj");
+			entity.CustomData["GeometryHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, filename, lastPart + ".obj");
 			if (!String.IsNullOrEmpty(data.MaterialPath))
 			{
-				entity.CustomData[@"MaterialHash"] = ResourceUtils.AddFile(hbc.ActiveDoc, entity, data.MaterialPath, lastPart + ".mtl");
+				entity.CustomData[@"MaterialHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, data.MaterialPath, lastPart + ".mtl");
 			}
 
 			if (File.Exists(Path.ChangeExtension(filename, ".points")))
@@ -248,13 +248,13 @@ namespace DravoVia
 				entity.ObjPoints.AddRange(ObjReader.ReadPoints(Path.ChangeExtension(filename, ".points")));
 			}
 
-			hbc.Refresh();
+			_mainWindowViewModel.Refresh();
 			return entity;
 		}
 
 		public async void ExportObj()
 		{
-			var selectedGeometries = hbc.SelectedEntities.Where(s => s.Geometry is XcModel).ToList();
+			var selectedGeometries = _mainWindowViewModel.SelectedEntities.Where(s => s.Geometry is XcModel).ToList();
 			if (selectedGeometries.Count == 0)
 				return;
 			var model = new XcModel { Label = selectedGeometries.First().Label, Name= selectedGeometries.First().TreeName };
@@ -297,12 +297,12 @@ namespace DravoVia
 				// this is async to avoid freezes while writing large files
 				string err;
 				bool result = await ObjWriter.WriteAsync(model, filename, Path.GetFileName(materialFile), materials,
-					hbc.Settings.UserSettings.UnitLength);
+					_mainWindowViewModel.Settings.UserSettings.UnitLength);
 				if (result == false)
 				{
 					err = "Error during obj writing";
 					_log.Error(err);
-					hbc.DisplayMessage(err);
+					_mainWindowViewModel.DisplayMessage(err);
 					return;
 				}
 
@@ -314,7 +314,7 @@ namespace DravoVia
 					{
 						err = "Error during material writing";
 						_log.Error(err);
-						hbc.DisplayMessage(err);
+						_mainWindowViewModel.DisplayMessage(err);
 						return;
 					}
 				}
@@ -326,7 +326,7 @@ namespace DravoVia
 			{
 				string txhash;
 				txhash = ent.CustomData["MaterialHash"];
-				var b = hbc.ActiveDoc.Resources[txhash];
+				var b = _mainWindowViewModel.ActiveDoc.Resources[txhash];
 
 				string tempPath = Path.GetTempFileName();
 				string tempPath2 = Path.GetTempFileName();
@@ -336,7 +336,7 @@ namespace DravoVia
 				if (ent.CustomData.ContainsKey("GeometryHash"))
 				{
 					txhash = ent.CustomData["GeometryHash"];
-					b = hbc.ActiveDoc.Resources[txhash];
+					b = _mainWindowViewModel.ActiveDoc.Resources[txhash];
 					System.IO.File.WriteAllBytes(tempPath2, b);
 					data = ObjReader.Read(tempPath, Path.GetFileName(tempPath2));
 					
@@ -357,7 +357,7 @@ namespace DravoVia
 						geomLocal.Meshes.ForEach(item => item.Transform = transform);
 					}
 				}
-				hbc.GetGeometryLayer().Geometry.Add(ent.Geometry);
+				_mainWindowViewModel.GetGeometryLayer().Geometry.Add(ent.Geometry);
 				File.Delete(tempPath);
 				File.Delete(tempPath2);
 			}
@@ -366,7 +366,7 @@ namespace DravoVia
 
 		public void CloneData()
 		{
-			DataCloning.Clone(hbc);
+			DataCloning.Clone(_mainWindowViewModel);
 		}
 	}
 }

@@ -17,10 +17,10 @@ namespace DravoVia
 
         public void AutoSteps(bool overrideAllStepsWindow)
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null || !doc.Trees.Any(c => c.Style == eTreeStyle.Steps))
             {
-                hbc.DisplayMessage("Auto Steps requires that the 'Steps' tree type is active for this document.");
+                _mainWindowViewModel.DisplayMessage("Auto Steps requires that the 'Steps' tree type is active for this document.");
                 return;
             }
 
@@ -73,7 +73,7 @@ namespace DravoVia
                 extraOption = !dlg.OptionOneBool;
             }
             // Finally confirm user wants to auto generate steps
-            else if (hbc.DisplayMessageYesNo("This will automatically create steps for all placed structural geometry.") != MessageBoxResult.Yes)
+            else if (_mainWindowViewModel.DisplayMessageYesNo("This will automatically create steps for all placed structural geometry.") != MessageBoxResult.Yes)
                 return;
 
             var eOption = eAutoStepsOption.StepByFloor;
@@ -121,7 +121,7 @@ namespace DravoVia
                 if (isPAConcreteDD)
                 {
                     if (option == eDualDeckOption.Pour1)
-                        StepsBuilder.BuildDualDeckPour1(doc, eOption, hbc);
+                        StepsBuilder.BuildDualDeckPour1(doc, eOption, _mainWindowViewModel);
                     else if (option == eDualDeckOption.Pour2)
                         StepsBuilder.BuildDualDeckPour2(doc, eOption);
                     else if (option == eDualDeckOption.Trusses)
@@ -132,10 +132,10 @@ namespace DravoVia
                     StepsBuilder.Build(doc, eOption);
                 }
 
-                StepsBuilder.ApplySettings(doc.ActiveTree, doc, hbc, eOption, true);
+                StepsBuilder.ApplySettings(doc.ActiveTree, doc, _mainWindowViewModel, eOption, true);
                 
-                StepsBuilder.NameSteps(doc.ActiveTree, false, hbc.Settings, doc, false, "");
-                StepsBuilder.ApplyOrdering(doc.ActiveTree, doc, hbc);
+                StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, false, "");
+                StepsBuilder.ApplyOrdering(doc.ActiveTree, doc, _mainWindowViewModel);
                 StepsBuilder.NameSteps(doc.ActiveTree, false, null, doc, true, "");
             }
             else
@@ -183,12 +183,12 @@ namespace DravoVia
 
                     // *** Automatically create steps ***
                     StepsBuilder.Build(doc, eOption);
-                    hbc.Refresh();
+                    _mainWindowViewModel.Refresh();
 
-                    StepsBuilder.ApplySettings(doc.ActiveTree, doc, hbc, eOption, false, selectedStep);
+                    StepsBuilder.ApplySettings(doc.ActiveTree, doc, _mainWindowViewModel, eOption, false, selectedStep);
 
-                    StepsBuilder.NameSteps(doc.ActiveTree, false, hbc.Settings, doc, selectedStep, false, "");
-                    StepsBuilder.ApplyOrdering(doc.ActiveTree, doc, hbc);
+                    StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, selectedStep, false, "");
+                    StepsBuilder.ApplyOrdering(doc.ActiveTree, doc, _mainWindowViewModel);
                     StepsBuilder.NameSteps(doc.ActiveTree, false, null, doc, true, "");
                     {
                         List<XcEntity> stepEntitiesDummy = new List<XcEntity>();
@@ -209,7 +209,7 @@ namespace DravoVia
                             activeTree.Items.Add(item);
                         }
                         doc.SelectEntities(stepEntitiesDummy);
-                        hbc.Refresh();
+                        _mainWindowViewModel.Refresh();
                     }
                 }
             }
@@ -228,12 +228,12 @@ namespace DravoVia
 
         public void AutoNameSteps()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             OptionsDialogWindow dlg = null;
             if (doc == null || !doc.Trees.Any(c => c.Style == eTreeStyle.Steps))
             {
                 _log.Info("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
-                hbc.DisplayMessage("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
+                _mainWindowViewModel.DisplayMessage("Use Auto Steps Name requires that the 'Steps' tree type is active for this document.");
                 return;
             }
 
@@ -264,7 +264,7 @@ namespace DravoVia
                 selectedOptionBool = dlg.OptionOneBool;
             }
             // OR If nothing is selected, confirm user wants to name all steps
-            else if (hbc.DisplayMessageYesNo("This will name all steps in the active document.") != MessageBoxResult.Yes)
+            else if (_mainWindowViewModel.DisplayMessageYesNo("This will name all steps in the active document.") != MessageBoxResult.Yes)
                 return;
 
             // 2. Ensure we are on the correct tree type
@@ -281,27 +281,27 @@ namespace DravoVia
                 else
                     hbu = dlg.OptionChecks[0].IsChecked.Value;
 
-                if (hbc.IsUnitTesting)
+                if (_mainWindowViewModel.IsUnitTesting)
                 {
                     hbu = true;
-                    StepsBuilder.NameSteps(doc.ActiveTree, false, hbc.Settings, doc, hbu, hbc.TreeManager.SelectedAutoNameOption);
+                    StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, hbu, _mainWindowViewModel.TreeManager.SelectedAutoNameOption);
                 }
                 else
                 {
-                    StepsBuilder.NameSteps(doc.ActiveTree, false, hbc.Settings, doc, hbu, "");
+                    StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, hbu, "");
                 }
             }
             else
             {
                 hbu = dlg.OptionChecks[0].IsChecked.Value;
 
-                if (hbc.IsUnitTesting)
+                if (_mainWindowViewModel.IsUnitTesting)
                 {
-                    StepsBuilder.NameSteps(doc.ActiveTree, true, hbc.Settings, doc, hbu, hbc.TreeManager.SelectedAutoNameOption);
+                    StepsBuilder.NameSteps(doc.ActiveTree, true, _mainWindowViewModel.Settings, doc, hbu, _mainWindowViewModel.TreeManager.SelectedAutoNameOption);
                 }
                 else
                 {
-                    StepsBuilder.NameSteps(doc.ActiveTree, true, hbc.Settings, doc, hbu, "");
+                    StepsBuilder.NameSteps(doc.ActiveTree, true, _mainWindowViewModel.Settings, doc, hbu, "");
                 }
             }            
 
@@ -309,18 +309,18 @@ namespace DravoVia
         }
         public void CombineSteps()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null)
                 return;
 
             var selected = doc.GetSelectedEntities().Where(c => c.IsStep).ToList();
             if (selected.Count < 2)
             {
-                hbc.DisplayMessage("You must select two or more steps to combine");
+                _mainWindowViewModel.DisplayMessage("You must select two or more steps to combine");
                 return;
             }
 
-            if (hbc.DisplayMessageYesNo("Are you sure you wish to combine the selected steps?") != MessageBoxResult.Yes)
+            if (_mainWindowViewModel.DisplayMessageYesNo("Are you sure you wish to combine the selected steps?") != MessageBoxResult.Yes)
                 return;
 
             CombineStepsCommand cmd = new CombineStepsCommand(selected, doc);
@@ -332,19 +332,19 @@ namespace DravoVia
 
         private void ShowAll()
         {
-            hbc.ViewManager.ShowAll();
+            _mainWindowViewModel.ViewManager.ShowAll();
         }
 
         private void HideAll()
         {
-            hbc.ViewManager.HideAll();
+            _mainWindowViewModel.ViewManager.HideAll();
         }
 
         private void ExpandAll()
         {
-            if (hbc.ActiveDoc != null)
+            if (_mainWindowViewModel.ActiveDoc != null)
             {
-                foreach (XcEntity ent in hbc.ActiveDoc.ActiveTree.Items)
+                foreach (XcEntity ent in _mainWindowViewModel.ActiveDoc.ActiveTree.Items)
                 {
                     ent.IsExpanded = true;
                     ExpandAll(ent);
@@ -363,9 +363,9 @@ namespace DravoVia
 
         public void CollapseAll()
         {
-            if (hbc.ActiveDoc != null)
+            if (_mainWindowViewModel.ActiveDoc != null)
             {
-                foreach (XcEntity ent in hbc.ActiveDoc.ActiveTree.Items)
+                foreach (XcEntity ent in _mainWindowViewModel.ActiveDoc.ActiveTree.Items)
                 {
                     ent.IsExpanded = false;
                     CollapseAll(ent);
@@ -384,7 +384,7 @@ namespace DravoVia
 
         private void PurgeTransparency()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc != null)
             {
                 List<XcEntity> ents = doc.GetSelectedEntities();
@@ -393,12 +393,12 @@ namespace DravoVia
                     ent.IsTransparent = false;
                 }
             }
-            hbc.ViewManager.UpdateContextMenu();
+            _mainWindowViewModel.ViewManager.UpdateContextMenu();
         }
 
         private void ApplyTransparency()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc != null)
             {
                 List<XcEntity> ents = doc.GetSelectedEntities();
@@ -407,12 +407,12 @@ namespace DravoVia
                     ent.IsTransparent = true;
                 }
             }
-            hbc.ViewManager.UpdateContextMenu();
+            _mainWindowViewModel.ViewManager.UpdateContextMenu();
         }
 
         private void HideSelected()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc != null)
             {
                 List<XcEntity> ents = doc.GetSelectedEntities();
@@ -421,12 +421,12 @@ namespace DravoVia
                     ent.IsVisible = false;
                 }
             }
-            hbc.ViewManager.UpdateContextMenu();
+            _mainWindowViewModel.ViewManager.UpdateContextMenu();
         }
 
         private void ShowSelected()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc != null)
             {
                 List<XcEntity> ents = doc.GetSelectedEntities();
@@ -435,12 +435,12 @@ namespace DravoVia
                     ent.IsVisible = true;
                 }
             }
-            hbc.ViewManager.UpdateContextMenu();
+            _mainWindowViewModel.ViewManager.UpdateContextMenu();
         }
 
         public void ToggleCriticalNote()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc != null)
             {
                 XcEntity ent = doc.SelectedEntity;
@@ -453,7 +453,7 @@ namespace DravoVia
 
         private void IsolateSelection()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null)
                 return;
 
@@ -464,11 +464,11 @@ namespace DravoVia
 
         public void IsolateSelection(IEnumerable<XcEntity> ents)
         {
-            if (hbc.ActiveDoc == null)
+            if (_mainWindowViewModel.ActiveDoc == null)
                 return;
             if (!ents.Any())
             {
-                hbc.DisplayMessage("Please select an object to Isolate first.");
+                _mainWindowViewModel.DisplayMessage("Please select an object to Isolate first.");
                 return;
             }
 
@@ -481,7 +481,7 @@ namespace DravoVia
 
         public void NewStep()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null || doc.ActiveTree.Style != eTreeStyle.Steps)
                 return;
 
@@ -508,7 +508,7 @@ namespace DravoVia
 
         public void AddToStep()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null || doc.ActiveTree.Style != eTreeStyle.Steps)
                 return;
 
@@ -529,7 +529,7 @@ namespace DravoVia
 
             if (selected.Count < 1)
             {
-                hbc.DisplayMessage("No unstepped items are selected so there is nothing to add to the selected step.");
+                _mainWindowViewModel.DisplayMessage("No unstepped items are selected so there is nothing to add to the selected step.");
                 return;
             }
 

@@ -22,7 +22,7 @@ namespace DravoVia
         public void Search()
         {
 
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc?.ActiveTree == null)
                 return;
 
@@ -153,13 +153,13 @@ namespace DravoVia
 
         void SearchResults()
         {
-            if (hbc.ActiveDoc == null)
+            if (_mainWindowViewModel.ActiveDoc == null)
                 return;
             if (_searchResultsWindow != null)
                 return;            
 
             _searchGroupByIndex = 0;
-            _searchResultsWindow = new SearchResultsWindow(this, hbc);
+            _searchResultsWindow = new SearchResultsWindow(this, _mainWindowViewModel);
             _searchResultsWindow.Owner = Application.Current.MainWindow;
             _searchResultsWindow.Show();
         }
@@ -170,7 +170,7 @@ namespace DravoVia
 
         public void RenameTreeItem(string name)
         {
-            foreach (XcEntity entity in hbc.ActiveDoc.GetSelectedEntities())
+            foreach (XcEntity entity in _mainWindowViewModel.ActiveDoc.GetSelectedEntities())
             {
                 if (entity.IsMultiSelected)
                 {
@@ -181,10 +181,10 @@ namespace DravoVia
         }
         async void ExportGeomsAsObj()
         {
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc == null)
             {
-                hbc.DisplayMessage("Please open a document to be exported.");
+                _mainWindowViewModel.DisplayMessage("Please open a document to be exported.");
                 return;
             }
 
@@ -197,23 +197,23 @@ namespace DravoVia
 
             if (dlg.ShowDialog() == true)
             {
-                hbc.ProgressVisibility = Visibility.Visible;
-                hbc.IsRibbonEnabled = false;
+                _mainWindowViewModel.ProgressVisibility = Visibility.Visible;
+                _mainWindowViewModel.IsRibbonEnabled = false;
 
-                IFC.ReportProgressDelegate handler = new ReportProgressDelegate(hbc.ProgressChanged);
-                bool result = await Task.Run(() => ObjWriter.Write(doc, dlg.FileName, hbc.Settings.UserSettings.ObjExportEdges, handler));
-                hbc.Progress = 0;
-                hbc.ProgressVisibility = Visibility.Hidden;
-                hbc.ClearStatusMessage();
-                hbc.IsRibbonEnabled = true;
+                IFC.ReportProgressDelegate handler = new ReportProgressDelegate(_mainWindowViewModel.ProgressChanged);
+                bool result = await Task.Run(() => ObjWriter.Write(doc, dlg.FileName, _mainWindowViewModel.Settings.UserSettings.ObjExportEdges, handler));
+                _mainWindowViewModel.Progress = 0;
+                _mainWindowViewModel.ProgressVisibility = Visibility.Hidden;
+                _mainWindowViewModel.ClearStatusMessage();
+                _mainWindowViewModel.IsRibbonEnabled = true;
 
                 if (result)
                 {
-                    hbc.DisplayMessage("Document was successfully exported.");
+                    _mainWindowViewModel.DisplayMessage("Document was successfully exported.");
                 }
                 else
                 {
-                    hbc.DisplayMessage("Document export was cancelled.");
+                    _mainWindowViewModel.DisplayMessage("Document export was cancelled.");
                 }
             }
         }

@@ -26,14 +26,11 @@ namespace DravoVia
         private const string NameDelimiter = "|";
         private const string PropertyWindowCaption = "PropertyWindowCaption";
 
-        private MainWindowViewModel hbc;
         private string hbh = nameof(eSearchOption.ALL); // the selected search option
         private readonly ObservableCollection<XcEntity> hbk = new ObservableCollection<XcEntity>(); // search results
-        private ObservableCollection<XcSearchResultItem> hbl = new ObservableCollection<XcSearchResultItem>(); // search results by group
         private string hbn; // auto name option
         private string hbo; // auto steps option
         private ObservableCollection<Control> hbp = new ObservableCollection<Control>(); // show menu
-        private ObservableCollection<XcPieceText> hbq = new ObservableCollection<XcPieceText>(); // piece texts
         private ObservableCollection<Control> hbr = new ObservableCollection<Control>(); // erection menu
         private ObservableCollection<Control> hbs = new ObservableCollection<Control>(); // concrete info menu
         private readonly ObservableCollection<XcEntity> hbt = new ObservableCollection<XcEntity>(); // copied items
@@ -51,7 +48,7 @@ namespace DravoVia
         {
             if (e.PropertyName != "ActiveDoc")
                 return;
-            XcDoc doc = hbc.ActiveDoc;
+            XcDoc doc = _mainWindowViewModel.ActiveDoc;
             if (doc != null)
             {
                 doc.PropertyChanged -= OnActiveDocPropertyChanged;

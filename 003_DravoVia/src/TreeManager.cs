@@ -90,11 +90,11 @@ namespace DravoVia
         {
             get
             {
-                return hbq;
+                return _pieceTexts;
             }
             set
             {
-                hbq = value;
+                _pieceTexts = value;
                 FirePropertyChanged("PieceTextItems");
             }
         }
@@ -180,7 +180,7 @@ namespace DravoVia
         {
             get
             {
-                return hbl;
+                return _searchResults;
             }
         }
 
