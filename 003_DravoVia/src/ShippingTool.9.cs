@@ -189,7 +189,7 @@ namespace DravoVia
             gcn = 0;
             gcp = null;
             gcq = null;
-            gcr = null;
+            trailerShipXcEntity = null;
             gcs = 0;
             gct = 0;
             gcu = 0;
@@ -221,7 +221,7 @@ namespace DravoVia
                 return;
             }
 
-            gcr = selectedTrailer;
+            trailerShipXcEntity = selectedTrailer;
 
             XcEntity pdaEntity = XcUtils.GetPAConcreteEntity(activeDoc.ActiveTree.Items);
 
@@ -249,18 +249,18 @@ namespace DravoVia
             }
 
             //TrailerType
-            if (gcr.CustomData.ContainsKey("TrailerType"))
+            if (trailerShipXcEntity.CustomData.ContainsKey("TrailerType"))
             {
-                gdc = gcr.CustomData["TrailerType"];
+                gdc = trailerShipXcEntity.CustomData["TrailerType"];
                 if (gdc == "TypeIDKError")
                 {
                     _mainVM.DisplayMessage("I don't recognize this equipment go to Pathview and confirm it's one of the three equipment types");
                     return;
                 }
-                else if (gdc == "XCELERADLE STEP DECK" && gcr.CustomData.ContainsKey("Hardware") && gcr.CustomData["Hardware"] != "0")
+                else if (gdc == "XCELERADLE STEP DECK" && trailerShipXcEntity.CustomData.ContainsKey("Hardware") && trailerShipXcEntity.CustomData["Hardware"] != "0")
                 {
                     gdc = "XCELERADLE STEP DECK OFF ANG";
-                    float.TryParse(gcr.CustomData["Hardware"], out gdd);
+                    float.TryParse(trailerShipXcEntity.CustomData["Hardware"], out gdd);
                 }
             }
             else
@@ -343,25 +343,25 @@ namespace DravoVia
                 gco.Add(new ShippingCalculatorSupportEntity(entity, pdaEntity, DirectionFlag));
             }
 
-            if (gcr.CustomData.ContainsKey("SpreadLocX"))
+            if (trailerShipXcEntity.CustomData.ContainsKey("SpreadLocX"))
             {
                 double value = 0;
-                double.TryParse(gcr.CustomData["SpreadLocX"], out value);
+                double.TryParse(trailerShipXcEntity.CustomData["SpreadLocX"], out value);
                 gcs = value;
             }
 
-            if (gcr.CustomData.ContainsKey("Hardware") && gcr.CustomData.ContainsKey("HardwareWeight") && gcr.CustomData["Hardware"] != "0")
+            if (trailerShipXcEntity.CustomData.ContainsKey("Hardware") && trailerShipXcEntity.CustomData.ContainsKey("HardwareWeight") && trailerShipXcEntity.CustomData["Hardware"] != "0")
             {
                 double value = 0;
-                double.TryParse(gcr.CustomData["HardwareWeight"], out value);
+                double.TryParse(trailerShipXcEntity.CustomData["HardwareWeight"], out value);
                 gcs += value;
             }
             gcs = Math.Round(gcs, 2);
 
-            if (gcr.CustomData.ContainsKey("TargetWeight"))
+            if (trailerShipXcEntity.CustomData.ContainsKey("TargetWeight"))
             {
                 double value = 0;
-                double.TryParse(gcr.CustomData["TargetWeight"], out value);
+                double.TryParse(trailerShipXcEntity.CustomData["TargetWeight"], out value);
                 gdb = value;
             }
 
@@ -376,7 +376,7 @@ namespace DravoVia
             else
             {
                 float value;
-                if (gcr.CustomData.ContainsKey("PSCosWheelheight") && float.TryParse(gcr.CustomData["PSCosWheelheight"], out value))
+                if (trailerShipXcEntity.CustomData.ContainsKey("PSCosWheelheight") && float.TryParse(trailerShipXcEntity.CustomData["PSCosWheelheight"], out value))
                 {
                     gcv = GeomUtils.InchesToFeet(value);
                 } 

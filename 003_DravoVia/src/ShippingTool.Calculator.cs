@@ -18,7 +18,6 @@ namespace DravoVia
         private double gcm; // length of the piece
         public double PieceLength => gcm; // PercentageToHeadboardCalculator reads it
         private double gcn; // position of the spreader support on the piece
-        private XcEntity gcr; // the selected trailer
         private double gcs; // where the spread is on the trailer (SpreadLocX, plus the hardware weight)
         private double gct; // weight added to the total
         private double gcu; // offset of the deck (2 on a step deck cradle, else 3)
