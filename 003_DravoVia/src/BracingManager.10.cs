@@ -166,7 +166,7 @@ namespace DravoVia
 			thirdPiece = Modeller.CreateExtrudedMesh(listTmpVertices, stringerNormal, probableLongestLength);
 			thirdPiece.DrawColor = XcColor.Red;
 			g.Geometry.Add(thirdPiece);
-			g.HighlightColor = _parent.Settings.UserSettings.SelectedItemColor;
+			g.HighlightColor = MainVM.Settings.UserSettings.SelectedItemColor;
 			return g;
 		}
 
@@ -270,7 +270,7 @@ namespace DravoVia
 				g.Geometry.Add(firstPiece);
 			}
 
-			g.HighlightColor = _parent.Settings.UserSettings.SelectedItemColor;
+			g.HighlightColor = MainVM.Settings.UserSettings.SelectedItemColor;
 
 			XcVector3 meshCenter = g.GetExtents(true).GetCenterPoint();
 			XcMatrix mat1 = XcMatrix.CreateTranslation(-meshCenter);
@@ -327,7 +327,7 @@ namespace DravoVia
 			firstPiece = Modeller.CreateExtrudedMesh(listTmpVertices, stringerNormal, len);
 			firstPiece.DrawColor = XcColor.Red;
 			g.Geometry.Add(firstPiece);
-			g.HighlightColor = _parent.Settings.UserSettings.SelectedItemColor;
+			g.HighlightColor = MainVM.Settings.UserSettings.SelectedItemColor;
 			return g;
 		}
 
@@ -472,7 +472,7 @@ namespace DravoVia
 			firstPiece.DrawColor = XcColor.Red;
 			m.Meshes.Add(firstPiece);
 
-			m.HighlightColor = _parent.Settings.UserSettings.SelectedItemColor;
+			m.HighlightColor = MainVM.Settings.UserSettings.SelectedItemColor;
 
 			return m;
 		}

@@ -31,7 +31,7 @@ namespace DravoVia
 
         public void Add_RemoveAfterItem(XcEntity braceEnt)
         {
-            var curDoc = dnv.ActiveDoc;
+            var curDoc = MainVM.ActiveDoc;
             if (curDoc == null) return;
 
             XcEntity selectedEnt = curDoc.SelectedEntity;
@@ -67,7 +67,7 @@ namespace DravoVia
 
         public void Add_AddAfterItem(XcEntity braceEnt)
         {
-            var curDoc = dnv.ActiveDoc;
+            var curDoc = MainVM.ActiveDoc;
             if (curDoc == null) return;
 
             XcEntity selectedEnt = curDoc.SelectedEntity;
@@ -108,7 +108,7 @@ namespace DravoVia
 
         public List<XcFace> GetBraceFaces(XcEntity braceEnt, string faceCenterKey, string faceNormalKey, float faceCenterTolerance = 0.001f)
         {
-            if (dnv.ActiveDoc == null) return null;
+            if (MainVM.ActiveDoc == null) return null;
 
             var parent = braceEnt.Parent;
 
@@ -207,22 +207,22 @@ namespace DravoVia
 
         public void ClearGeometry(XcGeometryGroup entityGroup)
         {
-            if (dnv.ActiveDoc == null) return;
+            if (MainVM.ActiveDoc == null) return;
 
             if (entityGroup != null)
             {
-                dnv.GetGeometryLayer().Geometry.Remove(entityGroup);
+                MainVM.GetGeometryLayer().Geometry.Remove(entityGroup);
                 entityGroup = null;
             }
         }
 
         public void ClearGeometry(XcModel model)
         {
-            if (dnv.ActiveDoc == null) return;
+            if (MainVM.ActiveDoc == null) return;
 
             if (model != null)
             {
-                dnv.GetGeometryLayer().Geometry.Remove(model);
+                MainVM.GetGeometryLayer().Geometry.Remove(model);
                 model = null;
             }
         }

@@ -137,7 +137,7 @@ namespace DravoVia
 
     public XcEntity GetCreateBrace(XcEntity ent)
     {
-      var doc = dnv.ActiveDoc;
+      var doc = MainVM.ActiveDoc;
 
       if (doc == null)
       {
@@ -163,7 +163,7 @@ namespace DravoVia
 
     public XcEntity GetCreateStrap(XcEntity ent)
     {
-      var doc = dnv.ActiveDoc;
+      var doc = MainVM.ActiveDoc;
 
       if (doc == null)
       {
@@ -189,7 +189,7 @@ namespace DravoVia
 
     public XcEntity GetCreateSoldier(XcEntity ent)
     {
-      var doc = dnv.ActiveDoc;
+      var doc = MainVM.ActiveDoc;
 
       if (doc == null)
       {
@@ -215,7 +215,7 @@ namespace DravoVia
 
     public XcEntity GetCreateAngle(XcEntity ent)
     {
-      var doc = dnv.ActiveDoc;
+      var doc = MainVM.ActiveDoc;
       if (doc == null)
       {
         return null;
@@ -240,7 +240,7 @@ namespace DravoVia
 
     public XcEntity CreateAnnotation(bool SpotElevation)
     {
-      var doc = dnv.ActiveDoc;
+      var doc = MainVM.ActiveDoc;
 
       NewTreeItemCommand cmd = new NewTreeItemCommand(doc.ActiveTree, doc);
       cmd.Execute();
@@ -251,7 +251,7 @@ namespace DravoVia
       annotationTreeNode.ImgSource = Constants.ANNOTATION_NAME;
 
       XcAnnotation annoGeom = new XcAnnotation();
-      GraphicsOptionsManager.SetGraphicsOptions(dnv.ActiveDoc, annoGeom, dnv.Settings);
+      GraphicsOptionsManager.SetGraphicsOptions(MainVM.ActiveDoc, annoGeom, MainVM.Settings);
 
       annoGeom.TopText = "";
       if(SpotElevation)
@@ -261,7 +261,7 @@ namespace DravoVia
       annoGeom.HasLeader = true;
 
       annotationTreeNode.Geometry = annoGeom;
-      dnv.AnnotationManager.AnnotationLayer.Geometry.Add(annoGeom);
+      MainVM.AnnotationManager.AnnotationLayer.Geometry.Add(annoGeom);
 
       //Append list so we can create the new annotation
       CurrentBraces.Clear();
@@ -272,12 +272,12 @@ namespace DravoVia
 
     public XcEntity GetCreateBraceBeam()
     {
-      var doc = dnv.ActiveDoc;
+      var doc = MainVM.ActiveDoc;
       var tree = doc?.ActiveTree;
 
       if (doc == null || tree == null || doc.ActiveTree.Style != eTreeStyle.Discipline)
       {
-        dnv.DisplayMessage(Constants.BRACE_BRACE_BEAM_PLR_WARNING);
+        MainVM.DisplayMessage(Constants.BRACE_BRACE_BEAM_PLR_WARNING);
         return null;
       }
 
@@ -301,7 +301,7 @@ namespace DravoVia
       //Error to not select a visible item
       if (ent.IsVisibleInTree == false)
       {
-        dnv.DisplayMessage(Constants.BRACE_BRACE_BEAM_SELECT_VISIBLE_PLR_WARNING);
+        MainVM.DisplayMessage(Constants.BRACE_BRACE_BEAM_SELECT_VISIBLE_PLR_WARNING);
         return null;
       }
 
@@ -408,9 +408,9 @@ namespace DravoVia
           UpdateBraceBeamGeometry(brace);
         }
 
-        if (dnv.ActiveDoc != null && brace.Geometry != null && dnv.Settings != null)
+        if (MainVM.ActiveDoc != null && brace.Geometry != null && MainVM.Settings != null)
         {
-          GraphicsOptionsManager.SetGraphicsOptions(dnv.ActiveDoc, brace.Geometry, dnv.Settings);
+          GraphicsOptionsManager.SetGraphicsOptions(MainVM.ActiveDoc, brace.Geometry, MainVM.Settings);
         }
       }
       sw.Stop();
@@ -421,7 +421,7 @@ namespace DravoVia
         win.Header = Constants.INTERFERING_BRACE_WARNING;
         win.Title = Constants.FAILED_BRACE_TITLE;
         win.Items = FailedBraces;
-        if (!dnv.IsUnitTesting)
+        if (!MainVM.IsUnitTesting)
         {
           win.ShowDialog();
         }

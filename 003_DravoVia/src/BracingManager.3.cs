@@ -28,7 +28,7 @@ namespace DravoVia
     {
         public void UpdateAllObjects(XcEntity objEnt, List<List<XcFace>> faceCollection = null)
         {
-            if (dnv.ActiveDoc?.ActiveTree == null) return;
+            if (MainVM.ActiveDoc?.ActiveTree == null) return;
 
             var customvalues = new Dictionary<string, string>(objEnt.CustomData);
 

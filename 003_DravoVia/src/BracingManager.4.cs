@@ -25,7 +25,7 @@ namespace DravoVia
                 return;
 
             //  check that a active tree exist 
-            if (dnv.ActiveDoc?.ActiveTree == null) return;
+            if (MainVM.ActiveDoc?.ActiveTree == null) return;
 
             /* get parent */
             XcEntity parent = brace.Parent;
@@ -36,7 +36,7 @@ namespace DravoVia
             /* remove the previous geometry */
             if (brace.Geometry != null)
             {
-                dnv.GetGeometryLayer().Geometry.Remove(brace.Geometry);
+                MainVM.GetGeometryLayer().Geometry.Remove(brace.Geometry);
                 brace.Geometry = null;
             }
 
@@ -230,8 +230,8 @@ namespace DravoVia
 
 				/* Deteremine normal/faces */
 				ConcreteInfoPrefs prefs = default;
-                prefs.MinBlockoutLengthFeet = dnv.Settings.UserSettings.MinBlockoutLengthFeet;
-                prefs.MinBlockoutWidthFeet = dnv.Settings.UserSettings.MinBlockoutWidthFeet;
+                prefs.MinBlockoutLengthFeet = MainVM.Settings.UserSettings.MinBlockoutLengthFeet;
+                prefs.MinBlockoutWidthFeet = MainVM.Settings.UserSettings.MinBlockoutWidthFeet;
 
                 var info = ConcreteInfoManager.GetConcreteInfo(parent, prefs, ciDict);
 
@@ -492,13 +492,13 @@ namespace DravoVia
                     row, extensionSetting, headingSetting, extensionLength, headingLength, column, braceFaces, braceDirection, upDirection, widthFactor, ext, plateThickness, color, geometryValid);
                 if (geomBrace != null && geomBrace.Geometry != null)
                 {
-                    dnv.GetGeometryLayer().Geometry.Add(geomBrace);
+                    MainVM.GetGeometryLayer().Geometry.Add(geomBrace);
                     brace.Geometry = geomBrace;
                 }
             }
 
 
-            dnv.Refresh();
+            MainVM.Refresh();
         }
 
     }

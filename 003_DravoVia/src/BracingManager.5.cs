@@ -16,7 +16,7 @@ namespace DravoVia
             {
                 return;
             }
-            if (dnv.ActiveDoc?.ActiveTree == null) { return; }
+            if (MainVM.ActiveDoc?.ActiveTree == null) { return; }
 
             var host = soldier.Parent;
             if (host == null) { return; }
@@ -26,7 +26,7 @@ namespace DravoVia
 
             if (soldier.Geometry != null)
             {
-                dnv.GetGeometryLayer().Geometry.Remove(soldier.Geometry);
+                MainVM.GetGeometryLayer().Geometry.Remove(soldier.Geometry);
                 soldier.Geometry = null;
             }
             XcVector3 norm = XcVector3.Zero;
@@ -94,8 +94,8 @@ namespace DravoVia
                 // Get the ConcreteInfo of the host
                 ConcreteInfoPrefs civ;
                 civ = default(ConcreteInfoPrefs);
-                civ.MinBlockoutLengthFeet = dnv.Settings.UserSettings.MinBlockoutLengthFeet;
-                civ.MinBlockoutWidthFeet = dnv.Settings.UserSettings.MinBlockoutWidthFeet;
+                civ.MinBlockoutLengthFeet = MainVM.Settings.UserSettings.MinBlockoutLengthFeet;
+                civ.MinBlockoutWidthFeet = MainVM.Settings.UserSettings.MinBlockoutWidthFeet;
                 var cInfo = ConcreteInfoManager.GetConcreteInfo(host, civ, ciDict);
 
                 List<XcFace> faces0 = new List<XcFace>();
@@ -281,7 +281,7 @@ namespace DravoVia
                 {
                     if (group.Geometry != null)
                     {
-                        dnv.GetGeometryLayer().Geometry.Add(group);
+                        MainVM.GetGeometryLayer().Geometry.Add(group);
 
                         soldier.Geometry = group;
 
@@ -298,7 +298,7 @@ namespace DravoVia
                 FailedBraces.Add(name);
             }
 
-            dnv.Refresh();
+            MainVM.Refresh();
         }
     }
 }

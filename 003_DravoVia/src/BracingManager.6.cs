@@ -15,7 +15,7 @@ namespace DravoVia
 		public void UpdateAngleGeometry(XcEntity angle, List<List<XcFace>> faceCollection = null, System.Collections.Concurrent.ConcurrentDictionary<Guid, ConcreteInfo> ciDict = null)
 		{
 			if (angle.ImgSource != XcTreeImages.BracingAssm) { return; }
-			if (dnv.ActiveDoc?.ActiveTree == null)
+			if (MainVM.ActiveDoc?.ActiveTree == null)
 			{
 				return;
 			}
@@ -34,7 +34,7 @@ namespace DravoVia
 
 			if (angle.Geometry != null)
 			{
-				dnv.GetGeometryLayer().Geometry.Remove(angle.Geometry);
+				MainVM.GetGeometryLayer().Geometry.Remove(angle.Geometry);
 				angle.Geometry = null;
 			}
 
@@ -134,8 +134,8 @@ namespace DravoVia
 				if (!int.TryParse(angle.CustomData[XcTreeCustomText.BraceLocCode], out i)) { return; }
 				ConcreteInfoPrefs cip = new ConcreteInfoPrefs();
 
-				cip.MinBlockoutLengthFeet = dnv.Settings.UserSettings.MinBlockoutLengthFeet;
-				cip.MinBlockoutWidthFeet = dnv.Settings.UserSettings.MinBlockoutWidthFeet;
+				cip.MinBlockoutLengthFeet = MainVM.Settings.UserSettings.MinBlockoutLengthFeet;
+				cip.MinBlockoutWidthFeet = MainVM.Settings.UserSettings.MinBlockoutWidthFeet;
 				var concreteInfo = ConcreteInfoManager.GetConcreteInfo(concrete, cip, ciDict);
 				List<XcFace> FacesWithLargestWidth = new List<XcFace>();
 				List<XcFace> FacesWithLargestLength = new List<XcFace>();
@@ -368,7 +368,7 @@ namespace DravoVia
 				var group = CreateLaidMeshBrace(model, width, ribDepth, type, height, invRibs, faces, faceDirection1, vertical1, length1, concreteExtent);
 				if (group != null && group.Geometry != null)
 				{
-					dnv.GetGeometryLayer().Geometry.Add(group);
+					MainVM.GetGeometryLayer().Geometry.Add(group);
 					angle.Geometry = (DravoVia.Geometry.XcGeometry)group;
 					var embedPoint = ((DravoVia.Geometry.XcGeometry)group).GetExtents(true).GetCenterPoint();
 					embedPoint.X = (float)Math.Round((double)embedPoint.X, 2);
@@ -383,7 +383,7 @@ namespace DravoVia
 				FailedBraces.Add(failedBrace);
 			}
 
-			dnv.Refresh();
+			MainVM.Refresh();
 		}
 	}
 }

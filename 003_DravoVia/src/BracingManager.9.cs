@@ -508,7 +508,7 @@ namespace DravoVia
             }
 
             XcText3d text = new XcText3d(Strings.EmptyString);
-            GraphicsOptionsManager.SetGraphicsOptions(dnv.ActiveDoc, text, dnv.Settings, false);
+            GraphicsOptionsManager.SetGraphicsOptions(MainVM.ActiveDoc, text, MainVM.Settings, false);
             text.DirectionRight = XcVector3.UnitX;
             text.DirectionDown = -XcVector3.UnitY;
             text.Position = v + dir3 * lengthMeters / 2f;
@@ -520,9 +520,9 @@ namespace DravoVia
             text.TextHeightMultiplier = 2f;
             group.Geometry.Add(text);
 
-            group.HighlightColor = dnv.Settings.UserSettings.SelectedItemColor;
+            group.HighlightColor = MainVM.Settings.UserSettings.SelectedItemColor;
 
-            FirePropertyChanged(nameof(Braces));
+            FirePropertyChanged(nameof(CurrentBraces));
             return group;
         }
         #endregion

@@ -4,6 +4,22 @@
 namespace DravoVia
 {
     /// <summary>
+    /// Tree image names of brace models (BracingManager.4.cs)
+    /// </summary>
+    public static class StaticImagePath
+    {
+        public const string BraceModel = "BraceModel";
+    }
+
+    /// <summary>
+    /// Tree image names of bracing assemblies (BracingManager.6.cs)
+    /// </summary>
+    public static class XcTreeImages
+    {
+        public const string BracingAssm = "BracingAssm";
+    }
+
+    /// <summary>
     /// Custom data keys of the face a piece is placed on (DataImportTool.cs)
     /// </summary>
     public static class BraceUtils
