@@ -14,7 +14,6 @@ using System.Security.Claims;
 using System.Web;
 
 
-using Common.Constants.EngineeringData;
 
 namespace DravoVia
 {

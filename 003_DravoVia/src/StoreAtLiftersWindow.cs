@@ -19,7 +19,6 @@ using System.Security.Claims;
 using System.Web;
 
 
-using Common.Constants.EngineeringData;
 using System.ComponentModel;
 
 namespace DravoVia
