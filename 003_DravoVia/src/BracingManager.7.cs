@@ -24,7 +24,7 @@ namespace DravoVia
                 return;
             }
 
-            if (this.dnv.ActiveDoc?.ActiveTree == null)
+            if (this.MainVM.ActiveDoc?.ActiveTree == null)
             {
                 return;
             }
@@ -45,7 +45,7 @@ namespace DravoVia
 
             if (strap.Geometry != null)
             {
-                this.dnv.GetGeometryLayer().Geometry.Remove(strap.Geometry);
+                this.MainVM.GetGeometryLayer().Geometry.Remove(strap.Geometry);
                 strap.Geometry = null;
             }
 
@@ -63,7 +63,7 @@ namespace DravoVia
                 return;
             }
 
-            this.GetStrapData(strap);
+            this.CheckFixObjectData(strap);
             if (strap.CustomData.ContainsKey(GeometryMgmtData.STRAP_PARAMETER_COLLAR_DIAM))
             {
                 float.TryParse(strap.CustomData[GeometryMgmtData.STRAP_PARAMETER_COLLAR_DIAM], out collarDiam);
@@ -114,17 +114,17 @@ namespace DravoVia
                 // Prefs
                 ConcreteInfoPrefs ciPrefs = new ConcreteInfoPrefs
                 {
-                    MinBlockoutLengthFeet = this.dnv.Settings.UserSettings.MinBlockoutLengthFeet,
-                    MinBlockoutWidthFeet = this.dnv.Settings.UserSettings.MinBlockoutWidthFeet,
+                    MinBlockoutLengthFeet = this.MainVM.Settings.UserSettings.MinBlockoutLengthFeet,
+                    MinBlockoutWidthFeet = this.MainVM.Settings.UserSettings.MinBlockoutWidthFeet,
                 };
-                ConcreteInfo ci = ConcreteInfoManager.GetConcreteInfo(mainGeometryParent, ciPrefs, ciDict: ciDict);
+                ConcreteInfo ci = ConcreteInfoManager.GetConcreteInfo(mainGeometryParent, ciPrefs, ciDict);
 
                 List<XcFace> northFaces = new List<XcFace>();
                 List<XcFace> southFaces = new List<XcFace>();
                 List<XcFace> eastFaces = new List<XcFace>();
                 List<XcFace> westFaces = new List<XcFace>();
 
-                this.DecomposeColumnToFaces(ci, northFaces, southFaces, eastFaces, westFaces);
+                this.GetDimensionFacesForConcrete(ci, northFaces, southFaces, eastFaces, westFaces);
 
                 XcVector3 northFacingVector = XcVector3.Zero;
                 XcVector3 southFacingVector = XcVector3.Zero;
@@ -305,7 +305,7 @@ namespace DravoVia
                             faces = resolvedNorthFaces;
                             facingVector = resolvedNorthVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedNorthVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -321,7 +321,7 @@ namespace DravoVia
                             faces = resolvedEastFaces;
                             facingVector = resolvedEastVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedEastVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -337,7 +337,7 @@ namespace DravoVia
                             faces = resolvedSouthFaces;
                             facingVector = resolvedSouthVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedSouthVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -353,7 +353,7 @@ namespace DravoVia
                             faces = resolvedWestFaces;
                             facingVector = resolvedWestVector;
                             widthVector = XcVector3.Cross(XcVector3.UnitZ, resolvedWestVector);
-                            braceWidth = this.GetMainGeometryOffsetFromFaces(faces, mainModel);
+                            braceWidth = this.GetFacesWidth(faces);
                         }
                         else
                         {
@@ -394,11 +394,11 @@ namespace DravoVia
             // Generate the brace geometry
             if (faces != null && faces.Any())
             {
-                XcGeometryGroup braceGroup = this.GenerateBraceGeometry(strap, mainModel, collarDiam, braceThickness, braceLength, faces, facingVector, widthVector, braceWidth, extents);
+                XcGeometryGroup braceGroup = this.CreateStringerToColumnConnections(strap, mainModel, collarDiam, braceThickness, braceLength, faces, facingVector, widthVector, braceWidth, extents);
 
                 if (braceGroup != null && braceGroup.Geometry != null)
                 {
-                    this.dnv.GetGeometryLayer().Geometry.Add(braceGroup);
+                    this.MainVM.GetGeometryLayer().Geometry.Add(braceGroup);
                     strap.Geometry = braceGroup;
 
                     // Get snapping point
@@ -415,7 +415,7 @@ namespace DravoVia
                 this.FailedBraces.Add(failedBrace);
             }
 
-            this.dnv.Refresh();
+            this.MainVM.Refresh();
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace DravoVia
         /// </summary>
         public void UpdateBraceBeamGeometry(XcEntity braceBeam)
         {
-            if (this.dnv.ActiveDoc == null)
+            if (this.MainVM.ActiveDoc == null)
             {
                 return;
             }
@@ -441,7 +441,7 @@ namespace DravoVia
             eBraceBeamType braceType = eBraceBeamType.W_Rod;
             eBraceBeamSize braceSize = eBraceBeamSize.Normal;
 
-            this.GetBraceBeamData(braceBeam);
+            this.AssignISecCustomData(braceBeam);
 
             if (braceBeam.CustomData.ContainsKey(GeometryMgmtData.BRACE_PARAMETER_ROD_START_POS))
             {
@@ -546,7 +546,7 @@ namespace DravoVia
             // If we're regenerating, remove the previous generated geometry
             if (braceBeam.Geometry != null)
             {
-                this.dnv.GetGeometryLayer().Geometry.Remove(braceBeam.Geometry);
+                this.MainVM.GetGeometryLayer().Geometry.Remove(braceBeam.Geometry);
                 braceBeam.Geometry = null;
             }
 
@@ -581,13 +581,13 @@ namespace DravoVia
             }
 
             // Generate the brace beam geometry
-            XcGeometry braceBeamGeometry = this.GenerateBraceBeamGeometry(rodStartPos, rodEndPos, sideDimen1, sideDimen2, s1ConnectionPos, s1ConnectionVec, s1Offset, s1Spacing, s1Thickness, braceType, braceSize, braceBeam);
+            XcGeometry braceBeamGeometry = this.CreateKneeBracingMesh(rodStartPos, rodEndPos, sideDimen1, sideDimen2, s1ConnectionPos, s1ConnectionVec, s1Offset, s1Spacing, s1Thickness, braceType, braceSize, braceBeam);
             braceBeamGeometry.HitTestable = false;
 
-            this.dnv.GetGeometryLayer().Geometry.Add(braceBeamGeometry);
+            this.MainVM.GetGeometryLayer().Geometry.Add(braceBeamGeometry);
             braceBeam.Geometry = braceBeamGeometry as XcModel;
 
-            this.dnv.Refresh();
+            this.MainVM.Refresh();
         }
     }
 }

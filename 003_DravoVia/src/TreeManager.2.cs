@@ -40,16 +40,16 @@ namespace DravoVia
 
         public TreeManager(MainWindowViewModel mainVM)
         {
-            hbc = mainVM;
-            hbc.PropertyChanged += OnMainWindowPropertyChanged;
+            _mainWindowViewModel = mainVM;
+            _mainWindowViewModel.PropertyChanged += OnMainWindowPropertyChanged;
 
             ShowAllCommand = Command.CreateNew(this.ShowAll, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             HideAllCommand = Command.CreateNew(this.HideAll, "");
             IsolateSelectionCommand = Command.CreateNew(this.IsolateSelection, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             ExpandAllCommand = Command.CreateNew(this.ExpandAll, "");
             CollapseAllCommand = Command.CreateNew(this.CollapseAll, "");
-            SetOpaqueCommand = Command.CreateNew(this.SetOpaqueMode, "");
-            SetTransparentCommand = Command.CreateNew(this.SetTransparentMode, "");
+            SetOpaqueCommand = Command.CreateNew(this.PurgeTransparency, "");
+            SetTransparentCommand = Command.CreateNew(this.ApplyTransparency, "");
             ShowSelectedCommand = Command.CreateNew(this.ShowSelected, "");
             HideSelectedCommand = Command.CreateNew(this.HideSelected, "");
             SearchCommand = Command.CreateNew(this.Search, "");
@@ -71,8 +71,8 @@ namespace DravoVia
 
             PreviousStepCommand = Command.CreateNew(this.PreviousStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             NextStepCommand = Command.CreateNew(this.NextStep, "", "", "", "", eCommandLocation.TimelineContextMenu, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            PreviousStepItemCommand = Command.CreateNew(this.PreviousStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
-            NextStepItemCommand = Command.CreateNew(this.NextStepBrowse, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            PreviousStepItemCommand = Command.CreateNew(this.PreviousStepItem, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
+            NextStepItemCommand = Command.CreateNew(this.NextStepItem, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.Default, eKeyModifiers.None, eKeyModifiers.None);
             
 
             ImageImportCommand = Command.CreateNew(this.ImportImage, "", "", "", "", eCommandLocation.FileMenu, eLicenseTypes.Default);
@@ -88,7 +88,7 @@ namespace DravoVia
             SelectedAutoStepsOption = AutoStepsOptions.First();
 
             _stepItems.CollectionChanged += OnStepItemsCollectionChanged;
-            ReadCustomPieceText(hbc.Settings.UserSettings.CheckedPieceTexts);
+            ReadCustomPieceText(_mainWindowViewModel.Settings.UserSettings.CheckedPieceTexts);
         }
 
 
