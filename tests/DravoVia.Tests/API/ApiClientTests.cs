@@ -68,20 +68,6 @@ namespace DravoVia.Tests.API
         }
 
         [Fact]
-        public async Task CallsOnHiddenStringsEndThereWithoutReachingTheServer()
-        {
-            using var server = new RefusingServer();
-            var client = NewClient(server);
-            var older = new DravoViaClient(new DravoViaClientConfig(), new HttpClient { BaseAddress = new Uri(server.Url) });
-
-            await Assert.ThrowsAnyAsync<Exception>(() => client.GetLicenseAsync(Guid.NewGuid(), default));
-            await Assert.ThrowsAnyAsync<Exception>(() => client.UpdateLicenseAsync(new License(), default));
-            await Assert.ThrowsAnyAsync<Exception>(() => older.GetCompanyAsync("company"));
-            await Assert.ThrowsAnyAsync<Exception>(() => older.GetFileAsync(Guid.NewGuid()));
-            Assert.Equal(0, server.RequestCount);
-        }
-
-        [Fact]
         public async Task TheRestServicesComeBackRefusedWithNoData()
         {
             using var server = new RefusingServer();

@@ -50,7 +50,7 @@ namespace DravoVia.Tests.Database
         {
             ICyteRelService service = new CyteRelService();
 
-            var result = service.Connect(new[] { "Server=127.0.0.1;Database=PT;User Id=pt;Password=pt;Connect Timeout=2;TrustServerCertificate=True" });
+            var result = service.Connect(new[] { "Server=127.0.0.1," + ClosedPort() + ";Database=PT;User Id=pt;Password=pt;Connect Timeout=2;TrustServerCertificate=True" });
 
             Assert.False(result.Success);
             Assert.Contains("Could not", result.Message);
