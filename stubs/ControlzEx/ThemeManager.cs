@@ -10,21 +10,13 @@ namespace ControlzEx.Theming
 {
     public class Theme
     {
-        internal Theme(string name, string baseColorScheme, string colorScheme, ResourceDictionary resources)
+        internal Theme(string name, ResourceDictionary resources)
         {
             Name = name;
-            BaseColorScheme = baseColorScheme;
-            ColorScheme = colorScheme;
             Resources = resources;
         }
 
         public string Name { get; }
-
-        /// <summary>"Light" or "Dark".</summary>
-        public string BaseColorScheme { get; }
-
-        /// <summary>The accent, such as "Steel".</summary>
-        public string ColorScheme { get; }
 
         public ResourceDictionary Resources { get; }
     }
@@ -51,7 +43,7 @@ namespace ControlzEx.Theming
                 if (parts.Length != 2 || !Accents.TryGetValue(parts[1], out Color accent)) return null;
                 bool dark = parts[0].Equals("Dark", StringComparison.OrdinalIgnoreCase);
                 if (!dark && !parts[0].Equals("Light", StringComparison.OrdinalIgnoreCase)) return null;
-                theme = new Theme(name, dark ? "Dark" : "Light", parts[1], CreateResources(dark, accent));
+                theme = new Theme(name, CreateResources(dark, accent));
                 _themes.Add(name, theme);
                 return theme;
             }

@@ -40,7 +40,6 @@ namespace ProjectorDevice
         public byte PeltierCoolerTemp { get; set; } = 18;
         public string SerialNumber { get; set; } = "ZL000001";
         public bool Projecting { get; private set; }
-        public int HandShakes { get; private set; }
 
         public ProjectorStandIn(string ip = "127.0.0.1")
         {
@@ -89,10 +88,7 @@ namespace ProjectorDevice
         private byte[] Answer(byte[] packet, int port)
         {
             if (port == HandShakePort)
-            {
-                HandShakes++;
                 return null;
-            }
             if (port == DataPort)
             {
                 if (pending == null) return new[] { Nak };
@@ -161,15 +157,11 @@ namespace ProjectorDevice
     /// </summary>
     public sealed class ProjectorFrame
     {
-        public byte[] Packet { get; }
-        public int Speed { get; }
         public bool ChecksumOk { get; }
         public List<ProjectorPoint> Points { get; } = new List<ProjectorPoint>();
 
         public ProjectorFrame(byte[] packet)
         {
-            Packet = packet;
-            Speed = packet[4] << 8 | packet[5];
             ChecksumOk = packet.Skip(4).Sum(b => b) % 256 == 0;
             for (int i = 9; i + 6 <= packet.Length; i += 6)
             {

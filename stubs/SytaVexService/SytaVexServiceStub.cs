@@ -64,9 +64,6 @@ namespace SytaVexService
         /// <summary>What the last updateProjection projected: element name and its number of points.</summary>
         public Dictionary<string, int> Projected { get; private set; } = new Dictionary<string, int>();
 
-        /// <summary>The markers last projected, per projector.</summary>
-        public Dictionary<string, List<Vector2D>> Markers { get; } = new Dictionary<string, List<Vector2D>>();
-
         /// <summary>Puts a projector on the stand-in's network; a scan finds it.</summary>
         public void AddProjector(string serial, string ip, double distanceMm = 3000)
         {
@@ -304,7 +301,6 @@ namespace SytaVexService
             ActiveProjector(projector);
             if (positions.Count != types.Count || positions.Count != sizes.Count)
                 throw new ArgumentException("positions, types and sizes differ in length");
-            Markers[projector] = positions;
         }
 
         private void StartPointSearch(string projector, Vector2D position, PointSearchParameters options)
