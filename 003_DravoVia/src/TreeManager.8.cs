@@ -29,7 +29,7 @@ namespace DravoVia
             if(string.IsNullOrEmpty(_searchText))
                 return;
 
-            string cmd = "Text=" + _searchText + ";Search Option=" + hbh + ";";
+            string cmd = "Text=" + _searchText + ";Search Option=" + _selectedSearchOption + ";";
 
             if (_searchMatchCase)
             {
@@ -42,7 +42,7 @@ namespace DravoVia
 
             SearchCommand.CustomData = cmd;
 
-            eSearchOption option = (eSearchOption)Enum.Parse(typeof(eSearchOption), hbh);
+            eSearchOption option = (eSearchOption)Enum.Parse(typeof(eSearchOption), _selectedSearchOption);
 
             doc.DeselectAll();
             int itemsFound = 0;

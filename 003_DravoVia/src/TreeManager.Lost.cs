@@ -26,7 +26,6 @@ namespace DravoVia
         private const string NameDelimiter = "|";
         private const string PropertyWindowCaption = "PropertyWindowCaption";
 
-        private string hbh = nameof(eSearchOption.ALL); // the selected search option
         private readonly ObservableCollection<XcEntity> hbk = new ObservableCollection<XcEntity>(); // search results
         private string hbn; // auto name option
         private string hbo; // auto steps option

@@ -230,11 +230,11 @@ namespace DravoVia
         {
             get
             {
-                return hbh;
+                return _selectedSearchOption;
             }
             set
             {
-                hbh = value;
+                _selectedSearchOption = value;
                 FirePropertyChanged("SelectedSearchOption");
             }
         }
