@@ -73,7 +73,6 @@ namespace DravoVia
             MoveEquipmentCommand = Command.CreateNew(() => MoveEquipment(), "MoveEquipment");
             MoveHandlingCommand = Command.CreateNew(() => MoveHandling(), "Move", MainResources.Shipping_MoveHandling_ToolTip, MainResources.Shipping_MoveHandling_Header, "MoveShipping.ico", eCommandLocation.Context, eLicenseTypes.Enterprise);
             ImportMarkAnnotationCommand = Command.CreateNew(() => ImportMarkAnnotation(), "Location", MainResources.Shipping_OpenMAFile_ToolTip, MainResources.Shipping_OpenMAFile_Header, "ImportMarks.ico", eCommandLocation.Context, eLicenseTypes.Enterprise);
-            BuildRecipes();
             SetCommands();
             OptionsBar ??= new ShippingOptionsBar(this);
         }
