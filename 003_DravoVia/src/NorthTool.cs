@@ -43,6 +43,8 @@ namespace DravoVia
         {
             OptionsBar = new NorthOptionsBar(this);
             RemoveArrowCommand = Command.CreateNew(RemoveArrow, "Remove Arrow");
+            if (_mainVM.Scene.GetLayer(XID.NorthArrow) == null)
+                _mainVM.Scene.AddLayer(XID.NorthArrow, new XcLayer() { IsVisible = false });
         }
 
         protected override void OnStart()
