@@ -77,7 +77,7 @@ namespace DravoVia
                 return;
 
             /* Get Brace Properities */
-            UpdateBraceTransform(brace);
+            SetDefaultCustomData(brace);
             if (brace.CustomData.ContainsKey(StaticStrings.CDBraceAssemblyNumber)) 
             {
                 string braceAssemblyNumber = brace.CustomData[StaticStrings.CDBraceAssemblyNumber];
@@ -240,7 +240,7 @@ namespace DravoVia
                 List<XcFace> faces2 = new List<XcFace>();
                 List<XcFace> faces3 = new List<XcFace>();
 
-                GetFaces(info, faces0, faces1, faces2, faces3);
+                GetDimensionFacesForConcrete(info, faces0, faces1, faces2, faces3);
 
                 XcVector3 fDir0 = XcVector3.Zero, fDir1 = XcVector3.Zero, fDir2 = XcVector3.Zero, fDir3 = XcVector3.Zero;
 
@@ -392,7 +392,7 @@ namespace DravoVia
                             braceFaces = faceA;
                             braceDirection = fDirA;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirA);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace DravoVia
                             braceFaces = faceB;
                             braceDirection = fDirB;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirB);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {
@@ -423,7 +423,7 @@ namespace DravoVia
                             braceFaces = faceC;
                             braceDirection = fDirC;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirC);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {
@@ -439,7 +439,7 @@ namespace DravoVia
                             braceFaces = faceD;
                             braceDirection = fDirD;
                             upDirection = XcVector3.Cross(XcVector3.UnitZ, fDirD);
-                            widthFactor = GetFacesWidth(braceFaces, parGeom);
+                            widthFactor = GetFacesWidth(braceFaces);
                         }
                         else
                         {
@@ -487,7 +487,7 @@ namespace DravoVia
             }
             if (braceFaces != null && braceFaces.Any())
             {
-                XcGeometryGroup geomBrace = CreateNewBraceGeom(parGeom, braceType, groupNumber, footingOffsetVerticalAdjust,
+                XcGeometryGroup geomBrace = CreateBraceGeometry(parGeom, braceType, groupNumber, footingOffsetVerticalAdjust,
                     footingWidth, footingDepth, footingOffsetHorizontalAdjust, embeddmentMode, braceIndex, footingSetting, extensionOffsetVerticalAdjust, extensionOffsetHorizontalAdjust,
                     row, extensionSetting, headingSetting, extensionLength, headingLength, column, braceFaces, braceDirection, upDirection, widthFactor, ext, plateThickness, color, geometryValid);
                 if (geomBrace != null && geomBrace.Geometry != null)

@@ -11,29 +11,11 @@ namespace DravoVia.Geometry
         HiddenEdge = HiddenEdges,
         OutlineAndCenter,
         CenterOnly,
-        // names the program (003) uses
-        Component,
-        Default,
-        FLAT,
-        Flat,
-        FlatWithEdge,
-        ForceOff,
-        Gradient,
-        MaterialColor,
-        Midtone,
-        NoLighting,
-        None,
-        Objects,
-        Phong,
-        Smooth,
-        SmoothWithEdges,
-        Solid,
-        Surface_And_Wireframe,
-        Transparent,
-        Triangles,
-        WingedEdgesOnly,
-        WireDrawing,
-        WireframeOnefaceGoraud
+        // named by the program's other versions
+        FLAT, None, NoLighting, Smooth, SmoothWithEdges, FlatWithEdge, Phong, Gradient, Midtone, Solid, Transparent,
+        MaterialColor, Default, ForceOff, WireDrawing, Surface_And_Wireframe, WireframeOnefaceGoraud, Triangles,
+        Objects, Component, WingedEdgesOnly,
+        Flat = FLAT
     }
 
     //Orthographic
@@ -43,20 +25,10 @@ namespace DravoVia.Geometry
         Left, Right,
         Front, Back,
         Isometric,
-        // names the program (003) uses: the compass names are the views from that side (NORTH looks along +Y)
-        TOP = Top,
-        BOTTOM = Bottom,
-        ISO = Isometric,
-        NORTH = Front,
-        SOUTH = Back,
-        WEST = Left,
-        EAST = Right,
-        XYBottom = Isometric + 1,
-        XYTop,
-        XZLeft,
-        XZRight,
-        YZBack,
-        YZFront
+        // named by the program's other versions
+        XYTop, XYBottom, XZLeft, XZRight, YZFront, YZBack,
+        NORTH, SOUTH, EAST, WEST,
+        TOP = Top, BOTTOM = Bottom, ISO = Isometric
     }
 
     public enum eGraphicsBackend
@@ -69,9 +41,7 @@ namespace DravoVia.Geometry
     /// </summary>
     public enum eLevelOfDetail
     {
-        OnlyEssential, Full, Feature, Low, Medium, LOW = Low,
-        // names the program (003) uses
-        LOD_0 = 5
+        OnlyEssential, Full, Feature, Low, Medium, LOD_0, LOW = Low
     }
 
     public enum eAntialiasingMode
@@ -81,34 +51,19 @@ namespace DravoVia.Geometry
         SuperSampling = SSAA,
         MultisampledSuperSampling = MSAA,
         HardwareMSAA,
-        // names the program (003) uses
-        End,
-        Full,
-        Major,
-        Off
+        Off, Full, Major, End
     }
 
     public enum eDimensionEntityType
     {
         None, Point, Line,
-        // names the program (003) uses
-        Center,
-        External,
-        IfcData,
-        LineNearestPt,
-        StWpcEEntity,
-        StWpcENode,
-        TEMP_POINT,
-        Vertex
+        Vertex, Center, LineNearestPt, External, IfcData, StWpcENode, StWpcEEntity, TEMP_POINT
     }
 
     public enum eDimensionStyle
     {
         Chain, Ordinate, OrdinateValueOnly,
-        // names the program (003) uses
-        DoubleEnded,
-        Normal,
-        Stacked
+        Normal, Stacked, DoubleEnded
     }
 
     public enum eDefinedElevationDir
@@ -118,20 +73,16 @@ namespace DravoVia.Geometry
     public enum eShape3dType
     {
         Rectangle = 1, Circle = 2, Ellipse = 2, Arrow = 3, Cloud = 4,
-        // names the program (003) uses
-        ARROW,
-        CLOUD,
-        ELLIPSE,
-        RECTANGLE
+        RECTANGLE = Rectangle, ELLIPSE = Ellipse, ARROW = Arrow, CLOUD = Cloud
     }
 
     public enum eTopMostPriority
     {
         None,
-        Low,
-        Plane,
         Medium,
         High,
+        Low,
+        Plane,
         ENTITY
     }
 
@@ -154,7 +105,6 @@ namespace DravoVia.Geometry
         Left,
         Center,
         Right,
-        // names the program (003) uses
         Below,
         Inline
     }
@@ -218,17 +168,16 @@ namespace DravoVia.Geometry
         Triangle,
         ElevRef,
         None,
-        // names the program (003) uses
-        CIRCLE,
-        Dot,
-        ELEV_RIGHT,
-        Line,
-        NONE,
-        OutlineRectangle,
         ROUNDED,
         Round,
+        OutlineRectangle,
+        TwoPoint,
         TableCell,
-        TwoPoint
+        Line,
+        Dot,
+        ELEV_RIGHT,
+        NONE = None,
+        CIRCLE = Circle
     }
 
     public enum eImagePositionType
@@ -265,17 +214,16 @@ namespace DravoVia.Geometry
         Number,
         UserName,
         CheckBox,
-        // names the program (003) uses
-        Bool,
-        CheckMark,
-        Date,
-        DaysTill,
-        Decimal,
-        Int,
-        Left,
-        Numeric,
         String,
+        Numeric,
+        Int,
+        Decimal,
+        Bool,
+        Date,
         User,
-        Username
+        CheckMark,
+        DaysTill,
+        Left,
+        Username = UserName
     }
 }

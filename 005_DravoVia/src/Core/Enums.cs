@@ -120,7 +120,8 @@ namespace DravoVia.Core
         BackStage,
         ViewMenu,
         TopBar,
-        Removed
+        Removed,
+        None
     }
 
     public enum eConversionNameType
@@ -227,6 +228,10 @@ namespace DravoVia.Core
         IndustryCAD,
         BlueCloud,
         ThreeDP,
+        Art,
+        Block,
+        Pro,
+        Enterprise,
         Any
     }
 
