@@ -169,8 +169,9 @@ namespace DravoVia
             }
         }
 
-        public override void OnMouseMove(MouseEventArgs e)
+        public override void OnMouseMove(int x, int y, XcVector3 delta, MouseButtonState left, MouseButtonState right, MouseButtonState middle, bool isTouchEvent)
         {
+            var e = new MouseEventArgs(left == MouseButtonState.Pressed ? MouseButtons.Left : right == MouseButtonState.Pressed ? MouseButtons.Right : MouseButtons.None, 0, x, y, 0);
             if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right)
             {
                 return;
@@ -202,8 +203,9 @@ namespace DravoVia
             _mainVM.Refresh();
         }
 
-        public override void OnMouseClick(MouseEventArgs e) 
+        public override void OnMouseClick(int x, int y, MouseButton changedButton, int clickCount)
         {
+            var e = new MouseEventArgs(changedButton == MouseButton.Left ? MouseButtons.Left : MouseButtons.None, clickCount, x, y, 0);
             //if its not the left mouse button, ignore click
             if (e.Button != MouseButtons.Left)
             {
