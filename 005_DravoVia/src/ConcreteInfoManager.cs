@@ -14,7 +14,7 @@ namespace DravoVia
         /// <param name="prefs">The prefs to use in the ConcreteInfo.</param>
         /// <param name="dict">The Dictonary of Concrete infos to use. If null, none will be used.</param>
         /// <returns>The ConcreteInfo object associated with the XcEntity.</returns>
-        public static ConcreteInfo GetConcreteInfo(XcEntity ent, ConcreteInfoPrefs prefs, ConcurrentDictionary<Guid, ConcreteInfo> dict)
+        public static ConcreteInfo GetConcreteInfo(XcEntity ent, ConcreteInfoPrefs prefs, ConcurrentDictionary<Guid, ConcreteInfo> dict = null)
         {
 
             if (dict != null)

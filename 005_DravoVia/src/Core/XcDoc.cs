@@ -153,7 +153,7 @@ namespace DravoVia.Core
         /// </summary>
         /// <param name="style"></param>
         /// <returns></returns>
-        public XcTree GetTree(eTreeStyle style)
+        public XcTree GetTree(eTreeStyle style = eTreeStyle.Full)
         {
             return Trees.Where(e => e.Style == style).FirstOrDefault();
         }

@@ -410,7 +410,7 @@ namespace DravoVia.Core
         /// </summary>
         /// <param name="ent">The entity in question.</param>
         /// <returns>True if it's a concrete structure.</returns>
-        public static bool IsConcreteEntity(XcEntity ent)
+        public static bool IsConcreteEntity(this XcEntity ent)
         {
             if (ent.IfcObj != null)
             { 
