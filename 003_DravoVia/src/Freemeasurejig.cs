@@ -169,7 +169,13 @@ namespace DravoVia
             }
         }
 
-        public override void OnMouseMove(MouseEventArgs e)
+        public override void OnMouseMove(int x, int y, XcVector3 delta, MouseButtonState left, MouseButtonState right, MouseButtonState middle, bool isTouchEvent)
+            => OnMouseMove(new MouseEventArgs(left == MouseButtonState.Pressed ? MouseButtons.Left : right == MouseButtonState.Pressed ? MouseButtons.Right : MouseButtons.None, 0, x, y, 0));
+
+        public override void OnMouseClick(int x, int y, MouseButton changedButton, int clickCount)
+            => OnMouseClick(new MouseEventArgs(changedButton == MouseButton.Left ? MouseButtons.Left : changedButton == MouseButton.Right ? MouseButtons.Right : MouseButtons.Middle, clickCount, x, y, 0));
+
+        public void OnMouseMove(MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right)
             {
@@ -202,7 +208,7 @@ namespace DravoVia
             _mainVM.Refresh();
         }
 
-        public override void OnMouseClick(MouseEventArgs e) 
+        public void OnMouseClick(MouseEventArgs e)
         {
             //if its not the left mouse button, ignore click
             if (e.Button != MouseButtons.Left)

@@ -17,6 +17,11 @@ namespace DravoVia
 
     public class SectionCubeJig : JigBase
     {
+        // A drag arrow's tag is its direction; a rotation arc's tag is "Rot" + its plane + "Arc" (both must hold "ARROW")
+        private const string ARROW_X = "ARROW-X-Drag", ARROW_Y = "ARROW-Y-Drag", ARROW_Z = "ARROW-Z-Drag";
+        private const string ROT_X = "ARROW-X", ROT_Y = "ARROW-Y", ROT_Z = "ARROW-Z";
+        private const string ROT_ARROW_X = "Rot" + ROT_X + "Arc", ROT_ARROW_Y = "Rot" + ROT_Y + "Arc", ROT_ARROW_Z = "Rot" + ROT_Z + "Arc";
+
         private string mode = "";
 
         private bool dragX,
@@ -408,7 +413,7 @@ namespace DravoVia
                         ? XcColor.Blue
                         : XcColor.Black;
             line.LineWidthMultiplier = 2;
-            line.Tag = "ARROW-" + direction + "-" + "Drag";
+            line.Tag = direction;
             line.IsArrow = true;
             line.ArrowSizeMultiplier = 2;
             line.HighlightColor = _mainVM.Settings.UserSettings.MouseOverHighlightColor;
