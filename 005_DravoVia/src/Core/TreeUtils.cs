@@ -120,7 +120,7 @@ namespace DravoVia.Core
             doc.SelectEntity(entity);
         }
 
-        public static void DeAccentAll(IEnumerable<XcEntity> ents)
+        public static void DeAccentAll(this IEnumerable<XcEntity> ents)
         {
             foreach (XcEntity ent in ents)
             {

@@ -128,7 +128,7 @@ namespace DravoVia.Core
         /// </summary>
         /// <param name="ents">The list of entities</param>
         /// <returns>The lowest concrete entity.</returns>
-        public static XcEntity GetPAConcreteEntity(IEnumerable<XcEntity> ents)
+        public static XcEntity GetPAConcreteEntity(this IEnumerable<XcEntity> ents)
         {
             List<XcEntity> concreteEnts = GetConcreteEntities(ents);
             if (concreteEnts.Count < 2)
@@ -224,7 +224,7 @@ namespace DravoVia.Core
         /// </summary>
         /// <param name="ents">A list of entities whose children we want the descendants of.</param>
         /// <returns>A flat list of descendant entities.</returns>
-        public static List<XcEntity> GetFlattenedEntities(IEnumerable<XcEntity> ents)
+        public static List<XcEntity> GetFlattenedEntities(this IEnumerable<XcEntity> ents)
         {
             List<XcEntity> list = new List<XcEntity>();
             foreach (var ent in ents)
@@ -507,7 +507,7 @@ namespace DravoVia.Core
         /// <summary>
         /// Given an ifcObject gets the full concat of its tree name, and the parent tree name(s)
         /// </summary>
-        public static string GetFullHierarchy(IfcObject rootObj)
+        public static string GetFullHierarchy(this IfcObject rootObj)
         {
             string tname = GetTreeName(rootObj);
             IfcObject parent = IfcUtils.GetIfcParent(rootObj);
