@@ -149,7 +149,7 @@ namespace DravoVia
       var xcEntities = doc.GetSelectedEntities();
       foreach (var entity in xcEntities)
       {
-        if (IsConcreteEntity(entity))
+        if (entity.IsConcreteEntity())
         {
           //We always want to move the parent if it is in a wall/column.
           var parent = entity;

@@ -1288,7 +1288,7 @@ namespace DravoVia
 					item.Geometry.HitTestable = true;
 				}
 
-				List<XcEntity> concretes = doc.ActiveTree.GetFlatTreeItems(evenIfHidden: true).Where(XcUtils.IsConcreteEntity).ToList();
+				List<XcEntity> concretes = doc.ActiveTree.GetFlatTreeItems(includeInvisible: true).Where(XcUtils.IsConcreteEntity).ToList();
 
 				_nearbyConcretes = ErectionDimensionBuilder.FindNearbyEntities(concretes, CurrentConcretes, model.GetExtents(true), ShowUpTo);
 				_nearbyFoundations = ErectionDimensionBuilder.FindNearbyFoundations(doc.GetTree(eTreeStyle.Erector).GetFlatTreeItems(true), entity, model.GetExtents(true));
@@ -1512,7 +1512,7 @@ namespace DravoVia
 			}
 
 			//Find nearby pieces and dims
-			List<XcEntity> concretes = doc.ActiveTree.GetFlatTreeItems(evenIfHidden: true).Where(x => x.IsConcreteEntity()).ToList();
+			List<XcEntity> concretes = doc.ActiveTree.GetFlatTreeItems(includeInvisible: true).Where(x => x.IsConcreteEntity()).ToList();
 
 			_nearbyConcretes = ErectionDimensionBuilder.FindNearbyEntities(concretes, CurrentConcretes, mainExtents, ShowUpTo);
 			_nearbyFoundations = ErectionDimensionBuilder.FindNearbyFoundations(doc.GetTree(eTreeStyle.Erector).GetFlatTreeItems(true), selectedEntity, extent);

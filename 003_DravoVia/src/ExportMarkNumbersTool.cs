@@ -31,6 +31,11 @@ namespace DravoVia
             get { return selectedRows; }
         }
 
+        private const string EMPTY_TEXT = "";
+
+        // the tool's large (32 px) icon
+        private string Icon32 => IsActiveCommand.IconLarge;
+
         Command _exportMarksCommand;
         public Command ExportMarksCommand
         {

@@ -8,6 +8,8 @@ namespace DravoVia
 {
     public class FaceSelectionJig : JigBase
     {
+        public const string TAG = nameof(FaceSelectionJig);
+
         public List<FaceSelectionItem> SelectedItems
         {
             get { return _selectedItems; }

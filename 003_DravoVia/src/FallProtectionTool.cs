@@ -10,6 +10,11 @@ namespace DravoVia;
 
 public partial class FallProtectionTool : ToolBase
 {
+    // custom-data keys of the two tubes' lines (nothing else reads them: each key is its name)
+    private const string _dirStart = nameof(_dirStart), _dirEnd = nameof(_dirEnd), _mpEnd = nameof(_mpEnd), _lenEnd = nameof(_lenEnd),
+        _startEndPIn = nameof(_startEndPIn), _startSpeEndPIn = nameof(_startSpeEndPIn), _lenStartToOrgPIn = nameof(_lenStartToOrgPIn),
+        _dirStart2 = nameof(_dirStart2), _dirEnd2 = nameof(_dirEnd2), _mpEnd2 = nameof(_mpEnd2), _lenEnd2 = nameof(_lenEnd2),
+        _startEndPIn2 = nameof(_startEndPIn2), _lenStartToOrgPIn2 = nameof(_lenStartToOrgPIn2);
     private FallProtectionPropertiesWindow? _fallProtectionPropertiesWindow;
     private FallProtectionManager _fallProtectionManager;
     private ExtrudedProfileJig? _fallProtectionJig;
@@ -266,7 +271,7 @@ public partial class FallProtectionTool : ToolBase
         _mainVM.ViewManager.SuppressShowHideTreeItems = true;
         UpdateJig();
         _mainVM.Refresh();
-        foreach (var ent in tree.GetFlatTreeItems(showAll:true)
+        foreach (var ent in tree.GetFlatTreeItems(includeInvisible:true)
                      .Where(a => a.ImgSource == FallProtectionManager.IMG_FALLPROTTUBE))
         {
             ent.IsVisible = true;

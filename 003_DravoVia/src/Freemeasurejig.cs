@@ -200,7 +200,7 @@ namespace DravoVia
                 rubberBandLine.StartPoint = _currFreePt;
                 rubberBandLine.EndPoint = _currFreePt2;
                 rubberBandLine.DrawColor = XcColor.DodgerBlue;
-                rubberBandLine.LineWidth = 5f;
+                rubberBandLine.LineWidthMultiplier = 5f;
                 rubberBandLine.IsDashed = true;
                 _highlightGeom2.Geometry.Add(rubberBandLine);
             }
@@ -516,7 +516,7 @@ namespace DravoVia
                     box.Points.Add(point3);
                     box.Points.Add(point4);
                     box.Points.Add(point1);
-                    box.LineWidth = 5f;
+                    box.LineWidthMultiplier = 5f;
                     box.DrawColor = XcColor.RebeccaPurple;
 
                     group.Geometry.Add(box);
@@ -538,7 +538,7 @@ namespace DravoVia
                     box.Points.Add(currFreePt.Position);
                     box.Points.Add(point2);
                     box.Points.Add(point4);
-                    box.LineWidth = 5f;
+                    box.LineWidthMultiplier = 5f;
                     box.DrawColor = XcColor.RebeccaPurple;
 
                     group.Geometry.Add(box);
@@ -573,7 +573,7 @@ namespace DravoVia
                     box.Points.Add(point3);
                     box.Points.Add(point4);
                     box.Points.Add(point1);
-                    box.LineWidth = 5f;
+                    box.LineWidthMultiplier = 5f;
                     box.DrawColor = XcColor.RebeccaPurple;
 
                     group.Geometry.Add(box);
@@ -617,7 +617,7 @@ namespace DravoVia
                             box.Points.Add(point3);
                             box.Points.Add(point4);
                             box.Points.Add(point1);
-                            box.LineWidth = 5f;
+                            box.LineWidthMultiplier = 5f;
                             box.DrawColor = XcColor.RebeccaPurple;
 
                             group.Geometry.Add(box);
