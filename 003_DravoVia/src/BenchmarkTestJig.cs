@@ -271,7 +271,7 @@ namespace DravoVia
 
             int totalFramesOverAllTime = 0;
             if (stopwatch.ElapsedMilliseconds > 1000)
-                totalFramesOverAllTime = (int)(benchmarkMetrics.TotalFrames / (stopwatch.ElapsedMilliseconds / 1000));
+                totalFramesOverAllTime = (int)(benchmarkMetrics.TotalFrames / (ulong)(stopwatch.ElapsedMilliseconds / 1000));
 
             if (frameRateSamples.Count > 0)
             {

@@ -81,7 +81,7 @@ namespace DravoVia
             }
             if (_boundingType == eBoundingType.Box.ToString())
             {
-                XcLine[] boundingLines = GeomUtils.GetBoundingLines(ext);
+                List<XcLine> boundingLines = GeomUtils.GetBoundingLines(ext);
                 foreach (XcLine line in boundingLines)
                 {
                     GetLayer().Geometry.Add(line);

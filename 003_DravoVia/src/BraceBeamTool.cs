@@ -146,7 +146,7 @@ namespace DravoVia
             else
             {
                 XcRay ray = _mainVM.Scene.ActiveCamera.GetRay(x, y);
-                mousePos = GeomUtils.isect_line_plane_v3(ray.Origin, ray.Origin + ray.Direction * 1000f, XcVector3.Zero, XcVector3.UnitZ, check_segment: false);
+                mousePos = GeomUtils.isect_line_plane_v3(ray.Origin, ray.Origin + ray.Direction * 1000f, XcVector3.Zero, XcVector3.UnitZ);
             }
             if (mousePos.IsVectorNaN())
             {
@@ -164,7 +164,7 @@ namespace DravoVia
                     XcVector3 startNormal = GeomUtils.StringToVector(_activeEnt.CustomData["StartNormal"]);
                     XcVector3 startCentroid = GeomUtils.StringToVector(_activeEnt.CustomData["StartCentroid"]);
                     XcVector3 end = startNormal + startCentroid;
-                    XcVector3 endPoint = GeomUtils.isect_line_plane_v3(startNormal, end, mousePos, -startCentroid, check_segment: false);
+                    XcVector3 endPoint = GeomUtils.isect_line_plane_v3(startNormal, end, mousePos, -startCentroid);
                     if (IsInValidPoint(endPoint))
                     {
                         endPoint = new XcVector3(mousePos.X, mousePos.Y, startNormal.Z);

@@ -132,11 +132,11 @@ public class ConvertToLaserTool : ToolBase
             }
             if (geometry is XcFace face)
             {
-                LaserDrawUtils.NewLaserEntity("Face", face, currentStep!, _mainVM.ActiveDoc, _mainVM);
+                LaserDrawUtils.NewLaserEntity("Face", face, currentStep!, _mainVM.ActiveDoc, _mainVM, 0);
             }
             else if (geometry is XcLine line)
             {
-                LaserDrawUtils.NewLaserEntity("Line", line, currentStep!, _mainVM.ActiveDoc, _mainVM);
+                LaserDrawUtils.NewLaserEntity("Line", line, currentStep!, _mainVM.ActiveDoc, _mainVM, 0);
                 _mainVM.Refresh();
                 XcLines newGeom = new XcLines();
                 newGeom.Points.Add(line.StartPoint);

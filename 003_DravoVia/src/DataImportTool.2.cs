@@ -140,7 +140,7 @@ namespace DravoVia
 
         protected override void OnActiveDocPropertyChanged(string propertyName)
         {
-            if (IsActive && propertyName == nameof(MainVM.ActiveDoc))
+            if (IsActive && propertyName == nameof(_mainVM.ActiveDoc))
             {
                 UpdateEntity();
             }

@@ -41,7 +41,7 @@ public class LaserCopyTool : ToolBase
         nodeHost.Parent.IsVisible = true;
 
         // this builds the nodes and draws them in NodeLayer
-        IReadOnlyList<XcEntity> entities = _mainVM.ActiveDoc.ActiveTree.GetFlatTreeItems()
+        List<XcEntity> entities = _mainVM.ActiveDoc.ActiveTree.GetFlatTreeItems()
             .Where(entity => entity.Geometry != null && entity.IsVisible && entity.Geometry.IsVisible).ToList();
 
         foreach (XcPoints node in SelectionNodeBuilder.CreateSelectionNodes(entities, _mainVM.Settings.UserSettings.MeasureEmbeds,

@@ -226,7 +226,7 @@ namespace DravoVia
             {
                 return;
             }
-            if (e.PropertyName == nameof(XcView.ActiveTree))
+            if (e.PropertyName == nameof(XcDoc.ActiveTree))
             {
                 _recalculateNodes = true;
                 if (UseSelectionNodes)

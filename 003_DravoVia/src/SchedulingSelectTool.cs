@@ -65,7 +65,7 @@ namespace DravoVia
 
         public override void OnMouseMove(int x, int y, XcVector3 delta, MouseButtonState left, MouseButtonState right, MouseButtonState middle, bool isTouchEvent)
         {
-            var worldCoords = _mainVM.Scene.ActiveCamera.ScreenToWorldPoint(x, y);
+            var worldCoords = _mainVM.Scene.ActiveCamera.ScreenToWorldPoint(x, y, 0);
 
             if(Started)
             {
@@ -85,7 +85,7 @@ namespace DravoVia
                 if(!Started)
                 {
                     //This is the first click
-                    worldPos = _mainVM.Scene.ActiveCamera.ScreenToWorldPoint(x, y);
+                    worldPos = _mainVM.Scene.ActiveCamera.ScreenToWorldPoint(x, y, 0);
                     Started = true;
                     Rect.StartPoint = worldPos;
                     
@@ -119,7 +119,7 @@ namespace DravoVia
                         {
                             //somehow check if it's within the rectangle.
                             XcExtents rumpus = treeEntity.Geometry.GetExtents(true);
-                            List<XcVector3> points = rumpus.GetPoints();
+                            List<XcVector3> points = rumpus.GetPoints().ToList();
                             bool IsInside = true;
                             foreach (XcVector3 buttsexy in points)
                             {

@@ -67,7 +67,7 @@ namespace DravoVia
       GetLayer().HitTestEnabled = true;
       OptionsBar = new ShowReinforcingOptionsBar(this);
 
-      Jig jig = new MeasureJig(_mainVM);
+      JigBase jig = new MeasureJig(_mainVM);
       AddJig(ale.jnh("", 59974), jig);
 
 			FreeMeasureCommand = Command.CreateNew(() => { FreeMeasure(); }, ale.jnh("", 60498));

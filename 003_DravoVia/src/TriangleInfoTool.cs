@@ -54,7 +54,7 @@ namespace DravoVia
         protected override void OnClose()
         {
             _meshItems.Clear();
-            _mainVM.Scene.RemoveLayer("temp" + Guid);
+            _mainVM.Scene.RemoveLayer(GetType().ToString());
             _highlightLayer.Clear();
         }
 
@@ -72,7 +72,7 @@ namespace DravoVia
             TriangleInfoItem selectedItem = _infoWindow.dataGrid.SelectedItem as TriangleInfoItem;
             XcModel originalHmdl = selectedItem.Ents.First().Geometry as XcModel;
 
-            XcModel hmdl = originalHmdl.Clone(false);
+            XcModel hmdl = originalHmdl.Clone();
             hmdl.ShadingMode = eShadingMode.Edges;
             hmdl.EdgeColor = XcColor.Black;
             hmdl.IsVisible = true;
@@ -110,13 +110,13 @@ namespace DravoVia
 
                 if (hitInfo != null)
                 {
-                    XcMesh highlightedMesh = (hitInfo.Geometry as XcMesh).Clone(false);
+                    XcMesh highlightedMesh = (hitInfo.Geometry as XcMesh).Clone();
                     _highlightLayer.Geometry.Add(highlightedMesh);
                     highlightedMesh.ShadingMode = eShadingMode.Edges;
                     highlightedMesh.EdgeColor = XcColor.Red;
                     highlightedMesh.IsVisible = true;
 
-                    XcModel clone2 = (_mainVM.ActiveDoc.SelectedEntity.Geometry as XcModel).Clone(false);
+                    XcModel clone2 = (_mainVM.ActiveDoc.SelectedEntity.Geometry as XcModel).Clone();
                     GetLayer().Geometry.Add(clone2);
                     clone2.ShadingMode = eShadingMode.Edges;
                     clone2.EdgeColor = XcColor.Black;
@@ -132,7 +132,7 @@ namespace DravoVia
                     XcModel ogModel = _mainVM.ActiveDoc.SelectedEntity.Geometry as XcModel;
                     if (ogModel != null && _meshItems.ContainsKey(ogModel.Meshes[0].MeshData))
                         _infoWindow.dataGrid.SelectedItem = _meshItems[ogModel.Meshes[0].MeshData];
-                    XcModel clone = (_mainVM.ActiveDoc.SelectedEntity.Geometry as XcModel).Clone(false);
+                    XcModel clone = (_mainVM.ActiveDoc.SelectedEntity.Geometry as XcModel).Clone();
                     GetLayer().Geometry.Add(clone);
                     clone.ShadingMode = eShadingMode.Edges;
                     clone.DrawColor = XcColor.Black;

@@ -175,7 +175,7 @@ namespace DravoVia
                 var e = _mainVM.ActiveDoc.SelectedEntity;
                 if (e == null || !e.IsStep)
                     return;
-                stlasr = e.Children.Where(a => a.ImgSource == cMyImg.stlasr1).ToList();
+                stlasr = e.Children.Where(a => a.ImgSource == IconService.left_brace16).ToList();
                 if (stlasr.Count == 0)
                     return;
                 UpdateTrimLasers();
@@ -222,7 +222,7 @@ namespace DravoVia
                 IsActive = false;
                 return;
             }
-            stlasr = e.Children.Where(a => a.ImgSource == cMyImg.stlasr1).ToList();
+            stlasr = e.Children.Where(a => a.ImgSource == IconService.left_brace16).ToList();
             if (stlasr.Count == 0)
             {
                 _mainVM.DisplayMessage("No Laser data found for this part.");

@@ -778,7 +778,7 @@ namespace DravoVia
             }
             try
             {
-                DravoVia.Laser.SytaVexUtils.UpdateReticle(SelectedProjector.IP, new DravoVia.Geometry.XcVector3(cursorX, cursorY, 0), this.reticleSize, SelectedProjector.ProjectorDistance);
+                DravoVia.Laser.SytaVexUtils.UpdateReticle(SelectedProjector.IP, new DravoVia.Geometry.XcVector3(cursorX, cursorY, 0), this.reticleSize, SelectedProjector.ProjectorDistance, sytavex.thrift.MarkerType.RECTICLE);
             }
             catch
             {
