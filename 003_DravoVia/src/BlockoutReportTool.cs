@@ -583,7 +583,7 @@ public class BlockoutReportTool : ToolBase
                     XcGeometry geometry = entity.Geometry;
                     if (geometry != null)
                     {
-                        _mainVM.ViewManager.RotateToNormal(worldDirection, worldUpDirection, geometry.GetExtents(withTransform: true), time);
+                        _mainVM.ViewManager.RotateToNormal(worldDirection, worldUpDirection, geometry.GetExtents(useTransform: true), time);
                     }
                 }
             }

@@ -120,12 +120,12 @@ namespace DravoVia
 
         public CollisionTool(MainWindowViewModel mainVM) : base(
         mainVM: mainVM,
-        lt: eLicenseTypes.COLLISION_TOOL,
-        dt: eDocType.ALL,
-        ts: eTreeStyle.REGULAR,
-        toolName: "Collisions",
-        cl: eCommandLocation.OUTLINER,
-        requirements: eCyteRelRequirements.NONE)
+        license: eLicenseTypes.COLLISION_TOOL,
+        docType: eDocType.ALL,
+        treeStyle: eTreeStyle.REGULAR,
+        icon: "Collisions",
+        toolLocation: eCommandLocation.OUTLINER,
+        cyteRelRequirements: eCyteRelRequirements.NONE)
         {
         }
 

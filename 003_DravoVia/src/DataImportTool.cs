@@ -712,7 +712,7 @@ namespace DravoVia
 
                                 if (entityTypeElement.Value == ResourceUtils.Level_Add_File)
                                 {
-                                    createdEntity = (_mainVM.Tools[Tools.EditLevelsTool] as EditLevelsTool).AddLevel();
+                                    createdEntity = (_mainVM.Tools[nameof(EditLevelsTool)] as EditLevelsTool).AddLevel();
                                 }
 
                                 if (createdEntity != null)

@@ -136,12 +136,12 @@ namespace DravoVia
         public EBOMAreaTool(MainWindowViewModel mainVM) :
             base(
                 mainVM: mainVM,
-                licenseRequirement: eLicenseTypes.Ebom,
+                license: eLicenseTypes.Ebom,
                 treeStyle: eTreeStyle.Ebom,
-                docRequirement: eDocType.None,
+                docType: eDocType.None,
                 cyteRelRequirements: eCyteRelRequirements.Any,
-                commandLocation: eCommandLocation.Ebom,
-                commandWindowHeader: "EBOM Curve")
+                toolLocation: eCommandLocation.Ebom,
+                icon: "EBOM Curve")
         {
             OptionsBar = new EBOMAreaOptionsBar(this);
 

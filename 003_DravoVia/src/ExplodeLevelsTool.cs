@@ -14,7 +14,7 @@ namespace DravoVia
                 eDocType.Assembly,
                 eTreeStyle.ExplodeLevels,
                 VariableText.Explode_Levels,
-                location: eCommandLocation.Context)
+                toolLocation: eCommandLocation.Context)
         {
             OptionsBar = new ExplodeLevelsOptionsBar(this);
         }

@@ -563,11 +563,11 @@ namespace DravoVia
         private void AddSurfaceInfo(string type, XcEntity me, XcVector3 cWS, XcVector3 cMS, float area, XcDoc doc, bool clear)
         {
             bool vis = false;
-            foreach (ObjTypeItem item in _mainVM.ViewManager.ObjectTypes)
+            foreach (ObjTypeItem objType in _mainVM.ViewManager.ObjectTypes)
             {
-                if (me.ObjectType == item.ObjectType)
+                if (me.ObjectType == objType.ObjectType)
                 {
-                    vis = item.IsVisible;
+                    vis = objType.IsVisible;
                     break;
                 }
             }

@@ -110,7 +110,7 @@ namespace DravoVia
 
                 if (hitInfo != null)
                 {
-                    XcMesh highlightedMesh = (hitInfo.Geometry as XcMesh).Clone();
+                    XcMesh highlightedMesh = (hitInfo.Geometry as XcMesh).Clone(false);
                     _highlightLayer.Geometry.Add(highlightedMesh);
                     highlightedMesh.ShadingMode = eShadingMode.Edges;
                     highlightedMesh.EdgeColor = XcColor.Red;
