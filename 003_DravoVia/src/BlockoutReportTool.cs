@@ -176,7 +176,7 @@ public class BlockoutReportTool : ToolBase
         _showBlockouts = _mainVM.BlockoutManager.ShowBlockouts;
         _mainVM.BlockoutManager.ShowBlockouts = false;
         ShowAll();
-        doc.SetTree();
+        doc.SetTree(xcTree.Style);
         _mainVM.ViewManager.ShowAll();
 
         _blockoutReportWindow = new BlockoutReportWindow(this, _mainVM);
@@ -598,7 +598,7 @@ public class BlockoutReportTool : ToolBase
                 continue;
             }
 
-            GetLayer().Geometry.Add(_mainVM.BlockoutManager.GetGeometry(blockout, XcColor.DodgerBlue, XcColor.DodgerBlue, _mainVM.Settings.UserSettings.ShowBlockoutText));
+            GetLayer().Geometry.Add(_mainVM.BlockoutManager.GetGeometry(blockout, XcColor.DodgerBlue, XcColor.DodgerBlue, _mainVM.Settings.UserSettings.ShowBlockoutText, false));
             doc.SelectEntity(entity2);
             entity2.IsHighlighted = false;
             entity2.IsVisible = true;

@@ -167,7 +167,7 @@ namespace DravoVia
                         PDFUtils.PrintTable(bomTable_2, PDFUtils.PDFPosition.TopRight, 60, page);
                     }
                     var pageNote = String.Empty;
-                    if (entity.HasNote)
+                    if (!string.IsNullOrEmpty(entity.Note))
                     {
                         // Setup and print notes
                         PdfSharp.Pdf.PdfPage notesPage = pdf.AddPage();
