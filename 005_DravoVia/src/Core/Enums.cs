@@ -121,7 +121,19 @@ namespace DravoVia.Core
         ViewMenu,
         TopBar,
         Removed,
-        None
+        None,
+        // names the program (003) uses
+        APP_MENU_TOOLS_BRACING, ActionsRibbon, AddOn, All, Analyze, Annotate, AppMenu, BeamSummary, BenchmarkTool,
+        Blockouts, Both, BottomLeft, BracingRibbon, CommandBar, Conceptualize, Construction, Context, ContextMenu,
+        ContextRightMouse, CyteRel, DesignTab, DeviceContextMenu, Dialog, Dims, EDIT_TOOLS, Ebom, Edit, Editing,
+        Environment, FenceCommand, FileMenu, Geometry, GlobalCADTab_Action, Graphics, Hidden, HomeLicense,
+        HorizontalToolbar, Input, Insert, Keyboard, LaserShapes, LeftCommandBar, Local, MANAGE_RIBBON_MENU, MARKUPS,
+        MainMenu, MainRibbon, MainView, ManagementAction, MarkNumbers, MenuOnly, Menu_Modify, Meta, NewButton,
+        OPTION_ONLY, OUTLINER, OnSheet, PD_ID_Option_Element, Primary, Process, ProjectExplorer, QATDropDown,
+        QuickAccess, RIBBON, RIBBON_MODELER, RIBBON_TAB_TABASSIST, Ribbon, RibbonButton, RibbonDesign, RibbonHome,
+        RibbonIFCTab, RibbonMainTabMainPanel, RibbonOnly, RibbonPanel, RightClick, ScenePopup, Secondary, ShowInText,
+        Structure, TimelineContextMenu, ToolTip, Toolbar, Tools, ToolsFramingNode, ToolsList, ToolsTab, Trees, View,
+        ViewTab, Visualisation, Visualization, _unknown, developer, eLaser
     }
 
     public enum eConversionNameType
@@ -200,7 +212,7 @@ namespace DravoVia.Core
     }
 
     /// <summary>
-    /// None comes first, so an unset licence field defaults to None; Any is last and is kept apart
+    /// None comes first, so an unset licence field defaults to None; Any is kept apart
     /// from the concrete licence kinds.
     /// </summary>
     public enum eLicenseTypes
@@ -212,7 +224,6 @@ namespace DravoVia.Core
         Erection,
         Design,
         UniversalIFC,
-        NONE = None,
         FreeLicense,
         CannonLicense,
         Internal,
@@ -232,7 +243,17 @@ namespace DravoVia.Core
         Block,
         Pro,
         Enterprise,
-        Any
+        Any,
+        // names the program (003) uses
+        ANALYZER, AREA, Advanced, BASIC, Blockouts, Bridge, COLLISION_TOOL, CS, Community,
+        ComponentOption, CyteRel, DEMO, DESIGN, DETAILING, DIMENSION, Default, DravoViaADV, DrawingSetOut, Ebom,
+        Everything, Experimental, Expert, Export, Free, Freemium, Freestyle, Full, GENERIC, General, LaserManagement,
+        LaserProfilingV2, Lite, Management, Mark2Erection, MarkEdit, Node, ObvanixTools, Office, PD_ID_Production,
+        PEND, PlansManagement_License, Premium, ProjectSetup, Pt4_7, PtCXT, RAYFoundation, ReinforceDesigner, Royal,
+        SIRA, SectionModeling, Simulation, Special, Standard, SteelSE, Steel_Elements, TIER_0, Team, Tier1, Tier3,
+        Tiered, Tools, Trial, Viewer, Virtual, WALL_PLACEMENT, XbrFreeEdition, XceleRAYtor_Steel, eDraw,
+        // other names of existing kinds (last, so that no kind shares another's value)
+        NONE = None, ALL = All, noLicense = None
     }
 
     public enum eCyteRelRequirements
@@ -632,7 +653,9 @@ namespace DravoVia.Core
         Z,
         Y,
         X,
-        None
+        None,
+        // names the program (003) uses
+        Level, Mark, MarkReverse, StepByFloor, WallLine
     }
 
     public enum eAutoStepsNameType
