@@ -179,6 +179,28 @@ public class Constants
     public const string IMG_BRACE_ANGLE = "BraceAngle";
     public const string IMG_BRACE_STRAP = "BraceStrap";
     public const string IMG_BRACE_BEAM = "BraceBeam";
+    // custom-data keys of a brace (BracingManager.2.cs), each its own name
+    public const string BRACE_LOCAL_W_KEY = "BRACE_LOCAL_W_KEY";
+    public const string BRACE_LOCAL_H_KEY = "BRACE_LOCAL_H_KEY";
+    public const string BRACE_LOCAL_ORIENT_KEY = "BRACE_LOCAL_ORIENT_KEY";
+    public const string BRACE_OBJ_RELATIVE_ROT_KEY = "BRACE_OBJ_RELATIVE_ROT_KEY";
+    public const string BRACE_SPINE_DIR_KEY = "BRACE_SPINE_DIR_KEY";
+    public const string BRACE_ORIENT_DIR_KEY = "BRACE_ORIENT_DIR_KEY";
+    public const string BRACE_MODE_KEY = "BRACE_MODE_KEY";
+    public const string BRACE_MIN_PULLBACK_DIST_KEY_BRACE = "BRACE_MIN_PULLBACK_DIST_KEY_BRACE";
+    public const string BRACE_MIN_PULLBACK_DIST_KEY_SOLDIER = "BRACE_MIN_PULLBACK_DIST_KEY_SOLDIER";
+    public const string BRACE_MIN_PULLBACK_DIST_KEY_ANGLE = "BRACE_MIN_PULLBACK_DIST_KEY_ANGLE";
+    public const string BRACE_MIN_PULLBACK_DIST_KEY_STRAP = "BRACE_MIN_PULLBACK_DIST_KEY_STRAP";
+    // tree names and messages of the bracing manager (BracingManager.2.cs): the member's own name, as in 003's constant holders
+    public const string BRACE_STRAP_NAME = "BRACE_STRAP_NAME";
+    public const string BRACE_SOLDIER_NAME = "BRACE_SOLDIER_NAME";
+    public const string BRACE_ANGLE_NAME = "BRACE_ANGLE_NAME";
+    public const string BRACE_BRACE_BEAM_NAME = "BRACE_BRACE_BEAM_NAME";
+    public const string SPOT_ELEVATION = "SPOT_ELEVATION";
+    public const string BRACE_BRACE_BEAM_PLR_WARNING = "BRACE_BRACE_BEAM_PLR_WARNING";
+    public const string BRACE_BRACE_BEAM_SELECT_VISIBLE_PLR_WARNING = "BRACE_BRACE_BEAM_SELECT_VISIBLE_PLR_WARNING";
+    public const string INTERFERING_BRACE_WARNING = "INTERFERING_BRACE_WARNING";
+    public const string FAILED_BRACE_TITLE = "FAILED_BRACE_TITLE";
     public const string IMG_FALL_PROTECTION = "FallProtection";
     public const string IMG_FENCE = "Fence";
     public const string IMG_EXPANSION_JOINT = "ExpansionJoint";
