@@ -144,15 +144,15 @@ namespace DravoVia
         return null;
       }
 
-      if (ent.ImgSource == Constants.BRACE_BRACE_ICON)
+      if (ent.ImgSource == Constants.IMG_BRACE)
       {
         AssignBraceCustomData(ent);
         return ent;
       }
 
       XcEntity brace = new XcEntity(doc);
-      brace.ImgSource = Constants.BRACE_BRACE_ICON;
-      brace.TreeName = Constants.BRACE_BRACE_ICON;
+      brace.ImgSource = Constants.IMG_BRACE;
+      brace.TreeName = Constants.IMG_BRACE;
       ent.AddMoveChild(brace);
       AssignBraceCustomData(brace);
 
@@ -170,14 +170,14 @@ namespace DravoVia
         return null;
       }
 
-      if (ent.ImgSource == Constants.BRACE_STRAP_ICON)
+      if (ent.ImgSource == Constants.IMG_BRACE_STRAP)
       {
         CheckFixObjectData(ent);
         return ent;
       }
 
       XcEntity strap = new XcEntity(doc);
-      strap.ImgSource = Constants.BRACE_STRAP_ICON;
+      strap.ImgSource = Constants.IMG_BRACE_STRAP;
       strap.TreeName = Constants.BRACE_STRAP_NAME;
       ent.AddMoveChild(strap);
       CheckFixObjectData(strap);
@@ -196,14 +196,14 @@ namespace DravoVia
         return null;
       }
 
-      if (ent.ImgSource == Constants.BRACE_SOLDIER_ICON)
+      if (ent.ImgSource == Constants.IMG_BRACE_SOLDIER)
       {
         AssignAngle2CustomData(ent);
         return ent;
       }
 
       XcEntity soldier = new XcEntity(doc);
-      soldier.ImgSource = Constants.BRACE_SOLDIER_ICON;
+      soldier.ImgSource = Constants.IMG_BRACE_SOLDIER;
       soldier.TreeName = Constants.BRACE_SOLDIER_NAME;
       ent.AddMoveChild(soldier);
       AssignAngle2CustomData(soldier);
@@ -221,14 +221,14 @@ namespace DravoVia
         return null;
       }
 
-      if (ent.ImgSource == Constants.BRACE_ANGLE_ICON)
+      if (ent.ImgSource == Constants.IMG_BRACE_ANGLE)
       {
         AssignAngleCustomData(ent);
         return ent;
       }
 
       XcEntity angle = new XcEntity(doc);
-      angle.ImgSource = Constants.BRACE_ANGLE_ICON;
+      angle.ImgSource = Constants.IMG_BRACE_ANGLE;
       angle.TreeName = Constants.BRACE_ANGLE_NAME;
       ent.AddMoveChild(angle);
       AssignAngleCustomData(angle);
@@ -246,9 +246,9 @@ namespace DravoVia
       cmd.Execute();
       doc.InsertUndoCommand(cmd);
       XcEntity annotationTreeNode = cmd.TreeItem;
-      annotationTreeNode.TreeName = SpotElevation ? Constants.SPOT_ELEVATION : Constants.ANNOTATION_NAME;
+      annotationTreeNode.TreeName = SpotElevation ? Constants.SPOT_ELEVATION : Constants.IMG_ANNOTATION;
       annotationTreeNode.IsTreeNameReadOnly = false;
-      annotationTreeNode.ImgSource = Constants.ANNOTATION_NAME;
+      annotationTreeNode.ImgSource = Constants.IMG_ANNOTATION;
 
       XcAnnotation annoGeom = new XcAnnotation();
       GraphicsOptionsManager.SetGraphicsOptions(MainVM.ActiveDoc, annoGeom, MainVM.Settings);
@@ -292,7 +292,7 @@ namespace DravoVia
         return null;
       }
 
-      if (ent != null && ent.ImgSource == Constants.BRACE_BRACE_BEAM_ICON)
+      if (ent != null && ent.ImgSource == Constants.IMG_BRACE_BEAM)
       {
         AssignISecCustomData(ent);
         return ent;
@@ -306,7 +306,7 @@ namespace DravoVia
       }
 
       XcEntity braceBeam = new XcEntity(doc);
-      braceBeam.ImgSource = Constants.BRACE_BRACE_BEAM_ICON;
+      braceBeam.ImgSource = Constants.IMG_BRACE_BEAM;
       braceBeam.TreeName = Constants.BRACE_BRACE_BEAM_NAME;
       ent.AddMoveChild(braceBeam);
       AssignISecCustomData(braceBeam);
@@ -387,23 +387,23 @@ namespace DravoVia
         }
 
         //Regenerate brace geometry starting with faces
-        if (brace.ImgSource == Constants.BRACE_BRACE_ICON)
+        if (brace.ImgSource == Constants.IMG_BRACE)
         {
           UpdateBraceGeometry(brace, faces, concreteInfos);
         }
-        else if (brace.ImgSource == Constants.BRACE_SOLDIER_ICON)
+        else if (brace.ImgSource == Constants.IMG_BRACE_SOLDIER)
         {
           UpdateSoldierGeometry(brace, faces, concreteInfos);
         }
-        else if (brace.ImgSource == Constants.BRACE_ANGLE_ICON)
+        else if (brace.ImgSource == Constants.IMG_BRACE_ANGLE)
         {
           UpdateAngleGeometry(brace, faces, concreteInfos);
         }
-        else if (brace.ImgSource == Constants.BRACE_STRAP_ICON)
+        else if (brace.ImgSource == Constants.IMG_BRACE_STRAP)
         {
           UpdateStrapGeometry(brace, faces, concreteInfos);
         }
-        else if (brace.ImgSource == Constants.BRACE_BRACE_BEAM_ICON)
+        else if (brace.ImgSource == Constants.IMG_BRACE_BEAM)
         {
           UpdateBraceBeamGeometry(brace);
         }

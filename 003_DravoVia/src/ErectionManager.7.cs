@@ -162,7 +162,7 @@ namespace DravoVia
         {
             XcDoc doc = MVM.ActiveDoc;
             if (doc == null) return;
-            XcTree crane_tree = doc.Trees.FirstOrDefault(o => o.Visible && o.TreeImgSource == AbstractIFC.eImgSource.gxCraneTree);
+            XcTree crane_tree = doc.Trees.FirstOrDefault(o => o.Style == eTreeStyle.CRANE);
             if (crane_tree == null) return;
 
             // Clear crane proxy geometry.
@@ -299,7 +299,7 @@ namespace DravoVia
                             }
                             curr = curr.Parent;
                         }
-                        List<XcGeometry> wire_geoms = (update_ent.Geometry as XcGeometryGroup).Geometry.Where(o => o.CustomData.ContainsKey(_20_34_erection.gxErectionWireGeometry.ToString())).ToList();
+                        List<XcGeometry> wire_geoms = (update_ent.Geometry as XcGeometryGroup).Geometry.Where(o => o.Tag == _20_34_erection.gxErectionWireGeometry.ToString()).ToList();
                         if (wire_geoms.Count == 2)
                         {
                             XcMatrix rotation = XcMatrix.CreateRotationZ(GeomUtils.DegToRad(point_around_height));
@@ -335,7 +335,7 @@ namespace DravoVia
             }
 
             // Calc crane main boom angle so the crane is not hit by anything and remove aux boom angle.
-            List<XcEntity> check_ents = MVM.ActiveDoc.ActiveTree.GetFlatTreeItems().Where(p => p.Visible && p.Geometry != null).ToList();
+            List<XcEntity> check_ents = MVM.ActiveDoc.ActiveTree.GetFlatTreeItems().Where(p => p.IsVisible && p.Geometry != null).ToList();
 
             bool not_in_way = false;
             XcVector3 direction = (to_point - from_point); direction.Normalize();
@@ -478,10 +478,10 @@ namespace DravoVia
         {
             XcDoc act_doc = MVM.ActiveDoc;
             if (act_doc == null) return;
-            XcTree crane_tree = act_doc.Trees.Where(o => o.Visible && o.TreeImgSource == AbstractIFC.eImgSource.gxCraneTree).FirstOrDefault();
+            XcTree crane_tree = act_doc.Trees.Where(o => o.Style == eTreeStyle.CRANE).FirstOrDefault();
             if (crane_tree == null) return;
 
-            List<XcEntity> crane_model_ents = crane_tree.Items.Where(p => p.Visible && p.ImgSource == AbstractIFC.eImgSource.gxErection).ToList();
+            List<XcEntity> crane_model_ents = crane_tree.Items.Where(p => p.IsVisible && p.ImgSource == AbstractIFC.eImgSource.gxErection).ToList();
             if (crane_model_ents.Count < 1) return;
             foreach (XcEntity a in crane_model_ents)
             {

@@ -54,7 +54,7 @@ namespace DravoVia
             this.mainVM = mainVM;
 
             this.ShowFencesCommand = Command.CreateNew(this.ShowFencesToggle, ale.jnh("1", 59006), ale.jnh("2", 59127), ale.jnh("3", 57426), ale.jnh("4", 60138),
-               eCommandLocation.FenceCommand, eLicenseTypes.All, DravoVia.Settings.eKeyModifiers.None, DravoVia.Settings.eKeyModifiers.None);
+               eCommandLocation.FenceCommand, eLicenseTypes.All, eKeyModifiers.None, eKeyModifiers.None);
 
             this.FenceCommand = Command.CreateNew(this.FenceProperties, ale.jnh("5", 60806), ale.jnh("6", 63687), ale.jnh("7", 63329), ale.jnh("8", 61791),
                 eCommandLocation.Edit, eLicenseTypes.Professional);

@@ -175,6 +175,16 @@ namespace DravoVia
     /// </summary>
     public static class LanguageForPlugin
     {
+        public const string CMNT_alu_DscItm = "CMNT_alu_DscItm";
+        public const string ITT_XNBO_DscItm = "ITT_XNBO_DscItm";
+        public const string MID_BHR_DscItm = "MID_BHR_DscItm";
+        public const string MID_PRL_DscItm = "MID_PRL_DscItm";
+        public const string MID_TLA_DscItm = "MID_TLA_DscItm";
+        public const string MID_WIV_DscItm = "MID_WIV_DscItm";
+        public const string RVT_XNBO_DscItm = "RVT_XNBO_DscItm";
+        public const string USU_Meter_MID = "USU_Meter_MID";
+        public const string WARNING_DscItm = "WARNING_DscItm";
+        public const string XCMNT_fPrf_DscItm = "XCMNT_fPrf_DscItm";
         public const string XRCODE_DscItm = "XRCODE_DscItm";
     }
 

@@ -27,13 +27,16 @@ public static class PDFUtils {
         Center
     }
 
+    /// <summary>The PDF font of a drawing font (same family, size and style).</summary>
+    public static XFont ToXFont(this Font font) => new XFont(font.FontFamily.Name, font.Size, (XFontStyleEx)font.Style);
+
     public static void PrintTable(string tableString, PDFPosition corner, float fontSize, PdfPage page, bool invert = false, int offsetX = 0, int offsetY = 0) {
         var p = new PdfRectangle(new XPoint(0, 0), new XSize(page.Width, page.Height));
         PrintTable(tableString, corner, fontSize, page, p, invert, offsetX, offsetY);
     }
 
     public static void PrintTable(string tableString, PDFPosition corner, float fontSize, PdfPage page, PdfRectangle rect, bool invert = false, int offsetX = 0, int offsetY = 0) {
-        var font = (XFont)new Font(ale.jnh ("", 60692), fontSize, System.Drawing.GraphicsUnit.World);
+        var font = new Font(ale.jnh ("", 60692), fontSize, System.Drawing.GraphicsUnit.World).ToXFont();
         XBrush brush = XBrushes.Black;
 
         var tableLines = tableString.Split('\n').ToList();
@@ -194,7 +197,7 @@ public static class PDFUtils {
     }
 
     public static void PrintText(PdfPage page, PdfRectangle rect, string text, float fontSize, PDFPosition corner, bool withBorder = true, int offsetX = 0, int offsetY = 0) {
-        var font = (XFont)new Font(ale.jnh ("", 59710), fontSize, System.Drawing.GraphicsUnit.World);
+        var font = new Font(ale.jnh ("", 59710), fontSize, System.Drawing.GraphicsUnit.World).ToXFont();
         XBrush brush = XBrushes.Black;
 
         var maxTextWidth = 0d;
@@ -262,8 +265,8 @@ public static class PDFUtils {
             }
         }
 
-        var lineFont = (XFont)new Font(fontFamily, fontSize, System.Drawing.GraphicsUnit.World);
-        var titleFont = (XFont)new Font(fontFamily, fontSize, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.World);
+        var lineFont = new Font(fontFamily, fontSize, System.Drawing.GraphicsUnit.World).ToXFont();
+        var titleFont = new Font(fontFamily, fontSize, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.World).ToXFont();
 
         if (hasBackground) {
             if (title) {
@@ -313,8 +316,8 @@ public static class PDFUtils {
             }
         }
 
-        var lineFont = (XFont)new Font(fontFamily, fontSize, System.Drawing.GraphicsUnit.World);
-        var titleFont = (XFont)new Font(fontFamily, 28, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.World);
+        var lineFont = new Font(fontFamily, fontSize, System.Drawing.GraphicsUnit.World).ToXFont();
+        var titleFont = new Font(fontFamily, 28, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.World).ToXFont();
 
         if (title) {
             xgr.DrawString(textLines[0], titleFont, textBrush, new XPoint(xCoord, yCoord), XStringFormats.Center);

@@ -26,11 +26,11 @@ namespace DravoVia
             PrintCommand = Command.CreateNew(() =>
             {
                 Print();
-            }, "Print", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "document-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, Settings.eKeyModifiers.Control, Settings.eKeyModifiers.None, "doc_open.htm");
+            }, "Print", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "document-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, eKeyModifiers.Control, eKeyModifiers.None, "doc_open.htm");
             PrintAllStepsCommand = Command.CreateNew(() =>
             {
                 PrintAllSteps();
-            }, "Print All Steps", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "build-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, Settings.eKeyModifiers.Control, Settings.eKeyModifiers.Shift, "doc_open.htm");
+            }, "Print All Steps", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "build-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, eKeyModifiers.Control, eKeyModifiers.Shift, "doc_open.htm");
         }
 
         private void Print()

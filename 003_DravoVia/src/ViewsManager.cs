@@ -1728,7 +1728,7 @@ namespace DravoVia
 			//Print upper box
 			gfx.DrawRectangle(stampPen, stamp.X1 + (stamp.Width * 0.15), stamp.Y1 + (stamp.Height * 0.81), stamp.Width * 0.7, stamp.Width * 0.7);
 			var note = new XRect(new XPoint(stamp.X1, stamp.Y1 + (stamp.Height * 0.802)), new XSize(stamp.Width, stamp.Height * 0.01));
-			gfx.DrawString(aboveNote, (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.25f, GraphicsUnit.World), XBrushes.Black, note, XStringFormats.Center);
+			gfx.DrawString(aboveNote, new Font(Strings.StrArial, inchAsFloat100 * 0.25f, GraphicsUnit.World).ToXFont(), XBrushes.Black, note, XStringFormats.Center);
 
 			//Print lower box
 			PdfRectangle lowerBox = new PdfRectangle(new XPoint(stamp.X1 + (stamp.Width * 0.15), stamp.Y1 + (stamp.Height * 0.91)), new XSize(stamp.Width * 0.7, stamp.Width * 0.7));
@@ -1740,21 +1740,21 @@ namespace DravoVia
 
 			//First box
 			var first = new XRect(lowerBox.X1 + padding, lowerBox.Y1, lowerBox.Width - (2 * padding), lowerBox.Height * 0.15);
-			gfx.DrawString("Project #: ", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.5f, GraphicsUnit.World), XBrushes.Black, first, XStringFormats.CenterLeft);
-			gfx.DrawString(projectNum ?? "", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.5f, GraphicsUnit.World), XBrushes.Black, first, XStringFormats.CenterRight);
+			gfx.DrawString("Project #: ", new Font(Strings.StrArial, inchAsFloat100 * 0.5f, GraphicsUnit.World).ToXFont(), XBrushes.Black, first, XStringFormats.CenterLeft);
+			gfx.DrawString(projectNum ?? "", new Font(Strings.StrArial, inchAsFloat100 * 0.5f, GraphicsUnit.World).ToXFont(), XBrushes.Black, first, XStringFormats.CenterRight);
 
 			//Second box
 			var second = new XRect(lowerBox.X1 + padding, lowerBox.Y1 + (lowerBox.Height * 0.16), lowerBox.Width - (2 * padding), lowerBox.Height * 0.13);
-			gfx.DrawString("Drawn By:", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World), XBrushes.Black, second, XStringFormats.TopLeft);
-			gfx.DrawString(drawnBy ?? "", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World), XBrushes.Black, second, XStringFormats.TopRight);
-			gfx.DrawString("Checked By: ", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World), XBrushes.Black, second, XStringFormats.BottomLeft);
-			gfx.DrawString(checkBy ?? "", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World), XBrushes.Black, second, XStringFormats.BottomRight);
+			gfx.DrawString("Drawn By:", new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World).ToXFont(), XBrushes.Black, second, XStringFormats.TopLeft);
+			gfx.DrawString(drawnBy ?? "", new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World).ToXFont(), XBrushes.Black, second, XStringFormats.TopRight);
+			gfx.DrawString("Checked By: ", new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World).ToXFont(), XBrushes.Black, second, XStringFormats.BottomLeft);
+			gfx.DrawString(checkBy ?? "", new Font(Strings.StrArial, inchAsFloat100 * 0.3f, GraphicsUnit.World).ToXFont(), XBrushes.Black, second, XStringFormats.BottomRight);
 
 
 			//Third box
 			var third = new XRect(lowerBox.X1, lowerBox.Y1 + (lowerBox.Height * 0.31), lowerBox.Width, lowerBox.Height * 0.68);
-			gfx.DrawString("Sheet Number ", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.4f, GraphicsUnit.World), XBrushes.Black, third, XStringFormats.TopCenter);
-			gfx.DrawString(pageNum ?? "", (XFont)new Font(Strings.StrArial, inchAsFloat100 * 2.0f, GraphicsUnit.World), XBrushes.Black, third, XStringFormats.Center);
+			gfx.DrawString("Sheet Number ", new Font(Strings.StrArial, inchAsFloat100 * 0.4f, GraphicsUnit.World).ToXFont(), XBrushes.Black, third, XStringFormats.TopCenter);
+			gfx.DrawString(pageNum ?? "", new Font(Strings.StrArial, inchAsFloat100 * 2.0f, GraphicsUnit.World).ToXFont(), XBrushes.Black, third, XStringFormats.Center);
 
 
 			//Print Note Drawings
@@ -1774,9 +1774,9 @@ namespace DravoVia
 			for (int i = 0; i < lines; i++)
 			{
 				if (i < notes.Length)
-					gfx.DrawString(notes[i], (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.25f, GraphicsUnit.World), XBrushes.Black, newOne, XStringFormats.TopLeft);
+					gfx.DrawString(notes[i], new Font(Strings.StrArial, inchAsFloat100 * 0.25f, GraphicsUnit.World).ToXFont(), XBrushes.Black, newOne, XStringFormats.TopLeft);
 				if (i < notes2.Length)
-					gfx.DrawString(notes2[i], (XFont)new Font(Strings.StrArial, inchAsFloat100 * 0.25f, GraphicsUnit.World), XBrushes.Black, newOne, XStringFormats.TopRight);
+					gfx.DrawString(notes2[i], new Font(Strings.StrArial, inchAsFloat100 * 0.25f, GraphicsUnit.World).ToXFont(), XBrushes.Black, newOne, XStringFormats.TopRight);
 				newOne.Offset(0, inchAsFloat100 * 0.3f);
 			}
 
@@ -1802,12 +1802,12 @@ namespace DravoVia
 			var right = new XPoint(loc.TopRight.X, loc.Center.Y);
 			stampGraph.DrawLine(middlePen, left, right);
 			loc.Offset(0, -100);
-			stampGraph.DrawString(m_mainVM.ActiveDoc.GetProjectName(), (XFont)new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World), XBrushes.Black, loc, XStringFormats.Center);
+			stampGraph.DrawString(m_mainVM.ActiveDoc.GetProjectName(), new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World).ToXFont(), XBrushes.Black, loc, XStringFormats.Center);
 			loc.Offset(0, 200);
-			stampGraph.DrawString(pair.Item2.TreeName, (XFont)new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World), XBrushes.Black, loc, XStringFormats.Center);
+			stampGraph.DrawString(pair.Item2.TreeName, new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World).ToXFont(), XBrushes.Black, loc, XStringFormats.Center);
 			loc.Offset(0, -125);
-			stampGraph.DrawString(city ?? "", (XFont)new Font(Strings.StrArial, inchAsFloat100 / 2, GraphicsUnit.World), XBrushes.Black, loc, XStringFormats.CenterLeft);
-			stampGraph.DrawString(state ?? "", (XFont)new Font(Strings.StrArial, inchAsFloat100 / 2, GraphicsUnit.World), XBrushes.Black, loc, XStringFormats.CenterRight);
+			stampGraph.DrawString(city ?? "", new Font(Strings.StrArial, inchAsFloat100 / 2, GraphicsUnit.World).ToXFont(), XBrushes.Black, loc, XStringFormats.CenterLeft);
+			stampGraph.DrawString(state ?? "", new Font(Strings.StrArial, inchAsFloat100 / 2, GraphicsUnit.World).ToXFont(), XBrushes.Black, loc, XStringFormats.CenterRight);
 			stampGraph.Dispose();
 
 
@@ -2153,9 +2153,9 @@ namespace DravoVia
 				gfx2.DrawLine(dividePen, left, right);
 
 				loc.Offset(0, -100);
-				gfx2.DrawString(m_mainVM.ActiveDoc.GetProjectName(), (XFont)new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World), XBrushes.Black, loc, XStringFormats.Center);
+				gfx2.DrawString(m_mainVM.ActiveDoc.GetProjectName(), new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World).ToXFont(), XBrushes.Black, loc, XStringFormats.Center);
 				loc.Offset(0, 200);
-				gfx2.DrawString(viewPair.Item2.TreeName, (XFont)new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World), XBrushes.Black, loc, XStringFormats.Center);
+				gfx2.DrawString(viewPair.Item2.TreeName, new Font(Strings.StrArial, inchAsFloat100, GraphicsUnit.World).ToXFont(), XBrushes.Black, loc, XStringFormats.Center);
 				gfx2.Dispose();
 
 				if (m_mainVM.Settings.UserSettings.PDFPageNumbers)
