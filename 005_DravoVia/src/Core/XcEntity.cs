@@ -580,6 +580,14 @@ namespace DravoVia.Core
             set { if (_note != value) { _note = value; FirePropertyChanged(nameof(Note)); } }
         }
 
+        public bool HasNote => !string.IsNullOrEmpty(Note);
+
+        /// <summary>Whether an entity below this one is accented.</summary>
+        public bool HasAccentedEntities => Children.Any(c => c.IsAccented || c.HasAccentedEntities);
+
+        /// <summary>The name of the laser layer made for this entity (LaserBuilder.CreateLaserLayer).</summary>
+        public string LaserLayer { get; set; }
+
         public bool IsNoteCritical
         {
             get => _isNoteCritical;
