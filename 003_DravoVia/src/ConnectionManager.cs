@@ -311,8 +311,8 @@ namespace DravoVia
                                 a.IsHitPriority = true;
                                 a.HasLeader = true;
 
-                                XcExtents ext1 = parent.GetEntityXcExtents();
-                                XcExtents ext2 = parent.GetEntityXcExtents(true);
+                                XcExtents ext1 = MarkNumbersManager.GetEntityXcExtents(parent, false);
+                                XcExtents ext2 = MarkNumbersManager.GetEntityXcExtents(parent, true);
                                 XcVector3 direction1 = XcVector3.UnitX;
                                 XcVector3 direction2 = XcVector3.UnitY;
                                 XcVector3 direction3 = XcVector3.UnitZ;

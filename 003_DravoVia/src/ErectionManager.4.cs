@@ -125,7 +125,7 @@ namespace DravoVia
               }
             }
           }
-          if(pieceEntity != null && pieceEntity.IsConcreteEntity())
+          if(pieceEntity != null && XcUtils.IsConcreteEntity(pieceEntity))
           {
             pieceEntity.IsVisibleInTree = true;
             tree.Items.Remove(pieceEntity);
@@ -172,7 +172,7 @@ namespace DravoVia
           {
             if (piece.IfcObj != null)
             {
-              var path = piece.IfcObj.GetFullHierarchy();
+              var path = XcUtils.GetFullHierarchy(piece.IfcObj);
               if (!string.IsNullOrEmpty(path))
               {
                 var file = PieceLibraryTool.GetOfflineFile(MVM, path);
@@ -383,7 +383,7 @@ namespace DravoVia
       var selectedItems = new List<XcEntity>();
       foreach (var item in MVM.ActiveDoc.SelectedEntities)
       {
-        if (item.IsConcreteEntity() && item.Parent == zone)
+        if (XcUtils.IsConcreteEntity(item) && item.Parent == zone)
           selectedItems.Add(item);
       }
 
@@ -398,7 +398,7 @@ namespace DravoVia
           item.Transform = zoneMatrix;
         }
 
-        craneArm.SetTransformRecursive(selectedItems.First().Transform);
+        XcUtils.SetTransformRecursive(craneArm, selectedItems.First().Transform);
 
 
         var window = new MoveCraneWindow(selectedItems, craneArm, MVM, true) { Owner = Application.Current.MainWindow };
@@ -409,7 +409,7 @@ namespace DravoVia
         bool containsTransform = false;
         foreach (var item in zone.Children)
         {
-          if (item.IsConcreteEntity())
+          if (XcUtils.IsConcreteEntity(item))
           {
             if (item.Transform != XcMatrix.Identity)
             {
@@ -425,7 +425,7 @@ namespace DravoVia
           {
             foreach (var item in zone.Children)
             {
-              if (item.IsConcreteEntity())
+              if (XcUtils.IsConcreteEntity(item))
                 item.Transform = XcMatrix.Identity;
             }
           }

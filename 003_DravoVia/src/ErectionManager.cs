@@ -299,7 +299,7 @@ namespace DravoVia
                     // crane selected
                     if (item.ImgSource == AAb.ajX(4344))
                     {
-                        tree.Items.DeAccentAll();
+                        TreeUtils.DeAccentAll(tree.Items);
 
                         ActiveCrane = item;
                         ActiveCrane.IsAccented = true;
@@ -314,7 +314,7 @@ namespace DravoVia
                     // zone selected
                     else if (item.ImgSource == AAb.ajX(4345))
                     {
-                        tree.Items.DeAccentAll();
+                        TreeUtils.DeAccentAll(tree.Items);
 
                         ActiveCrane = item.Parent;
                         ActiveCrane.IsAccented = true;
@@ -342,7 +342,7 @@ namespace DravoVia
                             {
                                 if (ancestor.ImgSource == AAb.ajX(4345))
                                 {
-                                    tree.Items.DeAccentAll();
+                                    TreeUtils.DeAccentAll(tree.Items);
 
                                     if (ancestor.Parent != null)
                                     {

@@ -1074,7 +1074,7 @@ namespace DravoVia
             List<XcChainDimension> dims = new List<XcChainDimension>();
             foreach (var child in folder.Children)
             {
-                dims.AddRange(child.GetDims());
+                dims.AddRange(XcUtils.GetDims(child));
             }
 
             List<XcChainDimension> fakeDims = FilterPerpendicularDims(dims, embeds);
@@ -1086,7 +1086,7 @@ namespace DravoVia
                 mainVM.DimensionManager.DimensionLayer.Geometry.Remove(fakeDim);
                 foreach (var child in folder.Children)
                 {
-                    if (child.GetDims().Contains(fakeDim))
+                    if (XcUtils.GetDims(child).Contains(fakeDim))
                     {
                         lastChildren.Add(child);
                     }
@@ -1150,7 +1150,7 @@ namespace DravoVia
 
                     foreach (var col in column2.OrderBy(a => a.Origin.Y).ToList())
                     {
-                        dim.AddPoint(col.Origin, new PointInfo() { FullHierarchy = col.IfcObj.GetFullHierarchy(), Type = eDimensionEntityType.IfcData }, 0.001f);
+                        dim.AddPoint(col.Origin, new PointInfo() { FullHierarchy = XcUtils.GetFullHierarchy(col.IfcObj), Type = eDimensionEntityType.IfcData }, 0.001f);
                     }
 
                     var orderedEnts = column2.ToList();
@@ -1237,7 +1237,7 @@ namespace DravoVia
 
                     foreach (var col2 in column2.OrderBy(a => a.Origin.X).ToList())
                     {
-                        dim.AddPoint(col2.Origin, new PointInfo() { FullHierarchy = col2.IfcObj.GetFullHierarchy(), Type = eDimensionEntityType.IfcData }, 0.001f);
+                        dim.AddPoint(col2.Origin, new PointInfo() { FullHierarchy = XcUtils.GetFullHierarchy(col2.IfcObj), Type = eDimensionEntityType.IfcData }, 0.001f);
                     }
 
                     var orderedEnts = column2.ToList();
@@ -1314,7 +1314,7 @@ namespace DravoVia
 
             foreach (XcEntity child in folder.Children)
             {
-                List<XcChainDimension> cd = child.GetDims();
+                List<XcChainDimension> cd = XcUtils.GetDims(child);
 
                 if (child.TreeName == ale.jnh("", 63248))
                 {
@@ -1601,7 +1601,7 @@ namespace DravoVia
         {
             foreach (XcEntity child in folder.Children)
             {
-                var childDims = child.GetDims();
+                var childDims = XcUtils.GetDims(child);
                 foreach (var chainDim in childDims)
                 {
                     if (GeomUtils.VectorEquals(dim.Points[0], chainDim.Points[0]) && GeomUtils.VectorEquals(dim.DimensionDirection, chainDim.DimensionDirection))

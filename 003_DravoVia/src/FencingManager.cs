@@ -405,7 +405,7 @@ namespace DravoVia
             fenceEnt.LinkedEntities[1] = null;
         }
 
-        private void CheckEditLinkedEntities(ObservableCollection<XcEntity> linkedEntities)
+        private void CheckEditLinkedEntities(List<XcEntity> linkedEntities)
         {
             if (linkedEntities.Count < 2)
             {

@@ -600,7 +600,7 @@ namespace DravoVia
             List<XcEntity> laserElements = new List<XcEntity>();
 
             // load the entities
-            List<XcEntity> dds_ents = doc.GetTree(eTreeStyle.Elevation).GetFlatTreeItems(true).Where(t => t.IsConcreteEntity()).ToList();
+            List<XcEntity> dds_ents = doc.GetTree(eTreeStyle.Elevation).GetFlatTreeItems(true).Where(t => XcUtils.IsConcreteEntity(t)).ToList();
             XcEntity dds_top_ent = dds_ents[0];
             if (dds_ents.Count > 1)
             {

@@ -364,7 +364,7 @@ public static class PDFUtils {
         return new System.Drawing.Size((int)w, (int)h);
     }
 
-    public static string RtfToPlainText(string rtf) {
+    public static string RtfToPlainText(this string rtf) {
         var xvRichTextDocument = new FlowDocument();
         TextRange textRange = new (xvRichTextDocument.ContentStart, xvRichTextDocument.ContentEnd);
         using (var stream = new System.IO.MemoryStream(Encoding.UTF8.GetBytes(rtf ?? string.Empty))) {

@@ -392,7 +392,7 @@ namespace DravoVia
             IsProgressIndeterminate = true;
             ProgressString = "Asking CyteRel for job information";
 
-            List<XcEntity> buyoutPieces = _mainVM.ActiveDoc.GetTree(eTreeStyle.Buyout)?.GetFlatTreeItems().Where(e => e.IsConcreteEntity()).ToList();
+            List<XcEntity> buyoutPieces = _mainVM.ActiveDoc.GetTree(eTreeStyle.Buyout)?.GetFlatTreeItems().Where(e => XcUtils.IsConcreteEntity(e)).ToList();
             if (buyoutPieces == null || buyoutPieces.Count == 0)
                 return null;
 
@@ -453,7 +453,7 @@ namespace DravoVia
                     FileInfo drawingFile = fileWithoutExtToFileInfo[markNumberWithDrawingNumber];
 
                     PieceLibraryEntry libEntry = new PieceLibraryEntry();
-                    libEntry.PieceFullHierarchy = piece.IfcObj.GetFullHierarchy();
+                    libEntry.PieceFullHierarchy = XcUtils.GetFullHierarchy(piece.IfcObj);
                     libEntry.NetworkFilePath = drawingFile.FullName;
                     libEntry.LastModified = drawingFile.LastWriteTime;
                     libEntry.FileName = drawingFile.Name;

@@ -246,7 +246,7 @@ namespace DravoVia
             {
                 foreach (XcEntity ent in hbk)
                 {
-                    string? groupName = ent.GetTopLevelConcreteParent()?.TreeName;
+                    string? groupName = XcUtils.GetTopLevelConcreteParent(ent)?.TreeName;
                     if (string.IsNullOrEmpty(groupName))
                         groupName = "Not Assigned";
                     XcSearchResultItem? found = _searchResults.FirstOrDefault(item => item.GroupName == groupName);

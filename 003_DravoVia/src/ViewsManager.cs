@@ -144,7 +144,7 @@ namespace DravoVia
 								var extents = new XcExtents();
 
 								foreach (var entity in list)
-									extents.AddExtents(entity.GetRecursiveExtents());
+									extents.AddExtents(XcUtils.GetRecursiveExtents(entity));
 
 								m_sectionCubeJig.SectionCube = new XcSectionCube(extents);
 							}
@@ -164,7 +164,7 @@ namespace DravoVia
 							var extents = new XcExtents();
 
 							foreach (var entity in m_mainVM.ActiveDoc.SelectedEntities)
-								extents.AddExtents(entity.GetRecursiveExtents());
+								extents.AddExtents(XcUtils.GetRecursiveExtents(entity));
 
 							if (float.IsInfinity(extents.MaxLength))
 								m_sectionCubeJig.SectionCube = new XcSectionCube(m_mainVM.GetGeometryLayer().GetExtents());
@@ -1128,7 +1128,7 @@ namespace DravoVia
 
 					// hide tree items based on new tree
 
-					m_mainVM.ViewManager.ShowHideTreeItems(m_mainVM.ActiveDoc);
+					m_mainVM.ViewManager.ShowHideTreeItems();
 				}
 				else if (m_mainVM.SelectedRibbonTabIndex == 6)
 				{
@@ -1387,7 +1387,7 @@ namespace DravoVia
 				{
 					var entity = entityTable[kv.Key.ToString()];
 					entity.Transform = kv.Value;
-					entity.Geometry.SetTransformRecursive(kv.Value);
+					XcUtils.SetTransformRecursive(entity.Geometry, kv.Value);
 				}
 			}
 

@@ -11,7 +11,7 @@ namespace DravoVia
                                              XcLine workLine = null)
         {
             List<XcGeometry> list = new List<XcGeometry>();
-            XcEntity pAConcreteEntity = ents.GetPAConcreteEntity();
+            XcEntity pAConcreteEntity = XcUtils.GetPAConcreteEntity(ents);
             if (pAConcreteEntity == null)
             {
                 return list;
@@ -29,7 +29,7 @@ namespace DravoVia
             }
             else
             {
-                extents = pAConcreteEntity.GetFormExtents();
+                extents = DimensionPoints.GetFormExtents(pAConcreteEntity);
             }
 
             float value = DimensionBuilder.GetDimensionTolerance();
