@@ -45,7 +45,7 @@ namespace DravoVia
                     MinBlockoutWidthFeet = MainVM!.Settings!.UserSettings.MinBlockoutWidthFeet,
                 };
 
-                ConcreteInfo? ci = ConcreteInfoManager.GetConcreteInfo(ent, cip);
+                ConcreteInfo? ci = ConcreteInfoManager.GetConcreteInfo(ent, cip, null);
 
                 if (ci == null) return;
 
@@ -688,7 +688,7 @@ namespace DravoVia
                 }
 
                 if (container.DimensionSet.Count <= 0) return;
-                container.DimensionSet.AddRange(ci.GetExtentPoints().Where(a => GeomUtils.FloatEquals(a.Z, 0f)));
+                container.DimensionSet.AddRange(ci.GetExtentPoints(false).Where(a => GeomUtils.FloatEquals(a.Z, 0f)));
             }
         }
 

@@ -37,7 +37,7 @@ namespace DravoVia
                     if (model != null)
                     {
                         XcVector3 pt = XcVector3.Zero;
-                        if (DimensionPoints.GetPlateHighSidePoint(model, out pt))
+                        if (DimensionPoints.GetPlateHighSidePoint(model, ref pt))
                         {
                             extents.AddExtents(model.GetExtents(true));
                             pts.Add(pt);
@@ -86,7 +86,7 @@ namespace DravoVia
                     if (model != null)
                     {
                         XcVector3 pt = XcVector3.Zero;
-                        if (DimensionPoints.GetPlateLowSidePoint(model, out pt))
+                        if (DimensionPoints.GetPlateLowSidePoint(model, ref pt))
                         {
                             extents.AddExtents(model.GetExtents(true));
                             pts.Add(pt);

@@ -102,7 +102,7 @@ namespace DravoVia
             corbelBarPath = Modeller.CreateRoundedPolyline(corbelBarPath, 0.05f);
 
             // L形状の横断断面（円形）
-            IList<XcVector3> circlePoints = Modeller.CreateCircle(XcVector3.Zero, XcVector3.UnitZ, INCH / 4,  12);
+            IList<XcVector3> circlePoints = Modeller.CreateCircle(XcVector3.Zero, XcVector3.UnitZ, INCH / 4,  12).Points;
 
             // スイープメッシュを作成
             XcMesh sweptMesh = Modeller.CreateSweptMesh(circlePoints, corbelBarPath);
@@ -134,7 +134,7 @@ namespace DravoVia
             reinforcedPath = Modeller.CreateRoundedPolyline(reinforcedPath, 0.05f);
 
             // L形状の横断断面（円形）
-            IList<XcVector3> circlePoints = Modeller.CreateCircle(XcVector3.Zero, XcVector3.UnitZ, INCH /4, 12);
+            IList<XcVector3> circlePoints = Modeller.CreateCircle(XcVector3.Zero, XcVector3.UnitZ, INCH /4, 12).Points;
 
             // スイープメッシュを作成
             XcMesh sweptMesh = Modeller.CreateSweptMesh(circlePoints, reinforcedPath);
@@ -161,7 +161,7 @@ namespace DravoVia
             sectionPath = Modeller.CreateRoundedPolyline(sectionPath, 0.05f);
 
             // L形状の横断断面（円形）
-            IList<XcVector3> circlePoints = Modeller.CreateCircle(XcVector3.Zero, XcVector3.UnitZ, INCH/4, 12);
+            IList<XcVector3> circlePoints = Modeller.CreateCircle(XcVector3.Zero, XcVector3.UnitZ, INCH/4, 12).Points;
 
             // スイープメッシュを作成
             XcMesh sweptMesh = Modeller.CreateSweptMesh(circlePoints, sectionPath);

@@ -1271,7 +1271,7 @@ namespace DravoVia
                             dim.AddPoint(center + faceNormal * distance);
 
                             XcModel model = ent.Geometry as XcModel;
-                            dim.ExtensionDirection = XcVector3.TransformVector(model.InsertionZDir.Value, ((model.Meshes as System.Collections.ObjectModel.Collection<XcMesh>)[0]).Transform);
+                            dim.ExtensionDirection = XcVector3.TransformVector(model.InsertionZDir.Value, model.Meshes[0].Transform);
                             dim.DimensionDirection = (dim.Points[1] - dim.Points[0]).Normalized();
                             dim.Tag = constants.ERECTION_AUTO_DIM_FOUSTEEL + dim.ToString() + constants.ERECTION_AUTO_DIM_FOUSTEEL_HOSTID + entSteel.Name;
                             dims.Add(dim);
@@ -1294,7 +1294,7 @@ namespace DravoVia
                     for (int i = 0; i < dim.Points.Count; i++)
                     {
                         XcVector3 flatPoint = default;
-                        GeomUtils.linePlaneIntersection3d(flattenPlane.Origin, flattenPlane.Normal, dim.Points[i], flattenPlane.Normal, ref flatPoint);
+                        GeomUtils.linePlaneIntersection3d(flattenPlane.Origin, flattenPlane.Normal, dim.Points[i], flattenPlane.Normal, out flatPoint);
 
                         XcMatrix transmat = XcMatrix.CreateTranslation(flatPoint - dim.Points[i]);
                         dim.ChangePoint(XcVector3.TransformPosition(dim.Points[i], transmat), i);

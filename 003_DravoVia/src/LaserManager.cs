@@ -402,7 +402,7 @@ namespace DravoVia
                         string formPath = _mainVM.ActiveDoc.CustomData["FormPath"];
                         if (File.Exists(formPath))
                         {
-                            _mainVM.ActiveDoc.CustomData["SelectedForm"] = ResourceUtils.AddFile(_mainVM.ActiveDoc, new XcEntity(_mainVM.ActiveDoc), formPath, "Form.obj", "Form", saveText: false);
+                            _mainVM.ActiveDoc.CustomData["SelectedForm"] = ResourceUtils.AddFile(_mainVM.ActiveDoc, new XcEntity(_mainVM.ActiveDoc), formPath, "Form.obj", "Form", compress: false);
                             _mainVM.ActiveDoc.CustomData.Remove("FormPath");
                             var formData = ObjReader.Read(ResourceUtils.GetFile(_mainVM.ActiveDoc, "Form.obj", "Form").FullName);
                             if (formData.Model != null)
@@ -868,7 +868,7 @@ namespace DravoVia
             {
                 ResourceUtils.RemoveItem(_mainVM.ActiveDoc, "Form.obj", "Form");
             }
-            _mainVM.ActiveDoc.CustomData["SelectedForm"] = ResourceUtils.AddFile(_mainVM.ActiveDoc, new XcEntity(_mainVM.ActiveDoc), filename, "Form.obj", "Form", saveText: false);
+            _mainVM.ActiveDoc.CustomData["SelectedForm"] = ResourceUtils.AddFile(_mainVM.ActiveDoc, new XcEntity(_mainVM.ActiveDoc), filename, "Form.obj", "Form", compress: false);
 
             if (ResourceUtils.FileInResources(_mainVM.ActiveDoc, "Form.mtl", "Form"))
             {
@@ -876,7 +876,7 @@ namespace DravoVia
             }
             if (File.Exists(data.MaterialPath))
             {
-                _mainVM.ActiveDoc.CustomData["SelectedFormMtl"] = ResourceUtils.AddFile(_mainVM.ActiveDoc, new XcEntity(_mainVM.ActiveDoc), data.MaterialPath, "Form.mtl", "Form", saveText: false);
+                _mainVM.ActiveDoc.CustomData["SelectedFormMtl"] = ResourceUtils.AddFile(_mainVM.ActiveDoc, new XcEntity(_mainVM.ActiveDoc), data.MaterialPath, "Form.mtl", "Form", compress: false);
             }
 
             UpdateFormLayerTransform();
@@ -1089,7 +1089,7 @@ namespace DravoVia
 
             List<XcGeometry> geometry = WorkPointBuilder.Build(this._mainVM.DimensionManager.GetEntitiesToDimension(false, false), false, this._mainVM.Scene.ActiveCamera);
 
-            var info = ConcreteInfoManager.GetConcreteInfo(XcUtils.GetPAConcreteEntity(tree.Items), new ConcreteInfoPrefs() { MinBlockoutLengthFeet = _mainVM.Settings.UserSettings.MinBlockoutLengthFeet, MinBlockoutWidthFeet = _mainVM.Settings.UserSettings.MinBlockoutWidthFeet });
+            var info = ConcreteInfoManager.GetConcreteInfo(XcUtils.GetPAConcreteEntity(tree.Items), new ConcreteInfoPrefs() { MinBlockoutLengthFeet = _mainVM.Settings.UserSettings.MinBlockoutLengthFeet, MinBlockoutWidthFeet = _mainVM.Settings.UserSettings.MinBlockoutWidthFeet }, null);
 
             float top = 0.0f;
             if (info.TopPass)

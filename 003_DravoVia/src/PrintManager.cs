@@ -194,7 +194,7 @@ namespace DravoVia
             m_MainVM.Scene.BackgroundBottom = XcColor.White;
             m_MainVM.Scene.BackgroundTop = XcColor.White;
             m_MainVM.ShowAxis = false;
-            System.Drawing.Bitmap b = m_MainVM.Graphics.RenderToBitmap(width, height) as System.Drawing.Bitmap;
+            System.Drawing.Bitmap b = m_MainVM.Graphics.RenderToBitmap(width, height, false) as System.Drawing.Bitmap;
             Image image = new Image();
             image.Source = BitmapToImageSource(b);
             m_MainVM.Scene.BackgroundBottom = tempBottom;

@@ -48,7 +48,7 @@ namespace DravoVia
         public void UpdateAutoCompleteItems()
         {
             List<XcProgramControl> autoItems = new List<XcProgramControl>();
-            List<Ribbon> ribbons = UIUtils.FindVisualChildren<Ribbon>(Application.Current.MainWindow);
+            List<Ribbon> ribbons = UIUtils.FindVisualChildren<Ribbon>(Application.Current.MainWindow).ToList();
             foreach (Ribbon ribbon in ribbons)
             {
                 var ribbonMenuItems = UIUtils.FindVisualChildren<MenuItem>(ribbon.Menu);

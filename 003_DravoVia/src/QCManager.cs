@@ -254,7 +254,7 @@ namespace DravoVia
             get
             {
                 QCEntity selectedItem = SelectedItem;
-                return ((selectedItem != null) ? selectedItem.ImgSource : null) == Application.Instance.Path + "/Resources/Strand.png";
+                return ((selectedItem != null) ? selectedItem.ImgSource : null) == "/Resources/Strand.png";
             }
         }
 
@@ -362,7 +362,7 @@ namespace DravoVia
                     if (e.IsStep && e.Children.Count > 0)
                     {
                         QCEntity item = new QCEntity(e.TreeName);
-                        item.ImgSource = Application.Instance.Path + "/Resources/Concrete.png";
+                        item.ImgSource = "/Resources/Concrete.png";
                         foreach (XcEntityGroup entityGroup in e.GetChildGroups())
                         {
                             QCEntity qcGr = new QCEntity(entityGroup.DisplayName);

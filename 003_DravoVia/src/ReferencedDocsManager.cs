@@ -65,10 +65,11 @@ namespace DravoVia {
             OpenWindowCommand = Command.CreateNew(
                 OpenWindow,
                 "Manage Referenced Documents...",
-                "Adds shared-coordinate project documents (e.g., structural, civil, banim)",
                 "ReferencedDocuments.ico",
-                locations: eCommandLocation.RibbonIFCTab,
-                eLicenseType: eLicenseTypes.Royal);
+                "Manage Referenced Documents...",
+                "Adds shared-coordinate project documents (e.g., structural, civil, banim)",
+                eCommandLocation.RibbonIFCTab,
+                eLicenseTypes.Royal);
             CloseWindowCommand = Command.CreateNew(CloseWindow, "Close Window");
             MoveCommand = Command.CreateNew(Move, "Move Referenced Document");
             EmbedDocumentCommand = Command.CreateNew(EmbedDocument, "Embed Selected Document in Current Project");
@@ -179,13 +180,13 @@ namespace DravoVia {
                 mainViewModel.ProgressVisibility = Visibility.Visible;
 
                 Enabled = false;
-                await Task.Factory.StartNew(() => doc.Load(filepath, true, reportProgress: progress, mergePsetName:mainViewModel.Settings.UniversalIfcSettings.GetMergePropertyString()));
+                await Task.Factory.StartNew(() => doc.Load(filepath, true, reportProgress: progress, parentChildPropertySetup:mainViewModel.Settings.UniversalIfcSettings.GetMergePropertyString()));
                 mainViewModel.ProgressVisibility = Visibility.Hidden;
                 mainViewModel.ClearStatusMessage();
                 Enabled = true;
             }
             else {
-                doc.Load(filepath, true, null, mergePsetName: mainViewModel.Settings.UniversalIfcSettings.GetMergePropertyString());
+                doc.Load(filepath, true, null, parentChildPropertySetup: mainViewModel.Settings.UniversalIfcSettings.GetMergePropertyString());
             }
             if (doc == null) {
                 this.logger.Error("Failed to load referenced document: " + re.Name);

@@ -3,6 +3,7 @@ using Microsoft.VisualBasic;
 using PdfSharp.Pdf;
 using Pather.CSharp;
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -102,7 +103,7 @@ namespace DravoVia
         public void SaveShowStates()
         {
             _showMenuItemCheckedStates.Clear();
-            List<Control> showMenuItems = _mainVM.TreeManager.ShowMenuItems;
+            List<Control> showMenuItems = _mainVM.TreeManager.ShowMenuItems.ToList();
             foreach (Control item in showMenuItems)
             {
                 SaveMenuItemState(item);

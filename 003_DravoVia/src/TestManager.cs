@@ -120,7 +120,7 @@ namespace DravoVia
 
             XcEntity item = new XcEntity(doc);
             item.TreeName = "Project no.";
-            item.ImgSource = XcUtils.GENERIC_TYPE;
+            item.ImgSource = Constants.IMG_GENERIC_PRODUCT;
             item.IsVisible = true;
             item.IsSelected = false;
 
@@ -411,10 +411,10 @@ namespace DravoVia
                 return;
             }
 
-            List<XcEntity> treeItems = _mainVM.ActiveDoc.GetTree().GetFlatTreeItems();
+            List<XcEntity> treeItems = _mainVM.ActiveDoc.ActiveTree.GetFlatTreeItems();
             foreach (XcEntity item in treeItems)
             {
-                if (item.ImgSource == XcUtils.IFC_PLATE)
+                if (item.ImgSource == Constants.IMG_IFC_PLATE)
                 {
                     item.IsVisible = false;
                 }
@@ -521,7 +521,7 @@ namespace DravoVia
             foreach (var entity in testlist)
             {
                 // Locate Building Storeys
-                if (entity.ImgSource == XcUtils.STOREY)
+                if (entity.ImgSource == Constants.IMG_STOREY)
                 {
                     storeyEntities.Add(entity);
 
@@ -704,7 +704,7 @@ namespace DravoVia
                 _mainVM.DisplayMessage("No active assembly loaded. Exiting.");
                 return;
             }
-            List<XcEntity> items = doc.GetTree().GetFlatTreeItems();
+            List<XcEntity> items = doc.ActiveTree.GetFlatTreeItems();
 
             //Loop through once for validation, just to get the item count
             HashSet<string> uqItems = new HashSet<string>();

@@ -237,10 +237,10 @@ namespace DravoVia
 			if (String.IsNullOrEmpty(lastPart))
 				lastPart = Path.GetFileNameWithoutExtension(filename);
 
-			entity.CustomData["GeometryHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, filename, lastPart + ".obj");
+			entity.CustomData["GeometryHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, filename, lastPart + ".obj", "");
 			if (!String.IsNullOrEmpty(data.MaterialPath))
 			{
-				entity.CustomData[@"MaterialHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, data.MaterialPath, lastPart + ".mtl");
+				entity.CustomData[@"MaterialHash"] = ResourceUtils.AddFile(_mainWindowViewModel.ActiveDoc, entity, data.MaterialPath, lastPart + ".mtl", "");
 			}
 
 			if (File.Exists(Path.ChangeExtension(filename, ".points")))

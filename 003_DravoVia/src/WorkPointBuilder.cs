@@ -25,7 +25,7 @@ namespace DravoVia
             XcExtents extents;
             if (MainWindowViewModel.Instance.ActiveDoc != null && MainWindowViewModel.Instance.ActiveDoc.UseOverallExtentsForDimensioning)
             {
-                extents = xcModel.GetExtents(inclChildren: true);
+                extents = xcModel.GetExtents();
             }
             else
             {
