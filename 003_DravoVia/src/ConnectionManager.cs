@@ -235,7 +235,7 @@ namespace DravoVia
                     XcPlateConnection pc = new XcPlateConnection();
                     pc.ConnectionNumber = kvp.Key;
                     pc.ConnectionPlates = kvp.Value;
-                    if (_mainVM.ActiveDoc.Resources.ContainsKey(XcPlateConnection.PDFPrefix + pc.ConnectionNumber))
+                    if (_mainVM.ActiveDoc.Resources.ContainsKey("ConnectionPDF_" + pc.ConnectionNumber))
                     {
                         pc.EmbeddedPDF = true;
                     }
@@ -280,9 +280,9 @@ namespace DravoVia
             XcVector3 docCenter = _mainVM.Scene.GetExtents().GetCenterPoint();
 
             Dictionary<XcVector3,XcVector3> docPositions = null;
-            if (_mainVM.ActiveDoc.CustomData.ContainsKey(CustomDataUtils.METDATA_ANNOTATION_LOCATIONS_KEY))
+            if (_mainVM.ActiveDoc.CustomData.ContainsKey(Strings.VW_AnnotationPositionCustomData))
             {
-                docPositions = CustomDataUtils.DeserializeAnnotationPostions(_mainVM.ActiveDoc.CustomData[CustomDataUtils.METDATA_ANNOTATION_LOCATIONS_KEY]);
+                docPositions = CustomDataUtils.DeserializeAnnotationPostions(_mainVM.ActiveDoc.CustomData[Strings.VW_AnnotationPositionCustomData], Strings.VW_PosKeyIdentifier);
             }
 
 

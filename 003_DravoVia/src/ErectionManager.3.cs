@@ -83,7 +83,7 @@ namespace DravoVia
                             var wbs_Row = 0;
                             var wbs_Column = 0;
                             var remark = "NONE";
-                            var property = concreteItem.Properties.Where(x => x != null && x.Key == "비고").FirstOrDefault();
+                            var property = concreteItem.Properties.Where(x => x != null && x.Name == "비고").FirstOrDefault();
                             if (property != null)
                             {
                                 remark = "NONE : " + property.Value;
@@ -212,7 +212,7 @@ namespace DravoVia
                             var wbs_Row = 0;
                             var wbs_Column = 0;
                             var remark = "NONE";
-                            var property = concreteItem.Properties.Where(x => x != null && x.Key == "비고").FirstOrDefault();
+                            var property = concreteItem.Properties.Where(x => x != null && x.Name == "비고").FirstOrDefault();
                             if (property != null)
                             {
                                 remark = "NONE : " + property.Value;

@@ -231,7 +231,7 @@ namespace DravoVia
                     }
 
                     // zoom to entities if imported from pm tracker
-                    if (MVM.ActiveDoc.IsStructure())
+                    if (XcUtils.IsStructure(MVM.ActiveDoc))
                     {
                         if (MVM.ActiveDoc.Trees.Any(t => t.Style == eTreeStyle.LoadList))
                         {
@@ -261,7 +261,7 @@ namespace DravoVia
 
                     return;
                 }
-                else if (MVM.SelectedRibbonTabIndex == 2 && doc.IsStructure())
+                else if (MVM.SelectedRibbonTabIndex == 2 && XcUtils.IsStructure(doc))
                 {
                     MVM.ViewManager.HideLoadListPieces = true;
                     var tree = doc.ActiveTree;

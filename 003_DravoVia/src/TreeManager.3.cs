@@ -206,11 +206,11 @@ namespace DravoVia
             {
                 foreach (XcEntity ent in hbk)
                 {
-                    PropertyItem? found = ent.Properties.Where(p => p.KeyName == BindableConstructionPackage.Translate() &&
-                                                                       p.Category == BindablePieceMark.Translate()).FirstOrDefault();
+                    PropertyItem? found = ent.Properties.Where(p => p.Name == BindableConstructionPackage.Translate() &&
+                                                                       p.PropertySetName == BindablePieceMark.Translate()).FirstOrDefault();
                     string groupName = "";
                     if (found != null)
-                        groupName = found.Value.RemoveSingleQuotes();
+                        groupName = XcUtils.RemoveSingleQuotes(found.Value);
                     else
                         groupName = "Not Assigned";
                     XcSearchResultItem? found2 = _searchResults.Where(item => item.GroupName == groupName).FirstOrDefault();
