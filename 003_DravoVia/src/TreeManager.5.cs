@@ -383,11 +383,11 @@ namespace DravoVia {
                         ent = selEnt;
                     }
 
-                    var command = new PasteCommand(ent, item, doc, _mainWindowViewModel);
+                    var command = new PasteAsBrotherCommand(ent, item, doc, _mainWindowViewModel);
                     command.Execute();
                     doc.InsertUndoCommand(command);
 
-                    var newItem = command.GetNewItem();
+                    var newItem = command.GetPastedItem();
 
                     if (isBrace) {
                         if (newItem.ImgSource == "Construction.Brace") {
