@@ -235,7 +235,7 @@ namespace DravoVia
                     XcPlateConnection pc = new XcPlateConnection();
                     pc.ConnectionNumber = kvp.Key;
                     pc.ConnectionPlates = kvp.Value;
-                    if (_mainVM.ActiveDoc.Resources.ContainsKey(XcPlateConnection.PDFPrefix + pc.ConnectionNumber))
+                    if (_mainVM.ActiveDoc.Resources.ContainsKey("ConnectionPDF_" + pc.ConnectionNumber))
                     {
                         pc.EmbeddedPDF = true;
                     }
@@ -280,9 +280,9 @@ namespace DravoVia
             XcVector3 docCenter = _mainVM.Scene.GetExtents().GetCenterPoint();
 
             Dictionary<XcVector3,XcVector3> docPositions = null;
-            if (_mainVM.ActiveDoc.CustomData.ContainsKey(CustomDataUtils.METDATA_ANNOTATION_LOCATIONS_KEY))
+            if (_mainVM.ActiveDoc.CustomData.ContainsKey(Strings.VW_AnnotationPositionCustomData))
             {
-                docPositions = CustomDataUtils.DeserializeAnnotationPostions(_mainVM.ActiveDoc.CustomData[CustomDataUtils.METDATA_ANNOTATION_LOCATIONS_KEY]);
+                docPositions = CustomDataUtils.DeserializeAnnotationPostions(_mainVM.ActiveDoc.CustomData[Strings.VW_AnnotationPositionCustomData], Strings.VW_PosKeyIdentifier);
             }
 
 
@@ -311,8 +311,8 @@ namespace DravoVia
                                 a.IsHitPriority = true;
                                 a.HasLeader = true;
 
-                                XcExtents ext1 = parent.GetEntityXcExtents();
-                                XcExtents ext2 = parent.GetEntityXcExtents(true);
+                                XcExtents ext1 = MarkNumbersManager.GetEntityXcExtents(parent, false);
+                                XcExtents ext2 = MarkNumbersManager.GetEntityXcExtents(parent, true);
                                 XcVector3 direction1 = XcVector3.UnitX;
                                 XcVector3 direction2 = XcVector3.UnitY;
                                 XcVector3 direction3 = XcVector3.UnitZ;

@@ -26,11 +26,11 @@ namespace DravoVia
             PrintCommand = Command.CreateNew(() =>
             {
                 Print();
-            }, "Print", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "document-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, Settings.eKeyModifiers.Control, Settings.eKeyModifiers.None, "doc_open.htm");
+            }, "Print", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "document-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, eKeyModifiers.Control, eKeyModifiers.None, "doc_open.htm");
             PrintAllStepsCommand = Command.CreateNew(() =>
             {
                 PrintAllSteps();
-            }, "Print All Steps", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "build-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, Settings.eKeyModifiers.Control, Settings.eKeyModifiers.Shift, "doc_open.htm");
+            }, "Print All Steps", "Print the current document's workpieces. To print the entire build, select a build in the Product Tree.", "build-print.png", "file_print.htm", eCommandLocation.None, eLicenseTypes.Trial, eKeyModifiers.Control, eKeyModifiers.Shift, "doc_open.htm");
         }
 
         private void Print()
@@ -194,7 +194,7 @@ namespace DravoVia
             m_MainVM.Scene.BackgroundBottom = XcColor.White;
             m_MainVM.Scene.BackgroundTop = XcColor.White;
             m_MainVM.ShowAxis = false;
-            System.Drawing.Bitmap b = m_MainVM.Graphics.RenderToBitmap(width, height) as System.Drawing.Bitmap;
+            System.Drawing.Bitmap b = m_MainVM.Graphics.RenderToBitmap(width, height, false) as System.Drawing.Bitmap;
             Image image = new Image();
             image.Source = BitmapToImageSource(b);
             m_MainVM.Scene.BackgroundBottom = tempBottom;

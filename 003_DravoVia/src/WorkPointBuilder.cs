@@ -11,7 +11,7 @@ namespace DravoVia
                                              XcLine workLine = null)
         {
             List<XcGeometry> list = new List<XcGeometry>();
-            XcEntity pAConcreteEntity = ents.GetPAConcreteEntity();
+            XcEntity pAConcreteEntity = XcUtils.GetPAConcreteEntity(ents);
             if (pAConcreteEntity == null)
             {
                 return list;
@@ -25,11 +25,11 @@ namespace DravoVia
             XcExtents extents;
             if (MainWindowViewModel.Instance.ActiveDoc != null && MainWindowViewModel.Instance.ActiveDoc.UseOverallExtentsForDimensioning)
             {
-                extents = xcModel.GetExtents(inclChildren: true);
+                extents = xcModel.GetExtents();
             }
             else
             {
-                extents = pAConcreteEntity.GetFormExtents();
+                extents = DimensionPoints.GetFormExtents(pAConcreteEntity);
             }
 
             float value = DimensionBuilder.GetDimensionTolerance();
