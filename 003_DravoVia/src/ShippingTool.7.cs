@@ -29,26 +29,26 @@ public partial class ShippingTool : ToolBase
     XcEntity xcEntity3 = new XcEntity(activeDoc);
     xcEntity3.ImgSource = ale.jnh("", 60815);
     xcEntity3.TreeName = trailer.Name;
-    xcEntity3.CustomData.Add(ale.jnh("", 61071), (object) 64.ToString());
-    xcEntity3.CustomData.Add(ale.jnh("", 62616), (object) trailer.Length.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
-    xcEntity3.CustomData.Add(ale.jnh("", 60601), (object) trailer.Width.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
-    xcEntity3.CustomData.Add(ale.jnh("", 60813), (object) trailer.TrailerType.ToString());
-    xcEntity3.CustomData.Add(ale.jnh("", 60136), (object) trailer.StretchStart.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
-    xcEntity3.CustomData.Add(ale.jnh("", 62659), (object) trailer.Height.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
-    xcEntity3.CustomData.Add(ale.jnh("", 60333), (object) string.Join<float>(ale.jnh("", 63492), (IEnumerable<float>) trailer.TieDownLocations));
-    xcEntity3.CustomData.Add(ale.jnh("", 57674), (object) ale.jnh("", 62939));
-    xcEntity3.CustomData.Add(ale.jnh("", 62709), (object) trailer.Weight.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
-    xcEntity3.CustomData.Add(ale.jnh("", 60597), (object) trailer.CanStretch.ToString());
+    xcEntity3.CustomData.Add(ale.jnh("", 61071), 64.ToString());
+    xcEntity3.CustomData.Add(ale.jnh("", 62616), trailer.Length.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+    xcEntity3.CustomData.Add(ale.jnh("", 60601), trailer.Width.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+    xcEntity3.CustomData.Add(ale.jnh("", 60813), trailer.TrailerType.ToString());
+    xcEntity3.CustomData.Add(ale.jnh("", 60136), trailer.StretchStart.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+    xcEntity3.CustomData.Add(ale.jnh("", 62659), trailer.Height.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+    xcEntity3.CustomData.Add(ale.jnh("", 60333), string.Join<float>(ale.jnh("", 63492), (IEnumerable<float>) trailer.TieDownLocations));
+    xcEntity3.CustomData.Add(ale.jnh("", 57674), ale.jnh("", 62939));
+    xcEntity3.CustomData.Add(ale.jnh("", 62709), trailer.Weight.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+    xcEntity3.CustomData.Add(ale.jnh("", 60597), trailer.CanStretch.ToString());
     if (this.SelectedShippingType == 1)
-      xcEntity3.CustomData.Add(ale.jnh("", 57486), (object) ale.jnh("", 63657));
+      xcEntity3.CustomData.Add(ale.jnh("", 57486), ale.jnh("", 63657));
     else
-      xcEntity3.CustomData.Add(ale.jnh("", 57486), (object) ale.jnh("", 58640));
+      xcEntity3.CustomData.Add(ale.jnh("", 57486), ale.jnh("", 58640));
     if (trailer.TrailerType == eShippingTrailerType.Belly)
     {
-      xcEntity3.CustomData.Add(ale.jnh("", 61316), (object) trailer.BellyStart.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
-      xcEntity3.CustomData.Add(ale.jnh("", 59144), (object) trailer.BellyLength.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+      xcEntity3.CustomData.Add(ale.jnh("", 61316), trailer.BellyStart.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+      xcEntity3.CustomData.Add(ale.jnh("", 59144), trailer.BellyLength.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
     }
-    xcEntity3.CustomData.Add(ale.jnh("", 57738), (object) trailer.FSPieceOffset.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+    xcEntity3.CustomData.Add(ale.jnh("", 57738), trailer.FSPieceOffset.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
     xcEntity2.AddMoveChild(xcEntity3);
     return xcEntity3;
   }
@@ -60,22 +60,22 @@ public partial class ShippingTool : ToolBase
       ImgSource = ale.jnh("", 60112),
       TreeName = trailer.Name
     };
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 58235), (object) 64.ToString());
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 61038), (object) trailer.Length.ToString());
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 58700), (object) trailer.Width.ToString());
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 60203), (object) trailer.TrailerType.ToString());
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 57361), (object) trailer.StretchStart.ToString());
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 59950), (object) trailer.Height.ToString());
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 59313), (object) string.Join<float>(ale.jnh("", 60474), (IEnumerable<float>) trailer.TieDownLocations));
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 62588), (object) ale.jnh("", 58038));
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 60512), (object) ale.jnh("", 62531));
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 61114), (object) trailer.Weight.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 58235), 64.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 61038), trailer.Length.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 58700), trailer.Width.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 60203), trailer.TrailerType.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 57361), trailer.StretchStart.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 59950), trailer.Height.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 59313), string.Join<float>(ale.jnh("", 60474), (IEnumerable<float>) trailer.TieDownLocations));
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 62588), ale.jnh("", 58038));
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 60512), ale.jnh("", 62531));
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 61114), trailer.Weight.ToString());
     if (trailer.TrailerType == eShippingTrailerType.Belly)
     {
-      rawTrailerEnt.CustomData.Add(ale.jnh("", 60811), (object) trailer.BellyStart.ToString());
-      rawTrailerEnt.CustomData.Add(ale.jnh("", 59053), (object) trailer.BellyLength.ToString());
+      rawTrailerEnt.CustomData.Add(ale.jnh("", 60811), trailer.BellyStart.ToString());
+      rawTrailerEnt.CustomData.Add(ale.jnh("", 59053), trailer.BellyLength.ToString());
     }
-    rawTrailerEnt.CustomData.Add(ale.jnh("", 61424), (object) trailer.FSPieceOffset.ToString());
+    rawTrailerEnt.CustomData.Add(ale.jnh("", 61424), trailer.FSPieceOffset.ToString());
     return rawTrailerEnt;
   }
 
@@ -105,36 +105,36 @@ public partial class ShippingTool : ToolBase
     XcEntity xcEntity2 = new XcEntity(activeDoc);
     xcEntity2.ImgSource = ale.jnh("", 58582);
     xcEntity2.TreeName = equipment.Name;
-    xcEntity2.CustomData.Add(ale.jnh("", 61078), (object) equipment.Name);
-    xcEntity2.CustomData.Add(ale.jnh("", 59917), (object) equipment.EquipmentType.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 61786), (object) equipment.Width.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 61930), (object) equipment.Height.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 62795), (object) equipment.Length.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 60143), (object) string.Join<float>(ale.jnh("", 60260), (IEnumerable<float>) equipment.LockDownLocations));
-    xcEntity2.CustomData.Add(ale.jnh("", 62655), (object) ale.jnh("", 58902));
-    xcEntity2.CustomData.Add(ale.jnh("", 57808), (object) ale.jnh("", 62310));
-    xcEntity2.CustomData.Add(ale.jnh("", 61910), (object) ale.jnh("", 62310));
-    xcEntity2.CustomData.Add(ale.jnh("", 60703), (object) equipment.Width.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 60324), (object) ale.jnh("", 59478));
-    xcEntity2.CustomData.Add(ale.jnh("", 57345), (object) ale.jnh("", 62310));
-    xcEntity2.CustomData.Add(ale.jnh("", 59746), (object) ale.jnh("", 62310));
-    xcEntity2.CustomData.Add(ale.jnh("", 62629), (object) equipment.Width.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 57800), (object) ale.jnh("", 62086));
-    xcEntity2.CustomData.Add(ale.jnh("", 59169), (object) equipment.Angled.ToString().ToLower());
-    xcEntity2.CustomData.Add(ale.jnh("", 63392), (object) equipment.Angle.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 62840), (object) equipment.Weight.ToString());
-    xcEntity2.CustomData.Add(ale.jnh("", 60001), (object) equipment.Dunnaged.ToString().ToLower());
-    xcEntity2.CustomData.Add(ale.jnh("", 59559), (object) equipment.Clearance.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 61078), equipment.Name);
+    xcEntity2.CustomData.Add(ale.jnh("", 59917), equipment.EquipmentType.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 61786), equipment.Width.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 61930), equipment.Height.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 62795), equipment.Length.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 60143), string.Join<float>(ale.jnh("", 60260), (IEnumerable<float>) equipment.LockDownLocations));
+    xcEntity2.CustomData.Add(ale.jnh("", 62655), ale.jnh("", 58902));
+    xcEntity2.CustomData.Add(ale.jnh("", 57808), ale.jnh("", 62310));
+    xcEntity2.CustomData.Add(ale.jnh("", 61910), ale.jnh("", 62310));
+    xcEntity2.CustomData.Add(ale.jnh("", 60703), equipment.Width.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 60324), ale.jnh("", 59478));
+    xcEntity2.CustomData.Add(ale.jnh("", 57345), ale.jnh("", 62310));
+    xcEntity2.CustomData.Add(ale.jnh("", 59746), ale.jnh("", 62310));
+    xcEntity2.CustomData.Add(ale.jnh("", 62629), equipment.Width.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 57800), ale.jnh("", 62086));
+    xcEntity2.CustomData.Add(ale.jnh("", 59169), equipment.Angled.ToString().ToLower());
+    xcEntity2.CustomData.Add(ale.jnh("", 63392), equipment.Angle.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 62840), equipment.Weight.ToString());
+    xcEntity2.CustomData.Add(ale.jnh("", 60001), equipment.Dunnaged.ToString().ToLower());
+    xcEntity2.CustomData.Add(ale.jnh("", 59559), equipment.Clearance.ToString());
     if (equipment.CenterTieDown)
-      xcEntity2.CustomData.Add(ale.jnh("", 58356), (object) ale.jnh("", 59511));
+      xcEntity2.CustomData.Add(ale.jnh("", 58356), ale.jnh("", 59511));
     else
-      xcEntity2.CustomData.Add(ale.jnh("", 58356), (object) ale.jnh("", 58942));
+      xcEntity2.CustomData.Add(ale.jnh("", 58356), ale.jnh("", 58942));
     if (xcEntity1.CustomData.ContainsKey(ale.jnh("", 59824)))
     {
       if (xcEntity1.CustomData[ale.jnh("", 59824)] == ale.jnh("", 58235))
-        xcEntity2.CustomData.Add(ale.jnh("", 59824), (object) ale.jnh("", 58235));
+        xcEntity2.CustomData.Add(ale.jnh("", 59824), ale.jnh("", 58235));
       else if (xcEntity1.CustomData[ale.jnh("", 59824)] == ale.jnh("", 59236))
-        xcEntity2.CustomData.Add(ale.jnh("", 59824), (object) ale.jnh("", 59236));
+        xcEntity2.CustomData.Add(ale.jnh("", 59824), ale.jnh("", 59236));
     }
     else
     {
