@@ -25,7 +25,7 @@ namespace DravoVia
         public void ImportPresetShipping(object shippingObj, bool PostProcessing = false)
         {
             HandlingSettingPresetItem shipping = (HandlingSettingPresetItem)shippingObj;
-            shipping = _mainVM.Settings.HandlingSettings.ShippingPresets.FirstOrDefault(s => s.StackName == shipping.StackName);
+            shipping = _mainVM.Settings.HandlingSettings.ShippingPresets.FirstOrDefault(s => s.Name == shipping.Name);
             if (shipping == null)
             {
                 _mainVM.DisplayMessage(StringLibrary.StringLookupById(59038));//Shipping is null
@@ -80,7 +80,7 @@ namespace DravoVia
             HandlingSettingTrailerItem trailer = null;
             if (!shipping.NoTrailer)
             {
-                trailer = _mainVM.Settings.HandlingSettings.Trailers.FirstOrDefault(s => s.TrailerName == shipping.SelectedTrailer.TrailerName);
+                trailer = _mainVM.Settings.HandlingSettings.Trailers.FirstOrDefault(s => s.Name == shipping.SelectedTrailer.Name);
 
                 if (trailer == null)
                 {
@@ -155,7 +155,7 @@ namespace DravoVia
 
                 foreach (var prop in shipping.EquipmentAdded)
                 {
-                    var addedEquipment = _mainVM.Settings.HandlingSettings.Equipment.FirstOrDefault(s => s.EquipmentName == prop.EquipmentItem.Name);
+                    var addedEquipment = _mainVM.Settings.HandlingSettings.Equipment.FirstOrDefault(s => s.Name == prop.EquipmentItem.Name);
                     if (addedEquipment == null)
                     {
                         _mainVM.DisplayMessage(StringLibrary.StringLookupById(63522) + prop.EquipmentItem.Name + StringLibrary.StringLookupById(61988));//Equipment was selected but not chosen
