@@ -281,7 +281,7 @@ namespace DravoVia
             }
             gck = Math.Round(GeomUtils.MetersToFeet(valueZero), 4);
 
-            PropertyItem prop_truckWeight = pdaEntity.Properties.FirstOrDefault(x => x.Description == "Tractor Weight");
+            PropertyItem prop_truckWeight = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Tractor Weight");
             if (prop_truckWeight != null)
             {
                 string truckWeight = prop_truckWeight.Value;
@@ -292,9 +292,9 @@ namespace DravoVia
 
             gcm = Math.Round(GeomUtils.MetersToFeet(extents.LengthX), 4);
 
-            PropertyItem prop_supdef = pdaEntity.Properties.FirstOrDefault(x => x.Description == "Seat Loc Variable");
-            PropertyItem prop_searchTabXoffset = pdaEntity.Properties.FirstOrDefault(x => x.Description == "Search Tab X Offset Search");
-            PropertyItem prop_searchTabZoffset = pdaEntity.Properties.FirstOrDefault(x => x.Description == "Search Tab Z Offset Search");
+            PropertyItem prop_supdef = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Seat Loc Variable");
+            PropertyItem prop_searchTabXoffset = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Search Tab X Offset Search");
+            PropertyItem prop_searchTabZoffset = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Search Tab Z Offset Search");
             if (prop_supdef != null && prop_searchTabXoffset != null && prop_searchTabZoffset != null)
             {
                 XcVector3 pósitionSupport = new XcVector3(float.Parse(prop_searchTabXoffset.Value), float.Parse(prop_searchTabZoffset.Value), float.Parse(prop_supdef.Value));
