@@ -254,7 +254,7 @@ namespace DravoVia
 
 		public async void ExportObj()
 		{
-			var selectedGeometries = _mainWindowViewModel.SelectedEntities.Where(s => s.Geometry is XcModel).ToList();
+			var selectedGeometries = _mainWindowViewModel.ActiveDoc.SelectedEntities.Where(s => s.Geometry is XcModel).ToList();
 			if (selectedGeometries.Count == 0)
 				return;
 			var model = new XcModel { Label = selectedGeometries.First().Label, Name= selectedGeometries.First().TreeName };
