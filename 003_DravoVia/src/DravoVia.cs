@@ -93,7 +93,7 @@ namespace DravoVia
         public string Name { get { return _name; } }
 
         public static Command CreateNew(Action action,
-                      string name)
+                      string name = "")
         {
             Command cmd = new Command(action, name);
             return cmd;

@@ -174,6 +174,18 @@ public abstract class ToolBase : InputEventsBase
     }
 
 
+    /// <summary>A tool with no ribbon place of its own: internal, any document, any tree.</summary>
+    public ToolBase(MainWindowViewModel mainVM)
+        : this(mainVM, eLicenseTypes.Internal, eDocType.Any, eTreeStyle.Any)
+    {
+    }
+
+    /// <summary>A tool with no icon and no ribbon place (its command is registered as not used).</summary>
+    public ToolBase(MainWindowViewModel mainVM, eLicenseTypes license, eDocType docType, eTreeStyle treeStyle)
+        : this(mainVM, license, docType, treeStyle, "", eCommandLocation.NotUsed)
+    {
+    }
+
     public ToolBase(MainWindowViewModel mainVM, eLicenseTypes license, eDocType docType, eTreeStyle treeStyle, string icon, eCommandLocation toolLocation,
         eCyteRelRequirements cyteRelRequirements = eCyteRelRequirements.Hidden)
 

@@ -317,6 +317,31 @@ namespace DravoVia
         }
 
         /// <summary>
+        /// Zooms to the extents, the camera first turned to the rotation when one is given. The extents fill the
+        /// scale factor's share of the view (a margin around them below 1). The view is set at once: whether to hide
+        /// the source and the steps of an animated zoom are taken and not used.
+        /// </summary>
+        public void ZoomToFit(XcExtents extents, XcQuaternion? rotation = null, bool hideSource = false, float scaleFactor = 1f, int steps = 1)
+        {
+            if (extents == null)
+                return;
+
+            if (rotation.HasValue)
+                _mainVM.Scene.ActiveCamera.Transform = GeomUtils.quat_to_mat3(rotation.Value) * XcMatrix.CreateTranslation(_mainVM.Scene.ActiveCamera.Transform.ExtractTranslation());
+
+            XcExtents fit = extents.Clone();
+            if (scaleFactor > 0f && scaleFactor != 1f)
+            {
+                XcVector3 margin = (fit.GetMaxPoint() - fit.GetMinPoint()) * ((1f / scaleFactor - 1f) / 2f);
+                fit.AddPoint(extents.GetMaxPoint() + margin);
+                fit.AddPoint(extents.GetMinPoint() - margin);
+            }
+            _mainVM.Scene.ActiveCamera.ZoomToFit(fit);
+            SetTextOrientation();
+            _mainVM.Refresh();
+        }
+
+        /// <summary>
         /// Zooms to the entity's geometry with a margin (a share of its size on each side), selecting it first
         /// when asked.
         /// </summary>

@@ -647,7 +647,7 @@ namespace DravoVia.Core
         /// <summary>
         /// Given a document should return true if the given document is a structure
         /// </summary>
-        public static bool IsStructure(XcDoc doc)
+        public static bool IsStructure(this XcDoc doc)
         {
             if (doc == null) return false;
             if (doc.GetDocType() == eDocType.Structure)
@@ -660,7 +660,7 @@ namespace DravoVia.Core
         /// <summary>
         /// Given a document should return true if the given document is a production assembly
         /// </summary>
-        public static bool IsProductionAssembly(XcDoc doc)
+        public static bool IsProductionAssembly(this XcDoc doc)
         {
             if (doc == null) return false;
             if (doc.GetDocType() == eDocType.Piece)
@@ -730,7 +730,7 @@ namespace DravoVia.Core
         /// <summary>
         /// Given an entity returns true if the given entity is a dual deck assembly
         /// </summary>
-        public static bool IsDualDeck(XcEntity ent)
+        public static bool IsDualDeck(this XcEntity ent)
         {
             if (ent.Name == null)
             {
@@ -1426,8 +1426,8 @@ namespace DravoVia.Core
         /// Sets all concrete in a document transparent or un-transparent.
         /// </summary>
         /// <param name="doc">The document to set all transparency in.</param>
-        /// <param name="transparent">True to set all concrete transparent and false to not transparent.</param>
-        public static void SetAllConcreteTransparency(XcDoc doc, bool transparent)
+        /// <param name="isTransparent">True to set all concrete transparent and false to not transparent.</param>
+        public static void SetAllConcreteTransparency(this XcDoc doc, bool isTransparent = true)
         {
             if (doc == null)
             {
@@ -1441,7 +1441,7 @@ namespace DravoVia.Core
             }
             foreach (XcEntity ent in full.GetFlatTreeItems().Where(x => IsConcreteEntity(x)))
             {
-                ent.IsTransparent = transparent;
+                ent.IsTransparent = isTransparent;
             }
         }
 
@@ -1449,8 +1449,8 @@ namespace DravoVia.Core
         /// Sets all concrete in a doc to be hit-testable or not.
         /// </summary>
         /// <param name="doc">Document in which concrete should be/ not bet hit-testable</param>
-        /// <param name="hitTestable">Set to true if the concrete in doc should be hit-testable</param>
-        public static void SetAllConcreteHitTesting(XcDoc doc, bool hitTestable)
+        /// <param name="isTestable">Set to true if the concrete in doc should be hit-testable</param>
+        public static void SetAllConcreteHitTesting(this XcDoc doc, bool isTestable = true)
         {
             if (doc == null)
             {
@@ -1466,7 +1466,7 @@ namespace DravoVia.Core
             {
                 if (ent.Geometry != null)
                 {
-                    ent.Geometry.HitTestable = hitTestable;
+                    ent.Geometry.HitTestable = isTestable;
                 }
             }
         }
@@ -1579,7 +1579,7 @@ namespace DravoVia.Core
         /// </summary>
         /// <param name="ent">The entity whose geometry to search for dimensions.</param>
         /// <returns>All dimensions that are the entity's geometry or directly in its geometry group.</returns>
-        public static List<XcChainDimension> GetDims(XcEntity ent) 
+        public static List<XcChainDimension> GetDims(this XcEntity ent) 
         {
             List<XcChainDimension> dims = new List<XcChainDimension>();
 
