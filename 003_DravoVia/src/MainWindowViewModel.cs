@@ -638,6 +638,25 @@ namespace DravoVia
         }
 
         /// <summary>
+        /// Whether the property grid is shown; tools listen for its change.
+        /// </summary>
+        public bool ShowPropertyGrid
+        {
+            get => ShowPropertyGrid_;
+            set
+            {
+                ShowPropertyGrid_ = value;
+                FirePropertyChanged(nameof(ShowPropertyGrid));
+            }
+        }
+        private bool ShowPropertyGrid_;
+
+        /// <summary>
+        /// The active document's selected entities (none without a document).
+        /// </summary>
+        public List<XcEntity> SelectedEntities => ActiveDoc_?.SelectedEntities ?? new List<XcEntity>();
+
+        /// <summary>
         /// user settings.
         /// </summary>
         public XcSettings Settings

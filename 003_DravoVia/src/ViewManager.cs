@@ -9,6 +9,15 @@ using DravoVia.Geometry;
 namespace DravoVia
 {
     /// <summary>
+    /// Names of the view events (ViewEventArgs.Event) that tools listen for beside the view names.
+    /// </summary>
+    public static class ViewEvent
+    {
+        public const string UpdateVisibilities = "UpdateVisibilities";
+        public const string ResetTree = "ResetTree";
+    }
+
+    /// <summary>
     /// The view of the scene: navigation with the mouse over the graphics control (rotate with the left button,
     /// pan with the middle or right button, zoom with the wheel), picking and selecting what is under the mouse,
     /// the standard views, the show/hide toggles of the document's kinds of items and the layers tools draw
@@ -78,6 +87,47 @@ namespace DravoVia
         public ObservableCollection<ObjTypeItem> ObjectTypes { get; } = new ObservableCollection<ObjTypeItem>();
 
         public ObservableCollection<ProductCodeItem> ProductCodes { get; } = new ObservableCollection<ProductCodeItem>();
+
+        /// <summary>
+        /// Lists the document's object types (DocTranslator.GetObjectType), each with its entities, for showing and
+        /// hiding them by type.
+        /// </summary>
+        public void BuildObjTypes(XcDoc doc)
+        {
+            ObjectTypes.Clear();
+            if (doc?.GetTree(eTreeStyle.Full) == null)
+                return;
+
+            foreach (var group in doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true)
+                .Where(e => e.Geometry != null && !string.IsNullOrEmpty(e.ObjectType)).GroupBy(e => e.ObjectType).OrderBy(g => g.Key))
+            {
+                var item = new ObjTypeItem(_mainVM) { ObjectType = group.Key, ImgSource = group.First().ImgSource };
+                foreach (XcEntity entity in group)
+                    item.Entities.Add(entity);
+                ObjectTypes.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Lists the product codes of the document's concrete pieces (their "Product Code" property), each with its
+        /// pieces, for showing and hiding them by code.
+        /// </summary>
+        public void BuildProductCodes(XcDoc doc)
+        {
+            ProductCodes.Clear();
+            if (doc?.GetTree(eTreeStyle.Full) == null)
+                return;
+
+            foreach (var group in doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Where(XcUtils.IsConcreteEntity)
+                .Select(e => (Entity: e, Code: e.Properties.FirstOrDefault(p => p.PropertySetName == "AssemblyNumber" && p.Name == "Product Code")?.Value))
+                .Where(e => !string.IsNullOrEmpty(e.Code)).GroupBy(e => XcUtils.RemoveSingleQuotes(e.Code)).OrderBy(g => g.Key))
+            {
+                var item = new ProductCodeItem { Code = group.Key, ImgSource = Constants.IMG_PRODUCT_CODE };
+                foreach (var piece in group)
+                    item.Entities.Add(piece.Entity);
+                ProductCodes.Add(item);
+            }
+        }
 
         #endregion
 

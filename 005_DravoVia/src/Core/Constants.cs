@@ -10,6 +10,9 @@ public class Constants
     public const string DELIMETER_SAVE = "|";
     public const string DELIMETER_SCHEMA_ITEM = "~";
     public const string METRIC = "Metric";
+    /// <summary>Keys of the view model's tools (the tool's class name, as it registers them).</summary>
+    public const string TOOL_NAME_SHIP = "ShippingTool";
+    public const string TOOL_NAME_MARK_DATA = "MarkDataTool";
     public const string METRIC_MM = "Metric (mm)";
     public const string IMPERIAL = "Imperial";
     public const string IMPERIAL_DECIMAL = "Imperial (Decimal)";

@@ -149,6 +149,21 @@ namespace DravoVia.Core
             }
         }
         /// <summary>
+        /// The project file the data import opens (its dialog's filter).
+        /// </summary>
+        public const string dravoViaProjectFileExtension = ".re2";
+
+        /// <summary>
+        /// The model file beside a project that a document loads (the plant view loads pieces from it).
+        /// </summary>
+        public const string dravoViaEncryptedIFCFileExtension = ".CXP";
+
+        /// <summary>
+        /// Every entity of the full tree, those hidden in it included.
+        /// </summary>
+        public List<XcEntity> Entities => GetTree(eTreeStyle.Full)?.GetFlatTreeItems(true) ?? new List<XcEntity>();
+
+        /// <summary>
         /// get tree from style
         /// </summary>
         /// <param name="style"></param>

@@ -112,6 +112,11 @@ namespace DravoVia.Core
         public string IfcGuid => _ifcObj?.GlobalId?.Value;
 
         /// <summary>
+        /// The piece's id kept in the surface data: its IFC global id.
+        /// </summary>
+        public string GetPieceGuid() => IfcGuid;
+
+        /// <summary>
         /// The IFC class name.
         /// </summary>
         public string IfcClass => _ifcObj != null ? _ifcObj.GetType().Name : string.Empty;

@@ -20,6 +20,11 @@ namespace DravoVia.Core
     public static class XcUtils
     {
         /// <summary>
+        /// The object type (DocTranslator.GetObjectType) of an element assembly, as the mark numbering reads it.
+        /// </summary>
+        public const string ElementAssemblyType = "Assembly";
+
+        /// <summary>
         /// Takes a string with characters of any code page and returns a compressed string made of characters in the ASCII code page.
         /// </summary>
         /// <param name="toCompress">The string to compress.</param>
