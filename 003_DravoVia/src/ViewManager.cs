@@ -109,6 +109,22 @@ namespace DravoVia
         }
 
         /// <summary>
+        /// Colours the surface infos of a step (its "SurfaceInfo.ico" items) by the surface info settings of their
+        /// names.
+        /// </summary>
+        public void SetSurfaceInfoColor(XcEntity step)
+        {
+            if (step == null)
+                return;
+
+            foreach (XcEntity item in step.Children.Where(c => c.ImgSource == "SurfaceInfo.ico" && c.Geometry != null))
+            {
+                foreach (var info in _mainVM.Settings.SurfaceInfoSettings.SurfaceInfos.Where(i => i.Name == item.TreeName))
+                    item.Geometry.DrawColor = info.Color;
+            }
+        }
+
+        /// <summary>
         /// Lists the product codes of the document's concrete pieces (their "Product Code" property), each with its
         /// pieces, for showing and hiding them by code.
         /// </summary>

@@ -13,6 +13,9 @@ public class Constants
     /// <summary>Keys of the view model's tools (the tool's class name, as it registers them).</summary>
     public const string TOOL_NAME_SHIP = "ShippingTool";
     public const string TOOL_NAME_MARK_DATA = "MarkDataTool";
+    /// <summary>Image sources the shipping tool finds a selection's trailer and equipment by.</summary>
+    public const string USE_AS_TRAILER = "Trailer";
+    public const string USE_AS_EQUIPMENT = "Equipment";
     public const string METRIC_MM = "Metric (mm)";
     public const string IMPERIAL = "Imperial";
     public const string IMPERIAL_DECIMAL = "Imperial (Decimal)";
