@@ -9,6 +9,15 @@ using DravoVia.Geometry;
 namespace DravoVia
 {
     /// <summary>
+    /// Names of the view events (ViewEventArgs.Event) that tools listen for beside the view names.
+    /// </summary>
+    public static class ViewEvent
+    {
+        public const string UpdateVisibilities = "UpdateVisibilities";
+        public const string ResetTree = "ResetTree";
+    }
+
+    /// <summary>
     /// The view of the scene: navigation with the mouse over the graphics control (rotate with the left button,
     /// pan with the middle or right button, zoom with the wheel), picking and selecting what is under the mouse,
     /// the standard views, the show/hide toggles of the document's kinds of items and the layers tools draw
@@ -78,6 +87,63 @@ namespace DravoVia
         public ObservableCollection<ObjTypeItem> ObjectTypes { get; } = new ObservableCollection<ObjTypeItem>();
 
         public ObservableCollection<ProductCodeItem> ProductCodes { get; } = new ObservableCollection<ProductCodeItem>();
+
+        /// <summary>
+        /// Lists the document's object types (DocTranslator.GetObjectType), each with its entities, for showing and
+        /// hiding them by type.
+        /// </summary>
+        public void BuildObjTypes(XcDoc doc)
+        {
+            ObjectTypes.Clear();
+            if (doc?.GetTree(eTreeStyle.Full) == null)
+                return;
+
+            foreach (var group in doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true)
+                .Where(e => e.Geometry != null && !string.IsNullOrEmpty(e.ObjectType)).GroupBy(e => e.ObjectType).OrderBy(g => g.Key))
+            {
+                var item = new ObjTypeItem(_mainVM) { ObjectType = group.Key, ImgSource = group.First().ImgSource };
+                foreach (XcEntity entity in group)
+                    item.Entities.Add(entity);
+                ObjectTypes.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Colours the surface infos of a step (its "SurfaceInfo.ico" items) by the surface info settings of their
+        /// names.
+        /// </summary>
+        public void SetSurfaceInfoColor(XcEntity step)
+        {
+            if (step == null)
+                return;
+
+            foreach (XcEntity item in step.Children.Where(c => c.ImgSource == "SurfaceInfo.ico" && c.Geometry != null))
+            {
+                foreach (var info in _mainVM.Settings.SurfaceInfoSettings.SurfaceInfos.Where(i => i.Name == item.TreeName))
+                    item.Geometry.DrawColor = info.Color;
+            }
+        }
+
+        /// <summary>
+        /// Lists the product codes of the document's concrete pieces (their "Product Code" property), each with its
+        /// pieces, for showing and hiding them by code.
+        /// </summary>
+        public void BuildProductCodes(XcDoc doc)
+        {
+            ProductCodes.Clear();
+            if (doc?.GetTree(eTreeStyle.Full) == null)
+                return;
+
+            foreach (var group in doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Where(XcUtils.IsConcreteEntity)
+                .Select(e => (Entity: e, Code: e.Properties.FirstOrDefault(p => p.PropertySetName == "AssemblyNumber" && p.Name == "Product Code")?.Value))
+                .Where(e => !string.IsNullOrEmpty(e.Code)).GroupBy(e => XcUtils.RemoveSingleQuotes(e.Code)).OrderBy(g => g.Key))
+            {
+                var item = new ProductCodeItem { Code = group.Key, ImgSource = Constants.IMG_PRODUCT_CODE };
+                foreach (var piece in group)
+                    item.Entities.Add(piece.Entity);
+                ProductCodes.Add(item);
+            }
+        }
 
         #endregion
 
@@ -313,6 +379,31 @@ namespace DravoVia
         public void ZoomToFit()
         {
             _mainVM.Scene.ActiveCamera.ZoomToFit(_mainVM.Scene.GetVisibleExtents());
+            _mainVM.Refresh();
+        }
+
+        /// <summary>
+        /// Zooms to the extents, the camera first turned to the rotation when one is given. The extents fill the
+        /// scale factor's share of the view (a margin around them below 1). The view is set at once: whether to hide
+        /// the source and the steps of an animated zoom are taken and not used.
+        /// </summary>
+        public void ZoomToFit(XcExtents extents, XcQuaternion? rotation = null, bool hideSource = false, float scaleFactor = 1f, int steps = 1)
+        {
+            if (extents == null)
+                return;
+
+            if (rotation.HasValue)
+                _mainVM.Scene.ActiveCamera.Transform = GeomUtils.quat_to_mat3(rotation.Value) * XcMatrix.CreateTranslation(_mainVM.Scene.ActiveCamera.Transform.ExtractTranslation());
+
+            XcExtents fit = extents.Clone();
+            if (scaleFactor > 0f && scaleFactor != 1f)
+            {
+                XcVector3 margin = (fit.GetMaxPoint() - fit.GetMinPoint()) * ((1f / scaleFactor - 1f) / 2f);
+                fit.AddPoint(extents.GetMaxPoint() + margin);
+                fit.AddPoint(extents.GetMinPoint() - margin);
+            }
+            _mainVM.Scene.ActiveCamera.ZoomToFit(fit);
+            SetTextOrientation();
             _mainVM.Refresh();
         }
 
