@@ -54,7 +54,7 @@ namespace DravoVia
 
         private void ActiveDoc_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName != nameof(XcDocument.SelectedEntity)) return;
+            if (e.PropertyName != nameof(XcDoc.SelectedEntity)) return;
             if (DataContext is MainWindowViewModel vm)
             {
                 if (vm.ActiveDoc?.SelectedEntity == null) return;

@@ -17,6 +17,9 @@ namespace DravoVia
 	/// </summary>
 	public partial class ZCalibrationWindow : Window
 	{
+		// A target's circle is named "Target<n>" (the tool finds "Target1"; its index is read from character 6 on); its touch circle adds TOUCH_GROUP.
+		private const string TARGET_CIRCLE_LABEL = "Target";
+		private const string TOUCH_GROUP = "TouchGroup";
 		ZCalibrationTool _tool;
 
 		Line _horizontalReticleLine = new Line();
@@ -457,8 +460,8 @@ namespace DravoVia
 					
 					XcVector3 pos = new XcVector3();
 
-					var x = pt.X;
-					var y = pt.Y;
+					double x = pt.X;
+					double y = pt.Y;
 
 					x += adx;
 					y += ady;
@@ -1060,8 +1063,8 @@ namespace DravoVia
 			pt.X = (p.X - _reticleGrowingAreaLeft) / _reticleWidth * (xLaserRight - xLaserLeft) + xLaserLeft;
 			pt.Y = p.Y / _reticleHeight * (yLaserBottom - yLaserTop) + yLaserTop;
 
-			pt.X = pt.X.Clamp(xLaserLeft < xLaserRight ? xLaserLeft : xLaserRight, xLaserLeft < xLaserRight ? xLaserRight : xLaserLeft);
-			pt.Y = pt.Y.Clamp(yLaserTop < yLaserBottom ? yLaserTop : yLaserBottom, yLaserTop < yLaserBottom ? yLaserBottom : yLaserTop);
+			pt.X = Clamp(pt.X, xLaserLeft < xLaserRight ? xLaserLeft : xLaserRight, xLaserLeft < xLaserRight ? xLaserRight : xLaserLeft);
+			pt.Y = Clamp(pt.Y, yLaserTop < yLaserBottom ? yLaserTop : yLaserBottom, yLaserTop < yLaserBottom ? yLaserBottom : yLaserTop);
 
 			return pt;
 		}

@@ -13,6 +13,7 @@ namespace DravoVia.Settings
 
     public class ErectionDimensionSettings : SettingsBase
     {
+        private const string SETTINGS_FILENAME = "ErectionDimensionSettings.xml";
 
         NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
         private ObservableCollection<AnnotationSetting> annotations = new ObservableCollection<AnnotationSetting>();

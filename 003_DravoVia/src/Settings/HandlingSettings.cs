@@ -111,19 +111,19 @@ namespace DravoVia.Settings {
         }
 
         private void Equipment_PropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e) {
-            if (e.PropertyName == nameof(HandlingSettingEquipmentItem.RockerValue)) {
+            if (e.PropertyName == nameof(HandlingSettingEquipmentItem.EquipmentType)) {
                 FirePropertyChanged(nameof(RackVisibility));
                 FirePropertyChanged(nameof(RockerVisibility));
                 FirePropertyChanged(nameof(DunnageVisibility));
-            } else if (e.PropertyName == nameof(HandlingSettingTrailerItem.TieDownManual)) {
+            } else if (e.PropertyName == "TieDownManual") {
                 TrailerValueChanged();
-            } else if (e.PropertyName == nameof(HandlingSettingEquipmentItem.LockDownManual)) {
+            } else if (e.PropertyName == "LockDownManual") {
                 EquipmentValueChanged();
             } else if (e.PropertyName == nameof(HandlingSettingEquipmentItem.Length)) {
-                FirePropertyChanged(nameof(HandlingSettingEquipmentItem.LockDownRowWidth));
-                FirePropertyChanged(nameof(HandlingSettingEquipmentItem.Utilization));
-                FirePropertyChanged(nameof(HandlingSettingEquipmentItem.MaxHeight));
-                FirePropertyChanged(nameof(HandlingSettingEquipmentItem.EquivalentSpaces));
+                FirePropertyChanged("LockDownRowWidth");
+                FirePropertyChanged("Utilization");
+                FirePropertyChanged("MaxHeight");
+                FirePropertyChanged("EquivalentSpaces");
                 return;
             }
             IsModified = true;
@@ -864,7 +864,7 @@ namespace DravoVia.Settings {
 
             _geomLayer.Geometry.Clear();
 
-            ShippingTool tool = win.Tools[Constants.TOOL_NAME_SHIP] as ShippingTool;
+            ShippingTool tool = win.Tools[nameof(ShippingTool)] as ShippingTool;
 
             if (trailer) {
                 XcEntity trailerEnt = tool.GetRawTrailerEnt(SelectedTrailer);

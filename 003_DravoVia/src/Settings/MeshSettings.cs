@@ -32,8 +32,8 @@ namespace DravoVia.Settings
         /// </summary>
         public MeshSettings()
         {
-            AddMeshSettingCommand = Command.CreateNew(AddMeshSetting);
-            RemoveMeshSettingCommand = Command.CreateNew(RemoveMeshSetting);
+            AddMeshSettingCommand = Command.CreateNew(AddMeshSetting, nameof(AddMeshSetting));
+            RemoveMeshSettingCommand = Command.CreateNew(RemoveMeshSetting, nameof(RemoveMeshSetting));
 
             this.meshes.CollectionChanged += this.OnMeshesChanged;
         }

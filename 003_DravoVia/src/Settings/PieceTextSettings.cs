@@ -75,7 +75,7 @@ namespace DravoVia.Settings
 
         private void OnPieceTextPropertyChanged(object s, System.ComponentModel.PropertyChangedEventArgs arg)
         {
-            if (arg.PropertyName == nameof(Core.XcPieceText.Count))
+            if (arg.PropertyName == "Count")
                 return;
 
             this.IsModified = true;

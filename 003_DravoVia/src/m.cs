@@ -1,0 +1,11 @@
+namespace DravoVia
+{
+    /// <summary>
+    /// The properties window's hidden strings: m.r(i) hands index i on to StringDecryptor.
+    /// Neither the encrypted texts nor the key are shipped.
+    /// </summary>
+    internal static class m
+    {
+        internal static string r(int index) => StringDecryptor.Decrypt(string.Empty, index);
+    }
+}
