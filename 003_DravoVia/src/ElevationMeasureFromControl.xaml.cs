@@ -35,7 +35,7 @@ public partial class ElevationMeasureFromControl : UserControl
                 measuredElevation.ShowDialog();
 
                 MainWindowViewModel.Instance.ErectionManager.CustomElevations.Add(GeomUtils.FeetToMeters(measuredElevation.Result)+ zDatum);
-                MainWindowViewModel.Instance.ErectionManager.CustomElevationNames.Add("Measured " + UnitConverter.Convert(MainWindowViewModel.Instance.ErectionManager.CustomElevations.Last()-zDatum, MainWindowViewModel.Instance.Settings.UserSettings.SelectedMeasurementUnits, UnitSettings.InternalUnits));
+                MainWindowViewModel.Instance.ErectionManager.CustomElevationNames.Add("Measured " + UnitConverter.Convert(MainWindowViewModel.Instance.ErectionManager.CustomElevations.Last()-zDatum, MainWindowViewModel.Instance.Settings.UserSettings.SelectedMeasurementUnits, MainWindowViewModel.Instance.ActiveDoc.MeasurementRounding));
                 comboBox.SelectedIndex = comboBox.Items.Count - 1;
                 break;
             case 3:        // Survey Elevation
@@ -43,7 +43,7 @@ public partial class ElevationMeasureFromControl : UserControl
                 surveyWindow.ShowDialog();
 
                 MainWindowViewModel.Instance.ErectionManager.CustomElevations.Add(GeomUtils.FeetToMeters(surveyWindow.Result) + zDatum);
-                MainWindowViewModel.Instance.ErectionManager.CustomElevationNames.Add("Survey " + UnitConverter.Convert(MainWindowViewModel.Instance.ErectionManager.CustomElevations.Last()-zDatum, MainWindowViewModel.Instance.Settings.UserSettings.SelectedMeasurementUnits, UnitSettings.InternalUnits));
+                MainWindowViewModel.Instance.ErectionManager.CustomElevationNames.Add("Survey " + UnitConverter.Convert(MainWindowViewModel.Instance.ErectionManager.CustomElevations.Last()-zDatum, MainWindowViewModel.Instance.Settings.UserSettings.SelectedMeasurementUnits, MainWindowViewModel.Instance.ActiveDoc.MeasurementRounding));
                 comboBox.SelectedIndex = comboBox.Items.Count - 1;
                 break;
 

@@ -151,7 +151,7 @@ namespace DravoVia
 
         private void OnWndClosed(object sender, System.EventArgs e)
         {
-            mainVM.Tools[nameof(eToolType.SelectStepItem)].IsActive = false;
+            mainVM.Tools[nameof(PropertiesTool)].IsActive = false;
         }
 
         private void OnAddLinkedStep(object sender, System.Windows.RoutedEventArgs e)

@@ -249,7 +249,7 @@ namespace DravoVia
             if (DataContext is MainWindowViewModel main && main.ActiveDoc != null)
             {
                 TextBox tbOld = sender as TextBox;
-                var tControl = (((tbOld.Parent as StackPanel).Parent) as XcTreeControlItem);
+                var tControl = (((tbOld.Parent as StackPanel).Parent) as ContentControl);
                 TextBlock tbNew = null;
                 foreach (var child in ((tControl.Content as StackPanel).Children))
                 {
