@@ -1,0 +1,12 @@
+namespace DravoVia.Properties
+{
+    /// <summary>
+    /// The program's resource strings, not shipped: each hands its number on to StringDecryptor (linked from 009);
+    /// no key or resource ships, so a read throws at run time.
+    /// </summary>
+    internal static class Resources
+    {
+        internal static string string_131 => StringDecryptor.Decrypt(string.Empty, 131);
+        internal static string string_132 => StringDecryptor.Decrypt(string.Empty, 132);
+    }
+}
