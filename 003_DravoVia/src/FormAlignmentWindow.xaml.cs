@@ -31,7 +31,7 @@ namespace DravoVia
 
         private void DoneButton(object sender, RoutedEventArgs e)
         {
-            parentMainWindowViewModel.LaserManager.SaveFormPosition();
+            parentMainWindowViewModel.LaserManager.SaveFormPositionCommand.DoExecute(null);
             Close();
         }
 
