@@ -54,7 +54,7 @@ namespace DravoVia
 
         private void ActiveDoc_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName != nameof(XcDocument.SelectedEntity)) return;
+            if (e.PropertyName != nameof(XcDoc.SelectedEntity)) return;
             if (DataContext is MainWindowViewModel vm)
             {
                 if (vm.ActiveDoc?.SelectedEntity == null) return;
@@ -249,7 +249,7 @@ namespace DravoVia
             if (DataContext is MainWindowViewModel main && main.ActiveDoc != null)
             {
                 TextBox tbOld = sender as TextBox;
-                var tControl = (((tbOld.Parent as StackPanel).Parent) as XcTreeControlItem);
+                var tControl = (((tbOld.Parent as StackPanel).Parent) as ContentControl);
                 TextBlock tbNew = null;
                 foreach (var child in ((tControl.Content as StackPanel).Children))
                 {
