@@ -1181,6 +1181,15 @@ namespace DravoVia.Core
         }
 
         /// <summary>
+        /// Runs the code-compliance analysis of the document's code-compliance tree (the program calls it in the background,
+        /// as (false, false), when a document with an unanalysed tree opens). This version holds no code rules to check, so
+        /// the tree stays as it is.
+        /// </summary>
+        public void RunCodeAnalysis(bool showResults, bool rerun)
+        {
+        }
+
+        /// <summary>
         /// Show all
         /// </summary>
         public void ShowAll()
