@@ -547,7 +547,7 @@ namespace DravoVia
             fs.Close();
             fs.Dispose();
 
-            Cal = new Calibration(c.CalibrationMatrix, c.LaserPoints, c.CalibrationPoints, c.FilePath);
+            Cal = new Calibration { CalibrationMatrix = c.CalibrationMatrix, LaserPoints = c.LaserPoints, CalibrationPoints = c.CalibrationPoints, FilePath = c.FilePath };
             return true;
         }
     }

@@ -462,6 +462,7 @@ namespace DravoVia
         public const string IsLuffingJib = "IsLuffingJib";
         public const string LuffingJibAngle = "LuffingJibAngle";
         public const string LuffingJibLength = "LuffingJibLength";
+        public const string MaxLiftHeight = "MaxLiftHeight";
         public const string MaxOverallLength = "MaxOverallLength";
         public const string MaxOverallWidth = "MaxOverallWidth";
         public const string OuterBoomOffset = "OuterBoomOffset";
@@ -748,6 +749,24 @@ namespace DravoVia
         public const string MeasurementType = "MeasurementType";
         public const string PlaneJoints = "PlaneJoints";
         public const string SelectModelViewer = "SelectModelViewer";
+    }
+
+    /// <summary>
+    /// Entries the erection wall layout tool adds to the document's "dp" custom data for what it removed (ErectionWallLayoutTool.cs);
+    /// the tool reads the removed line dimensions back as the '&' separated "dl:" entries
+    /// </summary>
+    public static class CSMarkupInfo
+    {
+        public const string RemoveAnnotation = "&da:";
+        public const string RemoveElement = "&dl:";
+    }
+
+    /// <summary>
+    /// Tree names of markups (ErectionWallLayoutTool.cs)
+    /// </summary>
+    public static class MarkupTypes
+    {
+        public const string Stakeout = "Stakeout";
     }
 
     /// <summary>

@@ -171,6 +171,14 @@ namespace DravoVia
             return result;
         }
 
+        /// <summary>
+        /// Refreshes the CyteRel tracker types once the program has loaded (the view model calls it at start). This version
+        /// keeps no tracker types: neither service reads any, so there is nothing to refresh.
+        /// </summary>
+        public void RefreshTrackerTypes()
+        {
+        }
+
         public string GetPtStatus()
         {
             if (cyteRelService == null)

@@ -1642,7 +1642,7 @@ namespace DravoVia
 				GetLayer().Geometry.Add(item);
 			}
 			
-			XcGeometryGroup surfaceInfo = _mainVM.SurfaceInfoManager.GetMatchingSurfaceInfoGeometry(selectedEntity, doc, showMarkEnd:_showMarkEnd, showSurfaceInf: _showSurfaceInfos);
+			XcGeometryGroup surfaceInfo = _mainVM.SurfaceInfoManager.GetMatchingSurfaceInfoGeometry(selectedEntity, doc, _showMarkEnd, _showSurfaceInfos, 1f, 1f);
 
 			if (surfaceInfo?.Geometry.Count > 0)
 			{

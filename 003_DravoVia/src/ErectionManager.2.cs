@@ -340,7 +340,7 @@ namespace DravoVia
             try
             {
                 IsShowingM = (bool)options.OptionChecks[0].IsChecked;
-                PdfExport(exportAll);
+                GenerateErection(exportAll);
             }
             catch (Exception ex)
             {

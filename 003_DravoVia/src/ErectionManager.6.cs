@@ -508,6 +508,30 @@ namespace DravoVia
 
 
 
+        /// <summary>
+        /// The height (feet) the hook reaches with the crane's boom, and its luffing jib, at their angles: the boom pivot
+        /// (get_crane_origin) plus each one's rise. Kept as the crane's MaxLiftHeight custom data.
+        /// </summary>
+        private void CalcMaxLiftHeight(XcEntity craneBase)
+        {
+            var data = craneBase.CustomData;
+            float boomLength, boomAngle;
+            if (!data.ContainsKey(XcCDKeys.ReferenceHeight) || !data.ContainsKey(XcCDKeys.RightBoomAngle)
+                || !float.TryParse(data[XcCDKeys.ReferenceHeight], out boomLength) || !float.TryParse(data[XcCDKeys.RightBoomAngle], out boomAngle))
+                return;
+
+            float height = GeomUtils.MetersToFeet(get_crane_origin(craneBase).Z) + boomLength * (float)Math.Sin(GeomUtils.DegToRad(boomAngle));
+
+            bool isLuffingJib;
+            float jibLength, jibAngle;
+            if (data.ContainsKey(XcCDKeys.IsLuffingJib) && bool.TryParse(data[XcCDKeys.IsLuffingJib], out isLuffingJib) && isLuffingJib
+                && data.ContainsKey(XcCDKeys.LuffingJibLength) && float.TryParse(data[XcCDKeys.LuffingJibLength], out jibLength)
+                && data.ContainsKey(XcCDKeys.LuffingJibAngle) && float.TryParse(data[XcCDKeys.LuffingJibAngle], out jibAngle))
+                height += jibLength * (float)Math.Sin(GeomUtils.DegToRad(jibAngle));
+
+            data[XcCDKeys.MaxLiftHeight] = height.ToString();
+        }
+
         XcVector3 get_crane_origin(XcEntity craneBase)
         {
             float boomRightOffset;

@@ -309,7 +309,7 @@ namespace DravoVia
             {
                 foreach (var item in this._mainVM.ActiveDoc.CustomData["dp"].Split('&').Where(a => a.StartsWith("dl:")))
                 {
-                    lineDimHashes.Add(item.Substring(item.IndexOf(':') + 1));
+                    lineDimHashes.Add(item.Substring(item.IndexOf(':') + 1).TrimEnd('|'));
                 }
             }
             XcLayer layer = this.GetLayer();

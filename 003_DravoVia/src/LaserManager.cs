@@ -1310,7 +1310,7 @@ namespace DravoVia
                 if (ent.Geometry is XcModel)
                 {
                     var shapes = SelectionNodeBuilder.CreateSelectionNodes(new List<XcEntity>() { ent },
-                            false, true, false, true, true, false);
+                            false, true, false, true, true, false, true);
                     var points = new List<XcPoint>();
                     foreach (var item in shapes)
                     {

@@ -213,6 +213,23 @@ namespace DravoVia
             UIDispatcher_.BeginInvoke(new Action(RepaintInternal));
         }
 
+        /// <summary>
+        /// Tells the view that pieces changed: with eDocState.Show they are shown again (a tool that hid them while it ran
+        /// calls this as it closes), then the view is redrawn.
+        /// </summary>
+        public void FirePieceChanged(System.Collections.Generic.IEnumerable<XcEntity> pieces, eDocState state, eCyteRelRequirements cyteRelRequirements)
+        {
+            if (state == eDocState.Show)
+            {
+                foreach (var piece in pieces)
+                {
+                    piece.IsVisible = true;
+                }
+            }
+
+            Refresh();
+        }
+
         public async Task DisposeLicenses()
         {
             await LicenseManager_.ReleaseActivationsAsync();

@@ -344,6 +344,14 @@ namespace DravoVia
         {
         }
 
+        /// <summary>
+        /// Imports the QC definitions once the program has loaded (the view model calls it at start). Like WriteToFile and
+        /// SetValues beside it, this version holds no QC definitions to import: the QC tree comes from the document (PopulateTree).
+        /// </summary>
+        public void ImportQCDefs()
+        {
+        }
+
         private void SetValues()
         {
         }

@@ -95,6 +95,46 @@ namespace DravoVia.Settings
 		#endregion
 
 
+		#region IfcClasses
+
+		private string _ifcClasses = "";
+
+		/// <summary>
+		/// IFC classes (comma separated) whose pieces get this item's activities
+		/// </summary>
+		public string IfcClasses
+		{
+			get { return _ifcClasses; }
+			set
+			{
+				_ifcClasses = value;
+				base.FirePropertyChanged("IfcClasses");
+			}
+		}
+
+		#endregion
+
+
+		#region TeklaClasses
+
+		private string _teklaClasses = "";
+
+		/// <summary>
+		/// Tekla classes (comma separated) whose pieces get this item's activities
+		/// </summary>
+		public string TeklaClasses
+		{
+			get { return _teklaClasses; }
+			set
+			{
+				_teklaClasses = value;
+				base.FirePropertyChanged("TeklaClasses");
+			}
+		}
+
+		#endregion
+
+
 		#region Activities
 
 		private ObservableCollection<Activity> _activities = new ObservableCollection<Activity>();
