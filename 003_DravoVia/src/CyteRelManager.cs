@@ -102,7 +102,7 @@ namespace DravoVia
 
                 if (_mainVM.Settings.UserSettings.IsPTCloud)
                 {
-                    string[] connectionParams = { _mainVM.Settings.UserSettings.PTCloudURL, _mainVM.Settings.UserSettings.PTCUseMicrosoftLogin.ToString(), _mainVM.Settings.UserSettings.TenantPTCloud, _mainVM.Settings.UserSettings.UsernamePTCloud, _mainVM.Settings.UserSettings.PasswordPTCloud };
+                    string[] connectionParams = { _mainVM.Settings.UserSettings.PTCloudURL, (_mainVM.Settings.UserSettings.PTCUseMicrosoftLogin ? "sso" : "userpass"), _mainVM.Settings.UserSettings.TenantPTCloud, _mainVM.Settings.UserSettings.UsernamePTCloud, _mainVM.Settings.UserSettings.PasswordPTCloud };
 
                     cyteRelService = new CyteRelCloudService();
 

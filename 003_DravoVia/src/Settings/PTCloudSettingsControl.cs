@@ -97,7 +97,7 @@ namespace DravoVia.Settings
             var ptCloudService = new CyteRelCloudService();
             string[] properties = new string[]
             {
-                ((UserSettings)base.DataContext).PTCloudURL,  ((UserSettings)base.DataContext).PTCUseMicrosoftLogin.ToString(), ((UserSettings)base.DataContext).TenantPTCloud, ((UserSettings)base.DataContext).UsernamePTCloud, ((UserSettings)base.DataContext).PasswordPTCloud
+                ((UserSettings)base.DataContext).PTCloudURL,  (((UserSettings)base.DataContext).PTCUseMicrosoftLogin ? "sso" : "userpass"), ((UserSettings)base.DataContext).TenantPTCloud, ((UserSettings)base.DataContext).UsernamePTCloud, ((UserSettings)base.DataContext).PasswordPTCloud
             };
             var data = await ptCloudService.ConnectAsync(properties);
 
