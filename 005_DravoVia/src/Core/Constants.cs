@@ -16,6 +16,19 @@ public class Constants
     /// <summary>Image sources the shipping tool finds a selection's trailer and equipment by.</summary>
     public const string USE_AS_TRAILER = "Trailer";
     public const string USE_AS_EQUIPMENT = "Equipment";
+    /// <summary>Custom data keys and values of the shipping tool's trailers and racks (ShippingTool.3.cs). The stretch and
+    /// the tandem position are the keys the trailer's geometry reads (ShippingTool.5.cs), the tandem's default the 64 it
+    /// and the tandem window take when unset; every other value is the member's own name.</summary>
+    public const string TRAILER_EXPANSION = "slideAdjust";
+    public const string TANDEM_POSITION = "axleStart";
+    public const string TANDEM_POSITION_SINGLE = "64";
+    public const string ENTITY_TYPE = "ENTITY_TYPE";
+    public const string TRAILER_SINGLE = "TRAILER_SINGLE";
+    public const string TRAILER_TANDEM = "TRAILER_TANDEM";
+    public const string BLOCK_HEIGHT = "BLOCK_HEIGHT";
+    public const string RACK_HEIGHT = "RACK_HEIGHT";
+    public const string RACKTILT = "RACKTILT";
+    public const string RACKTILT_1 = "RACKTILT_1";
     public const string METRIC_MM = "Metric (mm)";
     public const string IMPERIAL = "Imperial";
     public const string IMPERIAL_DECIMAL = "Imperial (Decimal)";
