@@ -182,7 +182,8 @@ namespace DravoVia
         public const string CUSTOM_DATA_MODE = "CUSTOM_DATA_MODE";
         public const string CUSTOM_DATA_MODE_HORIZONTAL = "CUSTOM_DATA_MODE_HORIZONTAL";
         public const string CUSTOM_DATA_OVERHEAD = "CUSTOM_DATA_OVERHEAD";
-        public const string CUSTOM_DATA_STACKING_HEIGHT = "CUSTOM_DATA_STACKING_HEIGHT";
+        // the tandem position the trailer window moves: the key the trailer geometry reads it by (ShippingTool.5.cs)
+        public const string CUSTOM_DATA_STACKING_HEIGHT = "axleStart";
         public const string DimType = "DimType";
         public const string InsideBlockoutLength = "InsideBlockoutLength";
         public const string InsideBlockoutWidth = "InsideBlockoutWidth";

@@ -46,7 +46,7 @@ namespace DravoVia
             if (equipment.CustomData.ContainsKey(ale.jnh("", 58606)) &&
                 equipment.CustomData[ale.jnh("", 58606)] == ale.jnh("", 59147))
             {
-                ApplyEquipmentCustomization(equipment);
+                CenterRackAtTieDown(equipment);
             }
 
             result.Transform = equipment.Transform;

@@ -69,6 +69,14 @@ namespace DravoVia
         {
             return key;
         }
+
+        /// <summary>
+        /// The text of the key followed by its detail.
+        /// </summary>
+        public static string GetString(string key, string detail)
+        {
+            return GetString(key) + " " + detail;
+        }
     }
 
     /// <summary>
