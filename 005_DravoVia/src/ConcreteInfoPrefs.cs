@@ -7,5 +7,12 @@ namespace DravoVia
     {
         public float MinBlockoutLengthFeet;
         public float MinBlockoutWidthFeet;
+
+        /// <summary>
+        /// Words (upper case) of a concrete dimension set's tree name that put the set in the first or the second step
+        /// (AutoDimensionBuilder.NewConcreteDimSet). No other file holds them: each is its member's name.
+        /// </summary>
+        public const string FIRST_WORD = "FIRST_WORD";
+        public const string SECOND_WORD = "SECOND_WORD";
     }
 }
