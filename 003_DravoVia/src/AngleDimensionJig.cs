@@ -221,7 +221,7 @@ namespace DravoVia
                         cm.Execute();
                         doc.InsertUndoCommand(cm);
                         var item = cm.TreeItem;
-                        item.ImgSource = Images.XcImageAngle;
+                        item.ImgSource = Constants.IMG_ANGLE_DIMENSION;
                         item.TreeName = "Angle Dimension";
                         item.Geometry = _angle;
 

@@ -771,4 +771,20 @@ namespace DravoVia
         public const string InsertPointY = "InsertPointY";
         public const string InsertPointZ = "InsertPointZ";
     }
+
+    /// <summary>
+    /// Window titles (StringInput.cs)
+    /// </summary>
+    public static class Messages
+    {
+        public const string StringInputWindowTitle = "StringInputWindowTitle";
+    }
+
+    /// <summary>
+    /// Questions of the level tools (EditLevelsTool.cs)
+    /// </summary>
+    public static class Message
+    {
+        public const string AUTO_BUILD_LEVELS = "AUTO_BUILD_LEVELS";
+    }
 }

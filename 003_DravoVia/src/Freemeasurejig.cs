@@ -195,7 +195,7 @@ namespace DravoVia
                 rubberBandLine.StartPoint = _currFreePt;
                 rubberBandLine.EndPoint = _currFreePt2;
                 rubberBandLine.DrawColor = XcColor.DodgerBlue;
-                rubberBandLine.LineWidth = 5f;
+                rubberBandLine.LineWidthMultiplier = 5f;
                 rubberBandLine.IsDashed = true;
                 _highlightGeom2.Geometry.Add(rubberBandLine);
             }
@@ -512,7 +512,7 @@ namespace DravoVia
                     box.Points.Add(point3);
                     box.Points.Add(point4);
                     box.Points.Add(point1);
-                    box.LineWidth = 5f;
+                    box.LineWidthMultiplier = 5f;
                     box.DrawColor = XcColor.RebeccaPurple;
 
                     group.Geometry.Add(box);
@@ -534,7 +534,7 @@ namespace DravoVia
                     box.Points.Add(currFreePt.Position);
                     box.Points.Add(point2);
                     box.Points.Add(point4);
-                    box.LineWidth = 5f;
+                    box.LineWidthMultiplier = 5f;
                     box.DrawColor = XcColor.RebeccaPurple;
 
                     group.Geometry.Add(box);
@@ -569,7 +569,7 @@ namespace DravoVia
                     box.Points.Add(point3);
                     box.Points.Add(point4);
                     box.Points.Add(point1);
-                    box.LineWidth = 5f;
+                    box.LineWidthMultiplier = 5f;
                     box.DrawColor = XcColor.RebeccaPurple;
 
                     group.Geometry.Add(box);
@@ -613,7 +613,7 @@ namespace DravoVia
                             box.Points.Add(point3);
                             box.Points.Add(point4);
                             box.Points.Add(point1);
-                            box.LineWidth = 5f;
+                            box.LineWidthMultiplier = 5f;
                             box.DrawColor = XcColor.RebeccaPurple;
 
                             group.Geometry.Add(box);

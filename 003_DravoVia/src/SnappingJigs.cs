@@ -432,7 +432,7 @@ namespace DravoVia
             ScreenshotUtils.SetupUtility(_mainVM, true);
             int ImageW = MapW * 4;
             float prop = pixelW / pixelH;
-            System.Drawing.Bitmap prod = ScreenshotUtils.RenderView((int)Math.Round(ImageW * prop), ImageW, _mainVM, maintainScreenshotSize: true, highQuality: false);
+            System.Drawing.Bitmap prod = ScreenshotUtils.RenderView((int)Math.Round(ImageW * prop), ImageW, _mainVM);
 
             // Chroma Key
             for (int x = 0; x < prod.Width; x++)
