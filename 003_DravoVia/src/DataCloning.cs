@@ -109,7 +109,7 @@ namespace DravoVia
                 var production = doc.Trees.Where(a => a.Style == eTreeStyle.Production).FirstOrDefault(); // Production Table
                 if (production != null)
                     doc.Trees.Remove(production);
-                DataReader.ReadSteps(editSteps, doc, isPasting: false, bSetAssembly: true, clone: true);
+                DataReader.ReadSteps(editSteps, doc, false, true, true);
                 production = doc.Trees.Where(a => a.Style == eTreeStyle.Production).FirstOrDefault();
                 doc.ActiveTree = production;
                 foreach (var entity in production.Items)

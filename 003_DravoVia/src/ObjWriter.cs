@@ -7,7 +7,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Xml;
+using System.Xml.Linq;
 
 namespace DravoVia
 {
@@ -191,6 +193,86 @@ namespace DravoVia
 			matLib.Write(matFilename);
 
 			return true;
+		}
+
+		/// <summary>
+		/// Writes the points of an object (ObjReader.ReadPoints reads them back).
+		/// </summary>
+		public static void WritePoints(string filename, List<XcVector3> points)
+		{
+			var pointsElement = new XElement("Points");
+			foreach (var pt in points)
+			{
+				pointsElement.Add(new XElement("Point",
+					new XElement("X", XmlConvert.ToString(pt.X)),
+					new XElement("Y", XmlConvert.ToString(pt.Y)),
+					new XElement("Z", XmlConvert.ToString(pt.Z))));
+			}
+			new XDocument(new XElement("ObjPoints", pointsElement)).Save(filename);
+		}
+
+		/// <summary>
+		/// Writes the meshes of a model to an OBJ file, in the given measurement units (the model's are meters);
+		/// a mesh whose material is one of the materials uses "mat" and its number, as WriteMaterialsAsync names it.
+		/// </summary>
+		public static Task<bool> WriteAsync(XcModel model, string filename, string materialFileName, List<XcMaterial> materials, string units)
+		{
+			return Task.Run(() =>
+			{
+				try
+				{
+					float scale = units == "IN" ? 1 / 0.0254f : units == "FT" ? 1 / 0.3048f : units == "MM" ? 1000f : units == "CM" ? 100f : 1f;
+					using (var stream = File.CreateText(filename))
+					{
+						if (!string.IsNullOrEmpty(materialFileName))
+						{
+							stream.WriteLine("mtllib " + materialFileName);
+						}
+						stream.WriteLine("o " + model.Name);
+						int totalV = 0;
+						int totalVN = 0;
+						foreach (var mesh in model.Meshes)
+						{
+							var data = mesh.MeshData;
+							bool hasNormals = data.Normals != null && data.Normals.Length == data.Vertices.Length;
+							foreach (var v in data.Vertices)
+							{
+								var p = XcVector3.TransformPosition(v, mesh.Transform) * scale;
+								stream.WriteLine("v " + XmlConvert.ToString(p.X) + " " + XmlConvert.ToString(p.Y) + " " + XmlConvert.ToString(p.Z));
+							}
+							if (hasNormals)
+							{
+								foreach (var n in data.Normals)
+								{
+									var tn = XcVector3.TransformVector(n, mesh.Transform);
+									stream.WriteLine("vn " + XmlConvert.ToString(tn.X) + " " + XmlConvert.ToString(tn.Y) + " " + XmlConvert.ToString(tn.Z));
+								}
+							}
+							int matIndex = materials == null ? -1 : materials.IndexOf(data.Material);
+							if (matIndex >= 0)
+							{
+								stream.WriteLine("usemtl mat" + (matIndex + 1));
+							}
+							for (int i = 1; i + 2 <= data.Vertices.Length; i += 3)
+							{
+								stream.WriteLine(hasNormals
+									? $"f {totalV + i}//{totalVN + i} {totalV + i + 1}//{totalVN + i + 1} {totalV + i + 2}//{totalVN + i + 2}"
+									: $"f {totalV + i} {totalV + i + 1} {totalV + i + 2}");
+							}
+							totalV += data.Vertices.Length;
+							if (hasNormals)
+							{
+								totalVN += data.Normals.Length;
+							}
+						}
+					}
+					return true;
+				}
+				catch (Exception)
+				{
+					return false;
+				}
+			});
 		}
 	}
 }

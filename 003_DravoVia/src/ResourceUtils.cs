@@ -5,12 +5,39 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading.Tasks;
 using DravoVia.Core;
+using DravoVia.Geometry;
 
 namespace DravoVia
 {
     public static class ResourceUtils
     {
+        // Tree image names (XcEntity.ImgSource) of the load list and level items that DataImportTool reads from an
+        // export's EntityType and ImageSource and compares with the document's items: each is the image name that the
+        // tool making that item writes.
+        public const string Crane_Equipment_File = Constants.IMG_CRANE;      // ErectionManager.GetAddCrane, AutoPieceNumbers
+        public const string Crane_Zone_File = Constants.IMG_ZONE;            // ErectionManager.GetAddZone
+        public const string Crane_File = Constants.IMG_ZONE;                 // the zone a piece sits in (DataImportTool)
+        public const string Crane_Concrete_File = Constants.IMG_CONCRETE;
+        public const string Crane_DRDA_File = "Crane_DRDA_File";
+        public const string Crane_Time_File = "Crane_Time_File";
+        public const string Crane_Add_File = "/XceleRAYtorResources;component/Images/Component_Images3.png"; // TreeManager image items (CreateImages)
+        public const string Crane_Brace_File = Constants.IMG_BRACE;          // BracingManager.GetCreateBrace
+        public const string Crane_I_Beam_File = Constants.IMG_BRACE_SOLDIER; // BracingManager.GetCreateSoldier
+        public const string Crane_Angle_File = Constants.IMG_BRACE_ANGLE;    // BracingManager.GetCreateAngle
+        public const string Crane_Strap_File = Constants.IMG_BRACE_STRAP;    // BracingManager.GetCreateStrap
+        public const string Crane_BraceBeam_File = Constants.IMG_BRACE_BEAM; // BracingManager.GetCreateBraceBeam
+        public const string Crane_ChainHoist_File = Constants.IMG_DIMENSION; // XcUtils.AddDim (a chain dimension's item)
+        public const string Crane_Annotation_File = Constants.IMG_ANNOTATION; // BracingManager's annotation item
+        public static string Crane_Fence_File => ale.jnh("51", 57783);      // FencingManager's fence item
+        public const string Crane_Obj_File = Constants.IMG_OBJ;
+        public const string Level_File = Constants.IMG_LEVEL;                // EditLevelsTool
+        public const string Level_Add_File = Constants.IMG_LEVEL;            // EditLevelsTool.AddLevel
+
+        /// <summary>The prefix (GetFile) of the object and material files a document's resources hold.</summary>
+        public const string GenericFileTypeFilters = "Resources";
+
         public static void AddImage(XcDoc activeDoc, XcEntity resourceEntity, string name, Bitmap bmp, bool compress = false)
         {
             using (MemoryStream stream = new MemoryStream())
@@ -142,6 +169,28 @@ namespace DravoVia
 
             return new FileInfo(tempPath);
          
+        }
+        /// <summary>
+        /// Writes materials to an MTL file, named "mat" and their number (as ObjWriter.WriteAsync uses them).
+        /// </summary>
+        public static Task<bool> WriteMaterialsAsync(string filename, List<XcMaterial> materials)
+        {
+            return Task.Run(() =>
+            {
+                try
+                {
+                    var library = new MaterialLibrary();
+                    for (int i = 0; i < materials.Count; i++)
+                    {
+                        library.Materials.Add(new Material { Name = "mat" + (i + 1), Ambient = materials[i].AmbientColor, Diffuse = materials[i].DiffuseColor, Specular = materials[i].SpecularColor });
+                    }
+                    return library.Write(filename);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            });
         }
         public static bool FileInResources(XcDoc activeDoc, string identifier, string prefix)
         {

@@ -169,6 +169,20 @@ namespace DravoVia
                 activeDoc.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.OnActiveDocSearchFilterChanged);
             }
         }
+        /// <summary>
+        /// Makes the bounding box of each mesh of the entity's geometry, each kept by its own mesh.
+        /// </summary>
+        private void GenerateUniqueBoundingBox(XcEntity ent)
+        {
+            if (ent.Geometry is XcModel model)
+            {
+                model.Meshes.ForEach(mesh => mesh.GetExtents(false));
+            }
+            else
+            {
+                ent.Geometry?.GetExtents(false);
+            }
+        }
         private void OnActiveDocSearchFilterChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (e.PropertyName == SearchFilter.Translate() && _searchResultsWindow != null)

@@ -257,15 +257,15 @@ namespace DravoVia
 			var selectedGeometries = _mainWindowViewModel.ActiveDoc.SelectedEntities.Where(s => s.Geometry is XcModel).ToList();
 			if (selectedGeometries.Count == 0)
 				return;
-			var model = new XcModel { Label = selectedGeometries.First().Label, Name= selectedGeometries.First().TreeName };
+			var model = new XcModel { Label = selectedGeometries.First().MarkNumber, Name= selectedGeometries.First().TreeName };
 			var materials = new List<XcMaterial>();
 			var parts = new HashSet<string>();
 			foreach (var selectedGeometrie in selectedGeometries)
 			{
 				model.Meshes.Add((XcMesh)selectedGeometrie.Geometry);
-				if (!String.IsNullOrEmpty(selectedGeometrie.PartFileName))
+				if (!String.IsNullOrEmpty(selectedGeometrie.ObjPath))
 				{
-					parts.Add(Path.GetFileNameWithoutExtension(selectedGeometrie.PartFileName));
+					parts.Add(Path.GetFileNameWithoutExtension(selectedGeometrie.ObjPath));
 				}
 				else
 				{
@@ -297,7 +297,7 @@ namespace DravoVia
 				// this is async to avoid freezes while writing large files
 				string err;
 				bool result = await ObjWriter.WriteAsync(model, filename, Path.GetFileName(materialFile), materials,
-					_mainWindowViewModel.Settings.UserSettings.UnitLength);
+					_mainWindowViewModel.Settings.UserSettings.SelectedMeasurementUnits);
 				if (result == false)
 				{
 					err = "Error during obj writing";

@@ -8,5 +8,8 @@ namespace DravoVia.Properties
     {
         internal static string string_131 => StringDecryptor.Decrypt(string.Empty, 131);
         internal static string string_132 => StringDecryptor.Decrypt(string.Empty, 132);
+
+        /// <summary>Command icon names (Command.IconLarge, under /Resources/Icons/).</summary>
+        internal static string ico_Drawings => "ico_Drawings.png";
     }
 }

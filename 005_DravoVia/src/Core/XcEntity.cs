@@ -167,6 +167,11 @@ namespace DravoVia.Core
         public eDocApplication DocApplication => _doc != null ? _doc.GetApplcationType() : eDocApplication.Unknown;
 
         /// <summary>
+        /// The object type of an item of a Tekla model (auto activities match it), null for other models.
+        /// </summary>
+        public string TeklaClass => DocApplication == eDocApplication.Tekla && !string.IsNullOrEmpty(ObjectType) ? ObjectType : null;
+
+        /// <summary>
         /// The kind of entity, from the object type.
         /// </summary>
         public eStWpcEEntityType EntityType => DocTranslator.GetEntityType(this, _doc);
@@ -516,6 +521,21 @@ namespace DravoVia.Core
         /// The points dimensioned for the item.
         /// </summary>
         public List<XcVector3> DimensionSet { get; } = new List<XcVector3>();
+
+        /// <summary>
+        /// Whether the item is an extruded polygon (the tree image FencingTool looks for).
+        /// </summary>
+        public bool IsExtruded => ImgSource == "ExtrudedPoly" || ImgSource == "ExtrudedPolygon";
+
+        /// <summary>
+        /// Whether the item is a component read from an object file (the tree image TreeManager gives it).
+        /// </summary>
+        public bool IsComponent => ImgSource == "/XceleRAYtorResources;component/Images/Component_Images.png";
+
+        /// <summary>
+        /// The program's own object the item stands for (a crane of the crane tree).
+        /// </summary>
+        public object XceleRAYtorObject { get; set; }
 
         public bool IsDimensionEnabled
         {
