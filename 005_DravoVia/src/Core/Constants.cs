@@ -10,12 +10,28 @@ public class Constants
     public const string DELIMETER_SAVE = "|";
     public const string DELIMETER_SCHEMA_ITEM = "~";
     public const string METRIC = "Metric";
+    /// <summary>The keyboard settings' texts that are no key (KeyboardSettingItem.Key refuses them): hidden strings, like the others it refuses; handed on to the StringDecryptor linked from 009 (no key ships, so a read throws at run time).</summary>
+    public static string RECEPTIVE_STRING_MULTIPLE_KEYS => StringDecryptor.Decrypt("RECEPTIVE_STRING_MULTIPLE_KEYS", 0);
+    public static string RECEPTIVE_STRING_NUMERIC => StringDecryptor.Decrypt("RECEPTIVE_STRING_NUMERIC", 0);
     /// <summary>Keys of the view model's tools (the tool's class name, as it registers them).</summary>
     public const string TOOL_NAME_SHIP = "ShippingTool";
     public const string TOOL_NAME_MARK_DATA = "MarkDataTool";
     /// <summary>Image sources the shipping tool finds a selection's trailer and equipment by.</summary>
     public const string USE_AS_TRAILER = "Trailer";
     public const string USE_AS_EQUIPMENT = "Equipment";
+    /// <summary>Custom data keys and values of the shipping tool's trailers and racks (ShippingTool.3.cs). The stretch and
+    /// the tandem position are the keys the trailer's geometry reads (ShippingTool.5.cs), the tandem's default the 64 it
+    /// and the tandem window take when unset; every other value is the member's own name.</summary>
+    public const string TRAILER_EXPANSION = "slideAdjust";
+    public const string TANDEM_POSITION = "axleStart";
+    public const string TANDEM_POSITION_SINGLE = "64";
+    public const string ENTITY_TYPE = "ENTITY_TYPE";
+    public const string TRAILER_SINGLE = "TRAILER_SINGLE";
+    public const string TRAILER_TANDEM = "TRAILER_TANDEM";
+    public const string BLOCK_HEIGHT = "BLOCK_HEIGHT";
+    public const string RACK_HEIGHT = "RACK_HEIGHT";
+    public const string RACKTILT = "RACKTILT";
+    public const string RACKTILT_1 = "RACKTILT_1";
     public const string METRIC_MM = "Metric (mm)";
     public const string IMPERIAL = "Imperial";
     public const string IMPERIAL_DECIMAL = "Imperial (Decimal)";
