@@ -211,7 +211,7 @@ namespace DravoVia {
 			if (doc == null)
 				return;
 
-			global::MarkNumberUndoCommand b = new global::MarkNumberUndoCommand(_mainVM, doc);
+			global::CopyMarkEditsCommand b = new global::CopyMarkEditsCommand(_mainVM, doc);
 			b.Execute();
 			doc.InsertUndoCommand(b);
 
@@ -232,7 +232,7 @@ namespace DravoVia {
 			if (doc == null)
 				return;
 
-			global::MarkNumberUndoCommand b = new global::MarkNumberUndoCommand(_mainVM, doc);
+			global::CopyMarkEditsCommand b = new global::CopyMarkEditsCommand(_mainVM, doc);
 			b.Execute();
 			doc.InsertUndoCommand(b);
 
@@ -268,7 +268,7 @@ namespace DravoVia {
 			if (doc == null)
 				return;
 
-			global::MarkNumberUndoCommand b = new global::MarkNumberUndoCommand(_mainVM, doc);
+			global::CopyMarkEditsCommand b = new global::CopyMarkEditsCommand(_mainVM, doc);
 			b.Execute();
 			doc.InsertUndoCommand(b);
 
@@ -295,7 +295,7 @@ namespace DravoVia {
 			if (doc == null)
 				return;
 
-			global::MarkNumberUndoCommand b = new global::MarkNumberUndoCommand(_mainVM, doc);
+			global::CopyMarkEditsCommand b = new global::CopyMarkEditsCommand(_mainVM, doc);
 			b.Execute();
 			doc.InsertUndoCommand(b);
 

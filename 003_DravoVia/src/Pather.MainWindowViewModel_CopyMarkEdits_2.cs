@@ -39,7 +39,7 @@ internal sealed class CopyMarkEditsCommand : XcCommand
 
 	public override void UnExecute()
 	{
-		MarkEditTool markEditTool = _mainVM.Tools["Mark Edit"] as MarkEditTool;
+		MarkEditTool markEditTool = _mainVM.Tools[nameof(MarkEditTool)] as MarkEditTool;
 		markEditTool.SelectedMarks.Clear();
 		markEditTool.SelectedMark = null;
 		markEditTool.MarkNumbers.Clear();
