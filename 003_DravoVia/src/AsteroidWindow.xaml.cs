@@ -21,7 +21,7 @@ namespace DravoVia
         void AsteroidWindow_Closed(object? sender, EventArgs e)
         {
             // uncheck tool button
-            MainWindowViewModel.Instance.Tools["Asteroid Removal"].IsActive = false;
+            MainWindowViewModel.Instance.Tools[nameof(Asteroids)].IsActive = false;
         }
     }
 }

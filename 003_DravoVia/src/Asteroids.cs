@@ -223,7 +223,7 @@ namespace DravoVia
 
             this._mainVM.UseKeyBindings = false;
 
-            this.Cal = (_mainVM.Tools["Calibration"] as CalibrationTool).SelectedCalibration;
+            this.Cal = (_mainVM.Tools[nameof(CalibrationTool)] as CalibrationTool).SelectedCalibration;
 
             XcExtents ex = new XcExtents();
             foreach (var pt in this.Cal.CalibrationPoints)

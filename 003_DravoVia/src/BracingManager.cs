@@ -312,7 +312,7 @@ namespace DravoVia
         {
             XcDoc doc = MainVM.ActiveDoc;
 
-            ObjectFacePlacementTool objFacePlacementTool = MainVM.Tools["ObjectFacePlacement"] as ObjectFacePlacementTool;
+            ObjectFacePlacementTool objFacePlacementTool = MainVM.Tools[nameof(ObjectFacePlacementTool)] as ObjectFacePlacementTool;
             _ = MainVM.Tools["FreePlace"];
 
             if (doc == null)

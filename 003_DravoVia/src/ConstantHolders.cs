@@ -734,7 +734,7 @@ namespace DravoVia
         public const string ERECTION_WELD_ANN = "ERECTION_WELD_ANN";
         public const string ERECTIONPLATE_ANNOTATION = "ERECTIONPLATE_ANNOTATION";
         public const string IFC_CLASS_STEEL = "IFC_CLASS_STEEL";
-        public const string TOOLBOX_D_ERM_ID = "TOOLBOX_D_ERM_ID";
+        public const string TOOLBOX_D_ERM_ID = nameof(ErectionDimensionTool);
         public const string WPC_ELEM_DERIVED = "WPC_ELEM_DERIVED";
     }
 

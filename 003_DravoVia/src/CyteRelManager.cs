@@ -57,7 +57,7 @@ namespace DravoVia
                     List<PtDrawingRevision> ptDrawingRevisions = new List<PtDrawingRevision> ();
                     var result = cyteRelService.ReadDrawingRevisions(ptJob, ptDrawingRevisions);
 
-                    RevisionManagmentTool revTool = _mainVM.Tools["Revision Management Tool"] as RevisionManagmentTool;
+                    RevisionManagmentTool revTool = _mainVM.Tools[RevisionManagmentTool.NAME] as RevisionManagmentTool;
 
                     if (result.Success && ptDrawingRevisions.Count > 0)
                     {

@@ -138,11 +138,11 @@ namespace DravoVia
                         }
                     }
                 }
-                (mainVM.Tools["Surface"] as SurfaceInfoTool).CreateGeometry();
+                (mainVM.Tools[nameof(SurfaceInfoTool)] as SurfaceInfoTool).CreateGeometry();
                 mainVM.LaserManager.CreateGeometry();
                 mainVM.FallProtectionManager.CreateGeometry();
-                (mainVM.Tools["Ship"] as ShippingTool).UpdateAllGeometry();
-                (mainVM.Tools["Storage"] as StorageTool).UpdateAllGeometry();
+                (mainVM.Tools[nameof(ShippingTool)] as ShippingTool).UpdateAllGeometry();
+                (mainVM.Tools[nameof(StorageTool)] as StorageTool).UpdateAllGeometry();
 
             }
             mainVM.DisplayMessage("Success!");

@@ -21,7 +21,7 @@ namespace DravoVia
         /// <param name="doc">The XCDoc on which to set the concrete color</param>
         public static void SetConcreteWhite(XcDoc doc)
         {
-            XcTree tree = doc.GetTree(eTreeStyle.Default);
+            XcTree tree = doc.GetTree(eTreeStyle.Full);
             if (tree == null)
             {
                 return;
@@ -48,7 +48,7 @@ namespace DravoVia
         /// <param name="settings">The settings to retrieve the color from</param>
         public static void SetConcreteColors(XcDoc doc, XcSettings settings)
         {
-            XcTree tree = doc.GetTree(eTreeStyle.Default);
+            XcTree tree = doc.GetTree(eTreeStyle.Full);
             if (tree == null)
             {
                 return;
@@ -147,7 +147,7 @@ namespace DravoVia
             }
             if (XcUtils.IsProductionAssembly(doc))
             {
-                List<XcEntity> ents = doc.GetTree(eTreeStyle.Default).GetFlatTreeItems();
+                List<XcEntity> ents = doc.GetTree(eTreeStyle.Full).GetFlatTreeItems();
                 XcTree erecttree = doc.GetTree(eTreeStyle.Section);
                 if (erecttree != null && erecttree.Items.Count == 1)
                 {

@@ -10,7 +10,7 @@ namespace DravoVia {
         private MainWindowViewModel vm;
         public IfcOverlayWindow(MainWindowViewModel vm) {
             this.vm=vm;
-            DataContext=vm.Tools["IfcOverlay"];
+            DataContext=vm.Tools[nameof(IfcOverlayTool)];
             InitializeComponent();
             GraphicsOptionsManager.ApplyTheme(this);
             Closing+=IfcOverlayWindow_Closing;//what happens once dialog is closing
@@ -21,15 +21,15 @@ namespace DravoVia {
         }
 
         private void x_MouseDoubleClick(object sender,MouseButtonEventArgs e) {
-            (vm.Tools["IfcOverlaySlideX"] as IfcOverlayTool)?.ResetX();
+            (vm.Tools[nameof(IfcOverlayTool)] as IfcOverlayTool)?.ResetX();
         }
 
         private void y_MouseDoubleClick(object sender,MouseButtonEventArgs e) {
-            (vm.Tools["IfcOverlaySlideY"] as IfcOverlayTool)?.ResetY();
+            (vm.Tools[nameof(IfcOverlayTool)] as IfcOverlayTool)?.ResetY();
         }
 
         private void z_MouseDoubleClick(object sender,MouseButtonEventArgs e) {
-            (vm.Tools["IfcOverlaySlideZ"] as IfcOverlayTool)?.ResetZ();
+            (vm.Tools[nameof(IfcOverlayTool)] as IfcOverlayTool)?.ResetZ();
         }
     }
 }

@@ -369,7 +369,7 @@ namespace DravoVia
                     }
                     TreeBuilder.AttachGeometry(ActiveDoc_);
 
-                    foreach (XcEntity existingEntity in ActiveDoc_.GetTree(eTreeStyle.eTreeTypes).GetFlatTreeItems(true))
+                    foreach (XcEntity existingEntity in ActiveDoc_.GetTree(eTreeStyle.GroupIfcTypes).GetFlatTreeItems(true))
                     {
                         if (existingEntity.Geometry != null)
                         {

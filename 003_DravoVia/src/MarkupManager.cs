@@ -282,15 +282,15 @@ namespace DravoVia
                     }
                     if (this.Markup.ErectionDimToolRunning)
                     {
-                        mainVM.Tools["nav/Tools/ErectionDimension"].IsActive = true;
+                        mainVM.Tools[nameof(ErectionDimensionTool)].IsActive = true;
                     }
                     if (this.Markup.ErectionEmbedPlanToolRunning)
                     {
-                        mainVM.Tools["nav/Tools/ErectionEmbedPlan"].IsActive = true;
+                        mainVM.Tools[nameof(ErectionEmbedPlanTool)].IsActive = true;
                     }
                     if (this.Markup.ErectionWallLayoutToolRunning)
                     {
-                        mainVM.Tools["nav/Tools/WallLayout"].IsActive = true;
+                        mainVM.Tools[nameof(ErectionWallLayoutTool)].IsActive = true;
                     }
                     await Task.Factory.StartNew(() => System.Threading.Thread.Sleep(1));
 
@@ -409,9 +409,9 @@ namespace DravoVia
             markup.Author = currentWindowsUser;
             markup.Date = DateTime.Today.Date.ToString("MM/dd/yy");
 
-            markup.ErectionDimToolRunning = this.mainVM.Tools["nav/Tools/ErectionDimension"].IsActive;
-            markup.ErectionEmbedPlanToolRunning = this.mainVM.Tools["nav/Tools/ErectionEmbedPlan"].IsActive;
-            markup.ErectionWallLayoutToolRunning = this.mainVM.Tools["nav/Tools/WallLayout"].IsActive;
+            markup.ErectionDimToolRunning = this.mainVM.Tools[nameof(ErectionDimensionTool)].IsActive;
+            markup.ErectionEmbedPlanToolRunning = this.mainVM.Tools[nameof(ErectionEmbedPlanTool)].IsActive;
+            markup.ErectionWallLayoutToolRunning = this.mainVM.Tools[nameof(ErectionWallLayoutTool)].IsActive;
             if (doc.SelectedMarkup != null)
             {
                 XcMarkup? parent = doc.Markups.FirstOrDefault(x => x.Children.Contains(doc.SelectedMarkup));

@@ -30,7 +30,7 @@ namespace DravoVia
 
             this.mainVM = mainVM;
             trailer = ent;
-            shippingTool = mainVM.Tools["Shipping"] as ShippingTool;
+            shippingTool = mainVM.Tools[nameof(ShippingTool)] as ShippingTool;
 
             moveTrailerControl = new MoveObjControl(ent, group, mainVM, useFeet);           
             moveObjContainer.Child = moveTrailerControl;

@@ -21,7 +21,7 @@ internal sealed class CopyMarkEditsCommand : XcCommand
 	public override void Execute()
 	{
 		_sourceMarkNumbers = new Dictionary<string, List<XcEntity>>();
-		XcTree tree = _doc.Trees.Where(t => t.Style == eTreeStyle.Standard).FirstOrDefault();
+		XcTree tree = _doc.Trees.Where(t => t.Style == eTreeStyle.Full).FirstOrDefault();
 		if (tree == null)
 		{
 			return;

@@ -79,7 +79,7 @@ namespace DravoVia
 
         private void ImportMarkAnnotation()
         {
-            StorageTool storageTool = _mainVM.Tools["Storage"] as StorageTool;
+            StorageTool storageTool = _mainVM.Tools[nameof(StorageTool)] as StorageTool;
             if (storageTool != null)
                 storageTool.ImportMarkAnnotation();
         }
@@ -137,7 +137,7 @@ namespace DravoVia
                 MoveEquipmentCommand.DoExecute(null);
             else
             {
-                StorageTool storageTool = _mainVM.Tools["Storage"] as StorageTool;
+                StorageTool storageTool = _mainVM.Tools[nameof(StorageTool)] as StorageTool;
                 if (storageTool != null)
                     storageTool.MoveStorageCommand.DoExecute(null);
             }

@@ -1285,7 +1285,7 @@ namespace DravoVia
                 {
                     if (postProcess.IncludeStorage && postProcess.SelectedStorage != null)
                     {
-                        var storageTool = mainVM.Tools["Storage"] as StorageTool;
+                        var storageTool = mainVM.Tools[nameof(StorageTool)] as StorageTool;
                         storageTool.PostProcessing = true;
                         storageTool.ImportPresetStorage(postProcess.SelectedStorage);
                         storageTool.PostProcessing = false;
@@ -1299,7 +1299,7 @@ namespace DravoVia
                             handlingSettingPreset = postProcess.SelectedShippingPreset;
                         }
 
-                        var shippingTool = mainVM.Tools["Shipping"] as ShippingTool;
+                        var shippingTool = mainVM.Tools[nameof(ShippingTool)] as ShippingTool;
                         shippingTool.ImportPresetShipping(handlingSettingPreset, true);
                     }
                 }

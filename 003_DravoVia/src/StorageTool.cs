@@ -576,7 +576,7 @@ namespace DravoVia
         private void MoveHandling()
         {
 
-            ShippingTool shipTool = _mainVM.Tools["Shipping"] as ShippingTool;
+            ShippingTool shipTool = _mainVM.Tools[nameof(ShippingTool)] as ShippingTool;
             if (shipTool != null)
                 shipTool.MoveHandlingCommand.DoExecute(null);
         }
