@@ -63,6 +63,7 @@ namespace DravoVia
                 return;
             }
             UsageReportUtils.AddRecord(UsageReportUtils.Init_Graphics, $"01 Setup graphics engine: {stopWatch.ElapsedMilliseconds} ms");
+            UsageReportUtils.GLControlInitialized = true;
 
             viewModel = new MainWindowViewModel(graphicsControl.Content as FrameworkElement, graphics, new DravoVia.UI.DialogService(), null);
 

@@ -66,9 +66,6 @@ namespace DravoVia
             //Allows access publically, within same thread as creation
             Instance_ = this;
 
-            LicenseManager_ = new LicensingViewModel();
-            LicenseManager_.LicensingWindowClosed += OnLicensesUpdated;
-
             Log.Info("Main Window Starting Initialize");
             Graphics.ActiveScene = new XcScene();
 
@@ -88,6 +85,10 @@ namespace DravoVia
                 Settings_.CustomPath = settingsPath;
             
             Settings_.Load();
+
+            // the licences are read once the settings are: their update shows or hides the panes the settings keep
+            LicenseManager_ = new LicensingViewModel();
+            LicenseManager_.LicensingWindowClosed += OnLicensesUpdated;
            
             if (HasTouchInput())
             {
