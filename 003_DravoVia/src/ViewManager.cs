@@ -250,7 +250,7 @@ namespace DravoVia
 
         /// <summary>
         /// Gives the geometry of the items of the active tree (or of one item and its children) the visibility of
-        /// their items.
+        /// their items, then tells the view's listeners (ViewEvent.UpdateVisibilities).
         /// </summary>
         public void ShowHideTreeItems(XcEntity root = null)
         {
@@ -264,6 +264,7 @@ namespace DravoVia
                 if (entity.Geometry != null)
                     entity.Geometry.IsVisible = entity.IsVisible;
             }
+            ViewEventFired?.Invoke(this, new ViewEventArgs(ViewEvent.UpdateVisibilities));
             _mainVM.Refresh();
         }
 
