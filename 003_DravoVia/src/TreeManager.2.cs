@@ -79,7 +79,7 @@ namespace DravoVia
             ImportObjCommand = Command.CreateNew(this.ImportObj, "", "", "", "", eCommandLocation.FileMenu, eLicenseTypes.Default);
             ExportObjCommand = Command.CreateNew(this.ExportObj, "");
             CloneDataCommand = Command.CreateNew(this.CloneData, "", "", "", "", eCommandLocation.DeviceContextMenu, eLicenseTypes.Simulation, eKeyModifiers.None, eKeyModifiers.None);
-            DeleteCommand = Command.CreateNew(this.Delete, "", "", "", "", eCommandLocation.ScenePopup, eLicenseTypes.LaserProfilingV2, eKeyModifiers.None, eKeyModifiers.None);
+            DeleteCommand = Command.CreateNew(this.Delete, "", "", "Delete", "", eCommandLocation.ScenePopup, eLicenseTypes.LaserProfilingV2, eKeyModifiers.None, eKeyModifiers.None);
             ShowPieceTextWindow = Command.CreateNew(this.TogglePieceTextWindow, "");
             
             SetupOptions();
