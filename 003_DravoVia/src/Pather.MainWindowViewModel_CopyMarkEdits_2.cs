@@ -21,7 +21,7 @@ internal sealed class CopyMarkEditsCommand : XcCommand
 	public override void Execute()
 	{
 		_sourceMarkNumbers = new Dictionary<string, List<XcEntity>>();
-		XcTree tree = _doc.Trees.Where(t => t.Style == eTreeStyle.Standard).FirstOrDefault();
+		XcTree tree = _doc.Trees.Where(t => t.Style == eTreeStyle.Full).FirstOrDefault();
 		if (tree == null)
 		{
 			return;
@@ -39,7 +39,7 @@ internal sealed class CopyMarkEditsCommand : XcCommand
 
 	public override void UnExecute()
 	{
-		MarkEditTool markEditTool = _mainVM.Tools["Mark Edit"] as MarkEditTool;
+		MarkEditTool markEditTool = _mainVM.Tools[nameof(MarkEditTool)] as MarkEditTool;
 		markEditTool.SelectedMarks.Clear();
 		markEditTool.SelectedMark = null;
 		markEditTool.MarkNumbers.Clear();
