@@ -192,8 +192,8 @@ namespace DravoVia
                     optionOne.OptionText = "Collisions with Selected Only";
                     optionTwo.OptionText = "Collisions with all Visible Entities";
 
-                    optionOne.UriString = "pack://application:,,,/DravoVia.UI;component/Images/Cancel_16.png";
-                    optionTwo.UriString = "pack://application:,,,/DravoVia.UI;component/Images/Camera_16.png";
+                    optionOne.UriString = "../DravoVia.UI;component/Images/Cancel_16.png";
+                    optionTwo.UriString = "../DravoVia.UI;component/Images/Camera_16.png";
 
                     optionsDialog.Options.Add(optionOne);
                     optionsDialog.Options.Add(optionTwo);

@@ -102,7 +102,7 @@ namespace DravoVia
                     TextBlock textblock = new TextBlock();
                     string uri = "/Icons/" + button.UriString;
                     Image image = new Image();
-                    image.Source = new BitmapImage(new Uri(uri));
+                    image.Source = new BitmapImage(new Uri(uri, UriKind.Relative));
                     image.Width = 16;
                     image.Height = 16;
                     textblock.Text = button.OptionText;
