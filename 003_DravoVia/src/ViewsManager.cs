@@ -778,9 +778,6 @@ namespace DravoVia
 			bo1.OptionText = Strings.StrLine_Drawing;
 			bo2.OptionText = Strings.StrScreenshot;
 
-			bo1.UriString = "https://wiki.example/Drawing_Views_in_Export_PDF";
-			bo2.UriString = "https://wiki.example/Drawing_Views_in_Export_PDF";
-
 			win.Options.Add(bo1);
 			win.Options.Add(bo2);
 
