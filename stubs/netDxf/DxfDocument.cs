@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Text;
 using netDxf.Entities;
 using netDxf.Tables;
@@ -14,13 +13,11 @@ namespace netDxf
     public class DxfDocument
     {
         private readonly List<(int Code, string Value)> _pairs;
-        private readonly Encoding _encoding;
         private readonly List<Layer> _layers = new List<Layer>();
 
-        private DxfDocument(List<(int Code, string Value)> pairs, Encoding encoding)
+        private DxfDocument(List<(int Code, string Value)> pairs)
         {
             _pairs = pairs;
-            _encoding = encoding;
             for (int i = 0; i < _pairs.Count; i++)
             {
                 if (_pairs[i].Code != 0 || _pairs[i].Value.Trim() != "LAYER") continue;
@@ -35,27 +32,18 @@ namespace netDxf
             }
         }
 
-        public IReadOnlyList<Layer> Layers => _layers;
+        public IEnumerable<Layer> Layers => _layers;
 
         public DrawingEntities Entities { get; } = new DrawingEntities();
 
-        /// <summary>Reads an ASCII DXF file (text of group code / value line pairs).</summary>
+        /// <summary>Reads an ASCII DXF file (text of group code / value line pairs), byte for byte through Latin-1.</summary>
         public static DxfDocument Load(string file)
         {
-            byte[] bytes = File.ReadAllBytes(file);
-            if (Encoding.ASCII.GetString(bytes, 0, Math.Min(bytes.Length, 18)) == "AutoCAD Binary DXF")
-                throw new NotSupportedException("Binary DXF files are not supported: " + file);
-
-            // Files before AutoCAD 2007 (AC1021) are in an ANSI code page, kept byte for byte through Latin-1; later ones are UTF-8.
-            List<(int Code, string Value)> pairs = Parse(Encoding.Latin1.GetString(bytes), file);
-            string version = HeaderValue(pairs, "$ACADVER", 1);
-            Encoding encoding = Encoding.Latin1;
-            if (version != null && string.CompareOrdinal(version, "AC1021") >= 0)
-            {
-                encoding = new UTF8Encoding(false);
-                pairs = Parse(encoding.GetString(bytes).TrimStart('\uFEFF'), file);
-            }
-            return new DxfDocument(pairs, encoding);
+            string[] lines = File.ReadAllText(file, Encoding.Latin1).Split('\n');
+            List<(int Code, string Value)> pairs = new List<(int Code, string Value)>();
+            for (int i = 0; i + 1 < lines.Length && lines[i].Trim().Length > 0; i += 2)
+                pairs.Add((int.Parse(lines[i].Trim(), CultureInfo.InvariantCulture), lines[i + 1].TrimEnd('\r')));
+            return new DxfDocument(pairs);
         }
 
         /// <summary>Writes the drawing with the added entities at the end of its ENTITIES section.</summary>
@@ -63,7 +51,7 @@ namespace netDxf
         {
             List<(int Code, string Value)> pairs = new List<(int Code, string Value)>(_pairs);
             string version = HeaderValue(pairs, "$ACADVER", 1);
-            bool subclassMarkers = version != null && string.CompareOrdinal(version, "AC1009") > 0;
+            bool subclassMarkers = version != null && string.CompareOrdinal(version.Trim(), "AC1009") > 0;
 
             // Handles continue from the header's $HANDSEED; the owner of the entities is the model space block record.
             int seedIndex = HeaderValueIndex(pairs, "$HANDSEED", 5);
@@ -71,7 +59,7 @@ namespace netDxf
             string owner = ModelSpaceHandle(pairs);
 
             List<(int Code, string Value)> added = new List<(int Code, string Value)>();
-            foreach (EntityObject entity in Entities)
+            foreach (EntityObject entity in Entities.Items)
             {
                 added.Add((0, entity.DxfName));
                 if (seedIndex >= 0)
@@ -88,47 +76,20 @@ namespace netDxf
                 pairs[seedIndex] = (5, nextHandle.ToString("X", CultureInfo.InvariantCulture));
 
             int sectionEnd = EntitiesSectionEnd(pairs);
-            if (sectionEnd >= 0)
+            if (sectionEnd < 0)
             {
-                pairs.InsertRange(sectionEnd, added);
-            }
-            else
-            {
+                // No ENTITIES section: one is put before the end of the file.
+                sectionEnd = pairs.FindIndex(p => p.Code == 0 && p.Value.Trim() == "EOF");
                 added.Insert(0, (0, "SECTION"));
                 added.Insert(1, (2, "ENTITIES"));
                 added.Add((0, "ENDSEC"));
-                int eof = pairs.FindIndex(p => p.Code == 0 && p.Value.Trim() == "EOF");
-                if (eof < 0)
-                {
-                    pairs.AddRange(added);
-                    pairs.Add((0, "EOF"));
-                }
-                else
-                {
-                    pairs.InsertRange(eof, added);
-                }
             }
+            pairs.InsertRange(sectionEnd, added);
 
             StringBuilder text = new StringBuilder();
             foreach (var (code, value) in pairs)
                 text.Append(code.ToString(CultureInfo.InvariantCulture).PadLeft(3)).Append("\r\n").Append(value).Append("\r\n");
-            File.WriteAllBytes(file, _encoding.GetBytes(text.ToString()));
-        }
-
-        private static List<(int Code, string Value)> Parse(string text, string file)
-        {
-            string[] lines = text.Split('\n');
-            List<(int Code, string Value)> pairs = new List<(int Code, string Value)>();
-            int count = lines.Length;
-            while (count > 0 && lines[count - 1].Trim().Length == 0) count--;
-            if (count % 2 != 0) throw new InvalidDataException("Not a DXF file (odd number of lines): " + file);
-            for (int i = 0; i < count; i += 2)
-            {
-                if (!int.TryParse(lines[i].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int code))
-                    throw new InvalidDataException($"Not a DXF file (line {i + 1} is no group code): {file}");
-                pairs.Add((code, lines[i + 1].TrimEnd('\r')));
-            }
-            return pairs;
+            File.WriteAllText(file, text.ToString(), Encoding.Latin1);
         }
 
         private static int HeaderValueIndex(List<(int Code, string Value)> pairs, string variable, int code)
@@ -140,7 +101,7 @@ namespace netDxf
         private static string HeaderValue(List<(int Code, string Value)> pairs, string variable, int code)
         {
             int i = HeaderValueIndex(pairs, variable, code);
-            return i < 0 ? null : pairs[i].Value.Trim();
+            return i < 0 ? null : pairs[i].Value;
         }
 
         private static string ModelSpaceHandle(List<(int Code, string Value)> pairs)
@@ -172,18 +133,10 @@ namespace netDxf
     }
 
     /// <summary>The entities added to a drawing.</summary>
-    public class DrawingEntities : IEnumerable<EntityObject>
+    public class DrawingEntities
     {
-        private readonly List<EntityObject> _entities = new List<EntityObject>();
+        internal readonly List<EntityObject> Items = new List<EntityObject>();
 
-        public void Add(EntityObject entity)
-        {
-            if (entity == null) throw new ArgumentNullException(nameof(entity));
-            _entities.Add(entity);
-        }
-
-        public IEnumerator<EntityObject> GetEnumerator() => _entities.GetEnumerator();
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        public void Add(EntityObject entity) => Items.Add(entity);
     }
 }

@@ -14,9 +14,9 @@ namespace netDxf
             Z = z;
         }
 
-        public double X { get; set; }
-        public double Y { get; set; }
-        public double Z { get; set; }
+        internal double X { get; }
+        internal double Y { get; }
+        internal double Z { get; }
     }
 }
 
@@ -41,13 +41,7 @@ namespace netDxf.Entities
     /// <summary>A drawing entity: knows its layer and writes its own group codes.</summary>
     public abstract class EntityObject
     {
-        private Layer _layer = Layer.Default;
-
-        public Layer Layer
-        {
-            get => _layer;
-            set => _layer = value ?? Layer.Default;
-        }
+        public Layer Layer { internal get; set; } = Layer.Default;
 
         /// <summary>The DXF entity name (LINE, POINT ...).</summary>
         internal abstract string DxfName { get; }
@@ -70,37 +64,37 @@ namespace netDxf.Entities
 
     public class Line : EntityObject
     {
+        private readonly Vector3 _startPoint;
+        private readonly Vector3 _endPoint;
+
         public Line(Vector3 startPoint, Vector3 endPoint)
         {
-            StartPoint = startPoint;
-            EndPoint = endPoint;
+            _startPoint = startPoint;
+            _endPoint = endPoint;
         }
-
-        public Vector3 StartPoint { get; set; }
-        public Vector3 EndPoint { get; set; }
 
         internal override string DxfName => "LINE";
         internal override string SubclassMarker => "AcDbLine";
 
         internal override IEnumerable<(int Code, string Value)> GetData()
         {
-            foreach (var pair in Coordinates(10, StartPoint)) yield return pair;
-            foreach (var pair in Coordinates(11, EndPoint)) yield return pair;
+            foreach (var pair in Coordinates(10, _startPoint)) yield return pair;
+            foreach (var pair in Coordinates(11, _endPoint)) yield return pair;
         }
     }
 
     public class Point : EntityObject
     {
+        private readonly Vector3 _position;
+
         public Point(Vector3 position)
         {
-            Position = position;
+            _position = position;
         }
-
-        public Vector3 Position { get; set; }
 
         internal override string DxfName => "POINT";
         internal override string SubclassMarker => "AcDbPoint";
 
-        internal override IEnumerable<(int Code, string Value)> GetData() => Coordinates(10, Position);
+        internal override IEnumerable<(int Code, string Value)> GetData() => Coordinates(10, _position);
     }
 }
