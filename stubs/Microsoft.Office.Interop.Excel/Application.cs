@@ -33,33 +33,31 @@ namespace Microsoft.Office.Interop.Excel
 
         public Sheets Sheets => ActiveWorkbook?.Sheets;
 
-        public Sheets Worksheets => ActiveWorkbook?.Worksheets;
+        public Sheets Worksheets => ActiveWorkbook?.Sheets;
 
         /// <summary>Showing the application hands its workbooks to the user: each is saved as CSV files.</summary>
         public bool Visible
         {
-            get => _visible;
+            internal get => _visible;
             set
             {
                 _visible = value;
                 if (value)
-                    foreach (Workbook book in Workbooks)
+                    foreach (Workbook book in Workbooks.Books)
                         book.SaveAll();
             }
         }
     }
 
-    public class Workbooks : IEnumerable<Workbook>
+    public class Workbooks
     {
         private readonly Application _application;
-        private readonly List<Workbook> _books = new List<Workbook>();
+        internal readonly List<Workbook> Books = new List<Workbook>();
 
         internal Workbooks(Application application)
         {
             _application = application;
         }
-
-        public int Count => _books.Count;
 
         /// <summary>A new workbook with one empty sheet; it becomes the active workbook.</summary>
         public Workbook Add(object Template = null)
@@ -81,14 +79,10 @@ namespace Microsoft.Office.Interop.Excel
 
         private Workbook Adopt(Workbook book)
         {
-            _books.Add(book);
+            Books.Add(book);
             _application.ActiveWorkbook = book;
             return book;
         }
-
-        public IEnumerator<Workbook> GetEnumerator() => _books.GetEnumerator();
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class Workbook
@@ -102,21 +96,19 @@ namespace Microsoft.Office.Interop.Excel
             Sheets = new Sheets(this);
         }
 
-        public Application Application { get; }
+        internal Application Application { get; }
 
-        public string Name { get; }
+        internal string Name { get; }
 
         public Sheets Sheets { get; }
 
-        public Sheets Worksheets => Sheets;
-
-        public dynamic ActiveSheet { get => ActiveWorksheet; }
+        public dynamic ActiveSheet => ActiveWorksheet;
 
         internal Worksheet ActiveWorksheet { get; set; }
 
         internal void SaveAll()
         {
-            foreach (Worksheet sheet in Sheets)
+            foreach (Worksheet sheet in Sheets.List)
                 Save(sheet);
         }
 
@@ -129,10 +121,10 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Sheets : IEnumerable<Worksheet>
+    public class Sheets
     {
         private readonly Workbook _book;
-        private readonly List<Worksheet> _sheets = new List<Worksheet>();
+        internal readonly List<Worksheet> List = new List<Worksheet>();
         private int _sheetCount;
 
         internal Sheets(Workbook book)
@@ -140,11 +132,10 @@ namespace Microsoft.Office.Interop.Excel
             _book = book;
         }
 
-        public int Count => _sheets.Count;
+        public int Count => List.Count;
 
-        /// <summary>The sheet at a 1-based index, or of a name.</summary>
-        public dynamic this[object Index] =>
-            Index is string name ? _sheets.Find(s => s.Name == name) : _sheets[System.Convert.ToInt32(Index) - 1];
+        /// <summary>The sheet at a 1-based index.</summary>
+        public dynamic this[object Index] => List[System.Convert.ToInt32(Index) - 1];
 
         /// <summary>
         /// Adds a sheet before or after the given one (before the active sheet when neither is given); it becomes
@@ -153,27 +144,23 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Add(object Before = null, object After = null, object Count = null, object Type = null)
         {
             Worksheet sheet = new Worksheet(_book, "Sheet" + (++_sheetCount));
-            _sheets.Insert(Position(Before, After), sheet);
+            List.Insert(Position(Before, After), sheet);
             sheet.Activate();
             return sheet;
         }
 
         internal void Move(Worksheet sheet, object before, object after)
         {
-            _sheets.Remove(sheet);
-            _sheets.Insert(Position(before, after), sheet);
+            List.Remove(sheet);
+            List.Insert(Position(before, after), sheet);
         }
 
         private int Position(object before, object after)
         {
-            if (before is Worksheet b) return _sheets.IndexOf(b);
-            if (after is Worksheet a) return _sheets.IndexOf(a) + 1;
-            int active = _book.ActiveWorksheet == null ? -1 : _sheets.IndexOf(_book.ActiveWorksheet);
-            return active < 0 ? _sheets.Count : active;
+            if (before is Worksheet b) return List.IndexOf(b);
+            if (after is Worksheet a) return List.IndexOf(a) + 1;
+            int active = _book.ActiveWorksheet == null ? -1 : List.IndexOf(_book.ActiveWorksheet);
+            return active < 0 ? List.Count : active;
         }
-
-        public IEnumerator<Worksheet> GetEnumerator() => _sheets.GetEnumerator();
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -51,7 +51,7 @@ namespace Microsoft.Office.Interop.Excel
                 while (i < text.Length && text[i] != ',' && text[i] != '\r' && text[i] != '\n')
                     field.Append(text[i++]);
                 if (field.Length > 0 || quoted)
-                    sheet.SetValue(row, column, ToValue(field.ToString()));
+                    sheet.SetValue(row, column, field.ToString());
                 if (i >= text.Length) break;
                 if (text[i] == ',')
                 {
@@ -66,9 +66,6 @@ namespace Microsoft.Office.Interop.Excel
                 i++;
             }
         }
-
-        private static object ToValue(string text) =>
-            double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double number) ? number : (object)text;
 
         private static string Quote(string text) =>
             text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";

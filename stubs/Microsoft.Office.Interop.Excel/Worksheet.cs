@@ -20,7 +20,7 @@ namespace Microsoft.Office.Interop.Excel
             Range = new WorksheetRanges(this);
         }
 
-        public string Name { get; set; }
+        public string Name { internal get; set; }
 
         /// <summary>All cells of the sheet: Cells[row, column] is one cell (1-based).</summary>
         public Range Cells => new Range(this, 1, 1, MaxRows, MaxColumns, RangeKind.Cells);
@@ -47,11 +47,9 @@ namespace Microsoft.Office.Interop.Excel
             _book.Application.ActiveWorkbook = _book;
         }
 
-        public void Select(object Replace = null) => Activate();
+        public void Select() => Activate();
 
-        public void Move(object Before = null, object After = null) => _book.Sheets.Move(this, Before, After);
-
-        internal object GetValue(int row, int column) => _cells.TryGetValue((row, column), out object value) ? value : null;
+        public void Move(object Before, object After) => _book.Sheets.Move(this, Before, After);
 
         /// <summary>Sets a cell; a leading apostrophe marks text and is not part of the value.</summary>
         internal void SetValue(int row, int column, object value)
@@ -79,12 +77,11 @@ namespace Microsoft.Office.Interop.Excel
             _sheet = sheet;
         }
 
-        public Range this[object Cell1, object Cell2 = null]
+        public Range this[object Cell1, object Cell2]
         {
             get
             {
-                Range first = (Range)Cell1;
-                Range second = Cell2 as Range ?? first;
+                Range first = (Range)Cell1, second = (Range)Cell2;
                 return new Range(_sheet, Math.Min(first.Row1, second.Row1), Math.Min(first.Column1, second.Column1),
                     Math.Max(first.Row2, second.Row2), Math.Max(first.Column2, second.Column2), RangeKind.Cells);
             }
@@ -149,12 +146,11 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range EntireRow => new Range(_sheet, Row1, 1, Row2, Worksheet.MaxColumns, RangeKind.Rows);
 
-        /// <summary>The value of a single cell, or a 1-based [row, column] array of the values of the block.</summary>
+        /// <summary>A 1-based [row, column] array of the values of the block.</summary>
         public dynamic Value2
         {
             get
             {
-                if (Row1 == Row2 && Column1 == Column2) return _sheet.GetValue(Row1, Column1);
                 object[,] values = (object[,])Array.CreateInstance(typeof(object), new[] { Row2 - Row1 + 1, Column2 - Column1 + 1 }, new[] { 1, 1 });
                 foreach (var cell in _sheet.UsedCells)
                 {
@@ -165,25 +161,25 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        // Formatting is taken and not kept.
         public Font Font { get; } = new Font();
 
         public Interior Interior { get; } = new Interior();
 
-        public dynamic HorizontalAlignment { get; set; }
+        public object HorizontalAlignment { set { } }
 
-        public dynamic ColumnWidth { get; set; }
+        public object ColumnWidth { set { } }
 
-        /// <summary>Column widths are not kept by the stand-in.</summary>
-        public dynamic AutoFit() => true;
+        public void AutoFit() { }
     }
 
     public class Font
     {
-        public dynamic Bold { get; set; }
+        public object Bold { set { } }
     }
 
     public class Interior
     {
-        public dynamic Color { get; set; }
+        public object Color { set { } }
     }
 }
