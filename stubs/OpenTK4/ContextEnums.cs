@@ -1,5 +1,5 @@
 // Stand-in for OpenTK 4's OpenTK.Windowing.Common enums that XcGLControl and its settings name; NativeWindow
-// (this folder) maps them onto OpenTK 2.0.0's GraphicsContextFlags and WindowBorder.
+// (this folder) maps them onto OpenTK 2.0.0's window and context.
 using System;
 
 namespace OpenTK.Windowing.Common
@@ -8,24 +8,18 @@ namespace OpenTK.Windowing.Common
     public enum ContextFlags
     {
         Default = 0,
-        Debug = 1,
-        ForwardCompatible = 2,
         // The context belongs to a window that is never shown.
-        Offscreen = 4
+        Offscreen = 1
     }
 
     public enum ContextProfile
     {
-        Any,
-        Compatibility,
-        // OpenTK 2.0.0 asks for a core profile through a forward-compatible context.
-        Core
+        // OpenTK 2.0.0 gives a compatibility profile for a context that is not forward-compatible.
+        Compatibility
     }
 
     public enum WindowBorder
     {
-        Resizable,
-        Fixed,
         Hidden
     }
 }

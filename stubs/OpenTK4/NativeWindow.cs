@@ -13,15 +13,15 @@ namespace OpenTK.Windowing.Desktop
     public class NativeWindowSettings
     {
         // A hidden window never takes focus; a shown one is left to the system.
-        public bool StartFocused { get; set; } = true;
-        public bool StartVisible { get; set; } = true;
+        public bool StartFocused { get; set; }
+        public bool StartVisible { get; set; }
         public int NumberOfSamples { get; set; }
-        public Version APIVersion { get; set; } = new Version(3, 3);
-        public ContextFlags Flags { get; set; } = ContextFlags.Default;
-        public ContextProfile Profile { get; set; } = ContextProfile.Core;
-        public WindowBorder WindowBorder { get; set; } = WindowBorder.Resizable;
-        public Vector2i ClientSize { get; set; } = new Vector2i(640, 360);
-        public string Title { get; set; } = string.Empty;
+        public Version APIVersion { get; set; }
+        public ContextFlags Flags { get; set; }
+        // The one profile there is (compatibility) is what OpenTK 2.0.0 gives by default.
+        public ContextProfile Profile { get; set; }
+        public WindowBorder WindowBorder { get; set; }
+        public Vector2i ClientSize { get; set; }
     }
 
     public class NativeWindow
@@ -33,30 +33,20 @@ namespace OpenTK.Windowing.Desktop
         public NativeWindow(NativeWindowSettings settings)
         {
             GraphicsMode mode = new GraphicsMode(new ColorFormat(32), 24, 8, settings.NumberOfSamples);
-            _window = new OpenTK.NativeWindow(settings.ClientSize.X, settings.ClientSize.Y, settings.Title,
+            _window = new OpenTK.NativeWindow(settings.ClientSize.X, settings.ClientSize.Y, string.Empty,
                 GameWindowFlags.Default, mode, DisplayDevice.Default);
             _window.WindowBorder = (OpenTK.WindowBorder)Enum.Parse(typeof(OpenTK.WindowBorder), settings.WindowBorder.ToString());
             // An off-screen window stays hidden, so it never takes focus either.
             _window.Visible = settings.StartVisible && (settings.Flags & ContextFlags.Offscreen) == 0;
 
-            GraphicsContextFlags flags = GraphicsContextFlags.Default;
-            if ((settings.Flags & ContextFlags.Debug) != 0)
-            {
-                flags |= GraphicsContextFlags.Debug;
-            }
-            if ((settings.Flags & ContextFlags.ForwardCompatible) != 0 || settings.Profile == ContextProfile.Core)
-            {
-                flags |= GraphicsContextFlags.ForwardCompatible;
-            }
-
-            _context = new GraphicsContext(mode, _window.WindowInfo, settings.APIVersion.Major, settings.APIVersion.Minor, flags);
+            _context = new GraphicsContext(mode, _window.WindowInfo, settings.APIVersion.Major, settings.APIVersion.Minor,
+                GraphicsContextFlags.Default);
             _context.MakeCurrent(_window.WindowInfo);
             _context.LoadAll();
         }
 
         public Vector2i Size
         {
-            get { return new Vector2i(_window.ClientSize.Width, _window.ClientSize.Height); }
             set { _window.ClientSize = new System.Drawing.Size(value.X, value.Y); }
         }
     }

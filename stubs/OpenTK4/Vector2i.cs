@@ -4,8 +4,8 @@ namespace OpenTK.Mathematics
 {
     public struct Vector2i
     {
-        public int X;
-        public int Y;
+        internal readonly int X;
+        internal readonly int Y;
 
         public Vector2i(int x, int y)
         {
