@@ -3,5 +3,4 @@ using System.Windows;
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("urn:fluent-ribbon", "Fluent")]
-[assembly: XmlnsPrefix("urn:fluent-ribbon", "Fluent")]
 [assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]

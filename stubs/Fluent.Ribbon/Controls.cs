@@ -4,9 +4,7 @@ using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using System.Windows.Input;
 using System.Windows.Media;
 
 namespace Fluent
@@ -23,8 +21,6 @@ namespace Fluent
         public static readonly DependencyProperty IconSizeProperty =
             DependencyProperty.RegisterAttached("IconSize", typeof(IconSize), typeof(RibbonProperties),
                 new FrameworkPropertyMetadata(IconSize.Small, FrameworkPropertyMetadataOptions.Inherits));
-
-        public static IconSize GetIconSize(DependencyObject element) => (IconSize)element.GetValue(IconSizeProperty);
 
         public static void SetIconSize(DependencyObject element, IconSize value) => element.SetValue(IconSizeProperty, value);
 
@@ -56,38 +52,22 @@ namespace Fluent
         }
     }
 
-    /// <summary>A ribbon button: shows its header; keeps its small and large icons.</summary>
+    /// <summary>A ribbon button: shows its header as its content.</summary>
     public class Button : System.Windows.Controls.Button
     {
-        public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(Button));
-        public static readonly DependencyProperty IconProperty = DependencyProperty.Register(nameof(Icon), typeof(object), typeof(Button));
-        public static readonly DependencyProperty LargeIconProperty = DependencyProperty.Register(nameof(LargeIcon), typeof(object), typeof(Button));
-
-        public Button()
-        {
-            SetBinding(ContentProperty, new Binding(nameof(Header)) { Source = this });
-        }
-
-        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
-        public object Icon { get => GetValue(IconProperty); set => SetValue(IconProperty, value); }
-        public object LargeIcon { get => GetValue(LargeIconProperty); set => SetValue(LargeIconProperty, value); }
+        public object Header { get => Content; set => Content = value; }
+        // No caller gives an icon.
+        public object Icon { get; }
+        public object LargeIcon { get; }
     }
 
-    /// <summary>A ribbon toggle button: shows its header; keeps its small and large icons.</summary>
+    /// <summary>A ribbon toggle button: shows its header as its content.</summary>
     public class ToggleButton : System.Windows.Controls.Primitives.ToggleButton
     {
-        public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(nameof(Header), typeof(object), typeof(ToggleButton));
-        public static readonly DependencyProperty IconProperty = DependencyProperty.Register(nameof(Icon), typeof(object), typeof(ToggleButton));
-        public static readonly DependencyProperty LargeIconProperty = DependencyProperty.Register(nameof(LargeIcon), typeof(object), typeof(ToggleButton));
-
-        public ToggleButton()
-        {
-            SetBinding(ContentProperty, new Binding(nameof(Header)) { Source = this });
-        }
-
-        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
-        public object Icon { get => GetValue(IconProperty); set => SetValue(IconProperty, value); }
-        public object LargeIcon { get => GetValue(LargeIconProperty); set => SetValue(LargeIconProperty, value); }
+        public object Header { get => Content; set => Content = value; }
+        // No caller gives an icon.
+        public object Icon { get; }
+        public object LargeIcon { get; }
 
         /// <summary>Clicks the button from code: toggles it and raises Click and its command.</summary>
         public void InvokeClick() => OnClick();
@@ -96,11 +76,8 @@ namespace Fluent
     /// <summary>A button that drops down its items (menu items); closes when one of them is clicked.</summary>
     public class DropDownButton : HeaderedItemsControl
     {
-        public static readonly DependencyProperty IconProperty = DependencyProperty.Register(nameof(Icon), typeof(object), typeof(DropDownButton));
-
         public static readonly DependencyProperty IsDropDownOpenProperty =
-            DependencyProperty.Register(nameof(IsDropDownOpen), typeof(bool), typeof(DropDownButton),
-                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnIsDropDownOpenChanged));
+            DependencyProperty.Register(nameof(IsDropDownOpen), typeof(bool), typeof(DropDownButton), new PropertyMetadata(false, OnIsDropDownOpenChanged));
 
         static DropDownButton()
         {
@@ -109,7 +86,6 @@ namespace Fluent
 
         public DropDownButton()
         {
-            RibbonProperties.ShowImageIcons(this);
             AddHandler(System.Windows.Controls.MenuItem.ClickEvent, new RoutedEventHandler((sender, e) =>
             {
                 if (e.OriginalSource is System.Windows.Controls.MenuItem item && !item.HasItems)
@@ -119,7 +95,8 @@ namespace Fluent
 
         public event EventHandler DropDownClosed;
 
-        public object Icon { get => GetValue(IconProperty); set => SetValue(IconProperty, value); }
+        // No caller gives an icon.
+        public object Icon { get; }
 
         public bool IsDropDownOpen { get => (bool)GetValue(IsDropDownOpenProperty); set => SetValue(IsDropDownOpenProperty, value); }
 
@@ -154,20 +131,21 @@ namespace Fluent
     }
 
     /// <summary>
-    /// An entry of the quick access menu: checking it shows a control for its target on the quick access toolbar.
+    /// An entry of the quick access menu: checking it shows a button on the quick access toolbar that runs the
+    /// command of its target (a menu item).
     /// </summary>
     public class QuickAccessMenuItem : MenuItem
     {
         public static readonly DependencyProperty TargetProperty =
-            DependencyProperty.Register(nameof(Target), typeof(Control), typeof(QuickAccessMenuItem), new PropertyMetadata(null, OnTargetChanged));
+            DependencyProperty.Register(nameof(Target), typeof(System.Windows.Controls.MenuItem), typeof(QuickAccessMenuItem), new PropertyMetadata(null, OnTargetChanged));
 
         public QuickAccessMenuItem()
         {
             IsCheckable = true;
         }
 
-        /// <summary>The ribbon control that this entry pins.</summary>
-        public Control Target { get => (Control)GetValue(TargetProperty); set => SetValue(TargetProperty, value); }
+        /// <summary>The menu item that this entry pins.</summary>
+        public System.Windows.Controls.MenuItem Target { get => (System.Windows.Controls.MenuItem)GetValue(TargetProperty); set => SetValue(TargetProperty, value); }
 
         internal Ribbon Ribbon { get; set; }
 
@@ -187,54 +165,20 @@ namespace Fluent
         {
             QuickAccessMenuItem item = (QuickAccessMenuItem)d;
             if (item.Header == null && e.NewValue != null)
-                item.Header = HeaderOf((Control)e.NewValue);
+                item.Header = ((System.Windows.Controls.MenuItem)e.NewValue).Header;
             item.Ribbon?.UpdateQuickAccessControl(item);
         }
 
-        /// <summary>The control shown on the toolbar for a target: a toggle button tied to a toggle, else a button that clicks it.</summary>
-        internal static UIElement CreateQuickAccessControl(Control target)
+        /// <summary>The button shown on the toolbar for a target: clicking it runs the target's command.</summary>
+        internal static UIElement CreateQuickAccessControl(System.Windows.Controls.MenuItem target)
         {
-            if (target is System.Windows.Controls.Primitives.ToggleButton toggle)
+            Button button = new Button { Header = target.Header, ToolTip = target.ToolTip };
+            button.Click += (sender, e) =>
             {
-                ToggleButton copy = new ToggleButton { Header = HeaderOf(target), ToolTip = target.ToolTip };
-                copy.SetBinding(System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty,
-                    new Binding(nameof(toggle.IsChecked)) { Source = toggle, Mode = BindingMode.TwoWay });
-                return copy;
-            }
-            Button button = new Button { Header = HeaderOf(target), ToolTip = target.ToolTip };
-            button.Click += (sender, e) => Click(target);
+                if (target.Command != null && target.Command.CanExecute(target.CommandParameter))
+                    target.Command.Execute(target.CommandParameter);
+            };
             return button;
-        }
-
-        private static void Click(Control target)
-        {
-            RoutedEvent click = target is System.Windows.Controls.MenuItem ? System.Windows.Controls.MenuItem.ClickEvent : ButtonBase.ClickEvent;
-            target.RaiseEvent(new RoutedEventArgs(click, target));
-            if (target is ICommandSource source && source.Command != null)
-            {
-                if (source.Command is RoutedCommand routed)
-                {
-                    IInputElement commandTarget = source.CommandTarget ?? target;
-                    if (routed.CanExecute(source.CommandParameter, commandTarget))
-                        routed.Execute(source.CommandParameter, commandTarget);
-                }
-                else if (source.Command.CanExecute(source.CommandParameter))
-                {
-                    source.Command.Execute(source.CommandParameter);
-                }
-            }
-        }
-
-        private static object HeaderOf(Control control)
-        {
-            switch (control)
-            {
-                case HeaderedItemsControl headered: return headered.Header;
-                case HeaderedContentControl headered: return headered.Header;
-                case Button button: return button.Header;
-                case ToggleButton toggle: return toggle.Header;
-                default: return null;
-            }
         }
     }
 }

@@ -28,6 +28,8 @@ namespace Fluent
         public static readonly DependencyProperty ShowQuickAccessToolBarAboveRibbonProperty =
             DependencyProperty.Register(nameof(ShowQuickAccessToolBarAboveRibbon), typeof(bool), typeof(Ribbon), new PropertyMetadata(true));
 
+        // The menu, tabs and quick access items set in XAML are the ribbon's logical children, so that they inherit
+        // its data context and find the window's names (the quick access items bind their targets by ElementName).
         private readonly List<object> _logicalChildren = new List<object>();
         private readonly Dictionary<QuickAccessMenuItem, UIElement> _quickAccessControls = new Dictionary<QuickAccessMenuItem, UIElement>();
 
@@ -39,11 +41,9 @@ namespace Fluent
         public Ribbon()
         {
             Tabs = new ObservableCollection<RibbonTabItem>();
-            Tabs.CollectionChanged += OnChildrenChanged;
+            Tabs.CollectionChanged += OnChildrenAdded;
             QuickAccessItems = new ObservableCollection<QuickAccessMenuItem>();
-            QuickAccessItems.CollectionChanged += OnQuickAccessItemsChanged;
-            QuickAccessToolBar = new QuickAccessToolBar();
-            Adopt(QuickAccessToolBar);
+            QuickAccessItems.CollectionChanged += OnQuickAccessItemsAdded;
         }
 
         /// <summary>The application menu (the "File" menu).</summary>
@@ -58,7 +58,7 @@ namespace Fluent
         /// <summary>The commands the user may pin to the quick access toolbar (checked ones are shown there).</summary>
         public ObservableCollection<QuickAccessMenuItem> QuickAccessItems { get; }
 
-        public QuickAccessToolBar QuickAccessToolBar { get; }
+        public QuickAccessToolBar QuickAccessToolBar { get; } = new QuickAccessToolBar();
 
         public double QuickAccessToolBarHeight
         {
@@ -77,12 +77,9 @@ namespace Fluent
         /// <summary>Shows or hides the quick access control of an item as it is checked or unchecked.</summary>
         internal void UpdateQuickAccessControl(QuickAccessMenuItem item)
         {
-            if (_quickAccessControls.TryGetValue(item, out UIElement shown))
-            {
+            if (_quickAccessControls.Remove(item, out UIElement shown))
                 QuickAccessToolBar.Items.Remove(shown);
-                _quickAccessControls.Remove(item);
-            }
-            if (item.IsChecked && item.Target != null && QuickAccessItems.Contains(item))
+            if (item.IsChecked && item.Target != null)
             {
                 UIElement control = QuickAccessMenuItem.CreateQuickAccessControl(item.Target);
                 _quickAccessControls[item] = control;
@@ -93,35 +90,28 @@ namespace Fluent
         private static void OnMenuChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             Ribbon ribbon = (Ribbon)d;
-            ribbon.Release(e.OldValue);
+            if (e.OldValue != null)
+            {
+                ribbon._logicalChildren.Remove(e.OldValue);
+                ribbon.RemoveLogicalChild(e.OldValue);
+            }
             ribbon.Adopt(e.NewValue);
         }
 
-        private void OnChildrenChanged(object sender, NotifyCollectionChangedEventArgs e)
+        private void OnChildrenAdded(object sender, NotifyCollectionChangedEventArgs e)
         {
-            if (e.OldItems != null)
-                foreach (object item in e.OldItems)
-                    Release(item);
-            if (e.NewItems != null)
-                foreach (object item in e.NewItems)
-                    Adopt(item);
+            foreach (object item in e.NewItems)
+                Adopt(item);
         }
 
-        private void OnQuickAccessItemsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        private void OnQuickAccessItemsAdded(object sender, NotifyCollectionChangedEventArgs e)
         {
-            OnChildrenChanged(sender, e);
-            if (e.OldItems != null)
-                foreach (QuickAccessMenuItem item in e.OldItems)
-                {
-                    item.Ribbon = null;
-                    UpdateQuickAccessControl(item);
-                }
-            if (e.NewItems != null)
-                foreach (QuickAccessMenuItem item in e.NewItems)
-                {
-                    item.Ribbon = this;
-                    UpdateQuickAccessControl(item);
-                }
+            foreach (QuickAccessMenuItem item in e.NewItems)
+            {
+                Adopt(item);
+                item.Ribbon = this;
+                UpdateQuickAccessControl(item);
+            }
         }
 
         private void Adopt(object child)
@@ -129,13 +119,6 @@ namespace Fluent
             if (child == null) return;
             _logicalChildren.Add(child);
             AddLogicalChild(child);
-        }
-
-        private void Release(object child)
-        {
-            if (child == null) return;
-            _logicalChildren.Remove(child);
-            RemoveLogicalChild(child);
         }
     }
 
@@ -163,16 +146,9 @@ namespace Fluent
             row.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
             _groupsHost.ItemsPanel = new ItemsPanelTemplate(row);
             Content = _groupsHost;
-            Groups = new ObservableCollection<RibbonGroupBox>();
-            Groups.CollectionChanged += (sender, e) =>
-            {
-                _groupsHost.Items.Clear();
-                foreach (RibbonGroupBox group in Groups)
-                    _groupsHost.Items.Add(group);
-            };
         }
 
-        public ObservableCollection<RibbonGroupBox> Groups { get; }
+        public ItemCollection Groups => _groupsHost.Items;
     }
 
     /// <summary>A titled group of ribbon controls inside a tab.</summary>
