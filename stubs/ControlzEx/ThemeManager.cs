@@ -30,14 +30,13 @@ namespace ControlzEx.Theming
             return new Theme(CreateResources(dark));
         }
 
-        /// <summary>Puts the theme's resources in place of any theme the window had; returns the theme.</summary>
-        public Theme ChangeTheme(FrameworkElement target, Theme newTheme)
+        /// <summary>Puts the theme's resources in place of any theme the window had.</summary>
+        public void ChangeTheme(FrameworkElement target, Theme newTheme)
         {
             var merged = target.Resources.MergedDictionaries;
             foreach (ResourceDictionary old in merged.OfType<ThemeResources>().ToList())
                 merged.Remove(old);
             merged.Add(newTheme.Resources);
-            return newTheme;
         }
 
         private static ResourceDictionary CreateResources(bool dark)
