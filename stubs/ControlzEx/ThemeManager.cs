@@ -1,6 +1,5 @@
 // Stand-in for ControlzEx's theme manager: the themes "Light.Steel" and "Dark.Steel", whose resources set the system
 // colour keys that WPF's own controls draw with, applied to a window by ChangeTheme.
-using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 
@@ -30,18 +29,15 @@ namespace ControlzEx.Theming
             return new Theme(CreateResources(dark));
         }
 
-        /// <summary>Puts the theme's resources in place of any theme the window had.</summary>
+        /// <summary>Adds the theme's resources to the window's (its caller clears those of the last theme first).</summary>
         public void ChangeTheme(FrameworkElement target, Theme newTheme)
         {
-            var merged = target.Resources.MergedDictionaries;
-            foreach (ResourceDictionary old in merged.OfType<ThemeResources>().ToList())
-                merged.Remove(old);
-            merged.Add(newTheme.Resources);
+            target.Resources.MergedDictionaries.Add(newTheme.Resources);
         }
 
         private static ResourceDictionary CreateResources(bool dark)
         {
-            ResourceDictionary resources = new ThemeResources();
+            ResourceDictionary resources = new ResourceDictionary();
             resources[SystemColors.WindowBrushKey] = Frozen(dark ? Color.FromRgb(0x25, 0x25, 0x25) : Colors.White);
             resources[SystemColors.WindowTextBrushKey] = Frozen(dark ? Colors.White : Colors.Black);
             resources[SystemColors.ControlBrushKey] = Frozen(dark ? Color.FromRgb(0x33, 0x33, 0x33) : Color.FromRgb(0xF0, 0xF0, 0xF0));
@@ -55,10 +51,6 @@ namespace ControlzEx.Theming
             SolidColorBrush brush = new SolidColorBrush(color);
             brush.Freeze();
             return brush;
-        }
-
-        private sealed class ThemeResources : ResourceDictionary
-        {
         }
     }
 }
