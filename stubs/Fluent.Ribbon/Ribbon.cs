@@ -87,16 +87,8 @@ namespace Fluent
             }
         }
 
-        private static void OnMenuChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            Ribbon ribbon = (Ribbon)d;
-            if (e.OldValue != null)
-            {
-                ribbon._logicalChildren.Remove(e.OldValue);
-                ribbon.RemoveLogicalChild(e.OldValue);
-            }
-            ribbon.Adopt(e.NewValue);
-        }
+        // The menu is set once, in XAML.
+        private static void OnMenuChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) => ((Ribbon)d).Adopt(e.NewValue);
 
         private void OnChildrenAdded(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -116,7 +108,6 @@ namespace Fluent
 
         private void Adopt(object child)
         {
-            if (child == null) return;
             _logicalChildren.Add(child);
             AddLogicalChild(child);
         }
