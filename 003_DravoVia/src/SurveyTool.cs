@@ -75,7 +75,7 @@ namespace DravoVia
 
                 DxfDocument doc = DxfDocument.Load(dlg.FileName);
 
-                Dictionary<string, Layer> layers = new Dictionary<string, Layer>();
+                Dictionary<string, Layer> layers = new Dictionary<string, Layer>(StringComparer.OrdinalIgnoreCase);
                 foreach (Layer layer in doc.Layers)
                 {
                     layers.Add(layer.Name.ToUpper(), layer);
