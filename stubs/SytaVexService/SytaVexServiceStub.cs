@@ -41,7 +41,6 @@ namespace SytaVexService
             public string Serial;
             public string Ip;
             public double DistanceMm;
-            public List<Vector2D> Targets = new List<Vector2D>();
         }
 
         public SytaVexServiceStub(int port = 9090)
@@ -69,13 +68,6 @@ namespace SytaVexService
         {
             lock (sync)
                 network.Add(new Projector { Serial = serial, Ip = ip, DistanceMm = distanceMm });
-        }
-
-        /// <summary>Puts a reflective target in a projector's field; a point search near it finds it.</summary>
-        public void AddTarget(string serial, double x, double y)
-        {
-            lock (sync)
-                network.First(p => p.Serial == serial).Targets.Add(new Vector2D(x, y));
         }
 
         public void Start()
@@ -305,13 +297,9 @@ namespace SytaVexService
 
         private void StartPointSearch(string projector, Vector2D position, PointSearchParameters options)
         {
-            Projector p = ActiveProjector(projector);
-            double reach = options != null && options.__isset.searchSize && options.SearchSize > 0 ? options.SearchSize : double.MaxValue;
-            Vector2D hit = p.Targets.Select(t => new { t, d = Math.Sqrt(Math.Pow(t.X - position.X, 2) + Math.Pow(t.Y - position.Y, 2)) })
-                .Where(x => x.d <= reach).OrderBy(x => x.d).Select(x => x.t).FirstOrDefault();
-            var result = new PointSearchResult { StillSearching = false, Found = hit != null };
-            if (hit != null)
-                result.Position = new Vector2D(hit.X, hit.Y);
+            ActiveProjector(projector);
+            // no reflective targets stand in the stand-in's field: a search ends without finding one
+            var result = new PointSearchResult { StillSearching = false, Found = false };
             searches[projector] = result;
         }
 
