@@ -26,6 +26,7 @@ namespace DravoVia
 
         private void BugReportSend_Click(object sender, RoutedEventArgs e)
         {
+            br.ErrorDescription = UserDescription.Text;
             this.Close();
         }
 
