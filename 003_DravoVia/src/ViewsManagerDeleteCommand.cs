@@ -48,7 +48,7 @@ namespace DravoVia
             if (entity.ImgSource == global::ale.jnh("", 63622))
             {
                 // entity is a saved view
-                var sView = doc.SavedViews.FirstOrDefault(a => a.Guid == Guid.Parse(entity.CustomData["SavedViewGuid"]));
+                var sView = doc.SavedViews.FirstOrDefault(a => a.Guid == Guid.Parse(entity.CustomData["SAVEDVIEWGUID"]));
                 if (sView != null)
                 {
                     entSavedViews.Add(entity, sView);
