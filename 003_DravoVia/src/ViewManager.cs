@@ -368,7 +368,7 @@ namespace DravoVia
 
         public void ShowViewsWindow(bool pinned)
         {
-            var window = new ViewsWindow { Owner = System.Windows.Application.Current.MainWindow };
+            var window = new ViewsWindow { Owner = System.Windows.Application.Current.MainWindow, DataContext = _mainVM };
             _mainVM.IsViewWindowPinned = pinned;
             window.Show();
         }
