@@ -23,7 +23,7 @@ namespace DravoVia
         public ObservableCollection<Projector> Projectors { get { return _projectors; } }
 
         private ObservableCollection<Calibration> _calibrations = new ObservableCollection<Calibration>();
-        public ObservableCollection<Calibration> Calibrations { get { return _calibrations; } }
+        public ObservableCollection<Calibration> CalibrationList { get { return _calibrations; } }
 
         private Projector _selectedProjector;
         public Projector SelectedProjector
