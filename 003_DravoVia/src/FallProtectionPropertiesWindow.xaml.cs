@@ -27,6 +27,9 @@ public partial class FallProtectionPropertiesWindow : Window
         
         m_fallProtectionManager = mainVM.FallProtectionManager;
         m_tool = tool;
+        m_entity.CustomData.TryGetValue("AnchorType", out string anchorType);
+        boxFallProtectionAnchor.SelectedItem = anchorType;
+        m_fallProtectionManager.RemovableAnchor = anchorType == nameof(eFallProtectionAnchor.Removable);
 
         DataContext = new { Entity = m_entity, FallProtectionManager = m_fallProtectionManager };
         SetEntityPropertiesSection();
@@ -64,6 +67,8 @@ public partial class FallProtectionPropertiesWindow : Window
     }
     private void SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
+        m_entity.CustomData["AnchorType"] = boxFallProtectionAnchor.SelectedItem as string ?? nameof(eFallProtectionAnchor.None);
+        m_fallProtectionManager.RemovableAnchor = m_entity.CustomData["AnchorType"] == nameof(eFallProtectionAnchor.Removable);
         m_fallProtectionManager.UpdateFallProtectionGeometry(m_entity);
         XceLinearAnchorLengthCheck();
     }
