@@ -10,9 +10,9 @@ public class Constants
     public const string DELIMETER_SAVE = "|";
     public const string DELIMETER_SCHEMA_ITEM = "~";
     public const string METRIC = "Metric";
-    /// <summary>The keyboard settings' texts that are no key (KeyboardSettingItem.Key refuses them): hidden strings, like the others it refuses; handed on to the StringDecryptor linked from 009 (no key ships, so a read throws at run time).</summary>
-    public static string RECEPTIVE_STRING_MULTIPLE_KEYS => StringDecryptor.Decrypt("RECEPTIVE_STRING_MULTIPLE_KEYS", 0);
-    public static string RECEPTIVE_STRING_NUMERIC => StringDecryptor.Decrypt("RECEPTIVE_STRING_NUMERIC", 0);
+    /// <summary>The keyboard settings' texts that are no key (KeyboardSettingItem.Key refuses them); nothing else gives their text, so each is its own name.</summary>
+    public const string RECEPTIVE_STRING_MULTIPLE_KEYS = "RECEPTIVE_STRING_MULTIPLE_KEYS";
+    public const string RECEPTIVE_STRING_NUMERIC = "RECEPTIVE_STRING_NUMERIC";
     /// <summary>Keys of the view model's tools (the tool's class name, as it registers them).</summary>
     public const string TOOL_NAME_SHIP = "ShippingTool";
     public const string TOOL_NAME_MARK_DATA = "MarkDataTool";
