@@ -83,41 +83,6 @@ namespace DravoVia
 							}
 							else
 							{
-								bool textured = mesh.MeshData.TextureCoords != null;
-								// vertex coordinates
-
-								foreach (var v in mesh.MeshData.Vertices)
-								{
-									var transV = XcVector3.TransformPosition(v, mesh.Transform);
-									string x = XmlConvert.ToString(transV.X);
-									string y = XmlConvert.ToString(transV.Y);
-									string z = XmlConvert.ToString(transV.Z);
-									stream.WriteLine("v " + x + " " + y + " " + z);
-								}
-
-								// vertex texture coorindates
-
-								if (textured)
-								{
-									foreach (var vt in mesh.MeshData.TextureCoords)
-									{
-										string s = XmlConvert.ToString(vt.X);
-										string t = XmlConvert.ToString(vt.Y);
-										stream.WriteLine("vt " + s + " " + t);
-									}
-								}
-
-								// vertex normals
-
-								foreach (var n in mesh.MeshData.Normals)
-								{
-									var transN = XcVector3.TransformVector(n, mesh.Transform);
-									string x = XmlConvert.ToString(transN.X);
-									string y = XmlConvert.ToString(transN.Y);
-									string z = XmlConvert.ToString(transN.Z);
-									stream.WriteLine("vn " + x + " " + y + " " + z);
-								}
-
 								// material
 
 								var drawColor = mesh.DrawColor;
@@ -140,43 +105,7 @@ namespace DravoVia
 									matLib.Materials.Add(mat);
 									iMatNum++;
 								}
-								stream.WriteLine("usemtl " + mat.Name);
-
-								// faces
-
-								for (int i = 3; i <= mesh.MeshData.Vertices.Length; i += 3)
-								{
-									int v1 = i - 2;
-									int v2 = i - 1;
-									int v3 = i;
-									if (textured)
-									{
-										stream.WriteLine("f " + (v1 + totalV) +
-											"/" + (v1 + totalVT) +
-											"/" + (v1 + totalVN) +
-											" " + (v2 + totalV) +
-											"/" + (v2 + totalVT) +
-											"/" + (v2 + totalVN) +
-											" " + (v3 + totalV) +
-											"/" + (v3 + totalVT) +
-											"/" + (v3 + totalVN));
-									}
-									else
-									{
-										stream.WriteLine("f " + (v1 + totalV) +
-											"//" + (v1 + totalVN) +
-											" " + (v2 + totalV) +
-											"//" + (v2 + totalVN) +
-											" " + (v3 + totalV) +
-											"//" + (v3 + totalVN));
-									}
-								}
-								totalV += mesh.MeshData.Vertices.Length;
-								totalVN += mesh.MeshData.Normals.Length;
-								if (textured)
-								{
-									totalVT += mesh.MeshData.TextureCoords.Length;
-								}
+								WriteMesh(stream, mesh, mat.Name, 1f, ref totalV, ref totalVN, ref totalVT);
 							}
 						}
 						total = total + pps;
@@ -231,39 +160,11 @@ namespace DravoVia
 						stream.WriteLine("o " + model.Name);
 						int totalV = 0;
 						int totalVN = 0;
+						int totalVT = 0;
 						foreach (var mesh in model.Meshes)
 						{
-							var data = mesh.MeshData;
-							bool hasNormals = data.Normals != null && data.Normals.Length == data.Vertices.Length;
-							foreach (var v in data.Vertices)
-							{
-								var p = XcVector3.TransformPosition(v, mesh.Transform) * scale;
-								stream.WriteLine("v " + XmlConvert.ToString(p.X) + " " + XmlConvert.ToString(p.Y) + " " + XmlConvert.ToString(p.Z));
-							}
-							if (hasNormals)
-							{
-								foreach (var n in data.Normals)
-								{
-									var tn = XcVector3.TransformVector(n, mesh.Transform);
-									stream.WriteLine("vn " + XmlConvert.ToString(tn.X) + " " + XmlConvert.ToString(tn.Y) + " " + XmlConvert.ToString(tn.Z));
-								}
-							}
-							int matIndex = materials == null ? -1 : materials.IndexOf(data.Material);
-							if (matIndex >= 0)
-							{
-								stream.WriteLine("usemtl mat" + (matIndex + 1));
-							}
-							for (int i = 1; i + 2 <= data.Vertices.Length; i += 3)
-							{
-								stream.WriteLine(hasNormals
-									? $"f {totalV + i}//{totalVN + i} {totalV + i + 1}//{totalVN + i + 1} {totalV + i + 2}//{totalVN + i + 2}"
-									: $"f {totalV + i} {totalV + i + 1} {totalV + i + 2}");
-							}
-							totalV += data.Vertices.Length;
-							if (hasNormals)
-							{
-								totalVN += data.Normals.Length;
-							}
+							int matIndex = materials == null ? -1 : materials.IndexOf(mesh.MeshData.Material);
+							WriteMesh(stream, mesh, matIndex >= 0 ? "mat" + (matIndex + 1) : null, scale, ref totalV, ref totalVN, ref totalVT);
 						}
 					}
 					return true;
@@ -273,6 +174,77 @@ namespace DravoVia
 					return false;
 				}
 			});
+		}
+
+		/// <summary>
+		/// Writes one mesh: its vertices (scaled), texture coordinates and normals where it has them, its material (if
+		/// named) and its faces; the totals are the numbers of each written before it.
+		/// </summary>
+		private static void WriteMesh(StreamWriter stream, XcMesh mesh, string materialName, float scale, ref int totalV, ref int totalVN, ref int totalVT)
+		{
+			bool textured = mesh.MeshData.TextureCoords != null;
+			bool hasNormals = mesh.MeshData.Normals != null;
+			// vertex coordinates
+
+			foreach (var v in mesh.MeshData.Vertices)
+			{
+				var transV = XcVector3.TransformPosition(v, mesh.Transform) * scale;
+				string x = XmlConvert.ToString(transV.X);
+				string y = XmlConvert.ToString(transV.Y);
+				string z = XmlConvert.ToString(transV.Z);
+				stream.WriteLine("v " + x + " " + y + " " + z);
+			}
+
+			// vertex texture coorindates
+
+			if (textured)
+			{
+				foreach (var vt in mesh.MeshData.TextureCoords)
+				{
+					string s = XmlConvert.ToString(vt.X);
+					string t = XmlConvert.ToString(vt.Y);
+					stream.WriteLine("vt " + s + " " + t);
+				}
+			}
+
+			// vertex normals
+
+			if (hasNormals)
+			{
+				foreach (var n in mesh.MeshData.Normals)
+				{
+					var transN = XcVector3.TransformVector(n, mesh.Transform);
+					string x = XmlConvert.ToString(transN.X);
+					string y = XmlConvert.ToString(transN.Y);
+					string z = XmlConvert.ToString(transN.Z);
+					stream.WriteLine("vn " + x + " " + y + " " + z);
+				}
+			}
+
+			if (materialName != null)
+			{
+				stream.WriteLine("usemtl " + materialName);
+			}
+
+			// faces
+
+			int baseV = totalV, baseVT = totalVT, baseVN = totalVN;
+			for (int i = 3; i <= mesh.MeshData.Vertices.Length; i += 3)
+			{
+				var corners = new[] { i - 2, i - 1, i }.Select(k => (k + baseV) +
+					(textured ? "/" + (k + baseVT) : hasNormals ? "/" : "") +
+					(hasNormals ? "/" + (k + baseVN) : ""));
+				stream.WriteLine("f " + string.Join(" ", corners));
+			}
+			totalV += mesh.MeshData.Vertices.Length;
+			if (hasNormals)
+			{
+				totalVN += mesh.MeshData.Normals.Length;
+			}
+			if (textured)
+			{
+				totalVT += mesh.MeshData.TextureCoords.Length;
+			}
 		}
 	}
 }
