@@ -183,7 +183,7 @@ namespace DravoVia
         public const string CUSTOM_DATA_MODE_HORIZONTAL = "CUSTOM_DATA_MODE_HORIZONTAL";
         public const string CUSTOM_DATA_OVERHEAD = "CUSTOM_DATA_OVERHEAD";
         // the tandem position the trailer window moves: the key the trailer geometry reads it by (ShippingTool.5.cs)
-        public const string CUSTOM_DATA_STACKING_HEIGHT = "axleStart";
+        public const string CUSTOM_DATA_STACKING_HEIGHT = DravoVia.Core.Constants.TANDEM_POSITION;
         public const string DimType = "DimType";
         public const string InsideBlockoutLength = "InsideBlockoutLength";
         public const string InsideBlockoutWidth = "InsideBlockoutWidth";
