@@ -35,11 +35,11 @@ namespace DravoVia
             cutCommand.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("CutCommand") });
 
             var copyCommand = new Fluent.MenuItem { Header = "Kopiera", Icon = new BitmapImage(new Uri("..\\Resources\\flatcur_copy.png", UriKind.Relative)) };
-            copyCommand.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("CopyCommand") });
+            copyCommand.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("TreeManager.CopyCommand") });
             copyCommand.SetBinding(Fluent.MenuItem.IsEnabledProperty, new Binding { Source = vm, Path = new PropertyPath("IsCopyable") });
 
             var pasteCommand = new Fluent.MenuItem { Header = "Klistra in", Icon = new BitmapImage(new Uri("..\\Resources\\paste_inv.png", UriKind.Relative)) };
-            pasteCommand.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("PasteCommand") });
+            pasteCommand.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("TreeManager.PasteCommand") });
 
             var placeLFCommand = new Fluent.MenuItem { Header = "Skapa bildtemplate", Icon = new BitmapImage(new Uri("..\\Resources\\page-2-inv.png", UriKind.Relative)) };
             placeLFCommand.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("PlaceLFCommand") });
