@@ -10,7 +10,7 @@ namespace DravoVia
     /// </summary>
     public class FallProtectionManager
     {
-        public const string IMG_FALLPROTECTION = "fall_protection";
+        public const string IMG_FALLPROTECTION = "xiFolder_online"; // the image name BOMManager finds them by
         public const string IMG_FALLPROTOVERVIEW = "fall_protection_overview";
         public const string IMG_FALLPROTTUBE = "fall_protection_tube";
         public const string PROP_LEVEL = "Level";

@@ -132,7 +132,7 @@ namespace DravoVia
     /// </summary>
     public static class Xc
     {
-        public const string FallProtectionEntityName = "FallProtectionEntityName";
+        public const string FallProtectionEntityName = FallProtectionManager.IMG_FALLPROTECTION;
         public const string StepDetectionCommandName = "StepDetectionCommandName";
         public const string StepDetectionMatchFailedMessage = "StepDetectionMatchFailedMessage";
     }
