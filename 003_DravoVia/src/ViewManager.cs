@@ -171,7 +171,19 @@ namespace DravoVia
         public bool SuppressHitTesting { get; set; }
         public bool ViewsZoomToObject { get; set; }
         public bool HideLoadListPieces { get; set; }
-        public bool UseLevelOfDetailOverride { get; set; }
+        private bool _useLevelOfDetailOverride;
+        /// <summary>
+        /// While set, the scene is drawn at LevelOfDetailOverride; cleared, at full detail again.
+        /// </summary>
+        public bool UseLevelOfDetailOverride
+        {
+            get => _useLevelOfDetailOverride;
+            set
+            {
+                _useLevelOfDetailOverride = value;
+                _mainVM.Scene.LevelOfDetail = value ? LevelOfDetailOverride : eLevelOfDetail.Full;
+            }
+        }
         public eLevelOfDetail LevelOfDetailOverride { get; set; } = eLevelOfDetail.Full;
         public CameraRotationModes CameraRotationMode { get; set; } = CameraRotationModes.Orbit;
         public eShadingMode ShadingMode { get; private set; } = eShadingMode.ShadedWithEdges;
