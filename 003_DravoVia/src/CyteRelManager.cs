@@ -185,7 +185,7 @@ namespace DravoVia
                 return "Not connected";
 
             string ptConnectionType;
-            if (cyteRelService.CyteRelType == eCyteRelType.None)
+            if (cyteRelService.CyteRelType == eCyteRelType.Legacy)
                 ptConnectionType = "Local";
             else if (cyteRelService.CyteRelType == eCyteRelType.Cloud)
             {

@@ -19,10 +19,6 @@ namespace DravoVia.Database
         Cloud,
         Legacy,
         Fake,
-        // names the program (003) uses
-        Haas,
-        None,
-        Okuma
     }
 
     /// <summary>
