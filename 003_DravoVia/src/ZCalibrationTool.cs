@@ -746,7 +746,7 @@ namespace DravoVia
                     if (markerActive)
                     {
                         string calString = DravoVia.Laser.SytaVexUtils.Calibrate(SelectedProjector.IP, selectedCalibration, false);
-                        if (calString == "Success")
+                        if (calString == "Projector passed calibration")
                         {
                             ShowTargets();
                         }
@@ -846,7 +846,7 @@ namespace DravoVia
                         if (markerActive)
                         {
                             string calString = DravoVia.Laser.SytaVexUtils.Calibrate(SelectedProjector.IP, selectedCalibration, true);
-                            if (calString == "Success")
+                            if (calString == "Projector passed calibration")
                             {
                                 StatusMessage = "Calibration Finished, Deviation: " + $"{selectedCalibration.RMSE}" + " mm";
                                 FirePropertyChanged("CaptureLog");
@@ -1141,7 +1141,7 @@ namespace DravoVia
                                 continue;
                             }
                             
-                            if (DravoVia.Laser.SytaVexUtils.ActivateLicense(SelectedProjector.IP, license) == "Success")
+                            if (DravoVia.Laser.SytaVexUtils.ActivateLicense(SelectedProjector.IP, license) == "License is valid")
                             {
                                 markerActive = true;
                             }
