@@ -24,7 +24,7 @@ namespace DravoVia
             XcSettings settings = _mainVM.Settings;
             if (string.IsNullOrEmpty(settings.CustomPath) && !Directory.Exists(settings.UserSettings.CompanySettingsPath))
             {
-                return "Company settings folder not found: " + settings.UserSettings.CompanySettingsPath;
+                return ale.jnh("MainWindowViewModel.cs", 62195) + settings.UserSettings.CompanySettingsPath;
             }
             return string.Empty;
         }
