@@ -924,6 +924,7 @@ namespace DravoVia.Core
                     {
                         result.Success = false;
                         result.Message = "IFC document could not be read." + inResult;
+                        return result;
                     }
                 }
             }

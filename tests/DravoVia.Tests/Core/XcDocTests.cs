@@ -170,5 +170,15 @@ namespace DravoVia.Tests.Core
             Assert.Equal(2f, corners.Max(p => p.Y) - corners.Min(p => p.Y), 3);
             doc.Close();
         }
+
+        [Fact]
+        public void Load_OfABrokenFile_FailsWithTheReadersMessage()
+        {
+            string path = CopyModel();
+            File.WriteAllText(path, File.ReadAllText(path).Replace("IFCIDENTIFIER('S-1'),$);", "IFCIDENTIFIER('S-1',$);"));
+            XcMethodResult result = new XcDoc().Load(path, true, null, "");
+            Assert.False(result.Success);
+            Assert.StartsWith("IFC document could not be read.", result.Message);
+        }
     }
 }
