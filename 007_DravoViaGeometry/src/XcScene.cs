@@ -172,7 +172,7 @@ namespace DravoVia.Geometry
         public void ResizeBasePlane()
         {
             XcExtents ext = GetExtents();
-            if (ext == null)
+            if (ext.MinX > ext.MaxX)
                 return;
 
             float marginX = Math.Max(ext.LengthX / 2f, 1f);
@@ -196,17 +196,13 @@ namespace DravoVia.Geometry
 
         private XcExtents CombineExtents(Func<string, XcLayer, XcExtents> extentsOf)
         {
-            XcExtents ext = null;
+            XcExtents ext = new XcExtents();
             foreach (KeyValuePair<string, XcLayer> pair in GetLayers())
             {
                 XcLayer layer = pair.Value;
                 if (!layer.ExtentsEnabled)
                     continue;
                 XcExtents layerExt = extentsOf(pair.Key, layer);
-                if (layerExt == null)
-                    continue;
-                if (ext == null)
-                    ext = new XcExtents();
                 ext.AddExtents(layerExt);
             }
             return ext;

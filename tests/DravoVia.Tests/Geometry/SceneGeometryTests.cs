@@ -94,7 +94,20 @@ namespace DravoVia.Tests.Geometry
 
             Assert.True(scene.RemoveLayer("Other"));
             Assert.False(scene.HasLayer("Other"));
-            Assert.Null(new XcScene().GetExtents());
+        }
+
+        [Fact]
+        public void Extents_of_a_scene_with_nothing_measurable_are_empty_not_null()
+        {
+            XcScene scene = new XcScene();
+            scene.AddLayer("Model", new XcLayer());
+            XcExtents ext = scene.GetExtents();
+            ext.AddPoint(XcVector3.Zero); // as the renderer's near and far clip does on the first frame
+            Assert.Equal(0f, ext.GetDistance());
+            Assert.True(scene.GetVisibleExtents().MinX > scene.GetVisibleExtents().MaxX);
+            float width = scene.BasePlane.Width;
+            scene.ResizeBasePlane(); // nothing to lay the base plane under
+            Assert.Equal(width, scene.BasePlane.Width);
         }
 
         [Fact]
