@@ -171,6 +171,15 @@ namespace DravoVia.Tests.Core
             doc.Close();
         }
 
+        // two-slabs.ifc: two 4 x 2 x 0.2 slabs (S-1, S-2 in Pset_SlabCommon.Reference), the second placed relative to the first
+        private static string CopyTwoSlabs(string application)
+        {
+            string path = Path.Combine(TestPaths.NewTempFolder(), "two-slabs.ifc");
+            string text = File.ReadAllText(Path.Combine(TestPaths.Root, "tests", "DravoVia.Tests", "Core", "two-slabs.ifc"));
+            File.WriteAllText(path, text.Replace("'Revit','Revit'", "'Revit','" + application + "'"));
+            return path;
+        }
+
         [Fact]
         public void Load_OfABrokenFile_FailsWithTheReadersMessage()
         {
@@ -179,6 +188,18 @@ namespace DravoVia.Tests.Core
             XcMethodResult result = new XcDoc().Load(path, true, null, "");
             Assert.False(result.Success);
             Assert.StartsWith("IFC document could not be read.", result.Message);
+        }
+
+        [Fact]
+        public void ConcreteInfo_MeasuresTheSlabThicknessAlongItsInsertionDirections()
+        {
+            // from an AC24 file the slab's insertion directions are those of the placement set relative to its own
+            XcDoc doc = Open(CopyTwoSlabs("AC24"), true);
+            XcEntity slab = doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Single(e => e.IfcGuid == "0TwoSlabsSlab000000001");
+            ConcreteInfo info = ConcreteInfoManager.GetConcreteInfo(slab, new ConcreteInfoPrefs());
+            info.OverrideInsertionDirections(false);
+            Assert.Equal(7.874f, info.PieceThicknessInches, 3);
+            doc.Close();
         }
     }
 }

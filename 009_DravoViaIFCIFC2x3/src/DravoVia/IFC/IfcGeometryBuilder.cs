@@ -96,6 +96,7 @@ namespace DravoVia.IFC
                 geomModel.EntityId = prod.id;
                 geomModel.InsertionPoint = location;
                 geomModel.InsertionXDir = xdir;
+                geomModel.InsertionYDir = zdir.HasValue ? XcVector3.Cross(zdir.Value, xdir.Value) : null;
                 geomModel.InsertionZDir = zdir;
                 int counter = 0;
                 foreach (XcGeometry geom in geoms)
