@@ -280,8 +280,8 @@ namespace DravoVia.Settings
                 return "";
             }
 
-            string ps = string.IsNullOrEmpty(this.mergePropertySet) ? "?" : this.mergePropertySet;
-            return $"{ps}/{this.mergeProperty}/{this.mergePropertyParentValue}/{this.mergePropertyChildValue}";
+            string ps = string.IsNullOrEmpty(this.mergePropertySet) ? "n/a" : this.mergePropertySet;
+            return string.Join(GeomConstants.SEPARATOR_COLL, ps, this.mergeProperty, this.mergePropertyParentValue, this.mergePropertyChildValue);
 
         }
 		#endregion

@@ -201,5 +201,18 @@ namespace DravoVia.Tests.Core
             Assert.Equal(7.874f, info.PieceThicknessInches, 3);
             doc.Close();
         }
+
+        [Fact]
+        public void Load_WithTheMergeSetting_MergesTheChildSlabIntoTheParent()
+        {
+            // the setting as 003's UniversalIfcSettings.GetMergePropertyString builds it (no property set given)
+            string merge = string.Join(GeomConstants.SEPARATOR_COLL, "n/a", "Reference", "S-1", "S-2");
+            XcDoc doc = new XcDoc();
+            Assert.True(doc.Load(CopyTwoSlabs("Revit"), true, null, merge).Success);
+            XcEntity slab = doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Single(e => e.IfcObj is IfcSlab);
+            Assert.Equal("0TwoSlabsSlab000000001", slab.IfcGuid);
+            Assert.Equal(2, ((XcModel)slab.Geometry).Meshes.Count);
+            doc.Close();
+        }
     }
 }
