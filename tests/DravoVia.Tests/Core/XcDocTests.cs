@@ -170,5 +170,49 @@ namespace DravoVia.Tests.Core
             Assert.Equal(2f, corners.Max(p => p.Y) - corners.Min(p => p.Y), 3);
             doc.Close();
         }
+
+        // two-slabs.ifc: two 4 x 2 x 0.2 slabs (S-1, S-2 in Pset_SlabCommon.Reference), the second placed relative to the first
+        private static string CopyTwoSlabs(string application)
+        {
+            string path = Path.Combine(TestPaths.NewTempFolder(), "two-slabs.ifc");
+            string text = File.ReadAllText(Path.Combine(TestPaths.Root, "tests", "DravoVia.Tests", "Core", "two-slabs.ifc"));
+            File.WriteAllText(path, text.Replace("'Revit','Revit'", "'Revit','" + application + "'"));
+            return path;
+        }
+
+        [Fact]
+        public void Load_OfABrokenFile_FailsWithTheReadersMessage()
+        {
+            string path = CopyModel();
+            File.WriteAllText(path, File.ReadAllText(path).Replace("IFCIDENTIFIER('S-1'),$);", "IFCIDENTIFIER('S-1',$);"));
+            XcMethodResult result = new XcDoc().Load(path, true, null, "");
+            Assert.False(result.Success);
+            Assert.StartsWith("IFC document could not be read.", result.Message);
+        }
+
+        [Fact]
+        public void ConcreteInfo_MeasuresTheSlabThicknessAlongItsInsertionDirections()
+        {
+            // from an AC24 file the slab's insertion directions are those of the placement set relative to its own
+            XcDoc doc = Open(CopyTwoSlabs("AC24"), true);
+            XcEntity slab = doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Single(e => e.IfcGuid == "0TwoSlabsSlab000000001");
+            ConcreteInfo info = ConcreteInfoManager.GetConcreteInfo(slab, new ConcreteInfoPrefs());
+            info.OverrideInsertionDirections(false);
+            Assert.Equal(7.874f, info.PieceThicknessInches, 3);
+            doc.Close();
+        }
+
+        [Fact]
+        public void Load_WithTheMergeSetting_MergesTheChildSlabIntoTheParent()
+        {
+            // the setting as 003's UniversalIfcSettings.GetMergePropertyString builds it (no property set given)
+            string merge = string.Join(GeomConstants.SEPARATOR_COLL, "n/a", "Reference", "S-1", "S-2");
+            XcDoc doc = new XcDoc();
+            Assert.True(doc.Load(CopyTwoSlabs("Revit"), true, null, merge).Success);
+            XcEntity slab = doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true).Single(e => e.IfcObj is IfcSlab);
+            Assert.Equal("0TwoSlabsSlab000000001", slab.IfcGuid);
+            Assert.Equal(2, ((XcModel)slab.Geometry).Meshes.Count);
+            doc.Close();
+        }
     }
 }
