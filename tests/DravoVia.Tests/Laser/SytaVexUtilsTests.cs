@@ -19,6 +19,7 @@ namespace DravoVia.Tests.Laser
             try
             {
                 Assert.True(SytaVexUtils.ClientOnline());
+                Assert.True(service.EventChannelConnected);
                 Assert.Equal(new[] { "ZLP-100", "ZLP-200" }, SytaVexUtils.ScanProjectors());
                 Assert.True(SytaVexUtils.IsProjectorOnline("ZLP-200"));
                 Assert.False(SytaVexUtils.IsProjectorOnline("ZLP-999"));
@@ -35,10 +36,12 @@ namespace DravoVia.Tests.Laser
                 SytaVexUtils.ProjectShape("ZLP-200", square);
 
                 Assert.Equal(new Dictionary<string, int> { ["xmdrawing_"] = 8 }, service.Projected);
+
+                SytaVexUtils.Shutdown();
+                Assert.False(service.EventChannelConnected);
             }
             finally
             {
-                SytaVexUtils.Shutdown();
                 service.Stop();
             }
         }
