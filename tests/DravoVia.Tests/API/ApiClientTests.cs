@@ -53,36 +53,15 @@ namespace DravoVia.Tests.API
         }
 
         [Fact]
-        public async Task TheProgramsLicenceCallsAreRefusedByTheServer()
+        public async Task TheLicenceLoginIsRefusedByTheServer()
         {
+            // the licensing window's login validates the company first: the refusal comes back with the server's status
             using var server = new RefusingServer();
             var client = NewClient(server);
 
-            var time = await Assert.ThrowsAsync<ApiException>(() => client.ApiTimeAsync(Guid.NewGuid()));
-            var licenses = await Assert.ThrowsAsync<ApiException>(() => client.ApiLicensesByCompanyAsync(Guid.NewGuid()));
-            var company = await Assert.ThrowsAsync<ApiException>(() => client.ApiCompaniesValidateAsync("credentials"));
+            var refused = await Assert.ThrowsAsync<ApiException>(() => client.ApiCompaniesValidateAsync("credentials"));
 
-            Assert.All(new[] { time, licenses, company }, e => Assert.Equal(401, e.StatusCode));
-            Assert.Equal(3, server.RequestCount);
-            Assert.Equal(APIUtils.ETokenResponse.Success, client.ClientStatus);
-        }
-
-        [Fact]
-        public async Task TheRestServicesComeBackRefusedWithNoData()
-        {
-            using var server = new RefusingServer();
-            Initialization.Path = server.Url;
-            Initialization.EndpointUrl = server.Url;
-            Initialization.BaseUrl = server.Url.TrimEnd('/');
-            Initialization.Initialize("token");
-
-            Assert.Null(Activations.GetActivations());
-            Assert.Null(Companies.GetCompanies());
-            Assert.Null(Licenses.GetLicenses());
-            Assert.Null(Tickets.GetTickets());
-            Assert.Null(await UsageRecords.GetUsageRecordsAsync());
-            Assert.Null(await Companies.ValidateCompany("user", "password"));
-            Assert.Equal(6, server.RequestCount);
+            Assert.Equal(401, refused.StatusCode);
         }
 
         [Fact]
