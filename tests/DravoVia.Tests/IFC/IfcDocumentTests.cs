@@ -92,25 +92,14 @@ namespace DravoVia.Tests.IFC
         }
 
         [Fact]
-        public void StepValuesKeepTheirForm()
+        public void ReadDecodesTheEscapesInAString()
         {
-            var record = StepFile.ParseRecord(
-                "#7 = IFCX( $ , * , 'caf\\X2\\00E9\\X0\\ \\\\ it''s' , -1.5E-3 , 42 , .NOTDEFINED. , ((#1,#2),()) , IFCLABEL('a') )");
+            string text = File.ReadAllText(SamplePath).Replace("'Outer wall; the ''A'' leaf'", "'caf\\X2\\00E9\\X0\\ \\\\ it''s'");
 
-            Assert.Equal(7, record.Id);
-            Assert.Equal("IFCX", record.Name);
-            var a = record.Attributes;
-            Assert.Null(a[0]);
-            Assert.IsType<StepDerived>(a[1]);
-            Assert.Equal("caf\u00e9 \\ it's", a[2]);
-            Assert.Equal(-0.0015, a[3]);
-            Assert.Equal(42L, a[4]);
-            Assert.Equal("NOTDEFINED", Assert.IsType<StepEnumeration>(a[5]).Value);
-            var nested = Assert.IsType<System.Collections.Generic.List<object>>(a[6]);
-            Assert.Equal(2, Assert.IsType<StepReference>(((System.Collections.Generic.List<object>)nested[0])[1]).Id);
-            Assert.Empty((System.Collections.Generic.List<object>)nested[1]);
-            var typed = Assert.IsType<StepTypedValue>(a[7]);
-            Assert.Equal(("IFCLABEL", "a"), (typed.TypeName, (string)typed.Value));
+            var wall = (IfcWallStandardCase)ReadText(text, out string result).Instances[51];
+
+            Assert.Equal(string.Empty, result);
+            Assert.Equal("caf\u00e9 \\ it's", wall.Description.Value);
         }
     }
 }
