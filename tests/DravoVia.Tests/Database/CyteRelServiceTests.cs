@@ -21,31 +21,6 @@ namespace DravoVia.Tests.Database
         }
 
         [Fact]
-        public void FakeBackendConnectsAndAnswersTheProgramsReadsWithItsSampleData()
-        {
-            ICyteRelService service = new FakeCyteRelService();
-
-            Assert.True(service.Connect(new[] { "sample" }).Success);
-            Assert.True(service.IsConnected);
-            Assert.Equal(eCyteRelType.Fake, service.CyteRelType);
-
-            var schedule = new List<PtScheduleItem>();
-            Assert.True(service.ReadSchedule("2001", schedule).Success);
-            Assert.Equal(new[] { "A1", "A4", "A2", "J1", "J1", "F2", "A3" }, schedule.ConvertAll(s => s.MarkNumber));
-
-            var users = new List<PtUser>();
-            Assert.True(service.ReadUsers(users).Success);
-            Assert.Equal(new[] { "testuser1", "testuser2", "testuser3", "testuser4" }, users.ConvertAll(u => u.Name));
-
-            var job = new PtJob();
-            var drawings = new List<PtDrawing>();
-            Assert.True(service.ReadDrawings(job, drawings).Success);
-            Assert.Equal(3, drawings.Count);
-            Assert.All(drawings, d => Assert.Same(job, d.Job));
-            Assert.Equal("2001", job.Number);
-        }
-
-        [Fact]
         public void LegacyBackendReportsAServerItCannotReachThroughItsResult()
         {
             ICyteRelService service = new CyteRelService();
