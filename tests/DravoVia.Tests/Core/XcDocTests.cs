@@ -118,7 +118,7 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
-        public void ItemOfTheProgramsOwnWithGeometry_IsSavedAndReadBack()
+        public void ItemOfTheProgramsOwn_IsSavedAndReadBackWithItsNote()
         {
             string path = CopyModel();
             XcDoc doc = Open(path, false);
