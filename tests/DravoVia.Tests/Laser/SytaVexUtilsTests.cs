@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using DravoVia.Geometry;
 using DravoVia.Laser;
 using SytaVexService;
@@ -6,8 +7,15 @@ using Xunit;
 
 namespace DravoVia.Tests.Laser
 {
-    public class SytaVexUtilsTests
+    // SytaVexUtils keeps its client in static fields that Shutdown doesn't clear: each test leaves them as it found them.
+    public class SytaVexUtilsTests : System.IDisposable
     {
+        public void Dispose()
+        {
+            typeof(SytaVexUtils).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(SytaVexUtils).GetField("connected", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        }
+
         [Fact]
         public void ScansActivatesAndProjectsThroughTheLaserService()
         {
