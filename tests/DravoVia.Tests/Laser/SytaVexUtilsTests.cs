@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using DravoVia.Geometry;
 using DravoVia.Laser;
 using SytaVexService;
@@ -6,8 +7,15 @@ using Xunit;
 
 namespace DravoVia.Tests.Laser
 {
-    public class SytaVexUtilsTests
+    // SytaVexUtils keeps its client in static fields that Shutdown doesn't clear: each test leaves them as it found them.
+    public class SytaVexUtilsTests : System.IDisposable
     {
+        public void Dispose()
+        {
+            typeof(SytaVexUtils).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(SytaVexUtils).GetField("connected", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        }
+
         [Fact]
         public void ScansActivatesAndProjectsThroughTheLaserService()
         {
@@ -19,6 +27,7 @@ namespace DravoVia.Tests.Laser
             try
             {
                 Assert.True(SytaVexUtils.ClientOnline());
+                Assert.True(service.EventChannelConnected);
                 Assert.Equal(new[] { "ZLP-100", "ZLP-200" }, SytaVexUtils.ScanProjectors());
                 Assert.True(SytaVexUtils.IsProjectorOnline("ZLP-200"));
                 Assert.False(SytaVexUtils.IsProjectorOnline("ZLP-999"));
@@ -35,10 +44,12 @@ namespace DravoVia.Tests.Laser
                 SytaVexUtils.ProjectShape("ZLP-200", square);
 
                 Assert.Equal(new Dictionary<string, int> { ["xmdrawing_"] = 8 }, service.Projected);
+
+                SytaVexUtils.Shutdown();
+                Assert.False(service.EventChannelConnected);
             }
             finally
             {
-                SytaVexUtils.Shutdown();
                 service.Stop();
             }
         }
