@@ -949,6 +949,9 @@ namespace DravoVia.Core
                         geomType = element.Element("GeometryType").Attribute("type").Value;
                     }
 
+                    // DataWriter writes the class name (XcLine), read here under its XceleRAYtor name (XceleRAYtor.Line)
+                    if (geomType != null && geomType.StartsWith("Xc") && !geomType.Contains('.'))
+                        geomType = "XceleRAYtor." + geomType.Substring(2);
                     if (geomType == "XceleRAYtor.Lines" || geomType == "XceleRAYtorCore.Lines")
                     {
                         modelInfoTvi.Geometry = ReadLines(element.Element("GeometryType"));
@@ -2280,6 +2283,9 @@ namespace DravoVia.Core
                     geomType = geometryElement.Attribute("type")?.Value;
                 }
 
+                // DataWriter writes the class name (XcLine), read here under its XceleRAYtor name (XceleRAYtor.Line)
+                if (geomType != null && geomType.StartsWith("Xc") && !geomType.Contains('.'))
+                    geomType = "XceleRAYtor." + geomType.Substring(2);
                 if (geomType == "XceleRAYtor.Lines" || geomType == "XceleRAYtorCore.Lines")
                 {
                     geometryGroup.Geometry.Add(ReadLines(geometryElement));

@@ -118,14 +118,16 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
-        public void ItemOfTheProgramsOwn_IsSavedAndReadBackWithItsNote()
+        public void ItemOfTheProgramsOwnWithGeometry_IsSavedAndReadBack()
         {
             string path = CopyModel();
             XcDoc doc = Open(path, false);
             XcEntity sketch = new XcEntity(doc);
             sketch.TreeName = "Sketch line";
             sketch.ImgSource = ApplicationConstants.ICON_TREEITEM_LINE;
-            sketch.Geometry = new XcLine(XcVector3.Zero, XcVector3.UnitX);
+            XcGeometryGroup group = new XcGeometryGroup();
+            group.Geometry.Add(new XcLine(XcVector3.Zero, XcVector3.UnitX));
+            sketch.Geometry = group;
             sketch.Note = "check the bed";
             doc.GetTree(eTreeStyle.Views).Items.Add(sketch);
             Assert.True(doc.WriteData().Success);
@@ -136,6 +138,8 @@ namespace DravoVia.Tests.Core
             Assert.Null(read.IfcObj);
             Assert.Equal("check the bed", read.Note);
             Assert.Equal(sketch.Guid, read.Guid);
+            XcLine line = Assert.IsType<XcLine>(Assert.Single(Assert.IsType<XcGeometryGroup>(read.Geometry).Geometry));
+            Assert.Equal(XcVector3.UnitX, line.EndPoint);
             reopened.Close();
         }
 
