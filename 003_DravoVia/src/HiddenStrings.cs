@@ -1,5 +1,5 @@
 // The program's hidden-string lookups (ale.jnh, AAb.ajX, Caldarix.jnh): each hands on to StringDecryptor (linked from
-// 009). No key or resource ships, so the strings are not decoded and a call that rests on one throws at run time.
+// 009). No key or resource ships: an empty value (all of AAb's, most of ale's) comes back empty, a non-empty one throws.
 internal static class ale
 {
     public static string jnh(string value, int index)

@@ -227,7 +227,7 @@ namespace DravoVia
 
     /// <summary>
     /// Hidden strings of the axis, bounding box and table annotation tools, by index: each hands on to StringDecryptor
-    /// (linked from 009); no key or resource ships, so a read throws at run time.
+    /// (linked from 009) with an empty value, so a read comes back empty.
     /// </summary>
     internal static class Lan
     {

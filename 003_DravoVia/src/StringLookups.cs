@@ -1,5 +1,6 @@
 // The program's other string lookups. XM (keyboard settings) and StringLibrary (shipping) hide their strings: each
-// member hands on to StringDecryptor (linked from 009); no key or resource ships, so a read throws at run time.
+// member hands on to StringDecryptor (linked from 009); no key or resource ships, so an XM read (a non-empty value)
+// throws and a StringLibrary read (an empty one) comes back empty.
 // LocalizationHelper and CustomLocale stand for translations that were not shipped: a text is its key.
 
 namespace DravoVia

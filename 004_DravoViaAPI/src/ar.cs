@@ -2,7 +2,7 @@ namespace DravoVia.API
 {
     /// <summary>
     /// The NSwag client's hidden strings: each call hands on to StringDecryptor (linked from 009). No key or
-    /// resource ships, so the strings are not decoded and a call that rests on one fails there.
+    /// resource ships; every value is empty and comes back empty, so a request's HTTP method or content type is refused.
     /// </summary>
     internal static class ar
     {

@@ -1,7 +1,8 @@
 namespace DravoVia.Database
 {
     /// <summary>
-    /// Hidden-string lookup of the generated client; hands on to StringDecryptor (no key ships, so it throws).
+    /// Hidden-string lookup of the generated client; hands on to StringDecryptor (no key ships: an empty value comes back
+    /// empty, a non-empty one throws).
     /// </summary>
     internal static class agd
     {

@@ -48,7 +48,7 @@ internal sealed class StringDecryptor
         {
             Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(GetResourceFilename());
             // If the resource is missing, xorMasks stays null and Decrypt throws a
-            // NullReferenceException.
+            // NullReferenceException for a non-empty value (an empty one comes back empty).
             if (resource != null)
             {
                 xorMasks = new byte[16];

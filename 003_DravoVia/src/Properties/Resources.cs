@@ -1,8 +1,8 @@
 namespace DravoVia.Properties
 {
     /// <summary>
-    /// The program's resource strings, not shipped: each hands its number on to StringDecryptor (linked from 009);
-    /// no key or resource ships, so a read throws at run time.
+    /// The program's resource strings, not shipped: each hands its number on to StringDecryptor (linked from 009)
+    /// with an empty value, so a read comes back empty.
     /// </summary>
     internal static class Resources
     {

@@ -1,4 +1,5 @@
-// The string lookups the generated code calls; they hand on to StringDecryptor (no key ships, so they throw at run time).
+// The string lookups the generated code calls; they hand on to StringDecryptor (no key ships: e.cy's values are empty and
+// come back empty, EbEkN.jqj's are not and throw).
 internal static class e
 {
     public static string cy(string value, int index)

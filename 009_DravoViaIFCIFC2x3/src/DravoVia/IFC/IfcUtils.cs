@@ -12,7 +12,7 @@ namespace DravoVia.IFC
     {
         /// <summary>
         /// Hidden-string lookup of the original build (called as j.iz). It hands on to
-        /// StringDecryptor; no key or resource ships, so a call fails at run time.
+        /// StringDecryptor; no key or resource ships, and every call passes an empty value, which comes back empty.
         /// </summary>
         public static string iz(string value, int index)
         {
