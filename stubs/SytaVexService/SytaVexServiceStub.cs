@@ -236,7 +236,7 @@ namespace SytaVexService
         private void ConnectEventChannel(string host, int port)
         {
             CloseEventChannel();
-            var transport = new TBufferedTransport(new TSocket(host, port, 5000), 1024);
+            var transport = new TBufferedTransport(new TSocket(host, port) { Timeout = 5000 }, 1024);
             transport.Open();
             eventChannel = new ClientEventChannel.Client(new TBinaryProtocol(transport));
         }

@@ -1,24 +1,25 @@
-// Stand-in for the synchronous Apache Thrift runtime: protocol types and the binary protocol.
+// Stand-in for the synchronous Thrift runtime that 012's generated code is written for, written from what that code
+// and stubs/SytaVexService call. This file: the type codes and headers the generated structs write and read, the
+// binary protocol (its wire form is Thrift's binary format: big-endian numbers, length-prefixed UTF-8 strings,
+// version-1 message headers), skipping a value nobody reads, and the protocol's error.
 using System;
+using System.Buffers.Binary;
 using System.Text;
 using Thrift.Transport;
 
 namespace Thrift.Protocol
 {
+    /// <summary>A value's type code, as written before it on the wire (the codes the callers' structs use).</summary>
     public enum TType : byte
     {
         Stop = 0,
-        Void = 1,
         Bool = 2,
-        Byte = 3,
         Double = 4,
         I16 = 6,
         I32 = 8,
-        I64 = 10,
         String = 11,
         Struct = 12,
         Map = 13,
-        Set = 14,
         List = 15
     }
 
@@ -32,33 +33,31 @@ namespace Thrift.Protocol
 
     public struct TMessage
     {
-        public TMessage(string name, TMessageType type, int seqid) : this()
+        public TMessage(string name, TMessageType type, int seqid)
         {
             Name = name;
             Type = type;
             SeqID = seqid;
         }
 
-        public string Name { get; set; }
-        public TMessageType Type { get; set; }
-        public int SeqID { get; set; }
+        public string Name { get; }
+        public TMessageType Type { get; }
+        public int SeqID { get; }
     }
 
+    /// <summary>A struct's header; its name is not written in the binary form.</summary>
     public struct TStruct
     {
-        public TStruct(string name) : this() { Name = name; }
-        public string Name { get; set; }
+        public TStruct(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
     }
 
     public struct TField
     {
-        public TField(string name, TType type, short id) : this()
-        {
-            Name = name;
-            Type = type;
-            ID = id;
-        }
-
         public string Name { get; set; }
         public TType Type { get; set; }
         public short ID { get; set; }
@@ -66,406 +65,276 @@ namespace Thrift.Protocol
 
     public struct TList
     {
-        public TList(TType elementType, int count) : this()
+        public TList(TType elementType, int count)
         {
             ElementType = elementType;
             Count = count;
         }
 
-        public TType ElementType { get; set; }
-        public int Count { get; set; }
-    }
-
-    public struct TSet
-    {
-        public TSet(TType elementType, int count) : this()
-        {
-            ElementType = elementType;
-            Count = count;
-        }
-
-        public TType ElementType { get; set; }
-        public int Count { get; set; }
+        public TType ElementType { get; }
+        public int Count { get; }
     }
 
     public struct TMap
     {
-        public TMap(TType keyType, TType valueType, int count) : this()
+        public TMap(TType keyType, TType valueType, int count)
         {
             KeyType = keyType;
             ValueType = valueType;
             Count = count;
         }
 
-        public TType KeyType { get; set; }
-        public TType ValueType { get; set; }
-        public int Count { get; set; }
+        public TType KeyType { get; }
+        public TType ValueType { get; }
+        public int Count { get; }
     }
 
+    /// <summary>A generated struct: it writes itself field by field and reads itself back.</summary>
+    public interface TAbstractBase
+    {
+        void Write(TProtocol oprot);
+    }
+
+    public interface TBase : TAbstractBase
+    {
+        void Read(TProtocol iprot);
+    }
+
+    /// <summary>Data that doesn't fit what the reader expects (the generated structs throw it for a missing required field).</summary>
+    public class TProtocolException : TException
+    {
+        public const int INVALID_DATA = 1;
+
+        public TProtocolException(int kind, string message = "invalid data") : base(message) { }
+    }
+
+    /// <summary>
+    /// Writes and reads the parts of a message over a transport, in the binary form: the only form the callers use,
+    /// so it is written here and TBinaryProtocol only names it.
+    /// </summary>
     public abstract class TProtocol : IDisposable
     {
-        public const int DEFAULT_RECURSION_DEPTH = 64;
+        private const uint Version1 = 0x80010000;
+        private readonly byte[] number = new byte[8];
 
-        protected TTransport trans;
-        private int recursionDepth;
-
-        protected TProtocol(TTransport trans)
+        protected TProtocol(TTransport transport)
         {
-            this.trans = trans;
-            RecursionLimit = DEFAULT_RECURSION_DEPTH;
+            Transport = transport;
         }
 
-        public TTransport Transport { get { return trans; } }
+        public TTransport Transport { get; }
 
-        public int RecursionLimit { get; set; }
-
-        public void IncrementRecursionDepth()
-        {
-            if (recursionDepth < RecursionLimit)
-                ++recursionDepth;
-            else
-                throw new TProtocolException(TProtocolException.DEPTH_LIMIT, "Depth limit exceeded");
-        }
-
-        public void DecrementRecursionDepth()
-        {
-            --recursionDepth;
-        }
+        // The generated structs bracket their reading and writing with these two; this runtime sets no nesting limit.
+        public void IncrementRecursionDepth() { }
+        public void DecrementRecursionDepth() { }
 
         public void Dispose()
         {
-            trans?.Dispose();
+            Transport.Close();
         }
 
-        public abstract void WriteMessageBegin(TMessage message);
-        public abstract void WriteMessageEnd();
-        public abstract void WriteStructBegin(TStruct struc);
-        public abstract void WriteStructEnd();
-        public abstract void WriteFieldBegin(TField field);
-        public abstract void WriteFieldEnd();
-        public abstract void WriteFieldStop();
-        public abstract void WriteMapBegin(TMap map);
-        public abstract void WriteMapEnd();
-        public abstract void WriteListBegin(TList list);
-        public abstract void WriteListEnd();
-        public abstract void WriteSetBegin(TSet set);
-        public abstract void WriteSetEnd();
-        public abstract void WriteBool(bool b);
-        public abstract void WriteByte(sbyte b);
-        public abstract void WriteI16(short i16);
-        public abstract void WriteI32(int i32);
-        public abstract void WriteI64(long i64);
-        public abstract void WriteDouble(double d);
-        public abstract void WriteBinary(byte[] b);
-
-        public virtual void WriteString(string s)
+        public void WriteMessageBegin(TMessage message)
         {
-            WriteBinary(Encoding.UTF8.GetBytes(s));
-        }
-
-        public abstract TMessage ReadMessageBegin();
-        public abstract void ReadMessageEnd();
-        public abstract TStruct ReadStructBegin();
-        public abstract void ReadStructEnd();
-        public abstract TField ReadFieldBegin();
-        public abstract void ReadFieldEnd();
-        public abstract TMap ReadMapBegin();
-        public abstract void ReadMapEnd();
-        public abstract TList ReadListBegin();
-        public abstract void ReadListEnd();
-        public abstract TSet ReadSetBegin();
-        public abstract void ReadSetEnd();
-        public abstract bool ReadBool();
-        public abstract sbyte ReadByte();
-        public abstract short ReadI16();
-        public abstract int ReadI32();
-        public abstract long ReadI64();
-        public abstract double ReadDouble();
-        public abstract byte[] ReadBinary();
-
-        public virtual string ReadString()
-        {
-            return Encoding.UTF8.GetString(ReadBinary());
-        }
-    }
-
-    /// <summary>The binary protocol, strict (versioned) message headers, big-endian numbers.</summary>
-    public class TBinaryProtocol : TProtocol
-    {
-        protected const uint VERSION_MASK = 0xffff0000;
-        protected const uint VERSION_1 = 0x80010000;
-
-        private readonly byte[] buffer = new byte[8];
-
-        public TBinaryProtocol(TTransport trans) : base(trans) { }
-
-        public override void WriteMessageBegin(TMessage message)
-        {
-            WriteI32((int)(VERSION_1 | (uint)message.Type));
+            WriteI32((int)(Version1 | (uint)message.Type));
             WriteString(message.Name);
             WriteI32(message.SeqID);
         }
 
-        public override void WriteMessageEnd() { }
-        public override void WriteStructBegin(TStruct struc) { }
-        public override void WriteStructEnd() { }
-
-        public override void WriteFieldBegin(TField field)
+        public void WriteFieldBegin(TField field)
         {
-            WriteByte((sbyte)field.Type);
+            WriteByte((byte)field.Type);
             WriteI16(field.ID);
         }
 
-        public override void WriteFieldEnd() { }
-
-        public override void WriteFieldStop()
+        public void WriteFieldStop()
         {
-            WriteByte((sbyte)TType.Stop);
+            WriteByte((byte)TType.Stop);
         }
 
-        public override void WriteMapBegin(TMap map)
+        public void WriteListBegin(TList list)
         {
-            WriteByte((sbyte)map.KeyType);
-            WriteByte((sbyte)map.ValueType);
-            WriteI32(map.Count);
-        }
-
-        public override void WriteMapEnd() { }
-
-        public override void WriteListBegin(TList list)
-        {
-            WriteByte((sbyte)list.ElementType);
+            WriteByte((byte)list.ElementType);
             WriteI32(list.Count);
         }
 
-        public override void WriteListEnd() { }
-
-        public override void WriteSetBegin(TSet set)
+        public void WriteMapBegin(TMap map)
         {
-            WriteByte((sbyte)set.ElementType);
-            WriteI32(set.Count);
+            WriteByte((byte)map.KeyType);
+            WriteByte((byte)map.ValueType);
+            WriteI32(map.Count);
         }
 
-        public override void WriteSetEnd() { }
+        // Ends and struct headers have no bytes of their own in the binary form.
+        public void WriteMessageEnd() { }
+        public void WriteStructBegin(TStruct struc) { }
+        public void WriteStructEnd() { }
+        public void WriteFieldEnd() { }
+        public void WriteListEnd() { }
+        public void WriteMapEnd() { }
 
-        public override void WriteBool(bool b)
+        public void WriteBool(bool b)
         {
-            WriteByte(b ? (sbyte)1 : (sbyte)0);
+            WriteByte(b ? (byte)1 : (byte)0);
         }
 
-        public override void WriteByte(sbyte b)
+        public void WriteI16(short i16)
         {
-            buffer[0] = (byte)b;
-            trans.Write(buffer, 0, 1);
+            BinaryPrimitives.WriteInt16BigEndian(number, i16);
+            Transport.Write(number, 0, 2);
         }
 
-        public override void WriteI16(short i16)
+        public void WriteI32(int i32)
         {
-            buffer[0] = (byte)(0xff & (i16 >> 8));
-            buffer[1] = (byte)(0xff & i16);
-            trans.Write(buffer, 0, 2);
+            BinaryPrimitives.WriteInt32BigEndian(number, i32);
+            Transport.Write(number, 0, 4);
         }
 
-        public override void WriteI32(int i32)
+        public void WriteDouble(double d)
         {
-            for (int i = 0; i < 4; i++)
-                buffer[i] = (byte)(0xff & (i32 >> (24 - 8 * i)));
-            trans.Write(buffer, 0, 4);
+            BinaryPrimitives.WriteInt64BigEndian(number, BitConverter.DoubleToInt64Bits(d));
+            Transport.Write(number, 0, 8);
         }
 
-        public override void WriteI64(long i64)
+        public void WriteString(string s)
         {
-            for (int i = 0; i < 8; i++)
-                buffer[i] = (byte)(0xff & (i64 >> (56 - 8 * i)));
-            trans.Write(buffer, 0, 8);
+            WriteBinary(Encoding.UTF8.GetBytes(s));
         }
 
-        public override void WriteDouble(double d)
+        public void WriteBinary(byte[] bytes)
         {
-            WriteI64(BitConverter.DoubleToInt64Bits(d));
+            WriteI32(bytes.Length);
+            Transport.Write(bytes, 0, bytes.Length);
         }
 
-        public override void WriteBinary(byte[] b)
+        private void WriteByte(byte b)
         {
-            WriteI32(b.Length);
-            trans.Write(b, 0, b.Length);
+            number[0] = b;
+            Transport.Write(number, 0, 1);
         }
 
-        public override TMessage ReadMessageBegin()
+        public TMessage ReadMessageBegin()
         {
-            int size = ReadI32();
-            if (size >= 0)
-                throw new TProtocolException(TProtocolException.BAD_VERSION, "Missing version in ReadMessageBegin");
-            if (((uint)size & VERSION_MASK) != VERSION_1)
-                throw new TProtocolException(TProtocolException.BAD_VERSION, "Bad version in ReadMessageBegin: " + size);
-            var message = new TMessage();
-            message.Type = (TMessageType)(size & 0x000000ff);
-            message.Name = ReadString();
-            message.SeqID = ReadI32();
-            return message;
+            int header = ReadI32();
+            if (((uint)header & 0xffff0000) != Version1)
+                throw new TProtocolException(TProtocolException.INVALID_DATA, "a message header without version 1: " + header.ToString("x8"));
+            string name = ReadString();
+            return new TMessage(name, (TMessageType)(header & 0xff), ReadI32());
         }
 
-        public override void ReadMessageEnd() { }
-
-        public override TStruct ReadStructBegin()
+        public TField ReadFieldBegin()
         {
-            return new TStruct();
-        }
-
-        public override void ReadStructEnd() { }
-
-        public override TField ReadFieldBegin()
-        {
-            var field = new TField();
-            field.Type = (TType)ReadByte();
+            var field = new TField { Type = (TType)ReadByte() };
             if (field.Type != TType.Stop)
                 field.ID = ReadI16();
             return field;
         }
 
-        public override void ReadFieldEnd() { }
-
-        public override TMap ReadMapBegin()
+        public TList ReadListBegin()
         {
-            var map = new TMap();
-            map.KeyType = (TType)ReadByte();
-            map.ValueType = (TType)ReadByte();
-            map.Count = ReadSize();
-            return map;
+            var elementType = (TType)ReadByte();
+            return new TList(elementType, ReadCount());
         }
 
-        public override void ReadMapEnd() { }
-
-        public override TList ReadListBegin()
+        public TMap ReadMapBegin()
         {
-            var list = new TList();
-            list.ElementType = (TType)ReadByte();
-            list.Count = ReadSize();
-            return list;
+            var keyType = (TType)ReadByte();
+            var valueType = (TType)ReadByte();
+            return new TMap(keyType, valueType, ReadCount());
         }
 
-        public override void ReadListEnd() { }
+        public void ReadMessageEnd() { }
+        public TStruct ReadStructBegin() { return new TStruct(null); }
+        public void ReadStructEnd() { }
+        public void ReadFieldEnd() { }
+        public void ReadListEnd() { }
+        public void ReadMapEnd() { }
 
-        public override TSet ReadSetBegin()
+        public bool ReadBool()
         {
-            var set = new TSet();
-            set.ElementType = (TType)ReadByte();
-            set.Count = ReadSize();
-            return set;
+            return ReadByte() != 0;
         }
 
-        public override void ReadSetEnd() { }
-
-        public override bool ReadBool()
+        public short ReadI16()
         {
-            return ReadByte() == 1;
+            Transport.ReadAll(number, 0, 2);
+            return BinaryPrimitives.ReadInt16BigEndian(number);
         }
 
-        public override sbyte ReadByte()
+        public int ReadI32()
         {
-            trans.ReadAll(buffer, 0, 1);
-            return (sbyte)buffer[0];
+            Transport.ReadAll(number, 0, 4);
+            return BinaryPrimitives.ReadInt32BigEndian(number);
         }
 
-        public override short ReadI16()
+        public double ReadDouble()
         {
-            trans.ReadAll(buffer, 0, 2);
-            return (short)(((buffer[0] & 0xff) << 8) | (buffer[1] & 0xff));
+            Transport.ReadAll(number, 0, 8);
+            return BitConverter.Int64BitsToDouble(BinaryPrimitives.ReadInt64BigEndian(number));
         }
 
-        public override int ReadI32()
+        public string ReadString()
         {
-            trans.ReadAll(buffer, 0, 4);
-            return (buffer[0] << 24) | (buffer[1] << 16) | (buffer[2] << 8) | buffer[3];
+            return Encoding.UTF8.GetString(ReadBinary());
         }
 
-        public override long ReadI64()
+        public byte[] ReadBinary()
         {
-            trans.ReadAll(buffer, 0, 8);
-            long result = 0;
-            for (int i = 0; i < 8; i++)
-                result = (result << 8) | buffer[i];
-            return result;
+            var bytes = new byte[ReadCount()];
+            Transport.ReadAll(bytes, 0, bytes.Length);
+            return bytes;
         }
 
-        public override double ReadDouble()
+        private byte ReadByte()
         {
-            return BitConverter.Int64BitsToDouble(ReadI64());
+            Transport.ReadAll(number, 0, 1);
+            return number[0];
         }
 
-        public override byte[] ReadBinary()
+        private int ReadCount()
         {
-            int size = ReadSize();
-            var buf = new byte[size];
-            trans.ReadAll(buf, 0, size);
-            return buf;
+            int count = ReadI32();
+            if (count < 0)
+                throw new TProtocolException(TProtocolException.INVALID_DATA, "a length or count below zero: " + count);
+            return count;
         }
+    }
 
-        private int ReadSize()
-        {
-            int size = ReadI32();
-            if (size < 0)
-                throw new TProtocolException(TProtocolException.NEGATIVE_SIZE, "Negative size " + size);
-            return size;
-        }
+    public class TBinaryProtocol : TProtocol
+    {
+        public TBinaryProtocol(TTransport transport) : base(transport) { }
     }
 
     public static class TProtocolUtil
     {
+        /// <summary>Reads past a value the reader has no field for (a field of another version, or a whole unread call).</summary>
         public static void Skip(TProtocol prot, TType type)
         {
-            prot.IncrementRecursionDepth();
-            try
+            switch (type)
             {
-                switch (type)
-                {
-                    case TType.Bool: prot.ReadBool(); break;
-                    case TType.Byte: prot.ReadByte(); break;
-                    case TType.I16: prot.ReadI16(); break;
-                    case TType.I32: prot.ReadI32(); break;
-                    case TType.I64: prot.ReadI64(); break;
-                    case TType.Double: prot.ReadDouble(); break;
-                    case TType.String: prot.ReadBinary(); break;
-                    case TType.Struct:
-                        prot.ReadStructBegin();
-                        while (true)
-                        {
-                            TField field = prot.ReadFieldBegin();
-                            if (field.Type == TType.Stop)
-                                break;
-                            Skip(prot, field.Type);
-                            prot.ReadFieldEnd();
-                        }
-                        prot.ReadStructEnd();
-                        break;
-                    case TType.Map:
-                        TMap map = prot.ReadMapBegin();
-                        for (int i = 0; i < map.Count; i++)
-                        {
-                            Skip(prot, map.KeyType);
-                            Skip(prot, map.ValueType);
-                        }
-                        prot.ReadMapEnd();
-                        break;
-                    case TType.Set:
-                        TSet set = prot.ReadSetBegin();
-                        for (int i = 0; i < set.Count; i++)
-                            Skip(prot, set.ElementType);
-                        prot.ReadSetEnd();
-                        break;
-                    case TType.List:
-                        TList list = prot.ReadListBegin();
-                        for (int i = 0; i < list.Count; i++)
-                            Skip(prot, list.ElementType);
-                        prot.ReadListEnd();
-                        break;
-                    default:
-                        throw new TProtocolException(TProtocolException.INVALID_DATA, "Unknown data type " + type);
-                }
-            }
-            finally
-            {
-                prot.DecrementRecursionDepth();
+                case TType.Bool: prot.ReadBool(); break;
+                case TType.Double: prot.ReadDouble(); break;
+                case TType.I16: prot.ReadI16(); break;
+                case TType.I32: prot.ReadI32(); break;
+                case TType.String: prot.ReadBinary(); break;
+                case TType.Struct:
+                    for (TField field = prot.ReadFieldBegin(); field.Type != TType.Stop; field = prot.ReadFieldBegin())
+                        Skip(prot, field.Type);
+                    break;
+                case TType.List:
+                    TList list = prot.ReadListBegin();
+                    for (int i = 0; i < list.Count; i++)
+                        Skip(prot, list.ElementType);
+                    break;
+                case TType.Map:
+                    TMap map = prot.ReadMapBegin();
+                    for (int i = 0; i < map.Count; i++)
+                    {
+                        Skip(prot, map.KeyType);
+                        Skip(prot, map.ValueType);
+                    }
+                    break;
+                default:
+                    throw new TProtocolException(TProtocolException.INVALID_DATA, "a value of type code " + (int)type + ", which no caller writes");
             }
         }
     }

@@ -1,83 +1,66 @@
-// Stand-in for the synchronous Apache Thrift runtime: a server that serves one connection at a time.
+// Stand-in for the synchronous Thrift runtime (see Protocol.cs). This file: the server that the client's event channel
+// (012's EventService) and stubs/SytaVexService run.
 using System;
 using Thrift.Protocol;
 using Thrift.Transport;
 
 namespace Thrift.Server
 {
-    public abstract class TServer
+    /// <summary>Serves one connection at a time, handing each message read from it to the processor, until Stop.</summary>
+    public class TSimpleServer
     {
-        protected TProcessor processor;
-        protected TServerTransport serverTransport;
-
-        protected TServer(TProcessor processor, TServerTransport serverTransport)
-        {
-            this.processor = processor;
-            this.serverTransport = serverTransport;
-        }
-
-        public abstract void Serve();
-        public abstract void Stop();
-    }
-
-    public class TSimpleServer : TServer
-    {
-        private volatile bool stop;
+        private readonly TProcessor processor;
+        private readonly TServerSocket serverSocket;
+        private volatile bool stopped;
         private TTransport current;
 
-        public TSimpleServer(TProcessor processor, TServerTransport serverTransport) : base(processor, serverTransport) { }
-
-        public override void Serve()
+        public TSimpleServer(TProcessor processor, TServerSocket serverSocket)
         {
-            try
+            this.processor = processor;
+            this.serverSocket = serverSocket;
+        }
+
+        public void Serve()
+        {
+            while (!stopped)
             {
-                serverTransport.Listen();
-            }
-            catch (TTransportException)
-            {
-                if (stop)
-                    return;
-                throw;
-            }
-            while (!stop)
-            {
-                TTransport client;
+                TTransport connection;
                 try
                 {
-                    client = serverTransport.Accept();
+                    connection = new TBufferedTransport(serverSocket.Accept(), 1024);
                 }
                 catch (TTransportException)
                 {
-                    if (stop)
-                        break;
+                    if (stopped)
+                        return;
                     throw;
                 }
-                var transport = new TBufferedTransport(client);
-                current = transport;
+                current = connection;
+                var protocol = new TBinaryProtocol(connection);
                 try
                 {
-                    var protocol = new TBinaryProtocol(transport);
-                    while (!stop && processor.Process(protocol, protocol)) { }
+                    while (!stopped && processor.Process(protocol, protocol)) { }
                 }
                 catch (TTransportException)
                 {
+                    // the client closed the connection (or Stop did): wait for the next one
                 }
-                catch (Exception ex)
+                catch (Exception e)
                 {
-                    Console.Error.WriteLine(ex);
+                    Console.Error.WriteLine("Connection dropped after an error: " + e);
                 }
                 finally
                 {
                     current = null;
-                    transport.Close();
+                    connection.Close();
                 }
             }
         }
 
-        public override void Stop()
+        public void Stop()
         {
-            stop = true;
-            serverTransport.Close();
+            stopped = true;
+            serverSocket.Close();
             current?.Close();
         }
     }

@@ -1,114 +1,67 @@
-// Stand-in for the synchronous Apache Thrift runtime: exceptions, TBase, TProcessor.
+// Stand-in for the synchronous Thrift runtime (see Protocol.cs). This file: the base of every error the generated code
+// throws or declares, the processor a server hands each message to, and the error a side answers in place of a result.
 using System;
 using Thrift.Protocol;
 
 namespace Thrift
 {
-    [Serializable]
     public class TException : Exception
     {
         public TException() { }
-        public TException(string message) : base(message) { }
-        public TException(string message, Exception inner) : base(message, inner) { }
+        public TException(string message, Exception inner = null) : base(message, inner) { }
     }
 
+    /// <summary>Reads one call from iprot, runs it and writes its answer to oprot; false ends the connection.</summary>
     public interface TProcessor
     {
         bool Process(TProtocol iprot, TProtocol oprot);
     }
 
-    [Serializable]
+    /// <summary>
+    /// The error a side sends in an Exception message instead of a result: a struct holding its text (field 1, a
+    /// string) and its kind (field 2, an i32).
+    /// </summary>
     public class TApplicationException : TException
     {
+        // The kinds the callers name, with their numbers on the wire; Unknown stands for a kind the answer left out.
         public enum ExceptionType
         {
             Unknown = 0,
             UnknownMethod = 1,
-            InvalidMessageType = 2,
-            WrongMethodName = 3,
-            BadSequenceID = 4,
             MissingResult = 5,
-            InternalError = 6,
-            ProtocolError = 7,
-            InvalidTransform = 8,
-            InvalidProtocol = 9,
-            UnsupportedClientType = 10
+            InternalError = 6
         }
 
-        protected ExceptionType type;
+        private readonly ExceptionType type;
 
-        public TApplicationException(ExceptionType type, string message) : base(message) { this.type = type; }
-
-        public ExceptionType Type { get { return type; } }
+        public TApplicationException(ExceptionType type, string message) : base(message)
+        {
+            this.type = type;
+        }
 
         public static TApplicationException Read(TProtocol iprot)
         {
             string message = null;
-            ExceptionType type = ExceptionType.Unknown;
-            iprot.ReadStructBegin();
-            while (true)
+            var type = ExceptionType.Unknown;
+            for (TField field = iprot.ReadFieldBegin(); field.Type != TType.Stop; field = iprot.ReadFieldBegin())
             {
-                TField field = iprot.ReadFieldBegin();
-                if (field.Type == TType.Stop)
-                    break;
                 if (field.ID == 1 && field.Type == TType.String)
                     message = iprot.ReadString();
                 else if (field.ID == 2 && field.Type == TType.I32)
                     type = (ExceptionType)iprot.ReadI32();
                 else
                     TProtocolUtil.Skip(iprot, field.Type);
-                iprot.ReadFieldEnd();
             }
-            iprot.ReadStructEnd();
             return new TApplicationException(type, message);
         }
 
         public void Write(TProtocol oprot)
         {
-            oprot.WriteStructBegin(new TStruct("TApplicationException"));
-            if (!string.IsNullOrEmpty(Message))
-            {
-                oprot.WriteFieldBegin(new TField("message", TType.String, 1));
-                oprot.WriteString(Message);
-                oprot.WriteFieldEnd();
-            }
-            oprot.WriteFieldBegin(new TField("type", TType.I32, 2));
+            oprot.WriteFieldBegin(new TField { Name = "message", Type = TType.String, ID = 1 });
+            oprot.WriteString(Message);
+            oprot.WriteFieldBegin(new TField { Name = "type", Type = TType.I32, ID = 2 });
             oprot.WriteI32((int)type);
-            oprot.WriteFieldEnd();
             oprot.WriteFieldStop();
-            oprot.WriteStructEnd();
         }
     }
-}
-
-namespace Thrift.Protocol
-{
-    public interface TAbstractBase
-    {
-        void Write(TProtocol tProtocol);
-    }
-
-    public interface TBase : TAbstractBase
-    {
-        void Read(TProtocol tProtocol);
-    }
-
-    [Serializable]
-    public class TProtocolException : TException
-    {
-        public const int UNKNOWN = 0;
-        public const int INVALID_DATA = 1;
-        public const int NEGATIVE_SIZE = 2;
-        public const int BAD_VERSION = 4;
-        public const int DEPTH_LIMIT = 6;
-
-        protected int type_ = UNKNOWN;
-
-        public TProtocolException(int type) { type_ = type; }
-        public TProtocolException(int type, string message) : base(message) { type_ = type; }
-    }
-}
-
-namespace Thrift.Collections
-{
 }

@@ -1,297 +1,207 @@
-// Stand-in for the synchronous Apache Thrift runtime: socket and buffered transports, server socket.
+// Stand-in for the synchronous Thrift runtime (see Protocol.cs). This file: the byte streams messages travel over
+// (a TCP connection, a buffer in front of it) and the listening socket of a server.
 using System;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 
 namespace Thrift.Transport
 {
-    [Serializable]
+    /// <summary>The connection could not be opened, or it broke or was closed while in use.</summary>
     public class TTransportException : TException
     {
-        public enum ExceptionType
-        {
-            Unknown,
-            NotOpen,
-            AlreadyOpen,
-            TimedOut,
-            EndOfFile,
-            Interrupted
-        }
-
-        protected ExceptionType type;
-
-        public TTransportException(string message) : base(message) { }
-        public TTransportException(ExceptionType type) { this.type = type; }
-        public TTransportException(ExceptionType type, string message) : base(message) { this.type = type; }
-        public TTransportException(ExceptionType type, string message, Exception inner) : base(message, inner) { this.type = type; }
-
-        public ExceptionType Type { get { return type; } }
+        public TTransportException(string message, Exception inner = null) : base(message, inner) { }
     }
 
-    public abstract class TTransport : IDisposable
+    public abstract class TTransport
     {
-        public abstract bool IsOpen { get; }
         public abstract void Open();
         public abstract void Close();
-        public abstract int Read(byte[] buf, int off, int len);
-        public abstract void Write(byte[] buf, int off, int len);
+        public abstract int Read(byte[] buffer, int offset, int count);
+        public abstract void Write(byte[] buffer, int offset, int count);
         public virtual void Flush() { }
 
-        public int ReadAll(byte[] buf, int off, int len)
+        /// <summary>Fills the whole range; throws when the other side closes before it is full.</summary>
+        public void ReadAll(byte[] buffer, int offset, int count)
         {
-            int got = 0;
-            while (got < len)
+            while (count > 0)
             {
-                int ret = Read(buf, off + got, len - got);
-                if (ret <= 0)
-                    throw new TTransportException(TTransportException.ExceptionType.EndOfFile, "Cannot read, Remote side has closed");
-                got += ret;
+                int got = Read(buffer, offset, count);
+                if (got <= 0)
+                    throw new TTransportException("the other side closed the connection");
+                offset += got;
+                count -= got;
             }
-            return got;
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
     }
 
+    /// <summary>A TCP connection: to host:port once opened, or one that a server socket accepted.</summary>
     public class TSocket : TTransport
     {
-        private TcpClient client;
-        private NetworkStream stream;
         private readonly string host;
         private readonly int port;
         private int timeout;
+        private NetworkStream stream;
 
-        public TSocket(TcpClient client)
-        {
-            this.client = client;
-            if (client.Connected)
-                stream = client.GetStream();
-        }
-
-        public TSocket(string host, int port) : this(host, port, 0) { }
-
-        public TSocket(string host, int port, int timeout)
+        public TSocket(string host, int port)
         {
             this.host = host;
             this.port = port;
-            this.timeout = timeout;
         }
 
+        public TSocket(TcpClient client)
+        {
+            TcpClient = client;
+            stream = client.GetStream();
+        }
+
+        public TcpClient TcpClient { get; private set; }
+
+        /// <summary>Milliseconds a connect, read or write may wait (0: no limit).</summary>
         public int Timeout
         {
             get { return timeout; }
             set
             {
                 timeout = value;
-                if (client != null)
-                    client.ReceiveTimeout = client.SendTimeout = value;
+                if (TcpClient != null)
+                    TcpClient.ReceiveTimeout = TcpClient.SendTimeout = value;
             }
         }
 
-        public TcpClient TcpClient { get { return client; } }
-
-        public override bool IsOpen { get { return client != null && client.Connected; } }
-
         public override void Open()
         {
-            if (IsOpen)
-                throw new TTransportException(TTransportException.ExceptionType.AlreadyOpen, "Socket already connected");
-            if (string.IsNullOrEmpty(host))
-                throw new TTransportException(TTransportException.ExceptionType.NotOpen, "Cannot open null host");
-            client = new TcpClient();
-            client.ReceiveTimeout = client.SendTimeout = timeout;
+            TcpClient = new TcpClient { ReceiveTimeout = timeout, SendTimeout = timeout };
             try
             {
-                var connect = client.ConnectAsync(host, port);
-                if (!connect.Wait(timeout > 0 ? timeout : System.Threading.Timeout.Infinite))
-                    throw new TTransportException(TTransportException.ExceptionType.TimedOut, "Connect timed out");
+                if (!TcpClient.ConnectAsync(host, port).Wait(timeout > 0 ? timeout : -1))
+                    throw new TimeoutException("no connection within " + timeout + " ms");
+                stream = TcpClient.GetStream();
             }
-            catch (AggregateException ex)
+            catch (Exception e)
             {
                 Close();
-                throw new TTransportException(TTransportException.ExceptionType.NotOpen, ex.InnerException.Message, ex.InnerException);
+                throw new TTransportException("could not connect to " + host + ":" + port + ": " + (e is AggregateException a ? a.InnerException : e).Message, e);
             }
-            stream = client.GetStream();
         }
 
         public override void Close()
         {
             stream?.Dispose();
             stream = null;
-            client?.Close();
-            client = null;
+            TcpClient?.Close();
+            TcpClient = null;
         }
 
-        public override int Read(byte[] buf, int off, int len)
+        public override int Read(byte[] buffer, int offset, int count)
         {
-            if (stream == null)
-                throw new TTransportException(TTransportException.ExceptionType.NotOpen, "Socket not open");
             try
             {
-                return stream.Read(buf, off, len);
+                return Stream().Read(buffer, offset, count);
             }
-            catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException)
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException)
             {
-                throw new TTransportException(TTransportException.ExceptionType.Unknown, ex.Message, ex);
+                throw new TTransportException("reading failed: " + e.Message, e);
             }
         }
 
-        public override void Write(byte[] buf, int off, int len)
+        public override void Write(byte[] buffer, int offset, int count)
         {
-            if (stream == null)
-                throw new TTransportException(TTransportException.ExceptionType.NotOpen, "Socket not open");
             try
             {
-                stream.Write(buf, off, len);
+                Stream().Write(buffer, offset, count);
             }
-            catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException)
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException)
             {
-                throw new TTransportException(TTransportException.ExceptionType.Unknown, ex.Message, ex);
+                throw new TTransportException("writing failed: " + e.Message, e);
             }
+        }
+
+        private NetworkStream Stream()
+        {
+            return stream ?? throw new TTransportException("the connection is not open");
         }
     }
 
+    /// <summary>Gathers what is written until Flush sends it at once; reads the connection in blocks of the given size.</summary>
     public class TBufferedTransport : TTransport
     {
-        private readonly TTransport transport;
-        private readonly byte[] readBuffer;
-        private int readPos, readEnd;
-        private readonly MemoryStream writeBuffer = new MemoryStream();
-        private readonly int bufSize;
+        private readonly byte[] input;
+        private int inputStart, inputEnd;
+        private readonly MemoryStream output = new MemoryStream();
 
-        public TBufferedTransport(TTransport transport) : this(transport, 1024) { }
-
-        public TBufferedTransport(TTransport transport, int bufSize)
+        public TBufferedTransport(TTransport transport, int size)
         {
-            if (bufSize <= 0)
-                throw new ArgumentOutOfRangeException(nameof(bufSize));
-            this.transport = transport;
-            this.bufSize = bufSize;
-            readBuffer = new byte[bufSize];
+            UnderlyingTransport = transport;
+            input = new byte[size];
         }
 
-        public TTransport UnderlyingTransport { get { return transport; } }
+        public TTransport UnderlyingTransport { get; }
 
-        public override bool IsOpen { get { return transport.IsOpen; } }
-
-        public override void Open() { transport.Open(); }
+        public override void Open()
+        {
+            UnderlyingTransport.Open();
+        }
 
         public override void Close()
         {
-            transport.Close();
-            readPos = readEnd = 0;
-            writeBuffer.SetLength(0);
+            UnderlyingTransport.Close();
+            inputStart = inputEnd = 0;
+            output.SetLength(0);
         }
 
-        public override int Read(byte[] buf, int off, int len)
+        public override int Read(byte[] buffer, int offset, int count)
         {
-            if (readPos == readEnd)
+            if (inputStart == inputEnd)
             {
-                if (len >= bufSize)
-                    return transport.Read(buf, off, len);
-                readPos = 0;
-                readEnd = transport.Read(readBuffer, 0, bufSize);
-                if (readEnd <= 0)
-                {
-                    readEnd = 0;
-                    return 0;
-                }
+                inputStart = 0;
+                inputEnd = Math.Max(0, UnderlyingTransport.Read(input, 0, input.Length));
             }
-            int n = Math.Min(len, readEnd - readPos);
-            Array.Copy(readBuffer, readPos, buf, off, n);
-            readPos += n;
+            int n = Math.Min(count, inputEnd - inputStart);
+            Array.Copy(input, inputStart, buffer, offset, n);
+            inputStart += n;
             return n;
         }
 
-        public override void Write(byte[] buf, int off, int len)
+        public override void Write(byte[] buffer, int offset, int count)
         {
-            writeBuffer.Write(buf, off, len);
-            if (writeBuffer.Length >= bufSize)
-                Flush();
+            output.Write(buffer, offset, count);
         }
 
         public override void Flush()
         {
-            if (writeBuffer.Length > 0)
-            {
-                transport.Write(writeBuffer.GetBuffer(), 0, (int)writeBuffer.Length);
-                writeBuffer.SetLength(0);
-            }
-            transport.Flush();
+            UnderlyingTransport.Write(output.GetBuffer(), 0, (int)output.Length);
+            output.SetLength(0);
+            UnderlyingTransport.Flush();
         }
     }
 
-    public abstract class TServerTransport
+    /// <summary>A server's listening socket. It listens from the start, so the listener's port is known before serving.</summary>
+    public class TServerSocket
     {
-        public abstract void Listen();
-        public abstract void Close();
-        protected abstract TTransport AcceptImpl();
+        private readonly TcpListener listener;
 
-        public TTransport Accept()
+        public TServerSocket(TcpListener listener)
         {
-            TTransport transport = AcceptImpl();
-            if (transport == null)
-                throw new TTransportException("AcceptImpl() may not return null");
-            return transport;
-        }
-    }
-
-    public class TServerSocket : TServerTransport
-    {
-        private TcpListener server;
-        private readonly int clientTimeout;
-
-        public TServerSocket(TcpListener listener) : this(listener, 0) { }
-
-        public TServerSocket(TcpListener listener, int clientTimeout)
-        {
-            server = listener;
-            this.clientTimeout = clientTimeout;
-            // listen at once, so that the bound port is known before Serve() runs
-            Listen();
+            this.listener = listener;
+            listener.Start();
         }
 
-        public override void Listen()
+        /// <summary>Waits for the next connection; throws once the socket is closed.</summary>
+        public TSocket Accept()
         {
-            if (server == null)
-                throw new TTransportException(TTransportException.ExceptionType.NotOpen, "No underlying server socket.");
             try
             {
-                server.Start();
+                return new TSocket(listener.AcceptTcpClient());
             }
-            catch (SocketException ex)
+            catch (Exception e) when (e is SocketException || e is InvalidOperationException || e is ObjectDisposedException)
             {
-                throw new TTransportException("Could not accept on listening socket: " + ex.Message);
+                throw new TTransportException("no longer accepting connections: " + e.Message, e);
             }
         }
 
-        protected override TTransport AcceptImpl()
+        public void Close()
         {
-            if (server == null)
-                throw new TTransportException(TTransportException.ExceptionType.NotOpen, "No underlying server socket.");
-            try
-            {
-                TcpClient client = server.AcceptTcpClient();
-                client.ReceiveTimeout = client.SendTimeout = clientTimeout;
-                return new TSocket(client);
-            }
-            catch (Exception ex)
-            {
-                throw new TTransportException(TTransportException.ExceptionType.Interrupted, ex.Message, ex);
-            }
-        }
-
-        public override void Close()
-        {
-            if (server != null)
-            {
-                server.Stop();
-                server = null;
-            }
+            listener.Stop();
         }
     }
 }
