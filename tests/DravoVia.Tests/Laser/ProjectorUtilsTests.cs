@@ -70,5 +70,34 @@ namespace DravoVia.Tests.Laser
 
             Assert.False(ProjectorUtils.PingProjector(ProjectorIP));
         }
+
+        [Fact]
+        public void BusScanFindsTheProjectorsAddressAndACaptureThereFindsTheNearestTarget()
+        {
+            using ProjectorStandIn projector = new ProjectorStandIn(ProjectorIP) { Address = 140 };
+            projector.Targets.Add((1200, -800));
+            projector.Targets.Add((5000, 5000));
+            try
+            {
+                // As CalibrationTool scans: the handshake, the bus scan, and the one address found taken for what follows.
+                ProjectorUtils.HandShake(ProjectorIP);
+                byte address = Assert.Single(ProjectorUtils.BusScan(ProjectorIP, 100));
+                Assert.Equal(140, address);
+                ProjectorUtils.SetProjectorID(address);
+
+                // At 1 m the search reaches 655 units around the point; at 12 m only 65, which misses the target.
+                ProjectorCaptureResult found = ProjectorUtils.CaptureTarget(ProjectorIP, 1, 1000, -700);
+                Assert.True(found.CaptureSuccess);
+                Assert.Equal((1200f, -800f), (found.Location.X, found.Location.Y));
+                ProjectorCaptureResult missed = ProjectorUtils.CaptureTarget(ProjectorIP, 12, 1000, -700);
+                Assert.True(missed.Success);
+                Assert.False(missed.CaptureSuccess);
+                Assert.All(projector.Received.Where(p => p.Length == 10), p => Assert.Equal(new byte[] { 140, 34 }, p.Take(2)));
+            }
+            finally
+            {
+                ProjectorUtils.SetProjectorID(128);
+            }
+        }
     }
 }
