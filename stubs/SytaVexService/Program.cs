@@ -1,5 +1,6 @@
 // Stand-in for the laser projection service: runs it on 127.0.0.1.
-// Usage: SytaVexService [port] [serial=ip ...]   (port 9090 by default; each serial=ip is a projector on the network)
+// Usage: SytaVexService [port] [serial=ip ...] [target=x,y,z ...]   (port 9090 by default; each serial=ip is a projector
+// on the network, each target=x,y,z a reflective target in the projectors' field, in mm)
 using System;
 using System.Threading;
 
@@ -13,8 +14,14 @@ namespace SytaVexService
             var service = new SytaVexServiceStub(port);
             for (int i = 1; i < args.Length; i++)
             {
-                string[] projector = args[i].Split('=');
-                service.AddProjector(projector[0], projector[1]);
+                string[] pair = args[i].Split('=');
+                if (pair[0] == "target")
+                {
+                    double[] at = Array.ConvertAll(pair[1].Split(','), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+                    service.AddTarget(at[0], at[1], at[2]);
+                }
+                else
+                    service.AddProjector(pair[0], pair[1]);
             }
             service.Start();
             Console.WriteLine("Laser service stand-in listening on 127.0.0.1:" + service.Port);

@@ -1,7 +1,8 @@
 // Stand-in for the laser projection service (the projector maker's service, a device's service, not rebuilt).
 // It serves, through the Thrift runtime in stubs/Thrift, the calls the program makes, from a property tree, a projector
-// list, coordinate systems and the elements it is sent, and calls the client back on its event channel when a property
-// or an element changes. Its licence call always refuses. Other calls are answered with UnknownMethod.
+// list, the reflective targets in the projectors' field, coordinate systems and the elements it is sent, and calls the
+// client back on its event channel when a property or an element changes. Its licence call always refuses. Other calls
+// are answered with UnknownMethod.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +32,7 @@ namespace SytaVexService
 
         private readonly SortedDictionary<string, string> properties = new SortedDictionary<string, string>(StringComparer.Ordinal);
         private readonly List<Projector> network = new List<Projector>();
+        private readonly List<Vector3D> targets = new List<Vector3D>();
         private readonly Dictionary<string, CoordinateSystem> coordinateSystems = new Dictionary<string, CoordinateSystem>();
         private readonly Dictionary<string, Polyline> elements = new Dictionary<string, Polyline>();
         private readonly Dictionary<string, PointSearchResult> searches = new Dictionary<string, PointSearchResult>();
@@ -68,6 +70,13 @@ namespace SytaVexService
         {
             lock (sync)
                 network.Add(new Projector { Serial = serial, Ip = ip, DistanceMm = distanceMm });
+        }
+
+        /// <summary>Puts a reflective target in the projectors' field, at x, y, z (mm) of the base coordinate system.</summary>
+        public void AddTarget(double x, double y, double z)
+        {
+            lock (sync)
+                targets.Add(new Vector3D(x, y, z));
         }
 
         public void Start()
@@ -297,9 +306,16 @@ namespace SytaVexService
 
         private void StartPointSearch(string projector, Vector2D position, PointSearchParameters options)
         {
-            ActiveProjector(projector);
-            // no reflective targets stand in the stand-in's field: a search ends without finding one
-            var result = new PointSearchResult { StillSearching = false, Found = false };
+            // A projector at its distance above the base plane, looking down, sees a target at (x, y, z) at
+            // (x, y) * d / (d - z) of its own coordinates; the search finds the nearest one in the square of the search
+            // size around the start position, at once.
+            double d = ActiveProjector(projector).DistanceMm, half = options.SearchSize / 2.0;
+            var seen = targets.Select(t => new Vector2D(t.X * d / (d - t.Z), t.Y * d / (d - t.Z)))
+                .Where(p => Math.Abs(p.X - position.X) <= half && Math.Abs(p.Y - position.Y) <= half)
+                .OrderBy(p => Math.Pow(p.X - position.X, 2) + Math.Pow(p.Y - position.Y, 2)).ToList();
+            var result = new PointSearchResult { StillSearching = false, Found = seen.Count > 0 };
+            if (seen.Count > 0)
+                result.Position = seen[0];
             searches[projector] = result;
         }
 

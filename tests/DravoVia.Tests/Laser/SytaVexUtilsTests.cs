@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using DravoVia.Geometry;
 using DravoVia.Laser;
 using SytaVexService;
@@ -41,6 +42,50 @@ namespace DravoVia.Tests.Laser
                 SytaVexUtils.Shutdown();
                 service.Stop();
             }
+        }
+
+        [Fact]
+        public void CapturedTargetsCalibrateTheProjectorThroughTheLaserService()
+        {
+            SytaVexServiceStub service = new SytaVexServiceStub(9090);
+            service.AddProjector("ZLP-300", "127.0.0.30");
+            var targets = new List<XcVector3> { new(0, 0, 0), new(2000, 0, 0), new(2000, 1500, 0), new(0, 1500, 0) };
+            foreach (XcVector3 t in targets)
+                service.AddTarget(t.X, t.Y, t.Z);
+            service.Start();
+            ForgetClient();
+            try
+            {
+                Assert.Equal(new[] { "ZLP-300" }, SytaVexUtils.ScanProjectors());
+                Assert.True(SytaVexUtils.ActivateProjector("ZLP-300"));
+
+                // As ZCalibrationTool captures: the reticle near each target, the found point taken as its laser point.
+                var calibration = new Calibration { CalibrationPoints = targets };
+                foreach (XcVector3 t in targets)
+                {
+                    ProjectorCaptureResult captured = SytaVexUtils.CaptureTarget("ZLP-300", new XcVector3(t.X + 120, t.Y - 80, 0), 50, "3000");
+                    Assert.True(captured.CaptureSuccess);
+                    calibration.LaserPoints.Add(captured.Location);
+                }
+                Assert.Equal(targets, calibration.LaserPoints);
+                Assert.False(SytaVexUtils.CaptureTarget("ZLP-300", new XcVector3(1000, 750, 0), 50, "3000").CaptureSuccess);
+
+                Assert.Equal("Projector passed calibration", SytaVexUtils.Calibrate("ZLP-300", calibration));
+                Assert.True(calibration.RMSE < 0.001);
+            }
+            finally
+            {
+                SytaVexUtils.Shutdown();
+                ForgetClient();
+                service.Stop();
+            }
+        }
+
+        // SytaVexUtils keeps its client in a static that Shutdown (made for the program's exit) leaves set: this test
+        // starts with none and leaves none.
+        private static void ForgetClient()
+        {
+            typeof(SytaVexUtils).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
     }
 }
