@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using System.Text;
-using System.Threading.Tasks;
 using System.Net;
 using System.Net.Sockets;
+using CyteRelCloudServer;
 using DravoVia.Database;
 using Xunit;
 
@@ -80,58 +79,27 @@ namespace DravoVia.Tests.Database
         [Fact]
         public void CloudBackendSignsInAndReadsJobsFromTheTrackingServer()
         {
-            // A stand-in for the tracking server: each answer wrapped as the server wraps it ({"result": ..., "success": true}).
-            var answers = new Dictionary<string, string>
-            {
-                ["/api/services/app/Account/IsTenantAvailable"] = "{\"tenantId\":4}",
-                ["/api/TokenAuth/Authenticate"] = "{\"accessToken\":\"token-1\",\"userId\":7}",
-                ["/api/services/app/PTDocumentObjectAdministration/GetDocumentObjectAdministration"] = "[]",
-                ["/api/services/app/PTAdministration/GetAdministration"] = "{\"defaultDocumentObjectAdministrationId\":3}",
-                ["/api/services/app/PTJob/Get"] = "[{\"id\":5,\"number\":\"P-2001\",\"jobNumberName\":\"2001 Sample\",\"pieceDrawingPath\":\"drawings\"}]",
-            };
-            var jobQueries = new List<string>();
-            int port = ClosedPort();
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            var server = Task.Run(() =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); } catch (System.Exception) { return; }
-                    string path = context.Request.Url.AbsolutePath;
-                    if (path == "/api/services/app/PTJob/Get")
-                        jobQueries.Add(context.Request.Headers["Abp.TenantId"] + " " + context.Request.Headers["Authorization"] + " " + context.Request.Url.Query);
-                    bool known = answers.TryGetValue(path, out string result);
-                    context.Response.StatusCode = known ? 200 : 404;
-                    byte[] body = Encoding.UTF8.GetBytes(known ? "{\"result\":" + result + ",\"success\":true,\"error\":null}" : "");
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-            });
-            try
-            {
-                ICyteRelService service = new CyteRelCloudService();
+            using var server = TrackingServer.Start("url=http://127.0.0.1:0", "tenant=plant", "user=anna,secret",
+                "job=5,P-2001,Sample", "job=6,P-2002,Garage", "product=51,5,DT,Double tee");
+            ICyteRelService service = new CyteRelCloudService();
 
-                var connected = service.Connect(new[] { "http://127.0.0.1:" + port + "/", "userpass", "tenant", "user", "password" });
-                Assert.True(connected.Success, connected.Message);
-                Assert.True(service.IsConnected);
-                Assert.Equal(3, service.DefaultDataStore);
+            var connected = service.Connect(new[] { server.Url, "userpass", "plant", "anna", "secret" });
+            Assert.True(connected.Success, connected.Message);
+            Assert.True(service.IsConnected);
+            Assert.Equal(TrackingServer.DataStoreId, service.DefaultDataStore);
 
-                var jobs = new List<PtJob>();
-                Assert.True(service.ReadJobs(jobs).Success);
-                var job = Assert.Single(jobs);
-                Assert.Equal(5, job.Id);
-                Assert.Equal("P-2001", job.Number);
-                Assert.Equal("2001 Sample", job.DisplayName);
-                Assert.Equal("4 Bearer token-1 ?activeState=Active&isDeleted=false&selectType=Default&tenantId=4&userId=7", Assert.Single(jobQueries));
-            }
-            finally
-            {
-                listener.Stop();
-                server.Wait();
-            }
+            var jobs = new List<PtJob>();
+            Assert.True(service.ReadJobs(jobs).Success);
+            Assert.Equal(new[] { "P-2001", "P-2002" }, jobs.ConvertAll(j => j.Number));
+            Assert.Equal("P-2001 Sample", jobs[0].DisplayName);
+
+            // A new mark written against the job's product is read back with the job's marks.
+            var written = service.ExportMark(new PtMark { MarkNumber = "DT101", JobProductId = 51, PieceCount = 4, LengthStr = "40'", WidthStr = "12'" });
+            Assert.True(written.Success, written.Message);
+            var marks = new List<PtMark>();
+            Assert.True(service.ReadMarks(jobs[0], marks).Success);
+            var mark = Assert.Single(marks);
+            Assert.Equal((long.Parse(written.Message), "DT101", "DT", 4), (mark.Id, mark.MarkNumber, mark.Code, mark.PieceCount));
         }
     }
 }
