@@ -63,7 +63,6 @@ namespace DravoVia.Tests.Laser
             foreach (XcVector3 t in targets)
                 service.AddTarget(t.X, t.Y, t.Z);
             service.Start();
-            ForgetClient();
             try
             {
                 Assert.Equal(new[] { "ZLP-300" }, SytaVexUtils.ScanProjectors());
@@ -86,16 +85,8 @@ namespace DravoVia.Tests.Laser
             finally
             {
                 SytaVexUtils.Shutdown();
-                ForgetClient();
                 service.Stop();
             }
-        }
-
-        // SytaVexUtils keeps its client in a static that Shutdown (made for the program's exit) leaves set: this test
-        // starts with none and leaves none.
-        private static void ForgetClient()
-        {
-            typeof(SytaVexUtils).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
     }
 }
