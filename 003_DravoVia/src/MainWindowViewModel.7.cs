@@ -180,7 +180,7 @@ namespace DravoVia
                     loadResult = doc.Load(pathName, loadOption, progress, Settings.UniversalIfcSettings.GetMergePropertyString());
                 }
 
-                foreach (XcEntity entity in doc.GetTree(eTreeStyle.Full).GetFlatTreeItems(true))
+                foreach (XcEntity entity in doc.Entities)
                 {
                     string imgSource = entity.ImgSource;
                     if (imgSource == "img_source_1" || imgSource == "img_source_2" || imgSource == "img_source_3" ||
