@@ -49,10 +49,10 @@ namespace DravoVia
             moveToFront.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("MoveToFrontCommand") });
 
             var sendBackward = new Fluent.MenuItem { Header = "Flytta bakåt", Icon = new BitmapImage(new Uri("..\\Resources\\lower.png", UriKind.Relative)) };
-            sendBackward.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("MoveDownCommand") });
+            sendBackward.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("TreeManager.MoveStepItemDownCommand") });
 
             var bringForward = new Fluent.MenuItem { Header = "Flytta framåt", Icon = new BitmapImage(new Uri("..\\Resources\\raise.png", UriKind.Relative)) };
-            bringForward.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("MoveUpCommand") });
+            bringForward.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("TreeManager.MoveStepItemUpCommand") });
 
             var moveToBack = new Fluent.MenuItem { Header = "Flytta till baksida", Icon = new BitmapImage(new Uri("..\\Resources\\move-to-bg.png", UriKind.Relative)) };
             moveToBack.SetBinding(Fluent.MenuItem.CommandProperty, new Binding { Source = vm, Path = new PropertyPath("MoveToBackCommand") });
