@@ -1,8 +1,7 @@
-// Stand-in for the production-tracking server (see TrackingServer.cs): runs it until Ctrl+C.
+// Stand-in for the production-tracking server (see TrackingServer.cs): runs it until Ctrl+C or SIGTERM.
 // Usage: CyteRelCloudServer [url=http://127.0.0.1:5080] tenant=NAME user=NAME,PASSWORD ... job=ID,NUMBER,NAME ...
 //        product=ID,JOBID,CODE,NAME ...
 using System;
-using System.Threading;
 
 namespace CyteRelCloudServer
 {
@@ -12,9 +11,7 @@ namespace CyteRelCloudServer
         {
             using var server = TrackingServer.Start(args);
             Console.WriteLine("Tracking server stand-in listening on " + server.Url);
-            var stop = new ManualResetEventSlim();
-            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-            stop.Wait();
+            server.WaitForShutdown();
         }
     }
 }

@@ -14,6 +14,7 @@ using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace CyteRelCloudServer
@@ -202,6 +203,9 @@ namespace CyteRelCloudServer
         private static JsonObject Copy(JsonObject record) => record.DeepClone().AsObject();
 
         private static JsonArray Array(IEnumerable<JsonObject> records) => new JsonArray(records.ToArray<JsonNode>());
+
+        /// <summary>Waits until the host is asked to stop (Ctrl+C or SIGTERM, which the host takes over), then stops it.</summary>
+        public void WaitForShutdown() => app.WaitForShutdown();
 
         public void Dispose()
         {
