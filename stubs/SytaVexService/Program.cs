@@ -10,9 +10,9 @@ namespace SytaVexService
     {
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 9090;
-            var service = new SytaVexServiceStub(port);
-            for (int i = 1; i < args.Length; i++)
+            bool portGiven = args.Length > 0 && !args[0].Contains('=');
+            var service = new SytaVexServiceStub(portGiven ? int.Parse(args[0]) : 9090);
+            for (int i = portGiven ? 1 : 0; i < args.Length; i++)
             {
                 string[] pair = args[i].Split('=');
                 if (pair[0] == "target")
