@@ -52,8 +52,8 @@ namespace nb_string_encryption
                 }
                 else
                 {
-                    // Without the resource the key stays null, so any later nb_load_string call
-                    // throws.
+                    // Without the resource the key stays null, so a later nb_load_string call throws
+                    // on a non-empty string (an empty one comes back empty).
                     this.nb_byte_array = null;
                 }
             }
