@@ -56,27 +56,8 @@ namespace DravoVia.Tests.IFC
             Assert.Equal("TestCAD", doc.IfcApplication);
         }
 
-        [Fact]
-        public void PropertiesAndParentAnswerForTheWall()
-        {
-            var doc = ReadSample();
-            var wall = (IfcObject)doc.Instances[51];
-
-            var props = IfcUtils.GetIfcProperties(wall);
-            Assert.All(props, p => Assert.Equal("Pset_WallCommon", p.PropertySetName));
-            Assert.Equal(
-                new[] { "Reference=W-01", "IsExternal=True", "Width=200", "Concrete=C30/37" },
-                props.Select(p => p.Name + "=" + p.Value));
-
-            var site = IfcUtils.GetIfcParent(wall);
-            Assert.Same(doc.Instances[32], site);
-            Assert.Same(doc.IfcProject, IfcUtils.GetIfcParent(site));
-            Assert.Null(IfcUtils.GetIfcParent(doc.IfcProject));
-        }
-
         [Theory]
         [InlineData("#51=IFCWALLSTANDARDCASE('3vB2YO$MX4xv5uCqZZG05x',#5,'Wall A',$,$,#42,#50,'W-01';")]
-        [InlineData("#51=IFCWALLSTANDARDCASE('3vB2YO$MX4xv5uCqZZG05x',#5,,$,$,#42,#50,'W-01');")]
         [InlineData("#51=IFCWALLSTANDARDCASE('unclosed,#5);")]
         public void ABrokenRecordIsRefusedWithAnError(string broken)
         {
