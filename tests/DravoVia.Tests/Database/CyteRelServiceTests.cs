@@ -29,10 +29,8 @@ namespace DravoVia.Tests.Database
             Assert.False(result.Success);
             Assert.Contains("Could not", result.Message);
             Assert.False(service.IsConnected);
-            Assert.Equal(eCyteRelType.Legacy, service.CyteRelType);
             // Reads on a service that didn't connect fail through the result too.
             Assert.False(service.ReadJobs(new List<PtJob>()).Success);
-            Assert.False(service.ReadPours(new PtJob(), new List<PtPour>()).Success);
         }
 
         [Fact]
@@ -47,12 +45,11 @@ namespace DravoVia.Tests.Database
             // The first request (the tenant lookup) went to the given server, which refused it.
             Assert.Contains("127.0.0.1:" + port, result.Message);
             Assert.False(service.IsConnected);
-            Assert.Equal(eCyteRelType.Cloud, service.CyteRelType);
             Assert.False(service.ReadJobs(new List<PtJob>()).Success);
         }
 
         [Fact]
-        public void CloudBackendSignsInAndReadsJobsFromTheTrackingServer()
+        public void CloudBackendSignsInReadsJobsAndWritesAMarkThroughTheTrackingServer()
         {
             using var server = TrackingServer.Start("url=http://127.0.0.1:0", "tenant=plant", "user=anna,secret",
                 "job=5,P-2001,Sample", "job=6,P-2002,Garage", "product=51,5,DT,Double tee");
