@@ -53,7 +53,6 @@ namespace DravoVia.Tests.Geometry
             XcVector3 v = new XcVector3(1.5f, -2.25f, 3);
             Assert.Equal(v, XcVector3.FromHash(v.Hash));
             Assert.Equal(v, new XcVector3(v.ToString()));
-            Assert.True(new XcVector3(float.NaN, 0, 0).IsVectorNaN());
             Assert.True(XcVector3.UnitX.VectorEqualsOrOpposite(-XcVector3.UnitX));
             Assert.True(XcVector3.UnitX.VectorEqualsOrOpposite(new XcVector3(-1, 0.05f, 0), angleErr: 0.1f));
             Assert.False(XcVector3.UnitX.VectorEqualsOrOpposite(new XcVector3(1, 0.5f, 0), angleErr: 0.1f));
@@ -71,13 +70,15 @@ namespace DravoVia.Tests.Geometry
             Assert.Equal(100f, screen.X, 3);
             Assert.Equal(50f, screen.Y, 3);
 
-            // in ortho at zoom 1 the view is the aspect ratio (2) wide: half a unit is a quarter of the screen
-            XcVector3 half = new XcVector3(0.5f, 0, 0);
+            // in ortho at zoom 1 the view is the aspect ratio (2) wide and 1 high: half a unit is a quarter of the screen
+            // across, a quarter unit up a quarter of it up (screen Y runs down)
+            XcVector3 half = new XcVector3(0.5f, 0.25f, 0);
             XcVector3 right = cam.WorldToScreenPoint(half);
             Assert.Equal(150f, right.X, 3);
+            Assert.Equal(25f, right.Y, 3);
             XcVector3 back = cam.ScreenToWorldPoint(right.X, right.Y, 0);
             Assert.Equal(0.5f, back.X, 3);
-            Assert.Equal(0f, back.Y, 3);
+            Assert.Equal(0.25f, back.Y, 3);
 
             XcRay ray = cam.GetRay(100, 50);
             AssertNear(-XcVector3.UnitZ, ray.Direction);

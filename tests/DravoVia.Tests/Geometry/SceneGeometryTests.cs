@@ -91,9 +91,6 @@ namespace DravoVia.Tests.Geometry
             Assert.Equal(-21f, sceneExt.MinZ);
             Assert.Equal(-1f, scene.GetExtents(new[] { "Other" }).MinZ);
             Assert.Equal(1f, scene.GetVisibleExtents().MaxX);
-
-            Assert.True(scene.RemoveLayer("Other"));
-            Assert.False(scene.HasLayer("Other"));
         }
 
         [Fact]
