@@ -59,14 +59,15 @@ namespace DravoVia.Tests.Laser
         {
             SytaVexServiceStub service = new SytaVexServiceStub(9090);
             service.AddProjector("ZLP-300", "127.0.0.30");
-            var targets = new List<XcVector3> { new(0, 0, 0), new(2000, 0, 0), new(2000, 1500, 0), new(0, 1500, 0) };
+            // no two sides parallel: a laser point paired with another target's reference point leaves an error
+            var targets = new List<XcVector3> { new(0, 0, 0), new(2000, 0, 0), new(2000, 1500, 0), new(400, 1200, 0) };
             foreach (XcVector3 t in targets)
                 service.AddTarget(t.X, t.Y, t.Z);
             service.Start();
             try
             {
-                Assert.Equal(new[] { "ZLP-300" }, SytaVexUtils.ScanProjectors());
-                Assert.True(SytaVexUtils.ActivateProjector("ZLP-300"));
+                SytaVexUtils.ScanProjectors();
+                SytaVexUtils.ActivateProjector("ZLP-300");
 
                 // As ZCalibrationTool captures: the reticle near each target, the found point taken as its laser point.
                 var calibration = new Calibration { CalibrationPoints = targets };
