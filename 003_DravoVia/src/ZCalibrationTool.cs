@@ -746,7 +746,7 @@ namespace DravoVia
                     if (markerActive)
                     {
                         string calString = DravoVia.Laser.SytaVexUtils.Calibrate(SelectedProjector.IP, selectedCalibration, false);
-                        if (calString == "Projector passed calibration")
+                        if (calString == DravoVia.Laser.SytaVexUtils.CalibrationPassed)
                         {
                             ShowTargets();
                         }
@@ -846,7 +846,7 @@ namespace DravoVia
                         if (markerActive)
                         {
                             string calString = DravoVia.Laser.SytaVexUtils.Calibrate(SelectedProjector.IP, selectedCalibration, true);
-                            if (calString == "Projector passed calibration")
+                            if (calString == DravoVia.Laser.SytaVexUtils.CalibrationPassed)
                             {
                                 StatusMessage = "Calibration Finished, Deviation: " + $"{selectedCalibration.RMSE}" + " mm";
                                 FirePropertyChanged("CaptureLog");
@@ -1141,7 +1141,7 @@ namespace DravoVia
                                 continue;
                             }
                             
-                            if (DravoVia.Laser.SytaVexUtils.ActivateLicense(SelectedProjector.IP, license) == "License is valid")
+                            if (DravoVia.Laser.SytaVexUtils.ActivateLicense(SelectedProjector.IP, license) == DravoVia.Laser.SytaVexUtils.LicenseValid)
                             {
                                 markerActive = true;
                             }

@@ -24,6 +24,8 @@ namespace DravoVia.Laser
 		static Process? server;
 		static ZlpClient? client;
 		static bool connected = false;
+		public const string CalibrationPassed = "Projector passed calibration"; // what Calibrate returns on success
+		public const string LicenseValid = "License is valid"; // what ActivateLicense returns on success
 
 		/// <summary>
 		/// Get the static client, create a new one if it is null
@@ -285,7 +287,7 @@ namespace DravoVia.Laser
 			Client.ActivateProjector(projector);
 
 			//success if code reaches here	
-			return "License is valid";
+			return LicenseValid;
 		}
 
 		/// <summary>
@@ -390,7 +392,7 @@ namespace DravoVia.Laser
 				calibration.RMSE = newError;
 				calibration.LastCalibration = DateTime.Now;
 
-				return "Projector passed calibration";
+				return CalibrationPassed;
 			}
 			catch
 			{
