@@ -48,12 +48,7 @@ namespace Thrift.Protocol
     /// <summary>A struct's header; its name is not written in the binary form.</summary>
     public struct TStruct
     {
-        public TStruct(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
+        public TStruct(string name) { }
     }
 
     public struct TField
