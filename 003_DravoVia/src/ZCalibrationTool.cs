@@ -238,7 +238,7 @@ namespace DravoVia
             set 
             { 
                 selectedTarget = value;
-                FirePropertyChanged("TargetContainer");
+                FirePropertyChanged("SelectedTarget");
             }
         }
         /// <summary>
@@ -432,7 +432,7 @@ namespace DravoVia
             selectedTarget = null;
             FirePropertyChanged("SelectedProjector");
             FirePropertyChanged("SelectedCalibration");
-            FirePropertyChanged("TargetContainer");
+            FirePropertyChanged("SelectedTarget");
 
             StatusMessage = "";
             cursorX = 0;
