@@ -163,7 +163,7 @@ namespace DravoVia
         private void Target_Click(object sender, MouseButtonEventArgs e)
         {
             string ts = ((sender as Ellipse).Name);
-            ts = ts.Replace("ellipse", "");
+            ts = ts.Replace("circle", "");
             CalibrationTargetContainer item = tool.CalibrationTargetElements[ts];
             tool.SelectedTarget = item;
             int pointIndex = int.Parse((tool.SelectedTarget.Circle.Name).Substring(6));
@@ -520,7 +520,7 @@ namespace DravoVia
                     ellipse.Fill = gray;
                     ellipse.Width = 15;
                     ellipse.Height = 15;
-                    ellipse.Name = $"ellipse{i}";
+                    ellipse.Name = $"Target{i}";
                     Canvas.SetTop(ellipse, pt.Y - 7.5);
                     Canvas.SetLeft(ellipse, pt.X - 7.5);
                     targetCanvas.Children.Add(ellipse);
@@ -542,7 +542,7 @@ namespace DravoVia
                     touchCircle.Width = 30;
                     touchCircle.Height = 30;
                     touchCircle.MouseDown += Target_Click;
-                    touchCircle.Name = $"ellipse{i}circle";
+                    touchCircle.Name = $"Target{i}circle";
                     Canvas.SetTop(touchCircle, pt.Y - targetPadding / 2);
                     Canvas.SetLeft(touchCircle, pt.X - targetPadding / 2);
                     targetCanvas.Children.Add(touchCircle);
@@ -554,7 +554,7 @@ namespace DravoVia
                     temp.Text = tb;
                     temp.TouchCircle = touchCircle;
 
-                    tool.CalibrationTargetElements.Add($"ellipse{i}", temp);
+                    tool.CalibrationTargetElements.Add($"Target{i}", temp);
 
                     if (ellipse.Name == selectedCalibPointName)
                     {
@@ -805,7 +805,7 @@ namespace DravoVia
             if(tool.SelectedCalibration == null || tool.CalibrationTargetElements.Count < 1) { return; }
             tool.ClearCalibrationCommand.DoExecute(null);
             DrawGridLines();
-            var item = tool.CalibrationTargetElements["ellipse1"];
+            var item = tool.CalibrationTargetElements["Target1"];
             UpdateMarkerColors(item);
         }
 
