@@ -697,7 +697,7 @@ namespace DravoVia
 
         private void CalibTool_RefreshCalibRect(object sender, PropertyChangedEventArgs e)
         {
-            if(e.PropertyName == "CalibrationList")
+            if(e.PropertyName == "SelectedCalibration")
             {
                 DrawLaserPoints();
                 targetCanvas.Children.Clear();
