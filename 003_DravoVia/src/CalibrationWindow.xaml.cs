@@ -717,7 +717,7 @@ namespace DravoVia
                 return;
             }
 
-            if(e.PropertyName == "RMSE")
+            if(e.PropertyName == "LastKnownDeviation")
             {
                 if (tool.SelectedCalibration != null && tool.SelectedCalibration.RMSE > tool.GetMaxDeviation())
                 {
