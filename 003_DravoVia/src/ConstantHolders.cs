@@ -40,7 +40,8 @@ namespace DravoVia
         public const string IsolateSelectionText = "IsolateSelectionText";
         public const string item_Annotation = "item_Annotation";
         public const string item_CloudTree = "item_CloudTree";
-        public const string jig_Annotation = "jig_Annotation";
+        // the key AnnotationTool adds its jig under (tool_Annotation + " Jig") and finds it by
+        public const string jig_Annotation = tool_Annotation + " Jig";
         public const string MeasurePropertiesView_MeasureToolName = "MeasurePropertiesView_MeasureToolName";
         public const string ShowBracesCheck = "ShowBracesCheck";
         public const string ShowBracesDescr = "ShowBracesDescr";
