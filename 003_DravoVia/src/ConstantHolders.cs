@@ -153,7 +153,8 @@ namespace DravoVia
         public const string VW_AnnotationPositionCustomData = "VW_AnnotationPositionCustomData";
         public const string VW_Callout_Layer = "VW_Callout_Layer";
         public const string VW_PosKeyIdentifier = "VW_PosKeyIdentifier";
-        public const string VW_PosPainIdentifier = "VW_PosPainIdentifier";
+        // between a callout's leader position and its position: CustomDataUtils.DeserializeAnnotationPostions splits a pair on ':'
+        public const string VW_PosPainIdentifier = ":";
         public const string vw_TreeName = "vw_TreeName";
         public const string XcEntity_ParameterDescription_TreeDisplayMode = "XcEntity_ParameterDescription_TreeDisplayMode";
     }
