@@ -214,8 +214,9 @@ namespace DravoVia
         public const string Dim_Tool_RestoreDeleted_Name = "Dim_Tool_RestoreDeleted_Name";
         public const string Dim_Tool_ToggleMapView_Name = "Dim_Tool_ToggleMapView_Name";
         public const string Err_Erection_NotConvert_Msg = "Err_Erection_NotConvert_Msg";
-        public const string Geom_MarkEnd = "Geom_MarkEnd";
-        public const string Geom_SurfaceInfoTopText = "Geom_SurfaceInfoTopText";
+        // the tags SurfaceInfoManager.GetMatchingSurfaceInfoGeometry gives the mark-end faces and the other surface faces
+        public const string Geom_MarkEnd = "SurfaceInfo_MarkEnd";
+        public const string Geom_SurfaceInfoTopText = "SurfaceInfo_Other";
         public const string Img_Annotations = "Img_Annotations";
         public const string Img_AttachmentModel = "Img_AttachmentModel";
         public const string Img_EmbedGroup = "Img_EmbedGroup";
