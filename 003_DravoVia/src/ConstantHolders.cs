@@ -554,7 +554,8 @@ namespace DravoVia
         public static class Viewer
         {
             public const string Command_PermanentDim = "Command_PermanentDim";
-            public const string Command_RunningDim = "Command_RunningDim";
+            // also the key the tool finds its dimension jig by, which it adds under Tool.Dimension
+            public const string Command_RunningDim = Tool.Dimension;
         }
     }
 
