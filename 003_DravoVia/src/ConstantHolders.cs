@@ -535,7 +535,7 @@ namespace DravoVia
             public const string AngleDimension = "AngleDimension";
             public const string IsAngling = "IsAngling";
             public const string IsDimensioning = "IsDimensioning";
-            public const string IsMeasuring = "IsMeasuring";
+            public const string IsMeasuring = "IsFreeMeasuring"; // the property whose change it tells
             public const string IsTableAnnotation = "IsTableAnnotation";
             public const string SelectedEntity = "SelectedEntity";
         }
