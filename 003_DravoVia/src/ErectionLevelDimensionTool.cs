@@ -74,7 +74,7 @@ namespace DravoVia
         }
 
         private void ErectionLevelDimensionTool_OnJigEnd(object? sender, EventArgs e) {
-            LineJig? line = GetJig("blockoutLine") as LineJig;
+            LineJig? line = GetJig("line") as LineJig;
             this._isLineDimensioning = false;
             FirePropertyChanged(nameof(IsLineDimensioning));
             if (line is null || line.Points.Count < 2 || blockouts.Count == 0) {
