@@ -12,7 +12,7 @@ namespace DravoVia
         public BenchmarkTool(MainWindowViewModel mainVM) : base(mainVM, eLicenseTypes.NONE, eDocType.ISD, eTreeStyle.BENCHMARK, nameof(Strings.Tool_Benchmarking), eCommandLocation.BenchmarkTool, eCyteRelRequirements.NONE)
         {
             var testJig = new BenchmarkTestJig(mainVM);
-            AddJig(nameof(BenchmarkTestJig), testJig);
+            AddJig(nameof(Strings.Tool_Benchmarking), testJig);
         }
 
         #region Metrics -------------------------------------------------------
