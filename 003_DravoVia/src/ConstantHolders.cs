@@ -205,9 +205,11 @@ namespace DravoVia
     public static class Res
     {
         public const string ASSEMBLYPOS = "ASSEMBLYPOS";
-        public const string Cus_DimDeleteKey = "Cus_DimDeleteKey";
+        // the deleted dimensions' and elevations' prefixes: ErectionDimensionTool reads a dimension's hash after the ':' and
+        // cuts a restored entry out taking the prefixes as 10 and 11 characters long
+        public const string Cus_DimDeleteKey = "DimDelete:";
         public const string Cus_DimensionExtensionKey = "Cus_DimensionExtensionKey";
-        public const string Cus_ElevationDeleteKey = "Cus_ElevationDeleteKey";
+        public const string Cus_ElevationDeleteKey = "ElevDelete:";
         public const string Cus_ElevationDimDeleteKey = "Cus_ElevationDimDeleteKey";
         public const string Cus_ZoneTagKey = "Cus_ZoneTagKey";
         public const string Dim_Tool_PreviousPiece_Name = "Dim_Tool_PreviousPiece_Name";
