@@ -40,7 +40,8 @@ namespace DravoVia
         public const string IsolateSelectionText = "IsolateSelectionText";
         public const string item_Annotation = "item_Annotation";
         public const string item_CloudTree = "item_CloudTree";
-        public const string jig_Annotation = "jig_Annotation";
+        // the key AnnotationTool adds its jig under (tool_Annotation + " Jig") and finds it by
+        public const string jig_Annotation = tool_Annotation + " Jig";
         public const string MeasurePropertiesView_MeasureToolName = "MeasurePropertiesView_MeasureToolName";
         public const string ShowBracesCheck = "ShowBracesCheck";
         public const string ShowBracesDescr = "ShowBracesDescr";
@@ -152,7 +153,8 @@ namespace DravoVia
         public const string VW_AnnotationPositionCustomData = "VW_AnnotationPositionCustomData";
         public const string VW_Callout_Layer = "VW_Callout_Layer";
         public const string VW_PosKeyIdentifier = "VW_PosKeyIdentifier";
-        public const string VW_PosPainIdentifier = "VW_PosPainIdentifier";
+        // between a callout's leader position and its position: CustomDataUtils.DeserializeAnnotationPostions splits a pair on ':'
+        public const string VW_PosPainIdentifier = ":";
         public const string vw_TreeName = "vw_TreeName";
         public const string XcEntity_ParameterDescription_TreeDisplayMode = "XcEntity_ParameterDescription_TreeDisplayMode";
     }
@@ -203,17 +205,20 @@ namespace DravoVia
     public static class Res
     {
         public const string ASSEMBLYPOS = "ASSEMBLYPOS";
-        public const string Cus_DimDeleteKey = "Cus_DimDeleteKey";
+        // the deleted dimensions' and elevations' prefixes: ErectionDimensionTool reads a dimension's hash after the ':' and
+        // cuts a restored entry out taking the prefixes as 10 and 11 characters long
+        public const string Cus_DimDeleteKey = "DimDelete:";
         public const string Cus_DimensionExtensionKey = "Cus_DimensionExtensionKey";
-        public const string Cus_ElevationDeleteKey = "Cus_ElevationDeleteKey";
+        public const string Cus_ElevationDeleteKey = "ElevDelete:";
         public const string Cus_ElevationDimDeleteKey = "Cus_ElevationDimDeleteKey";
         public const string Cus_ZoneTagKey = "Cus_ZoneTagKey";
         public const string Dim_Tool_PreviousPiece_Name = "Dim_Tool_PreviousPiece_Name";
         public const string Dim_Tool_RestoreDeleted_Name = "Dim_Tool_RestoreDeleted_Name";
         public const string Dim_Tool_ToggleMapView_Name = "Dim_Tool_ToggleMapView_Name";
         public const string Err_Erection_NotConvert_Msg = "Err_Erection_NotConvert_Msg";
-        public const string Geom_MarkEnd = "Geom_MarkEnd";
-        public const string Geom_SurfaceInfoTopText = "Geom_SurfaceInfoTopText";
+        // the tags SurfaceInfoManager.GetMatchingSurfaceInfoGeometry gives the mark-end faces and the other surface faces
+        public const string Geom_MarkEnd = "SurfaceInfo_MarkEnd";
+        public const string Geom_SurfaceInfoTopText = "SurfaceInfo_Other";
         public const string Img_Annotations = "Img_Annotations";
         public const string Img_AttachmentModel = "Img_AttachmentModel";
         public const string Img_EmbedGroup = "Img_EmbedGroup";
@@ -532,7 +537,7 @@ namespace DravoVia
             public const string AngleDimension = "AngleDimension";
             public const string IsAngling = "IsAngling";
             public const string IsDimensioning = "IsDimensioning";
-            public const string IsMeasuring = "IsMeasuring";
+            public const string IsMeasuring = "IsFreeMeasuring"; // the property whose change it tells
             public const string IsTableAnnotation = "IsTableAnnotation";
             public const string SelectedEntity = "SelectedEntity";
         }
@@ -551,7 +556,8 @@ namespace DravoVia
         public static class Viewer
         {
             public const string Command_PermanentDim = "Command_PermanentDim";
-            public const string Command_RunningDim = "Command_RunningDim";
+            // also the key the tool finds its dimension jig by, which it adds under Tool.Dimension
+            public const string Command_RunningDim = Tool.Dimension;
         }
     }
 
