@@ -1494,13 +1494,13 @@ namespace DravoVia.Core
         {
             XmlElement triNode = xmlDoc.CreateElement(name);
 
-            XmlNode tri1Node = CreateXmlVector3( triangle.Vertex1, xmlDoc, "Vertex1" );
+            XmlNode tri1Node = CreateXmlVector3( triangle.Vertex1, xmlDoc, "V1" );
             triNode.AppendChild(tri1Node);
 
-            XmlNode tri2Node = CreateXmlVector3( triangle.Vertex2, xmlDoc, "Vertex2" );
+            XmlNode tri2Node = CreateXmlVector3( triangle.Vertex2, xmlDoc, "V2" );
             triNode.AppendChild(tri2Node);
 
-            XmlNode tri3Node = CreateXmlVector3( triangle.Vertex3, xmlDoc, "Vertex3" );
+            XmlNode tri3Node = CreateXmlVector3( triangle.Vertex3, xmlDoc, "V3" );
             triNode.AppendChild(tri3Node);
 
             XmlElement shadingModeNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ShadingMode ) );

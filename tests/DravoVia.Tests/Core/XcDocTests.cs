@@ -218,5 +218,28 @@ namespace DravoVia.Tests.Core
             Assert.Equal(2, ((XcModel)slab.Geometry).Meshes.Count);
             doc.Close();
         }
+
+        [Fact]
+        public void FaceItem_IsSavedAndReadBack_WithItsTriangles()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            XcEntity item = new XcEntity(doc);
+            item.TreeName = "Top face";
+            item.ImgSource = ApplicationConstants.ICON_TREEITEM_FACE;
+            XcFace face = new XcFace();
+            face.Triangles.Add(new XcTriangle(XcVector3.Zero, XcVector3.UnitX, XcVector3.UnitY));
+            item.Geometry = face;
+            doc.GetTree(eTreeStyle.Views).Items.Add(item);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            XcFace read = Assert.IsType<XcFace>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Top face").Geometry);
+            XcTriangle triangle = Assert.Single(read.Triangles);
+            Assert.Equal(XcVector3.UnitX, triangle.Vertex2);
+            Assert.Equal(XcVector3.UnitY, triangle.Vertex3);
+            reopened.Close();
+        }
     }
 }
