@@ -844,8 +844,8 @@ namespace DravoVia.Core
             BOMMarkupNode.AppendChild(guidListNode);
 
             XmlNode rowFontColor = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.RowFontColor ) );
-            rowFontColor.InnerText = "{" + bomMarkup.RowFontColor.A.ToString( "G255" ) + bomMarkup.RowFontColor.R.ToString( "G255" ) +
-                                     bomMarkup.RowFontColor.G.ToString( "G255" ) + bomMarkup.RowFontColor.B.ToString( "G255" );
+            rowFontColor.InnerText = "{" + bomMarkup.RowFontColor.A.ToString( "X2" ) + bomMarkup.RowFontColor.R.ToString( "X2" ) +
+                                     bomMarkup.RowFontColor.G.ToString( "X2" ) + bomMarkup.RowFontColor.B.ToString( "X2" );
             BOMMarkupNode.AppendChild(rowFontColor);
 
             XmlNode nonBom = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.NonBOM ) );

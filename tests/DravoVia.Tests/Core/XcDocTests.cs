@@ -241,5 +241,23 @@ namespace DravoVia.Tests.Core
             Assert.Equal(XcVector3.UnitY, triangle.Vertex3);
             reopened.Close();
         }
+
+        [Fact]
+        public void Bom_IsSavedAndReadBack_WithItsRowColour()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            BOM bom = new BOM() { Name = "Part Marks" };
+            bom.BOMMarkups.Add(new XcBOMMarkup("PC-1", 2f, "Plate", false, false) { RowFontColor = XcColor.Blue });
+            doc.BOMs.Add(bom.Name, bom);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            XcBOMMarkup read = Assert.Single(reopened.BOMs["Part Marks"].BOMMarkups);
+            Assert.Equal("PC-1", read.Code);
+            Assert.Equal(XcColor.Blue, read.RowFontColor);
+            reopened.Close();
+        }
     }
 }
