@@ -1233,7 +1233,7 @@ namespace DravoVia.Core
         {
             XmlNode chainedNode = xmlDoc.CreateElement(name);
 
-            XmlNode pointsNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.Points ) );
+            XmlNode pointsNode = xmlDoc.CreateElement( "MeasurementPoints" );
             chainedNode.AppendChild(pointsNode);
 
             for (int i = 0; i < chainedDimension.GetPointCount(); ++i)
@@ -1317,7 +1317,7 @@ namespace DravoVia.Core
             endTxt.InnerText = chainedDimension.EndText;
             chainedNode.AppendChild(endTxt);
 
-            XmlElement drawCol = CreateXmlColor(chainedDimension.DrawColor, xmlDoc, XcDoc.GetXMLDataTag(eDataType.DrawColor));
+            XmlElement drawCol = CreateXmlColor(chainedDimension.DrawColor, xmlDoc, "DrawColor");
             chainedNode.AppendChild(drawCol);
 
             if (!string.IsNullOrEmpty(chainedDimension.Tag))
@@ -1327,7 +1327,7 @@ namespace DravoVia.Core
                 chainedNode.AppendChild(tagElem);
             }
 
-            XmlNode textPositionsNode = xmlDoc.CreateElement("TextPositions");
+            XmlNode textPositionsNode = xmlDoc.CreateElement("SelectionTextPositions");
             chainedNode.AppendChild(textPositionsNode);
 
             foreach( KeyValuePair<string, XcVector3> pair in chainedDimension.TextPositions ) // Key is string of double, value is XcVector3

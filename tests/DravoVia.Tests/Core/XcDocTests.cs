@@ -259,5 +259,32 @@ namespace DravoVia.Tests.Core
             Assert.Equal(XcColor.Blue, read.RowFontColor);
             reopened.Close();
         }
+
+        [Fact]
+        public void DimensionItem_IsSavedAndReadBack_WithItsPointsColourAndTextPositions()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            XcEntity item = new XcEntity(doc);
+            item.TreeName = "Slab length";
+            item.ImgSource = ApplicationConstants.ICON_TREEITEM_STEDIMENSION;
+            XcChainDimension dim = new XcChainDimension();
+            dim.AddPoint(XcVector3.Zero);
+            dim.AddPoint(new XcVector3(4f, 0f, 0f));
+            dim.DrawColor = XcColor.Blue;
+            dim.TextPositions.Add("4", new XcVector3(2f, 0.5f, 0f));
+            item.Geometry = dim;
+            doc.GetTree(eTreeStyle.Views).Items.Add(item);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            XcChainDimension read = Assert.IsType<XcChainDimension>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Slab length").Geometry);
+            Assert.Equal(2, read.GetPointCount());
+            Assert.Equal(new XcVector3(4f, 0f, 0f), read.GetPoint(1));
+            Assert.Equal(XcColor.Blue, read.DrawColor);
+            Assert.Equal(new XcVector3(2f, 0.5f, 0f), read.TextPositions["4"]);
+            reopened.Close();
+        }
     }
 }
