@@ -1521,7 +1521,7 @@ namespace DravoVia.Core
             textElem.InnerText = text3d.Text;
             text3dElem.AppendChild(textElem);
 
-            XmlElement textHeightElem = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.TextHeight ) );
+            XmlElement textHeightElem = xmlDoc.CreateElement( "Height" );
             textHeightElem.InnerText = XmlConvert.ToString(text3d.TextHeight);
             text3dElem.AppendChild(textHeightElem);
 
