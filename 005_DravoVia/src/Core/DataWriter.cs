@@ -1550,7 +1550,7 @@ namespace DravoVia.Core
             XmlNode downNode = CreateXmlVector3( cloud.DirectionDown, xmlDoc, "DirectionDown" );
             cloudNode.AppendChild(downNode);
 
-            XmlNode lineWidth = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.LineWidth ) );
+            XmlNode lineWidth = xmlDoc.CreateElement( "LineWidthMultiplier" );
             lineWidth.InnerText = cloud.LineWidthMultiplier.ToString(System.Globalization.CultureInfo.InvariantCulture);
             cloudNode.AppendChild( lineWidth );
 
