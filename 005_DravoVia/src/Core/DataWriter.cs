@@ -1753,7 +1753,7 @@ namespace DravoVia.Core
             botMeasureNode.InnerText = annotation.BotXcText.IsMeasurement.ToString();
             ret.AppendChild(botMeasureNode);
 
-            XmlNode startPointNode = CreateXmlVector3( annotation.OutlineStartPoint, xmlDoc, XcDoc.GetXMLDataTag(eDataType.StartPt) );
+            XmlNode startPointNode = CreateXmlVector3( annotation.OutlineStartPoint, xmlDoc, "OutlineStartPoint" );
             ret.AppendChild(startPointNode);
 
             XmlNode eleDirNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ElevationDirection ) );
