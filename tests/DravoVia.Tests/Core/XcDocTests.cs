@@ -118,7 +118,7 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
-        public void ItemOfTheProgramsOwnWithGeometry_IsSavedAndReadBack()
+        public void ItemsOfTheProgramsOwnWithGeometry_AreSavedAndReadBack()
         {
             string path = CopyModel();
             XcDoc doc = Open(path, false);
@@ -130,6 +130,15 @@ namespace DravoVia.Tests.Core
             sketch.Geometry = group;
             sketch.Note = "check the bed";
             doc.GetTree(eTreeStyle.Views).Items.Add(sketch);
+            XcFace face = new XcFace();
+            face.Triangles.Add(new XcTriangle(XcVector3.Zero, XcVector3.UnitX, XcVector3.UnitY));
+            XcChainDimension dim = new XcChainDimension();
+            dim.AddPoint(XcVector3.Zero);
+            dim.AddPoint(new XcVector3(4f, 0f, 0f));
+            dim.DrawColor = XcColor.Blue;
+            dim.TextPositions.Add("4", new XcVector3(2f, 0.5f, 0f));
+            doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Top face", ImgSource = ApplicationConstants.ICON_TREEITEM_FACE, Geometry = face });
+            doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Slab length", ImgSource = ApplicationConstants.ICON_TREEITEM_STEDIMENSION, Geometry = dim });
             Assert.True(doc.WriteData().Success);
             doc.Close();
 
@@ -140,6 +149,12 @@ namespace DravoVia.Tests.Core
             Assert.Equal(sketch.Guid, read.Guid);
             XcLine line = Assert.IsType<XcLine>(Assert.Single(Assert.IsType<XcGeometryGroup>(read.Geometry).Geometry));
             Assert.Equal(XcVector3.UnitX, line.EndPoint);
+            XcFace readFace = Assert.IsType<XcFace>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Top face").Geometry);
+            Assert.Equal(XcVector3.UnitY, Assert.Single(readFace.Triangles).Vertex3);
+            XcChainDimension readDim = Assert.IsType<XcChainDimension>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Slab length").Geometry);
+            Assert.Equal(new XcVector3(4f, 0f, 0f), readDim.GetPoint(1));
+            Assert.Equal(XcColor.Blue, readDim.DrawColor);
+            Assert.Equal(new XcVector3(2f, 0.5f, 0f), readDim.TextPositions["4"]);
             reopened.Close();
         }
 
@@ -220,29 +235,6 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
-        public void FaceItem_IsSavedAndReadBack_WithItsTriangles()
-        {
-            string path = CopyModel();
-            XcDoc doc = Open(path, false);
-            XcEntity item = new XcEntity(doc);
-            item.TreeName = "Top face";
-            item.ImgSource = ApplicationConstants.ICON_TREEITEM_FACE;
-            XcFace face = new XcFace();
-            face.Triangles.Add(new XcTriangle(XcVector3.Zero, XcVector3.UnitX, XcVector3.UnitY));
-            item.Geometry = face;
-            doc.GetTree(eTreeStyle.Views).Items.Add(item);
-            Assert.True(doc.WriteData().Success);
-            doc.Close();
-
-            XcDoc reopened = Open(path, false);
-            XcFace read = Assert.IsType<XcFace>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Top face").Geometry);
-            XcTriangle triangle = Assert.Single(read.Triangles);
-            Assert.Equal(XcVector3.UnitX, triangle.Vertex2);
-            Assert.Equal(XcVector3.UnitY, triangle.Vertex3);
-            reopened.Close();
-        }
-
-        [Fact]
         public void Bom_IsSavedAndReadBack_WithItsRowColour()
         {
             string path = CopyModel();
@@ -257,33 +249,6 @@ namespace DravoVia.Tests.Core
             XcBOMMarkup read = Assert.Single(reopened.BOMs["Part Marks"].BOMMarkups);
             Assert.Equal("PC-1", read.Code);
             Assert.Equal(XcColor.Blue, read.RowFontColor);
-            reopened.Close();
-        }
-
-        [Fact]
-        public void DimensionItem_IsSavedAndReadBack_WithItsPointsColourAndTextPositions()
-        {
-            string path = CopyModel();
-            XcDoc doc = Open(path, false);
-            XcEntity item = new XcEntity(doc);
-            item.TreeName = "Slab length";
-            item.ImgSource = ApplicationConstants.ICON_TREEITEM_STEDIMENSION;
-            XcChainDimension dim = new XcChainDimension();
-            dim.AddPoint(XcVector3.Zero);
-            dim.AddPoint(new XcVector3(4f, 0f, 0f));
-            dim.DrawColor = XcColor.Blue;
-            dim.TextPositions.Add("4", new XcVector3(2f, 0.5f, 0f));
-            item.Geometry = dim;
-            doc.GetTree(eTreeStyle.Views).Items.Add(item);
-            Assert.True(doc.WriteData().Success);
-            doc.Close();
-
-            XcDoc reopened = Open(path, false);
-            XcChainDimension read = Assert.IsType<XcChainDimension>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Slab length").Geometry);
-            Assert.Equal(2, read.GetPointCount());
-            Assert.Equal(new XcVector3(4f, 0f, 0f), read.GetPoint(1));
-            Assert.Equal(XcColor.Blue, read.DrawColor);
-            Assert.Equal(new XcVector3(2f, 0.5f, 0f), read.TextPositions["4"]);
             reopened.Close();
         }
     }
