@@ -1809,7 +1809,7 @@ namespace DravoVia.Core
             {
                 flattened = activeDoc.GetTree(eTreeStyle.Steps).GetFlatTreeItems( true );
             }
-            else if (activeDoc.GetDocType() == eDocType.Core)
+            else if (activeDoc.GetDocType() == eDocType.Structure)
             {
                 flattened = activeDoc.GetTree(eTreeStyle.LoadList).GetFlatTreeItems( true );
             }

@@ -93,6 +93,23 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
+        public void ResourceOfALoadListModel_IsKeptOnSave()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            XcEntity model = new XcEntity(doc) { TreeName = "Crane", ImgSource = ApplicationConstants.ICON_TREEITEM_MODEL_CLOSED };
+            model.CustomData["ItemKey"] = "crane-model";
+            doc.GetTree(eTreeStyle.LoadList).Items.Add(model);
+            doc.Resources["crane-model"] = new byte[] { 1, 2, 3 };
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            Assert.Equal(new byte[] { 1, 2, 3 }, reopened.Resources["crane-model"]);
+            reopened.Close();
+        }
+
+        [Fact]
         public void SavedView_IsSavedAndReadBack()
         {
             string path = CopyModel();
