@@ -21,9 +21,9 @@ namespace DravoVia.Core
         public const string CustomDataStringDelimiter = ";";
 
         /// <summary>
-        /// Data format of a tree item that is dragged.
+        /// Data format of a tree item that is dragged (the tree drags the item itself, which WPF keeps under its type's full name).
         /// </summary>
-        public const string TreeItemFormat = "XcEntityTreeItem";
+        public static readonly string TreeItemFormat = typeof(XcEntity).FullName;
 
         /// <summary>
         /// Custom data key that names what an item was imported from, and its value for surface info.
