@@ -844,8 +844,8 @@ namespace DravoVia.Core
             BOMMarkupNode.AppendChild(guidListNode);
 
             XmlNode rowFontColor = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.RowFontColor ) );
-            rowFontColor.InnerText = "{" + bomMarkup.RowFontColor.A.ToString( "G255" ) + bomMarkup.RowFontColor.R.ToString( "G255" ) +
-                                     bomMarkup.RowFontColor.G.ToString( "G255" ) + bomMarkup.RowFontColor.B.ToString( "G255" );
+            rowFontColor.InnerText = "{" + bomMarkup.RowFontColor.A.ToString( "X2" ) + bomMarkup.RowFontColor.R.ToString( "X2" ) +
+                                     bomMarkup.RowFontColor.G.ToString( "X2" ) + bomMarkup.RowFontColor.B.ToString( "X2" );
             BOMMarkupNode.AppendChild(rowFontColor);
 
             XmlNode nonBom = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.NonBOM ) );
@@ -1233,7 +1233,7 @@ namespace DravoVia.Core
         {
             XmlNode chainedNode = xmlDoc.CreateElement(name);
 
-            XmlNode pointsNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.Points ) );
+            XmlNode pointsNode = xmlDoc.CreateElement( "MeasurementPoints" );
             chainedNode.AppendChild(pointsNode);
 
             for (int i = 0; i < chainedDimension.GetPointCount(); ++i)
@@ -1317,7 +1317,7 @@ namespace DravoVia.Core
             endTxt.InnerText = chainedDimension.EndText;
             chainedNode.AppendChild(endTxt);
 
-            XmlElement drawCol = CreateXmlColor(chainedDimension.DrawColor, xmlDoc, XcDoc.GetXMLDataTag(eDataType.DrawColor));
+            XmlElement drawCol = CreateXmlColor(chainedDimension.DrawColor, xmlDoc, "DrawColor");
             chainedNode.AppendChild(drawCol);
 
             if (!string.IsNullOrEmpty(chainedDimension.Tag))
@@ -1327,7 +1327,7 @@ namespace DravoVia.Core
                 chainedNode.AppendChild(tagElem);
             }
 
-            XmlNode textPositionsNode = xmlDoc.CreateElement("TextPositions");
+            XmlNode textPositionsNode = xmlDoc.CreateElement("SelectionTextPositions");
             chainedNode.AppendChild(textPositionsNode);
 
             foreach( KeyValuePair<string, XcVector3> pair in chainedDimension.TextPositions ) // Key is string of double, value is XcVector3
@@ -1494,13 +1494,13 @@ namespace DravoVia.Core
         {
             XmlElement triNode = xmlDoc.CreateElement(name);
 
-            XmlNode tri1Node = CreateXmlVector3( triangle.Vertex1, xmlDoc, "Vertex1" );
+            XmlNode tri1Node = CreateXmlVector3( triangle.Vertex1, xmlDoc, "V1" );
             triNode.AppendChild(tri1Node);
 
-            XmlNode tri2Node = CreateXmlVector3( triangle.Vertex2, xmlDoc, "Vertex2" );
+            XmlNode tri2Node = CreateXmlVector3( triangle.Vertex2, xmlDoc, "V2" );
             triNode.AppendChild(tri2Node);
 
-            XmlNode tri3Node = CreateXmlVector3( triangle.Vertex3, xmlDoc, "Vertex3" );
+            XmlNode tri3Node = CreateXmlVector3( triangle.Vertex3, xmlDoc, "V3" );
             triNode.AppendChild(tri3Node);
 
             XmlElement shadingModeNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ShadingMode ) );
@@ -1521,7 +1521,7 @@ namespace DravoVia.Core
             textElem.InnerText = text3d.Text;
             text3dElem.AppendChild(textElem);
 
-            XmlElement textHeightElem = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.TextHeight ) );
+            XmlElement textHeightElem = xmlDoc.CreateElement( "Height" );
             textHeightElem.InnerText = XmlConvert.ToString(text3d.TextHeight);
             text3dElem.AppendChild(textHeightElem);
 
@@ -1550,7 +1550,7 @@ namespace DravoVia.Core
             XmlNode downNode = CreateXmlVector3( cloud.DirectionDown, xmlDoc, "DirectionDown" );
             cloudNode.AppendChild(downNode);
 
-            XmlNode lineWidth = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.LineWidth ) );
+            XmlNode lineWidth = xmlDoc.CreateElement( "LineWidthMultiplier" );
             lineWidth.InnerText = cloud.LineWidthMultiplier.ToString(System.Globalization.CultureInfo.InvariantCulture);
             cloudNode.AppendChild( lineWidth );
 
@@ -1753,7 +1753,7 @@ namespace DravoVia.Core
             botMeasureNode.InnerText = annotation.BotXcText.IsMeasurement.ToString();
             ret.AppendChild(botMeasureNode);
 
-            XmlNode startPointNode = CreateXmlVector3( annotation.OutlineStartPoint, xmlDoc, XcDoc.GetXMLDataTag(eDataType.StartPt) );
+            XmlNode startPointNode = CreateXmlVector3( annotation.OutlineStartPoint, xmlDoc, "OutlineStartPoint" );
             ret.AppendChild(startPointNode);
 
             XmlNode eleDirNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ElevationDirection ) );
@@ -1809,7 +1809,7 @@ namespace DravoVia.Core
             {
                 flattened = activeDoc.GetTree(eTreeStyle.Steps).GetFlatTreeItems( true );
             }
-            else if (activeDoc.GetDocType() == eDocType.Core)
+            else if (activeDoc.GetDocType() == eDocType.Structure)
             {
                 flattened = activeDoc.GetTree(eTreeStyle.LoadList).GetFlatTreeItems( true );
             }

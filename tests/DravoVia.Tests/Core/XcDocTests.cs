@@ -93,6 +93,23 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
+        public void ResourceOfALoadListModel_IsKeptOnSave()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            XcEntity model = new XcEntity(doc) { TreeName = "Crane", ImgSource = ApplicationConstants.ICON_TREEITEM_MODEL_CLOSED };
+            model.CustomData["ItemKey"] = "crane-model";
+            doc.GetTree(eTreeStyle.LoadList).Items.Add(model);
+            doc.Resources["crane-model"] = new byte[] { 1, 2, 3 };
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            Assert.Equal(new byte[] { 1, 2, 3 }, reopened.Resources["crane-model"]);
+            reopened.Close();
+        }
+
+        [Fact]
         public void SavedView_IsSavedAndReadBack()
         {
             string path = CopyModel();
@@ -118,7 +135,7 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
-        public void ItemOfTheProgramsOwnWithGeometry_IsSavedAndReadBack()
+        public void ItemsOfTheProgramsOwnWithGeometry_AreSavedAndReadBack()
         {
             string path = CopyModel();
             XcDoc doc = Open(path, false);
@@ -130,6 +147,15 @@ namespace DravoVia.Tests.Core
             sketch.Geometry = group;
             sketch.Note = "check the bed";
             doc.GetTree(eTreeStyle.Views).Items.Add(sketch);
+            XcFace face = new XcFace();
+            face.Triangles.Add(new XcTriangle(XcVector3.Zero, XcVector3.UnitX, XcVector3.UnitY));
+            XcChainDimension dim = new XcChainDimension();
+            dim.AddPoint(XcVector3.Zero);
+            dim.AddPoint(new XcVector3(4f, 0f, 0f));
+            dim.DrawColor = XcColor.Blue;
+            dim.TextPositions.Add("4", new XcVector3(2f, 0.5f, 0f));
+            doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Top face", ImgSource = ApplicationConstants.ICON_TREEITEM_FACE, Geometry = face });
+            doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Slab length", ImgSource = ApplicationConstants.ICON_TREEITEM_STEDIMENSION, Geometry = dim });
             Assert.True(doc.WriteData().Success);
             doc.Close();
 
@@ -140,6 +166,12 @@ namespace DravoVia.Tests.Core
             Assert.Equal(sketch.Guid, read.Guid);
             XcLine line = Assert.IsType<XcLine>(Assert.Single(Assert.IsType<XcGeometryGroup>(read.Geometry).Geometry));
             Assert.Equal(XcVector3.UnitX, line.EndPoint);
+            XcFace readFace = Assert.IsType<XcFace>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Top face").Geometry);
+            Assert.Equal(XcVector3.UnitY, Assert.Single(readFace.Triangles).Vertex3);
+            XcChainDimension readDim = Assert.IsType<XcChainDimension>(reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Slab length").Geometry);
+            Assert.Equal(new XcVector3(4f, 0f, 0f), readDim.GetPoint(1));
+            Assert.Equal(XcColor.Blue, readDim.DrawColor);
+            Assert.Equal(new XcVector3(2f, 0.5f, 0f), readDim.TextPositions["4"]);
             reopened.Close();
         }
 
@@ -217,6 +249,24 @@ namespace DravoVia.Tests.Core
             Assert.Equal("0TwoSlabsSlab000000001", slab.IfcGuid);
             Assert.Equal(2, ((XcModel)slab.Geometry).Meshes.Count);
             doc.Close();
+        }
+
+        [Fact]
+        public void Bom_IsSavedAndReadBack_WithItsRowColour()
+        {
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            BOM bom = new BOM() { Name = "Part Marks" };
+            bom.BOMMarkups.Add(new XcBOMMarkup("PC-1", 2f, "Plate", false, false) { RowFontColor = XcColor.Blue });
+            doc.BOMs.Add(bom.Name, bom);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            XcBOMMarkup read = Assert.Single(reopened.BOMs["Part Marks"].BOMMarkups);
+            Assert.Equal("PC-1", read.Code);
+            Assert.Equal(XcColor.Blue, read.RowFontColor);
+            reopened.Close();
         }
     }
 }
