@@ -56,8 +56,8 @@ namespace DravoVia.Geometry
         public object LayerLock { get; } = new object();
 
         /// <summary>
-        /// Set when geometry was moved, so that the octree is built again before it is used (it is also built again when
-        /// the number of geometry changed)
+        /// Set when geometry was moved (a geometry in the octree raises NeedsOctreeUpdate), so that the octree is built again
+        /// before it is used (it is also built again when the number of geometry changed)
         /// </summary>
         public bool NeedsExtentsUpdate { get; set; } = true;
 
@@ -103,6 +103,8 @@ namespace DravoVia.Geometry
             {
                 foreach (XcGeometry geom in Geometry)
                 {
+                    geom.NeedsOctreeUpdate -= OnNeedsOctreeUpdate;
+                    geom.NeedsOctreeUpdate += OnNeedsOctreeUpdate;
                     XcExtents geomExt = geom.GetExtents(true);
                     if (geomExt != null && geomExt.MinX <= geomExt.MaxX)
                         octree.Add(geom, geomExt);
@@ -254,6 +256,11 @@ namespace DravoVia.Geometry
         #endregion
 
         #region Private Methods
+
+        private void OnNeedsOctreeUpdate(object sender, System.EventArgs e)
+        {
+            NeedsExtentsUpdate = true;
+        }
 
         private static int CountVertices(XcGeometry geom)
         {

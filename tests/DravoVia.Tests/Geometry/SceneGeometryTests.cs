@@ -56,6 +56,9 @@ namespace DravoVia.Tests.Geometry
             Assert.Equal(new XcGeometry[] { model, low }, octreeHits.Select(h => h.Geometry));
             layer.Geometry.Remove(low);
             Assert.Single(layer.HitTest(0, 0, new FixedRay(new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ)), false, true));
+            // a model moved after the octree was built is hit where it now is
+            model.Transform = XcMatrix.CreateTranslation(-5, 0, 0);
+            Assert.Single(layer.HitTest(0, 0, new FixedRay(new XcRay(new XcVector3(-5, 0, 10), -XcVector3.UnitZ)), false, true));
 
             layer.HitTestEnabled = false;
             Assert.Empty(layer.HitTest(0, 0, new XcRay(new XcVector3(5, 0, 10), -XcVector3.UnitZ), null));
