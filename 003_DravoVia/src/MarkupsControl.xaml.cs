@@ -93,7 +93,7 @@ namespace DravoVia
 
             if (DataContext is MainWindowViewModel vm && sender != null)
             {
-                var obj = e.Data.GetData("XcMarkup", false) as XcMarkup;
+                var obj = e.Data.GetData(typeof(XcMarkup).FullName, false) as XcMarkup;
                 var dest = ((XcTreeItem)sender).DataContext as XcMarkup;
                 vm.MarkupManager.DragDropMarkup(obj, dest, true);
             }
@@ -115,7 +115,7 @@ namespace DravoVia
                 var vm = DataContext as MainWindowViewModel;
                 if (vm != null)
                 {
-                    var dragObj = e.Data.GetData("XcMarkup", false) as XcMarkup;
+                    var dragObj = e.Data.GetData(typeof(XcMarkup).FullName, false) as XcMarkup;
                     if (dragObj != null)
                     {
                         var o = vm.MarkupManager.DragDropMarkup(dragObj, clickedTvi.DataContext as XcMarkup, false);
