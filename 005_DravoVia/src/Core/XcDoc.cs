@@ -1830,7 +1830,7 @@ namespace DravoVia.Core
                 case eDataType.GeometryData: return "GeometryType";
                 case eDataType.Guid: return "Guid";
                 case eDataType.HasLeader: return "HasLeader";
-                case eDataType.HasNode: return "IsLeadered";
+                case eDataType.HasNode: return "HasLeaderNode";
                 case eDataType.IfcDescription: return "Description";
                 case eDataType.IfcFullHierarchy: return "FullHierarchy";
                 case eDataType.IfcName: return "ItemName";

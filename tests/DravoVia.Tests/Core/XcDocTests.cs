@@ -156,6 +156,11 @@ namespace DravoVia.Tests.Core
             dim.TextPositions.Add("4", new XcVector3(2f, 0.5f, 0f));
             doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Top face", ImgSource = ApplicationConstants.ICON_TREEITEM_FACE, Geometry = face });
             doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Slab length", ImgSource = ApplicationConstants.ICON_TREEITEM_STEDIMENSION, Geometry = dim });
+            // a callout with a leader and no node (as CalloutCreationWindow makes it) and a note without a leader
+            XcPlane plane = new XcPlane(XcVector3.Zero, XcVector3.UnitZ);
+            XcAnnotation callout = new XcAnnotation() { HasLeader = true, HasLeaderNode = false, BasePlane = plane };
+            doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Callout", ImgSource = ApplicationConstants.ICON_TREEITEM_TEXT, Geometry = callout });
+            doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Note", ImgSource = ApplicationConstants.ICON_TREEITEM_TEXT, Geometry = new XcAnnotation() { BasePlane = plane } });
             Assert.True(doc.WriteData().Success);
             doc.Close();
 
@@ -172,6 +177,8 @@ namespace DravoVia.Tests.Core
             Assert.Equal(new XcVector3(4f, 0f, 0f), readDim.GetPoint(1));
             Assert.Equal(XcColor.Blue, readDim.DrawColor);
             Assert.Equal(new XcVector3(2f, 0.5f, 0f), readDim.TextPositions["4"]);
+            Assert.True(((XcAnnotation)reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Callout").Geometry).HasLeader);
+            Assert.False(((XcAnnotation)reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Note").Geometry).HasLeader);
             reopened.Close();
         }
 
