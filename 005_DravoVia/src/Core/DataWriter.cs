@@ -818,7 +818,7 @@ namespace DravoVia.Core
             objTypeNode.InnerText = bomMarkup.ObjectType;
             BOMMarkupNode.AppendChild(objTypeNode);
 
-            XmlNode imageSourceNode = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ImageSource ) );
+            XmlNode imageSourceNode = xmlDoc.CreateElement("AppliedFinish");
             imageSourceNode.InnerText = bomMarkup.ImgSource;
             BOMMarkupNode.AppendChild(imageSourceNode);
 

@@ -264,7 +264,8 @@ namespace DravoVia.Tests.Core
             string path = CopyModel();
             XcDoc doc = Open(path, false);
             BOM bom = new BOM() { Name = "Part Marks" };
-            bom.BOMMarkups.Add(new XcBOMMarkup("PC-1", 2f, "Plate", false, false) { RowFontColor = XcColor.Blue });
+            // a fall-protection row as BOMBuilder makes it
+            bom.BOMMarkups.Add(new XcBOMMarkup("PC-1", 2f, "Plate", false, false) { RowFontColor = XcColor.Blue, ImgSource = "path" });
             doc.BOMs.Add(bom.Name, bom);
             Assert.True(doc.WriteData().Success);
             doc.Close();
@@ -273,6 +274,7 @@ namespace DravoVia.Tests.Core
             XcBOMMarkup read = Assert.Single(reopened.BOMs["Part Marks"].BOMMarkups);
             Assert.Equal("PC-1", read.Code);
             Assert.Equal(XcColor.Blue, read.RowFontColor);
+            Assert.Equal("path", read.ImgSource);
             reopened.Close();
         }
     }
