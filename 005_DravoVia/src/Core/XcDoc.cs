@@ -1857,7 +1857,7 @@ namespace DravoVia.Core
                 case eDataType.M4: return "M3";
                 case eDataType.M41: return "Row3";
                 case eDataType.Mark: return "MarkNumber";
-                case eDataType.Marks: return "MarkNumbers";
+                case eDataType.Marks: return "MarkNumberItems";
                 case eDataType.Markup: return "Markup";
                 case eDataType.Markups: return "Markups";
                 case eDataType.MaxX: return "MaxX";

@@ -86,6 +86,8 @@ namespace DravoVia.Tests.Core
 
             XcEntity read = FindSlab(reopened);
             Assert.Equal("M-101", read.MarkNumber);
+            // under the element 003's MarkNumbersManager reads them from when it shows the mark-number layer
+            Assert.Contains(reopened.XmlDoc.Root.Element("MarkNumberItems").Elements(), e => e.Attribute("MarkNumber").Value == "M-101");
             Assert.Equal("north bed", read.CustomData["PourNote"]);
 
             reopened.Close();
