@@ -613,9 +613,9 @@ namespace DravoVia.Core
                  <Key/>*
                  <Cells>
                     <Cell>
-                      <ColumnName/>
-                      <ColumnType/>
-                      <CellValue/>
+                      <PreferredUnits/> the column name, as DataReader.ReadRowData reads it
+                      <Text/> the column type
+                      <Type/> the value
                     </Cell>*
                  </Cells>
                </Row>*/
@@ -636,17 +636,17 @@ namespace DravoVia.Core
                 cellsNode.AppendChild(cellNode);
 
                 // Add name of column
-                XmlNode cellNameNode = xmlDoc.CreateElement("ColumnName");
+                XmlNode cellNameNode = xmlDoc.CreateElement("PreferredUnits");
                 cellNameNode.InnerText = cell.ColumnName;
                 cellNode.AppendChild(cellNameNode);
 
                 // Add Type of data in column
-                XmlNode colTypeNode = xmlDoc.CreateElement("ColumnType");
+                XmlNode colTypeNode = xmlDoc.CreateElement("Text");
                 colTypeNode.InnerText = cell.ColumnType;
                 cellNode.AppendChild(colTypeNode);
 
                 // Add value of cell
-                XmlNode cellValueNode = xmlDoc.CreateElement("CellValue");
+                XmlNode cellValueNode = xmlDoc.CreateElement("Type");
                 cellValueNode.InnerText = cell.CellValue;
                 cellNode.AppendChild(cellValueNode);
             }

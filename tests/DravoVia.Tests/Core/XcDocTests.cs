@@ -77,6 +77,9 @@ namespace DravoVia.Tests.Core
             XcEntity slab = FindSlab(doc);
             slab.MarkNumber = "M-101";
             slab.CustomData["PourNote"] = "north bed";
+            XcRow row = new XcRow() { Key = "M-101" };
+            row.Cells.Add(new XcCell("Finish", eTableColumnType.Text.ToString(), "broom"));
+            doc.MarkData.Add(new XcTable("Mark data") { Rows = { row } });
             Assert.True(doc.WriteData().Success);
             doc.Close();
 
@@ -89,6 +92,8 @@ namespace DravoVia.Tests.Core
             // under the element 003's MarkNumbersManager reads them from when it shows the mark-number layer
             Assert.Contains(reopened.XmlDoc.Root.Element("MarkNumberItems").Elements(), e => e.Attribute("MarkNumber").Value == "M-101");
             Assert.Equal("north bed", read.CustomData["PourNote"]);
+            XcCell cell = reopened.MarkData.Single().Rows.Single().Cells.Single();
+            Assert.Equal(("Finish", "Text", "broom"), (cell.ColumnName, cell.ColumnType, cell.CellValue));
 
             reopened.Close();
             Assert.False(File.Exists(LockFile(path)));
@@ -163,6 +168,8 @@ namespace DravoVia.Tests.Core
             XcAnnotation callout = new XcAnnotation() { HasLeader = true, HasLeaderNode = false, BasePlane = plane };
             doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Callout", ImgSource = ApplicationConstants.ICON_TREEITEM_TEXT, Geometry = callout });
             doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Note", ImgSource = ApplicationConstants.ICON_TREEITEM_TEXT, Geometry = new XcAnnotation() { BasePlane = plane } });
+            XcTable table = new XcTable("Untitled") { Rows = { new XcRow(new() { new XcCell("Header", eTableColumnType.Left.ToString(), "Annotation") }) } };
+            doc.GetTree(eTreeStyle.Views).Items.Add(new XcEntity(doc) { TreeName = "Table", ImgSource = ApplicationConstants.ICON_TREEITEM_TEXT, Geometry = new XcTableAnnotation() { BasePlane = plane, Table = table } });
             Assert.True(doc.WriteData().Success);
             doc.Close();
 
@@ -181,6 +188,8 @@ namespace DravoVia.Tests.Core
             Assert.Equal(new XcVector3(2f, 0.5f, 0f), readDim.TextPositions["4"]);
             Assert.True(((XcAnnotation)reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Callout").Geometry).HasLeader);
             Assert.False(((XcAnnotation)reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Note").Geometry).HasLeader);
+            XcTableAnnotation readTable = (XcTableAnnotation)reopened.GetTree(eTreeStyle.Views).Items.Single(e => e.TreeName == "Table").Geometry;
+            Assert.Equal("Annotation", readTable.Table.Rows.Single().Cells.Single().CellValue);
             reopened.Close();
         }
 
