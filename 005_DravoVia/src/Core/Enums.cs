@@ -426,7 +426,6 @@ namespace DravoVia.Core
         OBJECT,
         Objects,
         Overlay,
-        PA,
         PAXcelerate,
         PD_ID_Style_Element,
         Pages,
@@ -480,7 +479,8 @@ namespace DravoVia.Core
         eTreeBoM,
         eTreeCodeCompliance,
         eTreeTypes,
-        threeDModel
+        threeDModel,
+        PA = MultiLaser // the program's (003) name of the multi-laser tree, last so no style shares another's value
     }
 
     public enum eSuperMultiFunction
