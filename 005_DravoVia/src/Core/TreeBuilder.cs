@@ -326,6 +326,7 @@ namespace DravoVia.Core
             mf.TreeName = Path.GetFileName(doc.Filename);
             mf.IsTreeNameReadOnly = true;
             mf.CustomData.Add("PieceFileName", Path.GetFileName(doc.Filename));
+            mf.CustomData.Add("FilePath", "ActiveDocument");
 
             newRoot.Items.Add(mf);
 
