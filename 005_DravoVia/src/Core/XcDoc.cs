@@ -1021,9 +1021,9 @@ namespace DravoVia.Core
                     }
                 }
             }
-            if (CustomData.ContainsKey("xcorientationoverride") && !_ifcDoc.CustomOrientationApplied)
+            if (CustomData.ContainsKey("SamOrientationIFC") && !_ifcDoc.CustomOrientationApplied)
             {
-                var matrix = XcMatrix.FromHash(CustomData["xcorientationoverride"]);
+                var matrix = XcMatrix.FromHash(CustomData["SamOrientationIFC"]);
                 if (matrix != XcMatrix.Identity)
                 {
                     XcUtils.TransformAll(_ifcDoc.Geometry.Values, matrix);

@@ -191,6 +191,24 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
+        public void OrientationOfTheModel_IsSavedAndAppliedOnceOnReopening()
+        {
+            // as 003's OrientationTool turns the model and keeps the transform
+            string path = CopyModel();
+            XcDoc doc = Open(path, false);
+            XcMatrix unturned = ((XcModel)FindSlab(doc).Geometry).Meshes[0].Transform;
+            XcMatrix turn = XcMatrix.CreateTranslation(1f, 2f, 3f);
+            XcUtils.TransformAll(doc.IfcDoc.Geometry.Values, turn);
+            doc.CustomData.Add("SamOrientationIFC", turn.Hash);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            Assert.True(((XcModel)FindSlab(reopened).Geometry).Meshes[0].Transform == unturned * turn);
+            reopened.Close();
+        }
+
+        [Fact]
         public void ConcreteInfo_FindsTheTopFaceAndCornerPointsOfTheSlab()
         {
             XcDoc doc = Open(CopyModel(), true);
