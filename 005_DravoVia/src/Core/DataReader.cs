@@ -797,7 +797,7 @@ namespace DravoVia.Core
             List<XcEntity> ret = null;
 
             XElement topLevelEntityTag = element.Element("TopLevelEntity");
-            if (topLevelEntityTag == null || !XcUtils.IsIfcEntity(topLevelEntityTag.Value))
+            if (ents == null || topLevelEntityTag == null || !XcUtils.IsIfcEntity(topLevelEntityTag.Value))
             {
                 ret = new List<XcEntity>();
 

@@ -194,6 +194,36 @@ namespace DravoVia.Tests.Core
         }
 
         [Fact]
+        public void MultiLaserLayoutOfAPieceDocument_IsSavedAndReadBack()
+        {
+            // as 003's LaserManager lays it out (CreateMultiLaserTree, AddPiece)
+            string path = CopyTwoSlabs("Revit");
+            XcDoc doc = Open(path, false);
+            XcTree tree = TreeBuilder.BuildEmptyMultiLaserTree(doc);
+            XcEntity form = new XcEntity(doc) { TreeName = "Bed 1", IsTreeNameReadOnly = true, ImgSource = "form.png", ObjPath = "/forms/bed1.obj" };
+            tree.Items.Add(form);
+            foreach (XcEntity item in tree.Items.Where(e => e.ImgSource != "form.png").ToList())
+            {
+                form.AddMoveChild(item);
+                tree.Items.Remove(item);
+            }
+            doc.Trees.Add(tree);
+            XcEntity piece = new XcEntity(doc) { TreeName = "other.ifc", ImgSource = "Import_32x32.png", Transform = XcMatrix.CreateTranslation(4f, 0f, 0f) };
+            piece.CustomData.Add("FilePath", "/pieces/other.ifc");
+            form.AddMoveChild(piece);
+            Assert.True(doc.WriteData().Success);
+            doc.Close();
+
+            XcDoc reopened = Open(path, false);
+            XcEntity read = reopened.GetTree(eTreeStyle.PA).Items[0];
+            Assert.Equal("Bed 1", read.TreeName);
+            Assert.Equal("/forms/bed1.obj", read.ObjPath);
+            Assert.Equal(new[] { "ActiveDocument", "/pieces/other.ifc" }, read.Children.Select(c => c.CustomData["FilePath"]));
+            Assert.True(read.Children[1].Transform == piece.Transform);
+            reopened.Close();
+        }
+
+        [Fact]
         public void OpenReadOnly_TakesNoLockAndRefusesToSave()
         {
             string path = CopyModel();
