@@ -75,15 +75,17 @@ namespace DravoVia
             if (sideEndFaces_1.Count > 0 && sideFaces_1.Count > 0 && Math.Abs(sideFaces_1.Last().GetFacingDirection(false).Z) > Math.Abs(DimensionPoints.GetLargestFace(sideEndFaces_1).GetFacingDirection(false).Z))
             {
                 // topFaces_1 must hold at least one face here, or Last throws. This check runs
-                // before sideFaces_1 is reassigned, so it still compares against the original
+                // before sideFaces_1 is refilled, so it still compares against the original
                 // sides.
                 if (Math.Abs(topFaces_1.Last().GetFacingDirection(false).Z) > Math.Abs(sideFaces_1.Last().GetFacingDirection(false).Z))
                 {
-                    topFaces_1 = sideFaces_1;
+                    topFaces_1.Clear();
+                    topFaces_1.AddRange(sideFaces_1);
                 }
                 //Swap end faces with side faces
 
-                sideFaces_1 = sideEndFaces_1;
+                sideFaces_1.Clear();
+                sideFaces_1.AddRange(sideEndFaces_1);
             }
             if (sideEndFaces_2.Count > 0 && sideFaces_2.Count > 0 && Math.Abs(sideFaces_2.Last().GetFacingDirection(false).Z) > Math.Abs(DimensionPoints.GetLargestFace(sideEndFaces_2).GetFacingDirection(false).Z))
             {
@@ -91,9 +93,11 @@ namespace DravoVia
                 // compared with the sides before they are swapped.
                 if (Math.Abs(topFaces_2.Last().GetFacingDirection(false).Z) > Math.Abs(sideFaces_2.Last().GetFacingDirection(false).Z))
                 {
-                    topFaces_2 = sideFaces_2;
+                    topFaces_2.Clear();
+                    topFaces_2.AddRange(sideFaces_2);
                 }
-                sideFaces_2 = sideEndFaces_2;
+                sideFaces_2.Clear();
+                sideFaces_2.AddRange(sideEndFaces_2);
             }
 
         }
