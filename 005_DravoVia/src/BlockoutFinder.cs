@@ -93,8 +93,7 @@ namespace DravoVia
 				if (normal.VectorEqualsOrOpposite(XcVector3.UnitX) || normal.VectorEqualsOrOpposite(XcVector3.UnitY))
 					continue;
 
-				FlattenTriangle(tri);
-				ret.Add(tri);
+				ret.Add(FlattenTriangle(tri));
 
 			}
 			return ret;
