@@ -25,7 +25,7 @@ namespace DravoVia.Database
             this.connectionString = connectionString;
             this._connection = new SqlConnection(this.connectionString);
             this._cmd = new SqlCommand();
-            this._cmd.CommandTimeout = _time_out_exec;
+            this._cmd.CommandTimeout = _time_out_exec / 1000;
         }
 
         public DBConnect(string dataSource, string catalogDB, string userid, string password)
@@ -43,7 +43,7 @@ namespace DravoVia.Database
             this.connectionString = sb.ToString();
             this._connection = new SqlConnection(this.connectionString);
             this._cmd = new SqlCommand();
-            this._cmd.CommandTimeout = _time_out_exec;
+            this._cmd.CommandTimeout = _time_out_exec / 1000;
         }
 
         public SqlCommand cmd
@@ -176,7 +176,7 @@ namespace DravoVia.Database
             // The new command starts with an empty parameter collection. Parameters added earlier
             // are left behind on the old command.
             this._cmd = new SqlCommand(sqlString, this._connection);
-            this._cmd.CommandTimeout = _time_out_exec;
+            this._cmd.CommandTimeout = _time_out_exec / 1000;
         }
 
         public void NewCommand(string sqlString, int timeout)
@@ -280,9 +280,15 @@ namespace DravoVia.Database
             {
                 this.NewCommand(commandString);
 
-                this.OpenDb();
-                result = this._cmd.ExecuteScalar();
-                this.CloseDb();
+                try
+                {
+                    this.OpenDb();
+                    result = this._cmd.ExecuteScalar();
+                }
+                finally
+                {
+                    this.CloseDb();
+                }
                 
                 break;
             }
@@ -297,9 +303,15 @@ namespace DravoVia.Database
         {
             object result;
             
-            this.OpenDb();
-            result = this._cmd.ExecuteScalar();
-            this.CloseDb();
+            try
+            {
+                this.OpenDb();
+                result = this._cmd.ExecuteScalar();
+            }
+            finally
+            {
+                this.CloseDb();
+            }
 
             return result;
         }
@@ -308,9 +320,15 @@ namespace DravoVia.Database
         {
             int result;
             this.NewCommand(commandString);
-            this.OpenDb();
-            result = this._cmd.ExecuteNonQuery();
-            this.CloseDb();
+            try
+            {
+                this.OpenDb();
+                result = this._cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.CloseDb();
+            }
 
             return result;
         }
@@ -322,9 +340,15 @@ namespace DravoVia.Database
         public int executeNonQuery(bool showMessage = false)
         {
             int result;
-            this.OpenDb();
-            result = this._cmd.ExecuteNonQuery();
-            this.CloseDb();
+            try
+            {
+                this.OpenDb();
+                result = this._cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.CloseDb();
+            }
 
             return result;
         }
