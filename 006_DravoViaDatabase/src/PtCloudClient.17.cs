@@ -12,9 +12,10 @@ namespace DravoVia.Database {
         public virtual async System.Threading.Tasks.Task<PTCheckStartInspectionDetailDto> ApiServicesAppPtmanufacturingpiecelistdetailCheckstartinspectiondetailPostAsync(PTCheckStartInspectionDetailDto body, System.Threading.CancellationToken cancellationToken)
         {
             DravoVia.API.PtcAPILocal.ApiServicesApp_PTManufacturingPieceListDetailController target = new DravoVia.API.PtcAPILocal.ApiServicesApp_PTManufacturingPieceListDetailController();
+            cancellationToken.ThrowIfCancellationRequested();
             var responsePTCheckStartInspectionDetailPostAsync = target.PTCheckStartInspectionDetailPostAsync(body);
 
-            DravoVia.Database.PTCheckStartInspectionDetailDto result200_ = responsePTCheckStartInspectionDetailPostAsync.Result;
+            DravoVia.Database.PTCheckStartInspectionDetailDto result200_ = await responsePTCheckStartInspectionDetailPostAsync;
             return result200_;
         }
 
@@ -34,7 +35,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServicesApp_PTManufacturingPieceListDetailController target = new DravoVia.API.PtcAPILocal.ApiServicesApp_PTManufacturingPieceListDetailController();
             var responsePTUpdateManufacturingPieceListDetailBatchInputPutAsync = target.PTUpdateManufacturingPieceListDetailBatchInputPutAsync(body);
 
-            DravoVia.Database.PTUpdateManufacturingPieceListDetailBatchInput result200_ = responsePTUpdateManufacturingPieceListDetailBatchInputPutAsync.Result;
+            DravoVia.Database.PTUpdateManufacturingPieceListDetailBatchInput result200_ = await responsePTUpdateManufacturingPieceListDetailBatchInputPutAsync;
             return result200_;
         }
 
@@ -54,7 +55,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServicesApp_PTManufacturingPieceListDetailController target = new DravoVia.API.PtcAPILocal.ApiServicesApp_PTManufacturingPieceListDetailController();
             var responsePTUpdateManufacturingPieceListDetailBOMQCCheckedDtoPutAsync = target.PTUpdateManufacturingPieceListDetailBOMQCCheckedDtoPutAsync(body);
 
-            DravoVia.Database.PTUpdateManufacturingPieceListDetailBOMQCCheckedDto result200_ = responsePTUpdateManufacturingPieceListDetailBOMQCCheckedDtoPutAsync.Result;
+            DravoVia.Database.PTUpdateManufacturingPieceListDetailBOMQCCheckedDto result200_ = await responsePTUpdateManufacturingPieceListDetailBOMQCCheckedDtoPutAsync;
             return result200_;
         }
 
@@ -74,7 +75,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetDefaultsGetAsync = target.PTMarkGetDefaultsGetAsync(jobId);
 
-            DravoVia.Database.PTGetMarkDto result200_ = responsePTMarkGetDefaultsGetAsync.Result;
+            DravoVia.Database.PTGetMarkDto result200_ = await responsePTMarkGetDefaultsGetAsync;
             return result200_;
         }
 #endif
@@ -96,7 +97,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkCreateOrEditMarkPostAsync = target.PTMarkCreateOrEditMarkPostAsync(body);
 
-            DravoVia.Database.PTCreateOrEditMarkDto result200_ = responsePTMarkCreateOrEditMarkPostAsync.Result;
+            DravoVia.Database.PTCreateOrEditMarkDto result200_ = await responsePTMarkCreateOrEditMarkPostAsync;
             return result200_;
         }
 #endif
@@ -116,7 +117,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkDeleteMarkAsync = target.PTMarkDeleteMarkAsync(body);
 
-            int result200_ = responsePTMarkDeleteMarkAsync.Result;
+            int result200_ = await responsePTMarkDeleteMarkAsync;
             return result200_;
         }
 
@@ -134,7 +135,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkDisplayInfoGetAsync = target.PTMarkGetMarkDisplayInfoGetAsync(activeState, isDeleted, jobIds, noABOM, tenantId, userId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTMarkDisplayInfoDto> result200_ = responsePTMarkGetMarkDisplayInfoGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTMarkDisplayInfoDto> result200_ = await responsePTMarkGetMarkDisplayInfoGetAsync;
             return result200_;
         }
 #endif
@@ -154,7 +155,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkByMarkIdsPostAsync = target.PTMarkGetMarkByMarkIdsPostAsync(body);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkByMarkIdsPostAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetMarkByMarkIdsPostAsync;
             return result200_;
         }
 #endif
@@ -174,7 +175,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkByProductMasterIdsGetAsync = target.PTMarkGetMarkByProductMasterIdsGetAsync(addMarkIds, compositeSelType, isDeleted, jobIds, noABOM, productMasterIds);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkByProductMasterIdsGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetMarkByProductMasterIdsGetAsync;
             return result200_;
         }
 #endif
@@ -194,7 +195,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkByJobIdsGetAsync = target.PTMarkGetMarkByJobIdsGetAsync(addMarkIds, compositeSelType, isDeleted, jobIds, noABOM);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkByJobIdsGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetMarkByJobIdsGetAsync;
             return result200_;
         }
 #endif
@@ -214,7 +215,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkByJobProductIdsGetAsync = target.PTMarkGetMarkByJobProductIdsGetAsync(addMarkIds, compositeSelType, isDeleted, jobProductIds, noABOM);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkByJobProductIdsGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetMarkByJobProductIdsGetAsync;
             return result200_;
         }
 
@@ -232,7 +233,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkUnplannedOnlyGetAsync = target.PTMarkGetMarkUnplannedOnlyGetAsync(jobIds, jobProductIds, overridePlannedReqdPcs);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkUnplannedOnlyGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetMarkUnplannedOnlyGetAsync;
             return result200_;
         }
 
@@ -250,7 +251,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetPTMarkByWildcardGetAsync = target.PTMarkGetPTMarkByWildcardGetAsync(controlNo);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkByWildcardDto> result200_ = responsePTMarkGetPTMarkByWildcardGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkByWildcardDto> result200_ = await responsePTMarkGetPTMarkByWildcardGetAsync;
             return result200_;
         }
 
@@ -268,7 +269,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetPTMarkDocumentsGetAsync = target.PTMarkGetPTMarkDocumentsGetAsync(markId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkPTDocumentsDto> result200_ = responsePTMarkGetPTMarkDocumentsGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkPTDocumentsDto> result200_ = await responsePTMarkGetPTMarkDocumentsGetAsync;
             return result200_;
         }
 
@@ -286,7 +287,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetPTMarkShippedOnlyGetAsync = target.PTMarkGetPTMarkShippedOnlyGetAsync(id, isDeleted, jobId, jobProductId, plantId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetPTMarkShippedOnlyGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetPTMarkShippedOnlyGetAsync;
             return result200_;
         }
 
@@ -304,7 +305,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkErctReqdPcsGetAsync = target.PTMarkGetMarkErctReqdPcsGetAsync(jobId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkErctReqdPcsDto> result200_ = responsePTMarkGetMarkErctReqdPcsGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkErctReqdPcsDto> result200_ = await responsePTMarkGetMarkErctReqdPcsGetAsync;
             return result200_;
         }
 
@@ -322,7 +323,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkMadeProductsOnlyGetAsync = target.PTMarkGetMarkMadeProductsOnlyGetAsync(id, isDeleted, jobId, jobProductId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkMadeProductsOnlyGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetMarkMadeProductsOnlyGetAsync;
             return result200_;
         }
 
@@ -340,7 +341,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkPlantOnlyGetAsync = target.PTMarkGetMarkPlantOnlyGetAsync(id, isDeleted, jobId, jobProductId, plantId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = responsePTMarkGetMarkPlantOnlyGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDto> result200_ = await responsePTMarkGetMarkPlantOnlyGetAsync;
             return result200_;
         }
 
@@ -358,7 +359,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkValidateStrandInputPostAsync = target.PTMarkValidateStrandInputPostAsync(body);
 
-            DravoVia.Database.PTValidateStrandInput result200_ = responsePTMarkValidateStrandInputPostAsync.Result;
+            DravoVia.Database.PTValidateStrandInput result200_ = await responsePTMarkValidateStrandInputPostAsync;
             return result200_;
         }
 
@@ -376,7 +377,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkValidateCustomInputPostAsync = target.PTMarkValidateCustomInputPostAsync(body);
 
-            DravoVia.Database.PTValidateCustomInput result200_ = responsePTMarkValidateCustomInputPostAsync.Result;
+            DravoVia.Database.PTValidateCustomInput result200_ = await responsePTMarkValidateCustomInputPostAsync;
             return result200_;
         }
 
@@ -394,7 +395,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetPTMarkAuditGetByMarkIdGetAsync = target.PTMarkGetPTMarkAuditGetByMarkIdGetAsync(markId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkAuditDto> result200_ = responsePTMarkGetPTMarkAuditGetByMarkIdGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkAuditDto> result200_ = await responsePTMarkGetPTMarkAuditGetByMarkIdGetAsync;
             return result200_;
         }
 
@@ -412,7 +413,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarksColorLegendGetAsync = target.PTMarkGetMarksColorLegendGetAsync(jobId, jobsFormName, marksFormName);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarksColorLegendDto> result200_ = responsePTMarkGetMarksColorLegendGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarksColorLegendDto> result200_ = await responsePTMarkGetMarksColorLegendGetAsync;
             return result200_;
         }
 
@@ -430,7 +431,7 @@ namespace DravoVia.Database {
             DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController target = new DravoVia.API.PtcAPILocal.ApiServices_App_PTMarkController();
             var responsePTMarkGetMarkDocumentPathByPieceIdGetAsync = target.PTMarkGetMarkDocumentPathByPieceIdGetAsync(activeState, isDeleted, manufacturingPieceId, tenantId, userId);
 
-            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDocumentPathByPieceIdDto> result200_ = responsePTMarkGetMarkDocumentPathByPieceIdGetAsync.Result;
+            System.Collections.Generic.ICollection<DravoVia.Database.PTGetMarkDocumentPathByPieceIdDto> result200_ = await responsePTMarkGetMarkDocumentPathByPieceIdGetAsync;
             return result200_;
         }
 
