@@ -12,9 +12,9 @@ namespace DravoVia.Geometry
         /// </summary>
         public float Aspect { get => _aspect; set { _aspect = value; Transform = Transform; } }
 
-        public XcVector3 Position { get => _position; set => _position = value; }
+        public XcVector3 Position { get => _position; set { _position = value; Transform = Transform; } }
 
-        public float Width { get => _width; set => _width = value; }
+        public float Width { get => _width; set { _width = value; Transform = Transform; } }
 
         public bool NeedsRebuild { get => _needsRebuild; set => _needsRebuild = value; }
 
