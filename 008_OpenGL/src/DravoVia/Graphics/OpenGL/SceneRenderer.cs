@@ -908,9 +908,9 @@ namespace DravoVia.Graphics.OpenGL
         {
             int renderWidth = camera.PixelWidth;
             int renderHeight = camera.PixelHeight;
-            // With hardware MSAA the viewport is doubled in each direction, for example 800x600
-            // becomes 1600x1200, to match the larger render target.
-            if(PostProcessing.AntialiasingMode == eAntialiasingMode.HardwareMSAA)
+            // With hardware MSAA or super-sampling the viewport is doubled in each direction, for
+            // example 800x600 becomes 1600x1200, to match the larger render target.
+            if(PostProcessing.AntialiasingMode == eAntialiasingMode.HardwareMSAA || PostProcessing.AntialiasingMode == eAntialiasingMode.SuperSampling)
             {
                 renderWidth = (int)(renderWidth * 2);
                 renderHeight = (int)(renderHeight * 2);
