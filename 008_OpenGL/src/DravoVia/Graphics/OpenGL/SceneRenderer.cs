@@ -784,7 +784,7 @@ namespace DravoVia.Graphics.OpenGL
                                         continue;
                                     if (!inner.IsVisible)
                                         continue;
-                                    if (onlyEssential == IsTransparentGeometry(inner))
+                                    if (inner is XcModel || onlyEssential == IsTransparentGeometry(inner))
                                     {
                                         XcModel innerMod = inner as XcModel;
                                         if (innerMod != null)
@@ -792,6 +792,8 @@ namespace DravoVia.Graphics.OpenGL
                                             foreach (XcMesh innerMesh in innerMod.Meshes)
                                             {
                                                 if (innerMesh.DrawnFlag == layer.DrawnFlag)
+                                                    continue;
+                                                if (onlyEssential != IsTransparentGeometry(innerMesh))
                                                     continue;
                                                 DrawShadedMesh(innerMesh, drawProgram, layer.DrawnFlag);
                                             }
@@ -1233,10 +1235,22 @@ namespace DravoVia.Graphics.OpenGL
                 if (geom.DrawnFlag == layer.DrawnFlag)
                     continue;
                 XcPoints pts = geom as XcPoints;
-                if (pts == null) continue;
+                if (pts == null || !pts.IsVisible) continue;
 
                 if (pts.NeedsVBOUpdate)
                 {
+                    if (pts.VAOId != -1)
+                    {
+                        GL.BindVertexArray(pts.VAOId);
+                        for (int i = 0; i < 3; i++)
+                        {
+                            int bufferId;
+                            GL.GetVertexAttrib(i, (VertexAttribParameter)All.VertexAttribArrayBufferBinding, out bufferId);
+                            if (bufferId != 0)
+                                GL.DeleteBuffer(bufferId);
+                        }
+                        GL.BindVertexArray(0);
+                    }
                     GL.DeleteVertexArray(pts.VAOId);
                     pts.VAOId = -1;
                     pts.NeedsVBOUpdate = false;
