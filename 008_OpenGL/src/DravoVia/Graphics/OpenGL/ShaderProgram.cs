@@ -334,14 +334,14 @@ namespace DravoVia.Graphics.OpenGL
         }
 
         /// <summary>
-        /// Looks up the location of element "[0]"; the array is sent as doubles, and there is no
+        /// Looks up the location of element "[0]"; the array is sent as floats, and there is no
         /// active-shader guard here.
         /// </summary>
         public void SetUniform(string name, Vector4[] val)
         {
             int loc = uniformLocations[name + "[0]"];
             // Flattens to xyzw per element, e.g. two vectors give eight values.
-            double[] v = new double[val.Length * 4];
+            float[] v = new float[val.Length * 4];
             for (int i = 0; i < val.Length; ++i)
             {
                 v[i * 4] = val[i].X;
