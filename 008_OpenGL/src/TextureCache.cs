@@ -63,11 +63,9 @@ internal class TextureCache
         int textureIndex = -1;
         Bitmap bmp;
 
-        // The stream is disposed once the bitmap is built; the bitmap itself is not disposed here.
-        using (MemoryStream ms = new MemoryStream(fileData))
-        {
-            bmp = new Bitmap(ms);
-        }
+        // The stream is disposed once the pixels are uploaded; the bitmap itself is not disposed here.
+        MemoryStream ms = new MemoryStream(fileData);
+        bmp = new Bitmap(ms);
 
         // Rotating swaps the reported size, e.g. a 200x100 image gives width 100 and height 200.
         bmp.RotateFlip(RotateFlipType.Rotate90FlipNone);
@@ -85,6 +83,7 @@ internal class TextureCache
         GL.TexImage2D(TextureTarget.Texture2D, 0, PixelInternalFormat.Rgba, data.Width, data.Height, 0, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, data.Scan0);
         GL.GetError();
         bmp.UnlockBits(data);
+        ms.Dispose();
 
         // High builds mip levels 0 to 10, which is enough detail for images up to 1024 pixels on a
         // side before trilinear filtering.
