@@ -45,13 +45,13 @@ namespace DravoVia.IFC.IFC2x3
 
         public override List<object> GetAttributes()
         {
-            // Scale is a value type, so the list always holds a number at this index and never
-            // null.
+            // Scale is a value type; an unset (zero) Scale is written as null so the optional
+            // value stays absent.
             List<object> val = base.GetAttributes();
             val.Add(Axis1);
             val.Add(Axis2);
             val.Add(LocalOrigin);
-            val.Add(Scale);
+            val.Add(Scale != 0 ? (object)Scale : null);
             return val;
         }
     }

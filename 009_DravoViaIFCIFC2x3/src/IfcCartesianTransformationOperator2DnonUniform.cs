@@ -41,9 +41,9 @@ namespace DravoVia.IFC.IFC2x3
         public override List<object> GetAttributes()
         {
 
-            // Scale2 is always appended as a number, never null.
+            // An unset (zero) Scale2 is written as null so the optional value stays absent.
             List<object> val = base.GetAttributes();
-            val.Add(Scale2);
+            val.Add(Scale2 != 0 ? (object)Scale2 : null);
 
             return val;
         }

@@ -50,10 +50,10 @@ namespace DravoVia.IFC.IFC2x3
         public override List<object> GetAttributes()
         {
 
-            // Both values are always appended as numbers, so the list grows by exactly two.
+            // Unset (zero) scales are written as null so the optional values stay absent.
             List<object> val = base.GetAttributes();
-            val.Add(Scale2);
-            val.Add(Scale3);
+            val.Add(Scale2 != 0 ? (object)Scale2 : null);
+            val.Add(Scale3 != 0 ? (object)Scale3 : null);
 
             return val;
         }

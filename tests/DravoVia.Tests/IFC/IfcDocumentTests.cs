@@ -82,5 +82,17 @@ namespace DravoVia.Tests.IFC
             Assert.Equal(string.Empty, result);
             Assert.Equal("caf\u00e9 \\ it's", wall.Description.Value);
         }
+
+        [Fact]
+        public void TheAbsentScaleOfATransformationOperatorIsWrittenAbsent()
+        {
+            string text = File.ReadAllText(SamplePath).Replace("#22=IFCDIRECTION((1.,0.,0.));", "#22=IFCDIRECTION((1.,0.,0.));\n#25=IFCCARTESIANTRANSFORMATIONOPERATOR3D(#22,$,#20,$,#21);");
+
+            var op = (IfcCartesianTransformationOperator3D)ReadText(text, out string result).Instances[25];
+
+            Assert.Equal(string.Empty, result);
+            // the attributes Write hands on, in the record's order: a null is written as $
+            Assert.Equal(new object[] { op.Axis1, null, op.LocalOrigin, null, op.Axis3 }, op.GetAttributes());
+        }
     }
 }
