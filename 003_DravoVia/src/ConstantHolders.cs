@@ -5,7 +5,7 @@
 namespace DravoVia
 {
     /// <summary>
-    /// Names and texts the tools, jigs and settings name as Strings.X: jig and layer keys, custom data keys, command names and messages (AnnotationManager.cs, AnnotationTool.cs, AutoDimensionJig.cs, BenchmarkTool.cs, BracingManager.9.cs, FlythroughTool.cs, Settings/KeyboardShortcutSettings.cs, Settings/LaborMinutesSettings.cs, TreeManager.4.cs, ViewsManager.cs)
+    /// Names and texts the tools, jigs and settings name as Strings.X: jig and layer keys, custom data keys, command names and messages (AnnotationManager.cs, AnnotationTool.cs, AutoDimensionJig.cs, BenchmarkTool.cs, BracingManager.BraceMesh.cs, FlythroughTool.cs, Settings/KeyboardShortcutSettings.cs, Settings/LaborMinutesSettings.cs, TreeManager.4.cs, ViewsManager.cs)
     /// </summary>
     public static class Strings
     {
@@ -331,7 +331,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces (BracingManager.4.cs)
+    /// Custom data keys of braces (BracingManager.BraceGeometry.cs)
     /// </summary>
     public static class StaticStrings
     {
@@ -399,7 +399,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces, their default values and the tree image names of brace items (BracingManager.12.cs)
+    /// Custom data keys of braces, their default values and the tree image names of brace items (BracingManager.Helpers.cs)
     /// </summary>
     public static class D
     {
@@ -477,7 +477,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces (BracingManager.6.cs)
+    /// Custom data keys of braces (BracingManager.AngleGeometry.cs)
     /// </summary>
     public static class XcTreeCustomText
     {
@@ -495,7 +495,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces and straps (BracingManager.7.cs)
+    /// Custom data keys of braces and straps (BracingManager.StrapAndBeamGeometry.cs)
     /// </summary>
     public static class GeometryMgmtData
     {

@@ -4,7 +4,7 @@
 namespace DravoVia
 {
     /// <summary>
-    /// Tree image names of brace models (BracingManager.4.cs)
+    /// Tree image names of brace models (BracingManager.BraceGeometry.cs)
     /// </summary>
     public static class StaticImagePath
     {
@@ -12,7 +12,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Tree image names of bracing assemblies (BracingManager.6.cs)
+    /// Tree image names of bracing assemblies (BracingManager.AngleGeometry.cs)
     /// </summary>
     public static class XcTreeImages
     {
@@ -206,7 +206,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Tree image names of straps (BracingManager.7.cs)
+    /// Tree image names of straps (BracingManager.StrapAndBeamGeometry.cs)
     /// </summary>
     public static class DrawUtils
     {

@@ -201,7 +201,7 @@ public class Constants
     public const string IMG_BRACE_ANGLE = "BraceAngle";
     public const string IMG_BRACE_STRAP = "BraceStrap";
     public const string IMG_BRACE_BEAM = "BraceBeam";
-    // custom-data keys of a brace (BracingManager.2.cs), each its own name
+    // custom-data keys of a brace (BracingManager.CreateEntities.cs), each its own name
     public const string BRACE_LOCAL_W_KEY = "BRACE_LOCAL_W_KEY";
     public const string BRACE_LOCAL_H_KEY = "BRACE_LOCAL_H_KEY";
     public const string BRACE_LOCAL_ORIENT_KEY = "BRACE_LOCAL_ORIENT_KEY";
@@ -213,7 +213,7 @@ public class Constants
     public const string BRACE_MIN_PULLBACK_DIST_KEY_SOLDIER = "BRACE_MIN_PULLBACK_DIST_KEY_SOLDIER";
     public const string BRACE_MIN_PULLBACK_DIST_KEY_ANGLE = "BRACE_MIN_PULLBACK_DIST_KEY_ANGLE";
     public const string BRACE_MIN_PULLBACK_DIST_KEY_STRAP = "BRACE_MIN_PULLBACK_DIST_KEY_STRAP";
-    // tree names and messages of the bracing manager (BracingManager.2.cs): the member's own name, as in 003's constant holders
+    // tree names and messages of the bracing manager (BracingManager.CreateEntities.cs): the member's own name, as in 003's constant holders
     public const string BRACE_STRAP_NAME = "BRACE_STRAP_NAME";
     public const string BRACE_SOLDIER_NAME = "BRACE_SOLDIER_NAME";
     public const string BRACE_ANGLE_NAME = "BRACE_ANGLE_NAME";
