@@ -1,4 +1,4 @@
-// Tree image names of the crane view (ErectionManager.7.cs): an element, and a crane model of the crane tree.
+// Tree image names of the crane view (ErectionManager.CraneModel.cs): an element, and a crane model of the crane tree.
 // Each value is the member's own name, as in the program's constant holders.
 namespace DravoVia
 {

@@ -302,7 +302,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Messages of the erection manager and the laser tools (ErectionManager.4.cs, MoveLaserToPlaneTool.cs)
+    /// Messages of the erection manager and the laser tools (ErectionManager.ImportAndAssemblies.cs, MoveLaserToPlaneTool.cs)
     /// </summary>
     public static class Resources
     {
@@ -456,7 +456,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of cranes (ErectionManager.6.cs)
+    /// Custom data keys of cranes (ErectionManager.CraneGeometry.cs)
     /// </summary>
     public static class XcCDKeys
     {

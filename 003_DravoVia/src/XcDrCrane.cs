@@ -4,7 +4,7 @@
 namespace DravoVia
 {
     /// <summary>
-    /// A crane of the crane tree (ErectionManager.5.cs)
+    /// A crane of the crane tree (ErectionManager.CraneProperties.cs)
     /// </summary>
     public class XcDrCrane
     {
