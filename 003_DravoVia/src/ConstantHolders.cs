@@ -184,7 +184,7 @@ namespace DravoVia
         public const string CUSTOM_DATA_MODE = "CUSTOM_DATA_MODE";
         public const string CUSTOM_DATA_MODE_HORIZONTAL = "CUSTOM_DATA_MODE_HORIZONTAL";
         public const string CUSTOM_DATA_OVERHEAD = "CUSTOM_DATA_OVERHEAD";
-        // the tandem position the trailer window moves: the key the trailer geometry reads it by (ShippingTool.5.cs)
+        // the tandem position the trailer window moves: the key the trailer geometry reads it by (ShippingTool.TrailerGeometry.cs)
         public const string CUSTOM_DATA_STACKING_HEIGHT = DravoVia.Core.Constants.TANDEM_POSITION;
         public const string DimType = "DimType";
         public const string InsideBlockoutLength = "InsideBlockoutLength";
@@ -363,7 +363,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of shipping structures and the font of their texts (ShippingTool.6.cs)
+    /// Custom data keys of shipping structures and the font of their texts (ShippingTool.EquipmentGeometry.cs)
     /// </summary>
     public static class LIBDesignXStrings
     {
@@ -777,7 +777,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Tree image names of trailers, equipment and their parts (ShippingTool.9.cs)
+    /// Tree image names of trailers, equipment and their parts (ShippingTool.CalculatorWindow.cs)
     /// </summary>
     public static class ImageLib
     {

@@ -6,7 +6,7 @@ using DravoVia.Core;
 namespace DravoVia
 {
     /// <summary>
-    /// The shipping calculator's state (ShippingTool.9): what OpenWindow reads from the selected trailer and its piece,
+    /// The shipping calculator's state (ShippingTool.CalculatorWindow): what OpenWindow reads from the selected trailer and its piece,
     /// the rows the window lists, and the reactions Calculate gives back. Lengths are in feet, weights as the trailer's
     /// custom data gives them.
     /// </summary>

@@ -19,8 +19,8 @@ public class Constants
     /// <summary>Image sources the shipping tool finds a selection's trailer and equipment by.</summary>
     public const string USE_AS_TRAILER = "Trailer";
     public const string USE_AS_EQUIPMENT = "Equipment";
-    /// <summary>Custom data keys and values of the shipping tool's trailers and racks (ShippingTool.3.cs). The stretch and
-    /// the tandem position are the keys the trailer's geometry reads (ShippingTool.5.cs), the tandem's default the 64 it
+    /// <summary>Custom data keys and values of the shipping tool's trailers and racks (ShippingTool.EquipmentAndTrailer.cs). The stretch and
+    /// the tandem position are the keys the trailer's geometry reads (ShippingTool.TrailerGeometry.cs), the tandem's default the 64 it
     /// and the tandem window take when unset; every other value is the member's own name.</summary>
     public const string TRAILER_EXPANSION = "slideAdjust";
     public const string TANDEM_POSITION = "axleStart";
