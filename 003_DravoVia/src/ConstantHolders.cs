@@ -5,7 +5,7 @@
 namespace DravoVia
 {
     /// <summary>
-    /// Names and texts the tools, jigs and settings name as Strings.X: jig and layer keys, custom data keys, command names and messages (AnnotationManager.cs, AnnotationTool.cs, AutoDimensionJig.cs, BenchmarkTool.cs, BracingManager.BraceMesh.cs, FlythroughTool.cs, Settings/KeyboardShortcutSettings.cs, Settings/LaborMinutesSettings.cs, TreeManager.4.cs, ViewsManager.cs)
+    /// Names and texts the tools, jigs and settings name as Strings.X: jig and layer keys, custom data keys, command names and messages (AnnotationManager.cs, AnnotationTool.cs, AutoDimensionJig.cs, BenchmarkTool.cs, BracingManager.BraceMesh.cs, FlythroughTool.cs, Settings/KeyboardShortcutSettings.cs, Settings/LaborMinutesSettings.cs, TreeManager.ViewControls.cs, ViewsManager.cs)
     /// </summary>
     public static class Strings
     {

@@ -35,7 +35,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XDocSettings
     {
@@ -53,7 +53,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XvConst
     {
@@ -66,7 +66,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XcConst
     {
@@ -76,7 +76,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XXSettings
     {
