@@ -5,7 +5,7 @@
 namespace DravoVia
 {
     /// <summary>
-    /// Names and texts the tools, jigs and settings name as Strings.X: jig and layer keys, custom data keys, command names and messages (AnnotationManager.cs, AnnotationTool.cs, AutoDimensionJig.cs, BenchmarkTool.cs, BracingManager.9.cs, FlythroughTool.cs, Settings/KeyboardShortcutSettings.cs, Settings/LaborMinutesSettings.cs, TreeManager.4.cs, ViewsManager.cs)
+    /// Names and texts the tools, jigs and settings name as Strings.X: jig and layer keys, custom data keys, command names and messages (AnnotationManager.cs, AnnotationTool.cs, AutoDimensionJig.cs, BenchmarkTool.cs, BracingManager.BraceMesh.cs, FlythroughTool.cs, Settings/KeyboardShortcutSettings.cs, Settings/LaborMinutesSettings.cs, TreeManager.ViewControls.cs, ViewsManager.cs)
     /// </summary>
     public static class Strings
     {
@@ -184,7 +184,7 @@ namespace DravoVia
         public const string CUSTOM_DATA_MODE = "CUSTOM_DATA_MODE";
         public const string CUSTOM_DATA_MODE_HORIZONTAL = "CUSTOM_DATA_MODE_HORIZONTAL";
         public const string CUSTOM_DATA_OVERHEAD = "CUSTOM_DATA_OVERHEAD";
-        // the tandem position the trailer window moves: the key the trailer geometry reads it by (ShippingTool.5.cs)
+        // the tandem position the trailer window moves: the key the trailer geometry reads it by (ShippingTool.TrailerGeometry.cs)
         public const string CUSTOM_DATA_STACKING_HEIGHT = DravoVia.Core.Constants.TANDEM_POSITION;
         public const string DimType = "DimType";
         public const string InsideBlockoutLength = "InsideBlockoutLength";
@@ -302,7 +302,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Messages of the erection manager and the laser tools (ErectionManager.4.cs, MoveLaserToPlaneTool.cs)
+    /// Messages of the erection manager and the laser tools (ErectionManager.ImportAndAssemblies.cs, MoveLaserToPlaneTool.cs)
     /// </summary>
     public static class Resources
     {
@@ -331,7 +331,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces (BracingManager.4.cs)
+    /// Custom data keys of braces (BracingManager.BraceGeometry.cs)
     /// </summary>
     public static class StaticStrings
     {
@@ -363,7 +363,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of shipping structures and the font of their texts (ShippingTool.6.cs)
+    /// Custom data keys of shipping structures and the font of their texts (ShippingTool.EquipmentGeometry.cs)
     /// </summary>
     public static class LIBDesignXStrings
     {
@@ -399,7 +399,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces, their default values and the tree image names of brace items (BracingManager.12.cs)
+    /// Custom data keys of braces, their default values and the tree image names of brace items (BracingManager.Helpers.cs)
     /// </summary>
     public static class D
     {
@@ -456,7 +456,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of cranes (ErectionManager.6.cs)
+    /// Custom data keys of cranes (ErectionManager.CraneGeometry.cs)
     /// </summary>
     public static class XcCDKeys
     {
@@ -477,7 +477,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces (BracingManager.6.cs)
+    /// Custom data keys of braces (BracingManager.AngleGeometry.cs)
     /// </summary>
     public static class XcTreeCustomText
     {
@@ -495,7 +495,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Custom data keys of braces and straps (BracingManager.7.cs)
+    /// Custom data keys of braces and straps (BracingManager.StrapAndBeamGeometry.cs)
     /// </summary>
     public static class GeometryMgmtData
     {
@@ -777,7 +777,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Tree image names of trailers, equipment and their parts (ShippingTool.9.cs)
+    /// Tree image names of trailers, equipment and their parts (ShippingTool.CalculatorWindow.cs)
     /// </summary>
     public static class ImageLib
     {

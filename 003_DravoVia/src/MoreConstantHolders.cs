@@ -4,7 +4,7 @@
 namespace DravoVia
 {
     /// <summary>
-    /// Tree image names of brace models (BracingManager.4.cs)
+    /// Tree image names of brace models (BracingManager.BraceGeometry.cs)
     /// </summary>
     public static class StaticImagePath
     {
@@ -12,7 +12,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Tree image names of bracing assemblies (BracingManager.6.cs)
+    /// Tree image names of bracing assemblies (BracingManager.AngleGeometry.cs)
     /// </summary>
     public static class XcTreeImages
     {
@@ -35,7 +35,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XDocSettings
     {
@@ -53,7 +53,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XvConst
     {
@@ -66,7 +66,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XcConst
     {
@@ -76,7 +76,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.4.cs)
+    /// Binding paths (from the main view model) of the tree's show toggles (TreeManager.ViewControls.cs)
     /// </summary>
     public static class XXSettings
     {
@@ -206,7 +206,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Tree image names of straps (BracingManager.7.cs)
+    /// Tree image names of straps (BracingManager.StrapAndBeamGeometry.cs)
     /// </summary>
     public static class DrawUtils
     {

@@ -19,8 +19,8 @@ public class Constants
     /// <summary>Image sources the shipping tool finds a selection's trailer and equipment by.</summary>
     public const string USE_AS_TRAILER = "Trailer";
     public const string USE_AS_EQUIPMENT = "Equipment";
-    /// <summary>Custom data keys and values of the shipping tool's trailers and racks (ShippingTool.3.cs). The stretch and
-    /// the tandem position are the keys the trailer's geometry reads (ShippingTool.5.cs), the tandem's default the 64 it
+    /// <summary>Custom data keys and values of the shipping tool's trailers and racks (ShippingTool.EquipmentAndTrailer.cs). The stretch and
+    /// the tandem position are the keys the trailer's geometry reads (ShippingTool.TrailerGeometry.cs), the tandem's default the 64 it
     /// and the tandem window take when unset; every other value is the member's own name.</summary>
     public const string TRAILER_EXPANSION = "slideAdjust";
     public const string TANDEM_POSITION = "axleStart";
@@ -201,7 +201,7 @@ public class Constants
     public const string IMG_BRACE_ANGLE = "BraceAngle";
     public const string IMG_BRACE_STRAP = "BraceStrap";
     public const string IMG_BRACE_BEAM = "BraceBeam";
-    // custom-data keys of a brace (BracingManager.2.cs), each its own name
+    // custom-data keys of a brace (BracingManager.CreateEntities.cs), each its own name
     public const string BRACE_LOCAL_W_KEY = "BRACE_LOCAL_W_KEY";
     public const string BRACE_LOCAL_H_KEY = "BRACE_LOCAL_H_KEY";
     public const string BRACE_LOCAL_ORIENT_KEY = "BRACE_LOCAL_ORIENT_KEY";
@@ -213,7 +213,7 @@ public class Constants
     public const string BRACE_MIN_PULLBACK_DIST_KEY_SOLDIER = "BRACE_MIN_PULLBACK_DIST_KEY_SOLDIER";
     public const string BRACE_MIN_PULLBACK_DIST_KEY_ANGLE = "BRACE_MIN_PULLBACK_DIST_KEY_ANGLE";
     public const string BRACE_MIN_PULLBACK_DIST_KEY_STRAP = "BRACE_MIN_PULLBACK_DIST_KEY_STRAP";
-    // tree names and messages of the bracing manager (BracingManager.2.cs): the member's own name, as in 003's constant holders
+    // tree names and messages of the bracing manager (BracingManager.CreateEntities.cs): the member's own name, as in 003's constant holders
     public const string BRACE_STRAP_NAME = "BRACE_STRAP_NAME";
     public const string BRACE_SOLDIER_NAME = "BRACE_SOLDIER_NAME";
     public const string BRACE_ANGLE_NAME = "BRACE_ANGLE_NAME";
