@@ -14,7 +14,7 @@ namespace DravoVia
 {
     public partial class BracingManager : ViewModelBase
     {
-        private void doh(
+        private void CollectTransformedFaces(
         ConcreteInfo concrete,
         List<XcFace> topFaces_1,
         List<XcFace> topFaces_2,
@@ -24,30 +24,30 @@ namespace DravoVia
         {
             // The clones are added to the caller's lists, so earlier contents are kept and the new
             // faces are appended after them.
-            foreach (var metal in concrete.TopFaces1)
+            foreach (var face in concrete.TopFaces1)
             {
-                var c = metal.Clone();
+                var c = face.Clone();
                 c.TransformBy(concrete.Transform);
                 topFaces_1.Add(c);
             }
 
-            foreach (var metal in concrete.TopFaces2)
+            foreach (var face in concrete.TopFaces2)
             {
-                var c = metal.Clone();
+                var c = face.Clone();
                 c.TransformBy(concrete.Transform);
                 topFaces_2.Add(c);
             }
 
-            foreach (var metal in concrete.SideFaces1)
+            foreach (var face in concrete.SideFaces1)
             {
-                var c = metal.Clone();
+                var c = face.Clone();
                 c.TransformBy(concrete.Transform);
                 sideFaces_1.Add(c);
             }
 
-            foreach (var metal in concrete.SideFaces2)
+            foreach (var face in concrete.SideFaces2)
             {
-                var c = metal.Clone();
+                var c = face.Clone();
                 c.TransformBy(concrete.Transform);
                 sideFaces_2.Add(c);
             }
@@ -55,16 +55,16 @@ namespace DravoVia
             var sideEndFaces_2 = new List<XcFace>();
 
             // End faces go into local lists because they are only used as replacement sides.
-            foreach (var metal in concrete.EndFaces1)
+            foreach (var face in concrete.EndFaces1)
             {
-                var c = metal.Clone();
+                var c = face.Clone();
                 c.TransformBy(concrete.Transform);
                 sideEndFaces_1.Add(c);
             }
 
-            foreach (var metal in concrete.EndFaces2)
+            foreach (var face in concrete.EndFaces2)
             {
-                var c = metal.Clone();
+                var c = face.Clone();
                 c.TransformBy(concrete.Transform);
                 sideEndFaces_2.Add(c);
             }
