@@ -13,29 +13,29 @@ namespace DravoVia
     public partial class ShippingTool
     {
         // from the trailer and the piece
-        private double gck; // offset of the piece's start from the trailer's first point
-        private double gcl; // weight of the tractor (Tractor Weight of the piece, in pounds)
-        private double gcm; // length of the piece
-        public double PieceLength => gcm; // PercentageToHeadboardCalculator reads it
-        private double gcn; // position of the spreader support on the piece
-        private double gcs; // where the spread is on the trailer (SpreadLocX, plus the hardware weight)
-        private double gct; // weight added to the total
-        private double gcu; // offset of the deck (2 on a step deck cradle, else 3)
-        private double gcv; // wheel height (PSCosWheelheight)
-        private double gdb; // target weight (TargetWeight)
-        private string gdc = ""; // trailer type (TrailerType)
-        private float gdd; // hardware angle of an angled step deck
-        private int gde = -1; // end of the piece the mark end is at: 0 front, 1 back, -1 none
-        private int gdf; // 1 on a step deck cradle
+        private double _pieceStartOffset; // offset of the piece's start from the trailer's first point
+        private double _tractorWeight; // weight of the tractor (Tractor Weight of the piece, in pounds)
+        private double _pieceLength; // length of the piece
+        public double PieceLength => _pieceLength; // PercentageToHeadboardCalculator reads it
+        private double _supportPosition; // position of the spreader support on the piece
+        private double _spreadLocation; // where the spread is on the trailer (SpreadLocX, plus the hardware weight)
+        private double _extraWeight; // weight added to the total
+        private double _deckOffset; // offset of the deck (2 on a step deck cradle, else 3)
+        private double _wheelHeight; // wheel height (PSCosWheelheight)
+        private double _targetWeight; // target weight (TargetWeight)
+        private string _trailerType = ""; // trailer type (TrailerType)
+        private float _hardwareAngle; // hardware angle of an angled step deck
+        private int _markEndSide = -1; // end of the piece the mark end is at: 0 front, 1 back, -1 none
+        private int _stepDeckCradle; // 1 on a step deck cradle
         private ShippingCalculatorSupportEntity gcp;
         private string gcx = "";
         private string gcy = "";
         private string gcz = "";
 
         // the window's rows: the trailer's supports, and the weights the user adds
-        private readonly ObservableCollection<ShippingCalculatorSupportEntity> gco = new ObservableCollection<ShippingCalculatorSupportEntity>();
-        private readonly ObservableCollection<ShippingCalculatorSupportEntity> gcw = new ObservableCollection<ShippingCalculatorSupportEntity>();
-        private ShippingCalculatorSupportEntity gcq; // the added weight selected in the window
+        private readonly ObservableCollection<ShippingCalculatorSupportEntity> _spreaderEntities = new ObservableCollection<ShippingCalculatorSupportEntity>();
+        private readonly ObservableCollection<ShippingCalculatorSupportEntity> _addedWeights = new ObservableCollection<ShippingCalculatorSupportEntity>();
+        private ShippingCalculatorSupportEntity _selectedAddedWeight; // the added weight selected in the window
 
         private eAxleTypes _axleType = eAxleTypes.TANDEM;
         private string _tandemReaction = "";
@@ -47,20 +47,20 @@ namespace DravoVia
         public Command RemoveWeightCommand { get; set; }
         public Command ShippingCalculatorCommand { get; set; }
 
-        public ObservableCollection<ShippingCalculatorSupportEntity> CalculatorSpreaderEntities => gco;
+        public ObservableCollection<ShippingCalculatorSupportEntity> CalculatorSpreaderEntities => _spreaderEntities;
 
-        public ObservableCollection<ShippingCalculatorSupportEntity> CalculatorPASupportEntities => gcw;
+        public ObservableCollection<ShippingCalculatorSupportEntity> CalculatorPASupportEntities => _addedWeights;
 
         public ShippingCalculatorSupportEntity SelectedCalculatorPASupportEntity
         {
-            get { return gcq; }
-            set { gcq = value; FirePropertyChanged(nameof(SelectedCalculatorPASupportEntity)); }
+            get { return _selectedAddedWeight; }
+            set { _selectedAddedWeight = value; FirePropertyChanged(nameof(SelectedCalculatorPASupportEntity)); }
         }
 
         /// <summary>
         /// The mark end of the piece is at its front
         /// </summary>
-        public bool MarkAtFront => gde == 0;
+        public bool MarkAtFront => _markEndSide == 0;
 
         public eAxleTypes AxleType
         {
@@ -114,7 +114,7 @@ namespace DravoVia
         /// </summary>
         private void Recalculate()
         {
-            if (gco.Any(x => !x.PieceAtSupport))
+            if (_spreaderEntities.Any(x => !x.PieceAtSupport))
             {
                 Calculate();
             }

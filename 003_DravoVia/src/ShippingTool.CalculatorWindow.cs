@@ -66,13 +66,13 @@ namespace DravoVia
             RemoveWeightCommand = Command.CreateNew(RemoveWeightCommandMethod, "Remove Weight Command");
             ShippingCalculatorCommand = Command.CreateNew(OpenWindow, "Shipping Calculator Command");
             this.PropertyChanged += ShippingTool_PropertyChanged;
-            this.gco.CollectionChanged += EntityList_CollectionChanged;
-            this.gcw.CollectionChanged += EntityList_CollectionChanged;
+            this._spreaderEntities.CollectionChanged += EntityList_CollectionChanged;
+            this._addedWeights.CollectionChanged += EntityList_CollectionChanged;
         }
 
         private void Calculate()
         {
-            var CalculatorSpreaderEntitiesNoPA = gco.Where(x => x.PieceAtSupport == false).ToList();
+            var CalculatorSpreaderEntitiesNoPA = _spreaderEntities.Where(x => x.PieceAtSupport == false).ToList();
             double FarthestSpreaderFromTandem = CalculatorSpreaderEntitiesNoPA.Min(x => x.DistFromPieceStart);
             double FarthestSpreaderFromKingpin = CalculatorSpreaderEntitiesNoPA.Max(x => x.DistFromPieceStart);
             var ClosestToTandem = CalculatorSpreaderEntitiesNoPA.Where(x => x.DistFromPieceStart == FarthestSpreaderFromTandem).FirstOrDefault();
@@ -83,24 +83,24 @@ namespace DravoVia
             double MomentApplied;
             double TandemWeight = ClosestToTandem.Weight;
             double KingpinWeight = ClosestToKingpin.Weight;
-            double FixTimingOfMarkImportsInPathview = gdc == "XCELERADLE STEP DECK" ? 10.5 : 0;
-            double ChassisWeight = gcl;
-            double DistanceToTandem = ClosestToTandem.DistFromPieceStart + FixTimingOfMarkImportsInPathview + gck - gcu;
-            double DistanceToKingpin = ClosestToKingpin.DistFromPieceStart + FixTimingOfMarkImportsInPathview + gck - gcu;
-            double PieceLength = gcs - gcv - gcu;
+            double cradleOffset = _trailerType == "XCELERADLE STEP DECK" ? 10.5 : 0;
+            double ChassisWeight = _tractorWeight;
+            double DistanceToTandem = ClosestToTandem.DistFromPieceStart + cradleOffset + _pieceStartOffset - _deckOffset;
+            double DistanceToKingpin = ClosestToKingpin.DistFromPieceStart + cradleOffset + _pieceStartOffset - _deckOffset;
+            double PieceLength = _spreadLocation - _wheelHeight - _deckOffset;
             List<double> AdditionalWeightList = new List<double>();
             List<double> AdditionalDistanceList = new List<double>();
 
-            foreach (ShippingCalculatorSupportEntity entity in gcw)
+            foreach (ShippingCalculatorSupportEntity entity in _addedWeights)
             {
                 AdditionalWeightList.Add(entity.Weight);
-                AdditionalDistanceList.Add(entity.DistFromPieceStart + gck + FixTimingOfMarkImportsInPathview - gcu);
+                AdditionalDistanceList.Add(entity.DistFromPieceStart + _pieceStartOffset + cradleOffset - _deckOffset);
             }
 
-            foreach(ShippingCalculatorSupportEntity entity in gco.Where(x => x.PieceAtSupport == true).ToList())
+            foreach(ShippingCalculatorSupportEntity entity in _spreaderEntities.Where(x => x.PieceAtSupport == true).ToList())
             {
                 AdditionalWeightList.Add(entity.Weight);
-                AdditionalDistanceList.Add(entity.DistFromPieceStart + gck + FixTimingOfMarkImportsInPathview - gcu);
+                AdditionalDistanceList.Add(entity.DistFromPieceStart + _pieceStartOffset + cradleOffset - _deckOffset);
             }
 
             double SpreadTandemArm;
@@ -108,13 +108,13 @@ namespace DravoVia
 
             if (MarkAtFront)
             {
-                SpreadTandemArm = gcn - ClosestToTandem.DistFromPieceStart;
-                SpreadKingpinArm = ClosestToKingpin.DistFromPieceStart - gcn;
+                SpreadTandemArm = _supportPosition - ClosestToTandem.DistFromPieceStart;
+                SpreadKingpinArm = ClosestToKingpin.DistFromPieceStart - _supportPosition;
             }
             else
             {
-                SpreadTandemArm = gcm - gcn - ClosestToTandem.DistFromPieceStart;
-                SpreadKingpinArm = ClosestToKingpin.DistFromPieceStart - (gcm - gcn);
+                SpreadTandemArm = _pieceLength - _supportPosition - ClosestToTandem.DistFromPieceStart;
+                SpreadKingpinArm = ClosestToKingpin.DistFromPieceStart - (_pieceLength - _supportPosition);
             }
 
             double TandemLoad = SpreadKingpinArm * ChassisWeight / (SpreadTandemArm + SpreadKingpinArm) + TandemWeight;
@@ -136,7 +136,7 @@ namespace DravoVia
             float HeelAdjusterSearch = 0;
             float KingpinAdjusterSearch = 0;
 
-            switch(gdc)
+            switch(_trailerType)
             {
                 case "INTERLAKE STEP DECK":
                     {
@@ -146,7 +146,7 @@ namespace DravoVia
                     }
                 case "INTERLAKE STEP DECK OFF ANG":
                     {
-                        float Added = gdd * 0.016f;
+                        float Added = _hardwareAngle * 0.016f;
                         HeelAdjusterSearch = 0.4055f + Added;
                         KingpinAdjusterSearch = 0.5945f - Added;
                         break;
@@ -159,10 +159,10 @@ namespace DravoVia
                     }
             }
 
-            TandemRxn = TandemRxn + (gdb * HeelAdjusterSearch);
-            KingpinRxn = KingpinRxn + (gdb * KingpinAdjusterSearch);
+            TandemRxn = TandemRxn + (_targetWeight * HeelAdjusterSearch);
+            KingpinRxn = KingpinRxn + (_targetWeight * KingpinAdjusterSearch);
 
-            double TandemAdder = gdc != "XCELERADLE STEP DECK" && AxleType == eAxleTypes.TRIDEM ? 4.5 : 0;
+            double TandemAdder = _trailerType != "XCELERADLE STEP DECK" && AxleType == eAxleTypes.TRIDEM ? 4.5 : 0;
             TandemRxn = TandemRxn + TandemAdder;
 
             TandemRxn = Math.Round(TandemRxn, 2);
@@ -170,8 +170,8 @@ namespace DravoVia
 
             this.TandemReaction = Math.Round(TandemRxn, 2).ToString(System.Globalization.CultureInfo.InvariantCulture);
             this.KingpinReaction = Math.Round(KingpinRxn, 2).ToString(System.Globalization.CultureInfo.InvariantCulture);
-            this.TotalWeight = Math.Round(TandemRxn + KingpinRxn + gct, 2).ToString();
-            if (gdc == "XCELERADLE STEP DECK")
+            this.TotalWeight = Math.Round(TandemRxn + KingpinRxn + _extraWeight, 2).ToString();
+            if (_trailerType == "XCELERADLE STEP DECK")
             {
                 this.AppliedMoment = Math.Round(MomentApplied, 2).ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -183,26 +183,26 @@ namespace DravoVia
 
         public void OpenWindow()
         {
-            gck = 0;
-            gcl = 0;
-            gcm = 0;
-            gcn = 0;
+            _pieceStartOffset = 0;
+            _tractorWeight = 0;
+            _pieceLength = 0;
+            _supportPosition = 0;
             gcp = null;
-            gcq = null;
+            _selectedAddedWeight = null;
             trailerShipXcEntity = null;
-            gcs = 0;
-            gct = 0;
-            gcu = 0;
-            gcv = 0;
+            _spreadLocation = 0;
+            _extraWeight = 0;
+            _deckOffset = 0;
+            _wheelHeight = 0;
             gcx = "";
             gcy = "";
             gcz = "";
-            gdb = 0;
-            gdc = "";
-            gdd = 0;
+            _targetWeight = 0;
+            _trailerType = "";
+            _hardwareAngle = 0;
 
-            gco.Clear();
-            gcw.Clear();
+            _spreaderEntities.Clear();
+            _addedWeights.Clear();
             XcDoc activeDoc = _mainVM.ActiveDoc;
 
             if (activeDoc == null)
@@ -251,16 +251,16 @@ namespace DravoVia
             //TrailerType
             if (trailerShipXcEntity.CustomData.ContainsKey("TrailerType"))
             {
-                gdc = trailerShipXcEntity.CustomData["TrailerType"];
-                if (gdc == "TypeIDKError")
+                _trailerType = trailerShipXcEntity.CustomData["TrailerType"];
+                if (_trailerType == "TypeIDKError")
                 {
                     _mainVM.DisplayMessage("I don't recognize this equipment go to Pathview and confirm it's one of the three equipment types");
                     return;
                 }
-                else if (gdc == "XCELERADLE STEP DECK" && trailerShipXcEntity.CustomData.ContainsKey("Hardware") && trailerShipXcEntity.CustomData["Hardware"] != "0")
+                else if (_trailerType == "XCELERADLE STEP DECK" && trailerShipXcEntity.CustomData.ContainsKey("Hardware") && trailerShipXcEntity.CustomData["Hardware"] != "0")
                 {
-                    gdc = "XCELERADLE STEP DECK OFF ANG";
-                    float.TryParse(trailerShipXcEntity.CustomData["Hardware"], out gdd);
+                    _trailerType = "XCELERADLE STEP DECK OFF ANG";
+                    float.TryParse(trailerShipXcEntity.CustomData["Hardware"], out _hardwareAngle);
                 }
             }
             else
@@ -279,7 +279,7 @@ namespace DravoVia
             {
                 valueZero = extents.MinX - pointZero.X;   
             }
-            gck = Math.Round(GeomUtils.MetersToFeet(valueZero), 4);
+            _pieceStartOffset = Math.Round(GeomUtils.MetersToFeet(valueZero), 4);
 
             PropertyItem prop_truckWeight = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Tractor Weight");
             if (prop_truckWeight != null)
@@ -287,35 +287,35 @@ namespace DravoVia
                 string truckWeight = prop_truckWeight.Value;
                 double value = 0;
                 double.TryParse(truckWeight, out value);
-                gcl = Math.Round(value / 453.592369999995, 2);
+                _tractorWeight = Math.Round(value / 453.592369999995, 2);
             }
 
-            gcm = Math.Round(GeomUtils.MetersToFeet(extents.LengthX), 4);
+            _pieceLength = Math.Round(GeomUtils.MetersToFeet(extents.LengthX), 4);
 
             PropertyItem prop_supdef = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Seat Loc Variable");
             PropertyItem prop_searchTabXoffset = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Search Tab X Offset Search");
             PropertyItem prop_searchTabZoffset = pdaEntity.Properties.FirstOrDefault(x => x.Name == "Search Tab Z Offset Search");
             if (prop_supdef != null && prop_searchTabXoffset != null && prop_searchTabZoffset != null)
             {
-                XcVector3 pósitionSupport = new XcVector3(float.Parse(prop_searchTabXoffset.Value), float.Parse(prop_searchTabZoffset.Value), float.Parse(prop_supdef.Value));
+                XcVector3 supportPosition = new XcVector3(float.Parse(prop_searchTabXoffset.Value), float.Parse(prop_searchTabZoffset.Value), float.Parse(prop_supdef.Value));
      
-                pósitionSupport = XcVector3.TransformPosition(pósitionSupport, (pdaEntity.Geometry as XcModel).Meshes[0].Transform);
+                supportPosition = XcVector3.TransformPosition(supportPosition, (pdaEntity.Geometry as XcModel).Meshes[0].Transform);
                 var SearchTab = TryToFindItem(selectedE, true, false, new List<string> { ImageLib.Operation })?.Geometry as XcAnnotation;
 
                 if (SearchTab != null && SearchTab.AnnotationOutlineType == eAnnotationOutlineType.TwoPoint)
                 {
                     if (GeomUtils.FloatEquals(XcVector3.TransformPosition(SearchTab.OutlineStartPoint, (pdaEntity.Geometry as XcModel).Meshes[0].Transform).X, pdaEntity.Origin.X))
                     {
-                        gcn = Math.Round(GeomUtils.MetersToFeet(pósitionSupport.X), 2);
+                        _supportPosition = Math.Round(GeomUtils.MetersToFeet(supportPosition.X), 2);
                     }
                     else
                     {
-                        gcn = Math.Round(GeomUtils.MetersToFeet(pdaEntity.Geometry.GetExtents(true).LengthX - pósitionSupport.X), 2);
+                        _supportPosition = Math.Round(GeomUtils.MetersToFeet(pdaEntity.Geometry.GetExtents(true).LengthX - supportPosition.X), 2);
                     }
                 }
                 else
                 {
-                    gcn = Math.Round(GeomUtils.MetersToFeet(pósitionSupport.X), 2);
+                    _supportPosition = Math.Round(GeomUtils.MetersToFeet(supportPosition.X), 2);
                 }
             }
 
@@ -327,68 +327,68 @@ namespace DravoVia
 
                 float front = (float)Math.Abs(meshExtents.MinX - extents.MinX);
                 float back = (float)Math.Abs(meshExtents.MinX - extents.MaxX);
-                gde = (front < back) ? 0 : 1;
+                _markEndSide = (front < back) ? 0 : 1;
                 if (DirectionFlag)
                 {
-                    gde = (gde == 0) ? 1 : 0;
+                    _markEndSide = (_markEndSide == 0) ? 1 : 0;
                 }
             }
             else
             {
-                gde = -1;
+                _markEndSide = -1;
             }
 
             foreach (XcEntity entity in selectedTrailer.Children.Where(x => x.ImgSource == ImageLib.Default))
             {
-                gco.Add(new ShippingCalculatorSupportEntity(entity, pdaEntity, DirectionFlag));
+                _spreaderEntities.Add(new ShippingCalculatorSupportEntity(entity, pdaEntity, DirectionFlag));
             }
 
             if (trailerShipXcEntity.CustomData.ContainsKey("SpreadLocX"))
             {
                 double value = 0;
                 double.TryParse(trailerShipXcEntity.CustomData["SpreadLocX"], out value);
-                gcs = value;
+                _spreadLocation = value;
             }
 
             if (trailerShipXcEntity.CustomData.ContainsKey("Hardware") && trailerShipXcEntity.CustomData.ContainsKey("HardwareWeight") && trailerShipXcEntity.CustomData["Hardware"] != "0")
             {
                 double value = 0;
                 double.TryParse(trailerShipXcEntity.CustomData["HardwareWeight"], out value);
-                gcs += value;
+                _spreadLocation += value;
             }
-            gcs = Math.Round(gcs, 2);
+            _spreadLocation = Math.Round(_spreadLocation, 2);
 
             if (trailerShipXcEntity.CustomData.ContainsKey("TargetWeight"))
             {
                 double value = 0;
                 double.TryParse(trailerShipXcEntity.CustomData["TargetWeight"], out value);
-                gdb = value;
+                _targetWeight = value;
             }
 
-            if (gdc == "XCELERADLE STEP DECK")
+            if (_trailerType == "XCELERADLE STEP DECK")
             {
-                gdf = 1;
-                gcv = 11;
+                _stepDeckCradle = 1;
+                _wheelHeight = 11;
 
-                gcs = gcs + 10.5;
-                gcs = Math.Round(gcs, 2);
+                _spreadLocation = _spreadLocation + 10.5;
+                _spreadLocation = Math.Round(_spreadLocation, 2);
             }
             else
             {
                 float value;
                 if (trailerShipXcEntity.CustomData.ContainsKey("PSCosWheelheight") && float.TryParse(trailerShipXcEntity.CustomData["PSCosWheelheight"], out value))
                 {
-                    gcv = GeomUtils.InchesToFeet(value);
+                    _wheelHeight = GeomUtils.InchesToFeet(value);
                 } 
             }
 
-            if (gdc == "XCELERADLE STEP DECK")
+            if (_trailerType == "XCELERADLE STEP DECK")
             {
-                gcu = 2;
+                _deckOffset = 2;
             }
             else
             {
-                gcu = 3;
+                _deckOffset = 3;
             }
 
 
@@ -402,15 +402,15 @@ namespace DravoVia
 
         private void RemoveWeightCommandMethod()
         {
-            if (gcq != null)
+            if (_selectedAddedWeight != null)
             {
-                gcw.Remove(gcq);
+                _addedWeights.Remove(_selectedAddedWeight);
             }
         }
 
         private void AddWeightCommandMethod()
         {
-            gcw.Add(new ShippingCalculatorSupportEntity());
+            _addedWeights.Add(new ShippingCalculatorSupportEntity());
 
             FirePropertyChanged("CalculatorPASupportEntities");
         }
