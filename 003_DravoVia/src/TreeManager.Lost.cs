@@ -7,7 +7,7 @@ using DravoVia.Core;
 namespace DravoVia
 {
     /// <summary>
-    /// TreeManager's state that the other pieces use under their obfuscated names, and the names they translate.
+    /// TreeManager's state that the other pieces share, and the names they translate.
     /// </summary>
     public partial class TreeManager
     {
@@ -26,14 +26,14 @@ namespace DravoVia
         private const string NameDelimiter = "|";
         private const string PropertyWindowCaption = "PropertyWindowCaption";
 
-        private readonly ObservableCollection<XcEntity> hbk = new ObservableCollection<XcEntity>(); // search results
-        private string hbn; // auto name option
-        private string hbo; // auto steps option
-        private ObservableCollection<Control> hbp = new ObservableCollection<Control>(); // show menu
-        private ObservableCollection<Control> hbr = new ObservableCollection<Control>(); // erection menu
-        private ObservableCollection<Control> hbs = new ObservableCollection<Control>(); // concrete info menu
-        private readonly ObservableCollection<XcEntity> hbt = new ObservableCollection<XcEntity>(); // copied items
-        private bool hbu; // keep names when naming steps
+        private readonly ObservableCollection<XcEntity> _searchResultEntities = new ObservableCollection<XcEntity>(); // search results
+        private string _selectedAutoNameOption; // auto name option
+        private string _selectedAutoStepsOption; // auto steps option
+        private ObservableCollection<Control> _showMenuItems = new ObservableCollection<Control>(); // show menu
+        private ObservableCollection<Control> _erectionItems = new ObservableCollection<Control>(); // erection menu
+        private ObservableCollection<Control> _concreteInfoItems = new ObservableCollection<Control>(); // concrete info menu
+        private readonly ObservableCollection<XcEntity> _copiedEnts = new ObservableCollection<XcEntity>(); // copied items
+        private bool _keepExistingStepNames; // keep names when naming steps
 
         /// <summary>
         /// The view menu's controls (CreateViewControls)

@@ -200,7 +200,7 @@ namespace DravoVia
             _searchResults.Clear();
             if (_searchGroupByIndex == 1)
             {
-                foreach (XcEntity ent in hbk)
+                foreach (XcEntity ent in _searchResultEntities)
                 {
                     string groupName = ent.GetCode();
                     if (ent.IsStep)
@@ -218,7 +218,7 @@ namespace DravoVia
             }
             else if (_searchGroupByIndex == 2)
             {
-                foreach (XcEntity ent in hbk)
+                foreach (XcEntity ent in _searchResultEntities)
                 {
                     PropertyItem? found = ent.Properties.Where(p => p.Name == BindableConstructionPackage.Translate() &&
                                                                        p.PropertySetName == BindablePieceMark.Translate()).FirstOrDefault();
@@ -240,7 +240,7 @@ namespace DravoVia
             }
             else if (_searchGroupByIndex == 3)
             {
-                foreach (XcEntity ent in hbk)
+                foreach (XcEntity ent in _searchResultEntities)
                 {
                     string groupName = ent.ObjectType;
                     if (string.IsNullOrEmpty(groupName))
@@ -258,7 +258,7 @@ namespace DravoVia
             }
             else if (_searchGroupByIndex == 4)
             {
-                foreach (XcEntity ent in hbk)
+                foreach (XcEntity ent in _searchResultEntities)
                 {
                     string? groupName = XcUtils.GetTopLevelConcreteParent(ent)?.TreeName;
                     if (string.IsNullOrEmpty(groupName))

@@ -77,7 +77,7 @@ namespace DravoVia
                 return;
 
             var eOption = eAutoStepsOption.StepByFloor;
-            Enum.TryParse(hbo, out eOption);          
+            Enum.TryParse(_selectedAutoStepsOption, out eOption);          
 
             List<XcEntity> selectedSteps = doc.SelectedEntities;
 
@@ -277,31 +277,31 @@ namespace DravoVia
             if (selectedOptionBool)
             {
                 if (dlg == null)
-                    hbu = false;
+                    _keepExistingStepNames = false;
                 else
-                    hbu = dlg.OptionChecks[0].IsChecked.Value;
+                    _keepExistingStepNames = dlg.OptionChecks[0].IsChecked.Value;
 
                 if (_mainWindowViewModel.IsUnitTesting)
                 {
-                    hbu = true;
-                    StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, hbu, _mainWindowViewModel.TreeManager.SelectedAutoNameOption);
+                    _keepExistingStepNames = true;
+                    StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, _keepExistingStepNames, _mainWindowViewModel.TreeManager.SelectedAutoNameOption);
                 }
                 else
                 {
-                    StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, hbu, "");
+                    StepsBuilder.NameSteps(doc.ActiveTree, false, _mainWindowViewModel.Settings, doc, _keepExistingStepNames, "");
                 }
             }
             else
             {
-                hbu = dlg.OptionChecks[0].IsChecked.Value;
+                _keepExistingStepNames = dlg.OptionChecks[0].IsChecked.Value;
 
                 if (_mainWindowViewModel.IsUnitTesting)
                 {
-                    StepsBuilder.NameSteps(doc.ActiveTree, true, _mainWindowViewModel.Settings, doc, hbu, _mainWindowViewModel.TreeManager.SelectedAutoNameOption);
+                    StepsBuilder.NameSteps(doc.ActiveTree, true, _mainWindowViewModel.Settings, doc, _keepExistingStepNames, _mainWindowViewModel.TreeManager.SelectedAutoNameOption);
                 }
                 else
                 {
-                    StepsBuilder.NameSteps(doc.ActiveTree, true, _mainWindowViewModel.Settings, doc, hbu, "");
+                    StepsBuilder.NameSteps(doc.ActiveTree, true, _mainWindowViewModel.Settings, doc, _keepExistingStepNames, "");
                 }
             }            
 
@@ -551,11 +551,11 @@ namespace DravoVia
         {
             get
             {
-                return hbn;
+                return _selectedAutoNameOption;
             }
             set
             {
-                hbn = value;
+                _selectedAutoNameOption = value;
                 this.FirePropertyChanged("SelectedAutoNameOption");
             }
         }
@@ -569,11 +569,11 @@ namespace DravoVia
         {
             get
             {
-                return hbo;
+                return _selectedAutoStepsOption;
             }
             set
             {
-                hbo = value;
+                _selectedAutoStepsOption = value;
                 this.FirePropertyChanged("SelectedAutoStepsOption");
             }
         }

@@ -77,11 +77,11 @@ namespace DravoVia
         {
             get
             {
-                return hbp;
+                return _showMenuItems;
             }
             set
             {
-                hbp = value;
+                _showMenuItems = value;
                 FirePropertyChanged("ShowMenuItems");
             }
         }
@@ -106,11 +106,11 @@ namespace DravoVia
         {
             get
             {
-                return hbr;
+                return _erectionItems;
             }
             set
             {
-                hbr = value;
+                _erectionItems = value;
                 FirePropertyChanged("ErectionItems");
             }
         }
@@ -119,11 +119,11 @@ namespace DravoVia
         {
             get
             {
-                return hbs;
+                return _concreteInfoItems;
             }
             set
             {
-                hbs = value;
+                _concreteInfoItems = value;
                 FirePropertyChanged("ConcreteInfoItems");
             }
         }
@@ -133,7 +133,7 @@ namespace DravoVia
         {
             get
             {
-                return hbt;
+                return _copiedEnts;
             }
         }
 
@@ -141,7 +141,7 @@ namespace DravoVia
         {
             get
             {
-                if (hbt.Count > 0)
+                if (_copiedEnts.Count > 0)
                 {
                     return true;
                 }
@@ -172,7 +172,7 @@ namespace DravoVia
         {
             get
             {
-                return hbk;
+                return _searchResultEntities;
             }
         }
 
