@@ -295,7 +295,7 @@ namespace DravoVia
 				angle = GeomUtils.MetersToInches(width / 2) - 1;
 				ent.CustomData["CW_SC_DIM"] = angle.ToString();
 			}
-			float angi = GeomUtils.InchesToMeters(angle);
+			float angleMeters = GeomUtils.InchesToMeters(angle);
 			float len = GeomUtils.InchesToMeters(length);
 			float offsetHeight = GeomUtils.InchesToMeters(offsetHeightRaw);
 			XcVector3 center = GetFacesExtents(faces).GetCenterPoint();
@@ -308,7 +308,7 @@ namespace DravoVia
 			float t3Th = colTan / 3;
 			float t7l = t3Th / 2 / 2;
 			float colAngleToPlatePoint = t7l / 8 * 3;
-			XcVector3 mid1 = new XcVector3(centerTemp.X, centerTemp.Y, extsStringer.MaxZ) + stringerDir * (angi + offsetHeight) + (-stringerNormal * colTan + XcVector3.UnitZ * colAngleToPlatePoint);
+			XcVector3 mid1 = new XcVector3(centerTemp.X, centerTemp.Y, extsStringer.MaxZ) + stringerDir * (angleMeters + offsetHeight) + (-stringerNormal * colTan + XcVector3.UnitZ * colAngleToPlatePoint);
 			XcVector3 mid2 = mid1 + -XcVector3.UnitZ * colAngleToPlatePoint;
 			XcVector3 mid3 = mid2 + -stringerDir * offsetHeight;
 			XcVector3 mid4 = mid3 + XcVector3.UnitZ * colAngleToPlatePoint;
@@ -355,11 +355,11 @@ namespace DravoVia
 			XcVector3 tEndPoint = startPoint + secondPoint;
 			XcVector3 intsect = GeomUtils.isect_line_plane_v3(startPoint, tEndPoint, pos, norm, false);
 
-			float magi = (startPoint - intsect).Length;
+			float isectDistance = (startPoint - intsect).Length;
 
-			if (!float.IsInfinity(magi) && !float.IsNaN(magi))
+			if (!float.IsInfinity(isectDistance) && !float.IsNaN(isectDistance))
 			{
-				length = magi;
+				length = isectDistance;
 				ent.CustomData["CW_KB_L"] = length.ToString();
 			}
 

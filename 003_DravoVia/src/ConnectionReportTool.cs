@@ -423,16 +423,16 @@ public class ConnectionReportTool : ToolBase
     {
         if (MySelectedView == eConnectionType.AllItems.ToString())
         {
-            int jubaJuba = 1;
-            int lubaLuba = 0;
+            int cellColumnIndex = 1;
+            int columnIndex = 0;
             List<string> headingStrings = new List<string>();
             foreach (DataColumn col in DataTable.Columns)
             {
-                string cName = DataTable.Columns[lubaLuba].ColumnName;
-                workSheet.Cells[1, jubaJuba] = cName;
+                string cName = DataTable.Columns[columnIndex].ColumnName;
+                workSheet.Cells[1, cellColumnIndex] = cName;
                 headingStrings.Add(cName as string);
-                jubaJuba++;
-                lubaLuba++;
+                cellColumnIndex++;
+                columnIndex++;
             }
             var headerRow = workSheet.Cells[1, 1] as Microsoft.Office.Interop.Excel.Range;
             headerRow.EntireRow.Font.Bold = true;
@@ -443,21 +443,21 @@ public class ConnectionReportTool : ToolBase
                 {
                     if (col.ColumnName == "Connection Number")
                     {
-                        jubaJuba = 1;
-                        workSheet.Cells[cellRowIndex, jubaJuba] = row[col].ToString();
-                        jubaJuba++;
+                        cellColumnIndex = 1;
+                        workSheet.Cells[cellRowIndex, cellColumnIndex] = row[col].ToString();
+                        cellColumnIndex++;
                     }
                     else if (col.ColumnName == "Total Count")
                     {
-                        jubaJuba = 2;
-                        workSheet.Cells[cellRowIndex, jubaJuba] = row[col].ToString();
-                        jubaJuba++;
+                        cellColumnIndex = 2;
+                        workSheet.Cells[cellRowIndex, cellColumnIndex] = row[col].ToString();
+                        cellColumnIndex++;
                     }
                     else if (col.ColumnName == "Labor Mins")
                     {
-                        jubaJuba = 3;
-                        workSheet.Cells[cellRowIndex, jubaJuba] = row[col].ToString();
-                        jubaJuba++;
+                        cellColumnIndex = 3;
+                        workSheet.Cells[cellRowIndex, cellColumnIndex] = row[col].ToString();
+                        cellColumnIndex++;
                     }
                 }
                 cellRowIndex++;
@@ -540,16 +540,16 @@ public class ConnectionReportTool : ToolBase
                 SetDataZero(tempTable);
             }
 
-            int jubaJuba = 1;
-            int lubaLuba = 0;
+            int cellColumnIndex = 1;
+            int columnIndex = 0;
             List<string> headingStrings = new List<string>();
             foreach (DataColumn col in DataTable.Columns)
             {
-                string cName = DataTable.Columns[lubaLuba].ColumnName;
-                workSheet.Cells[1, jubaJuba] = cName;
+                string cName = DataTable.Columns[columnIndex].ColumnName;
+                workSheet.Cells[1, cellColumnIndex] = cName;
                 headingStrings.Add(cName as string);
-                jubaJuba++;
-                lubaLuba++;
+                cellColumnIndex++;
+                columnIndex++;
             }
             var headerRow = workSheet.Cells[1, 1] as Microsoft.Office.Interop.Excel.Range;
             headerRow.EntireRow.Font.Bold = true;
@@ -560,15 +560,15 @@ public class ConnectionReportTool : ToolBase
                 {
                     if (col.ColumnName == "Connection ID") //the first cell of each row restarts at the first column
                     {
-                        jubaJuba = 1;
-                        workSheet.Cells[cellRowIndex, jubaJuba] = row[col].ToString();
-                        jubaJuba++;
+                        cellColumnIndex = 1;
+                        workSheet.Cells[cellRowIndex, cellColumnIndex] = row[col].ToString();
+                        cellColumnIndex++;
                         continue;
                     }
                     else
                     {
-                        workSheet.Cells[cellRowIndex, jubaJuba] = row[col].ToString();
-                        jubaJuba++;
+                        workSheet.Cells[cellRowIndex, cellColumnIndex] = row[col].ToString();
+                        cellColumnIndex++;
                     }
                 }
                 cellRowIndex++;

@@ -233,9 +233,9 @@ namespace DravoVia
                             foreach (var face in botFaces)
                             {
                                 bool foundFace = false;
-                                foreach (XcEntity hmm in ents)
+                                foreach (XcEntity foundation in ents)
                                 {
-                                    var otherFaces = (hmm.Geometry as XcModel)?.GetSimpleFaces().Where(a => GeomUtils.VectorEquals(a.GetFacingDirection(false), XcVector3.UnitZ));
+                                    var otherFaces = (foundation.Geometry as XcModel)?.GetSimpleFaces().Where(a => GeomUtils.VectorEquals(a.GetFacingDirection(false), XcVector3.UnitZ));
                                     foreach (var otherFace in otherFaces)
                                     {
                                         if (Math.Abs((face.Triangles[0].Vertex1 - otherFace.Triangles[0].Vertex1).Z) < 6 * 0.0254f)

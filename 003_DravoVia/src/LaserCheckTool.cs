@@ -95,16 +95,16 @@ namespace DravoVia
                 {
                     if (OldLasers.Count > newLasers.Count)
                     {
-                        var aaa = OldLasers.Count - newLasers.Count;
+                        var missingCount = OldLasers.Count - newLasers.Count;
 
-                        LaserCheckFailure failure = new LaserCheckFailure(aaa.ToString() + " lasers missing!", step);
+                        LaserCheckFailure failure = new LaserCheckFailure(missingCount.ToString() + " lasers missing!", step);
                         mFailureCases.Add(failure);
                     }
                     else if (OldLasers.Count < newLasers.Count)
                     {
-                        var aaa = newLasers.Count - OldLasers.Count;
+                        var extraCount = newLasers.Count - OldLasers.Count;
 
-                        LaserCheckFailure failure = new LaserCheckFailure(aaa.ToString() + " lasers from old project!", step);
+                        LaserCheckFailure failure = new LaserCheckFailure(extraCount.ToString() + " lasers from old project!", step);
                         mFailureCases.Add(failure);
                     }
                 }

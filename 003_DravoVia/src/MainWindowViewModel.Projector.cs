@@ -242,7 +242,7 @@ namespace DravoVia
         /// <summary>
         /// Looks for a running instance of the Projektor process under each of its known process names
         /// </summary>
-        private Process[] getRunningProcessektor()
+        private Process[] GetRunningProjektorProcesses()
         {
             Process[] processes = Process.GetProcessesByName("PROJEKTOR");
             if (processes.Length == 0)
@@ -864,7 +864,7 @@ namespace DravoVia
         }
         public bool? CheckRunProjektor()
         {
-            Process[] processes = getRunningProcessektor();
+            Process[] processes = GetRunningProjektorProcesses();
 
             if (processes.Length == 0)
             {
@@ -900,7 +900,7 @@ namespace DravoVia
         }
         public void StopProjektor()
         {
-            Process[] processes = getRunningProcessektor();
+            Process[] processes = GetRunningProjektorProcesses();
             if (processes.Length != 0)
             {
                 // Close or kill each process
@@ -1105,7 +1105,7 @@ namespace DravoVia
 
             var sw = new Stopwatch();
             sw.Start();
-            while (getRunningProcessektor().Length != 0)
+            while (GetRunningProjektorProcesses().Length != 0)
             {
                 if (sw.ElapsedMilliseconds > 10000)
                 {
@@ -1128,14 +1128,14 @@ namespace DravoVia
                 Mouse.OverrideCursor = Cursors.Arrow;
                 return;
             }
-            while (getRunningProcessektor().Length == 0)
+            while (GetRunningProjektorProcesses().Length == 0)
             {
                 //wait until projektor starts
             }
             StopProjection();
             Thread.Sleep(600);
             StopProjektor();
-            while (getRunningProcessektor().Length != 0)
+            while (GetRunningProjektorProcesses().Length != 0)
             {
                 //wait until projektor closes
             }
@@ -1214,7 +1214,7 @@ namespace DravoVia
             p.StartInfo = new ProcessStartInfo(_mainWindow.Settings.UserSettings.ProjektorPath);
             p.StartInfo.UseShellExecute = true;
             p.Start();
-            while (getRunningProcessektor().Length == 0)
+            while (GetRunningProjektorProcesses().Length == 0)
             {
                 //wait until projektor starts
             }

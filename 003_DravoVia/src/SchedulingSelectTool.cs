@@ -118,14 +118,14 @@ namespace DravoVia
                         if(treeEntity.Geometry != null && treeEntity.IsVisible && XcUtils.IsConcreteEntity(treeEntity))
                         {
                             //somehow check if it's within the rectangle.
-                            XcExtents rumpus = treeEntity.Geometry.GetExtents(true);
-                            List<XcVector3> points = rumpus.GetPoints().ToList();
+                            XcExtents extents = treeEntity.Geometry.GetExtents(true);
+                            List<XcVector3> points = extents.GetPoints().ToList();
                             bool IsInside = true;
-                            foreach (XcVector3 buttsexy in points)
+                            foreach (XcVector3 corner in points)
                             {
-                                XcVector3 Point = _mainVM.Scene.ActiveCamera.WorldToScreenPoint(buttsexy);
-                                var ooga = new XcVector3(Point.X, Point.Y, 0);
-                                if (!ScreenExtents.ContainsPoint(ooga))
+                                XcVector3 Point = _mainVM.Scene.ActiveCamera.WorldToScreenPoint(corner);
+                                var flatPoint = new XcVector3(Point.X, Point.Y, 0);
+                                if (!ScreenExtents.ContainsPoint(flatPoint))
                                 {
                                     IsInside = false;
                                     break;

@@ -120,8 +120,8 @@ namespace DravoVia
                 }
 
                 var min = 0f;
-                var doclssssss = XcUtils.GetPAConcreteEntity(_mainVM.ActiveDoc.ActiveTree.Items);
-                var extents = doclssssss.Geometry.GetExtents(true);
+                var concreteEntity = XcUtils.GetPAConcreteEntity(_mainVM.ActiveDoc.ActiveTree.Items);
+                var extents = concreteEntity.Geometry.GetExtents(true);
                 var length = extents.MaxX - extents.MinX;
                 if (shipping.DimensionMeasurementType.Contains("%"))
                 {

@@ -36,7 +36,7 @@ namespace DravoVia
             float Length, trailerWidth;
             float FixedFrontEnd = 0;
             float fixedBackEnd = 0;
-            float MountingHeight = 0;
+            float openingLength = 0;
             float slideAdjust = 0;
             string trailerType;
             float panelThickness = 12;
@@ -130,7 +130,7 @@ namespace DravoVia
 
                 if (trailer.CustomData.ContainsKey("openLen"))
                 {
-                    if (!float.TryParse(trailer.CustomData["openLen"], out MountingHeight))
+                    if (!float.TryParse(trailer.CustomData["openLen"], out openingLength))
                         return null;
                 }
                 else
@@ -316,10 +316,10 @@ namespace DravoVia
                 var frontMesh = Modeller.CreateExtrudedMesh(profilePoints, yDir, GeomUtils.FeetToMeters(Length));
 
                 //back part behind the opening
-                var backStart = origin + xDir * GeomUtils.FeetToMeters(fixedBackEnd) + xDir * GeomUtils.FeetToMeters(MountingHeight);
-                var backEnd = backStart + xDir * GeomUtils.FeetToMeters(trailerWidth - fixedBackEnd - MountingHeight);
+                var backStart = origin + xDir * GeomUtils.FeetToMeters(fixedBackEnd) + xDir * GeomUtils.FeetToMeters(openingLength);
+                var backEnd = backStart + xDir * GeomUtils.FeetToMeters(trailerWidth - fixedBackEnd - openingLength);
                 var backBottom = backEnd - zDir * 0.1524f;
-                var backBottomStart = backBottom - xDir * GeomUtils.FeetToMeters(trailerWidth - fixedBackEnd - MountingHeight);
+                var backBottomStart = backBottom - xDir * GeomUtils.FeetToMeters(trailerWidth - fixedBackEnd - openingLength);
 
                 profilePoints = new List<XcVector3> { backStart, backEnd, backBottom, backBottomStart, backStart };
 
@@ -333,11 +333,11 @@ namespace DravoVia
                 var well1 = origin + yDir * GeomUtils.FeetToMeters(Length / 2 - openWidth / 2) + xDir * GeomUtils.FeetToMeters(fixedBackEnd) - zDir * 0.1f;
                 var well2 = well1 - xDir * 0.0762f;
                 var well3 = well2 - zDir * 1.0938f;
-                var well4 = well3 + xDir * (GeomUtils.FeetToMeters(MountingHeight) + 0.1524f);
+                var well4 = well3 + xDir * (GeomUtils.FeetToMeters(openingLength) + 0.1524f);
                 var well5 = well4 + zDir * 1.0938f;
                 var well6 = well5 - xDir * 0.0762f;
                 var well7 = well6 - zDir * 1.0176f;
-                var well8 = well7 - xDir * GeomUtils.FeetToMeters(MountingHeight);
+                var well8 = well7 - xDir * GeomUtils.FeetToMeters(openingLength);
                 var well9 = well8 + zDir * 1.0176f;
 
                 profilePoints = new List<XcVector3> { well1, well2, well3, well4, well5, well6, well7, well8, well9, well1 };
@@ -347,7 +347,7 @@ namespace DravoVia
                 //side rails along the opening
                 var rail1 = origin + xDir * GeomUtils.FeetToMeters(fixedBackEnd);
                 var rail2 = rail1 - zDir * 0.1524f;
-                var rail3 = rail2 + xDir * GeomUtils.FeetToMeters(MountingHeight);
+                var rail3 = rail2 + xDir * GeomUtils.FeetToMeters(openingLength);
                 var rail4 = rail3 + zDir * 0.1524f;
 
                 var railProfile = new List<XcVector3> { rail1, rail2, rail3, rail4, rail1 };
@@ -572,7 +572,7 @@ namespace DravoVia
 
             if(trailerType == "Open End"){
                 var o1 = objorigin + xDir * GeomUtils.FeetToMeters(fixedBackEnd);
-                var futureObjorigin = o1 + xDir * GeomUtils.FeetToMeters(MountingHeight);
+                var futureObjorigin = o1 + xDir * GeomUtils.FeetToMeters(openingLength);
 
                 trailer.ObjPoints.Add(o1);
                 trailer.ObjPoints.Add(futureObjorigin);

@@ -678,11 +678,11 @@ namespace DravoVia
                 }
             }
 
-            using (StreamWriter stayin_alive = new StreamWriter(outputDir + "\\" + fileNameOnly + ".iar"))
+            using (StreamWriter writer = new StreamWriter(outputDir + "\\" + fileNameOnly + ".iar"))
             {
                 for (int i = 0; i < proxyIndex; i++)
                 {
-                    stayin_alive.WriteLine(fileContent[i]);
+                    writer.WriteLine(fileContent[i]);
                 }
             }
         }

@@ -46,7 +46,7 @@ public class NewStructureSurfaceInfoCommand : XcCommand
             doc.SurfaceInfoDataItems[piece.Mark] = piece;
         }
 
-        var prova = _mainVM.Tools["SurfaceInfoTool"] as SurfaceInfoTool;
-        prova.UpdateSurfaceInfoPieces();
+        var surfaceInfoTool = _mainVM.Tools["SurfaceInfoTool"] as SurfaceInfoTool;
+        surfaceInfoTool.UpdateSurfaceInfoPieces();
     }
 }
