@@ -277,8 +277,8 @@ namespace DravoVia
 
                 case eBraceFooting.Clamp:
                     {
-                        float headL = 6f * 0.0254f;
-                        float headH = 0.75f * 0.0254f;
+                        float headL = 6f * inch;
+                        float headH = 0.75f * inch;
                         float headD = oneFoot;
                         XcVector3 hc1 = footingPoint - dir5 * headD / 2f - dir4 * headL / 2f;
                         XcVector3 hc2 = hc1 + dir5 * headD;

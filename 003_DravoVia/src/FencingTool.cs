@@ -44,9 +44,9 @@ namespace DravoVia
 
             List<XcVector3> Points = new List<XcVector3>();
             XcVector3 start = XcVector3.Zero;
-            XcVector3 sec = start + new XcVector3(0.1016f, 0f, 0f);
-            XcVector3 third = sec + new XcVector3(0f, 1.8288f, 0f);
-            XcVector3 fourth = third - new XcVector3(0.1016f, 0f, 0f);
+            XcVector3 sec = start + new XcVector3(FencingManager.Width, 0f, 0f);
+            XcVector3 third = sec + new XcVector3(0f, FencingManager.Height, 0f);
+            XcVector3 fourth = third - new XcVector3(FencingManager.Width, 0f, 0f);
 
             Points.Add(start);
             Points.Add(sec);

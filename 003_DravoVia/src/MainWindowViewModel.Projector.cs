@@ -1142,7 +1142,7 @@ namespace DravoVia
 
             try
             {
-                NewUDP baseUdp = new NewUDP(8500, _mainWindow.Settings.ProjectorSettings, true);
+                NewUDP baseUdp = new NewUDP(ProjectorSettings.ListenPort, _mainWindow.Settings.ProjectorSettings, true);
                 List<int> ids = new List<int>();
                 List<byte[]> receivedBytes = null;
                 for (int i = 0; i < _mainWindow.Settings.UserSettings.NumberOfAttempts; i++)
@@ -1152,7 +1152,7 @@ namespace DravoVia
                         byte[] b = new byte[2];
                         b[0] = (byte)(id + 128);
                         b[1] = 0x10;
-                        baseUdp.Send(b, _selectedProjector.IP, 8501, 8505);
+                        baseUdp.Send(b, _selectedProjector.IP, ProjectorSettings.SendPort, ProjectorSettings.ProjectorPort);
                         Thread.Sleep(50);
                     }
 
