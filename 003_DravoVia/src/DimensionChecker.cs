@@ -30,7 +30,7 @@ namespace DravoVia
                 dimSet.DimensionSet.Remove(v);
             }
 
-            List<XcChainDimension> getrm = new List<XcChainDimension>();
+            List<XcChainDimension> dimsToRemove = new List<XcChainDimension>();
             foreach (XcChainDimension dim in XcUtils.GetDims(dimSet))
             {
                 for (int i = 0; i < dim.GetPointCount(); i++)
@@ -40,20 +40,20 @@ namespace DravoVia
                     {
                         if (FindP2(p, ents) == false)
                         {
-                            getrm.Add(dim);
+                            dimsToRemove.Add(dim);
                             break;
                         }
                         continue;
                     }
                     if (FindP(p, comps) == false)
                     {
-                        getrm.Add(dim);
+                        dimsToRemove.Add(dim);
                         break;
                     }
                 }
             }
 
-            foreach (XcChainDimension dim in getrm)
+            foreach (XcChainDimension dim in dimsToRemove)
             {
                 XcUtils.RemoveGeometry(dimSet, dim);
             }

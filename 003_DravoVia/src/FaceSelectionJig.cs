@@ -46,7 +46,7 @@ namespace DravoVia
             }
         }
 
-        public override void OnMouseClick(int x, int iy, MouseButton changedButton, int clickCount)
+        public override void OnMouseClick(int x, int y, MouseButton changedButton, int clickCount)
         {
             if (_mainVM.ActiveDoc == null)
                 return;

@@ -9,7 +9,7 @@ namespace DravoVia
     public class TrimLaserTool : ToolBase
     {
         XcEntity tall = null;
-        List<XcEntity> stlasr = new List<XcEntity>();
+        List<XcEntity> stepLasers = new List<XcEntity>();
 
         public TrimLaserTool(MainWindowViewModel mainVM) :
             base(mainVM, eLicenseTypes.PEND, eDocType.Any, eTreeStyle.Steel, "Trim Laser Tool", eCommandLocation.Input, eCyteRelRequirements.None)
@@ -28,7 +28,7 @@ namespace DravoVia
                 tall.IsVisible = true;
             }
             List<XcLine> alllines = new List<XcLine>();
-            foreach(XcEntity ent in stlasr)
+            foreach(XcEntity ent in stepLasers)
             {
                 List<XcLine> lines;
                 if (ent.Geometry is XcLines xclines)
@@ -175,8 +175,8 @@ namespace DravoVia
                 var e = _mainVM.ActiveDoc.SelectedEntity;
                 if (e == null || !e.IsStep)
                     return;
-                stlasr = e.Children.Where(a => a.ImgSource == IconService.left_brace16).ToList();
-                if (stlasr.Count == 0)
+                stepLasers = e.Children.Where(a => a.ImgSource == IconService.left_brace16).ToList();
+                if (stepLasers.Count == 0)
                     return;
                 UpdateTrimLasers();
             }
@@ -196,7 +196,7 @@ namespace DravoVia
             if (line == null)
                 return;
             var lines = GetLayer().Geometry.Where(g => g.Tag == line.Tag).Cast<XcLine>().ToList();
-            var ent = stlasr.FirstOrDefault(a => a.Guid.ToString() == line.Tag);
+            var ent = stepLasers.FirstOrDefault(a => a.Guid.ToString() == line.Tag);
             lines.Remove(line);
             if (ent == null)
                 return;
@@ -222,8 +222,8 @@ namespace DravoVia
                 IsActive = false;
                 return;
             }
-            stlasr = e.Children.Where(a => a.ImgSource == IconService.left_brace16).ToList();
-            if (stlasr.Count == 0)
+            stepLasers = e.Children.Where(a => a.ImgSource == IconService.left_brace16).ToList();
+            if (stepLasers.Count == 0)
             {
                 _mainVM.DisplayMessage("No Laser data found for this part.");
                 IsActive = false;
