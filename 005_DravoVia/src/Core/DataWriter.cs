@@ -756,9 +756,9 @@ namespace DravoVia.Core
                 linkedEntityGuidsNode.AppendChild(itemNode);
             }
 
-            XmlNode haasNode = xmlDoc.CreateElement("ImgSource");
-            haasNode.InnerText = markup.ImgSource;
-            markupNode.AppendChild( haasNode );
+            XmlNode imgSourceNode = xmlDoc.CreateElement("ImgSource");
+            imgSourceNode.InnerText = markup.ImgSource;
+            markupNode.AppendChild( imgSourceNode );
 
             return markupNode;
         }
@@ -878,21 +878,21 @@ namespace DravoVia.Core
             }
 
             
-            XmlElement subHaas = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ImageSource ) );
-            subHaas.InnerText = sub.ImgSource;
-            subNode.AppendChild( subHaas );
+            XmlElement subImgSource = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.ImageSource ) );
+            subImgSource.InnerText = sub.ImgSource;
+            subNode.AppendChild( subImgSource );
 
-            XmlElement subHame = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.TreeName ) );
-            subHame.InnerText = sub.TreeName;
-            subNode.AppendChild( subHame );
+            XmlElement subTreeName = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.TreeName ) );
+            subTreeName.InnerText = sub.TreeName;
+            subNode.AppendChild( subTreeName );
 
             XmlElement subGuid = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.Guid ) );
             subGuid.InnerText = sub.Guid.ToString();
             subNode.AppendChild( subGuid );
 
-            XmlElement subrfo = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.TreeNameRO ) );
-            subrfo.InnerText = sub.IsTreeNameReadOnly.ToString();
-            subNode.AppendChild( subrfo );
+            XmlElement subTreeNameRO = xmlDoc.CreateElement( XcDoc.GetXMLDataTag( eDataType.TreeNameRO ) );
+            subTreeNameRO.InnerText = sub.IsTreeNameReadOnly.ToString();
+            subNode.AppendChild( subTreeNameRO );
 
             if (sub.IsStep)
             {
