@@ -5,7 +5,7 @@ using DravoVia.Geometry;
 namespace DravoVia
 {
     /// <summary>
-    /// ErectionManager's state that the other pieces use under their obfuscated names.
+    /// ErectionManager's refresh of the erection layer's markers and of the ribbon's toggles.
     /// </summary>
     public partial class ErectionManager
     {
