@@ -75,8 +75,7 @@ namespace DravoVia
         {
             get
             {
-                string[] sizes = Constants.TEXT_SIZES;
-                return sizes;
+                return Constants.TEXT_SIZES;
             }
         }
 

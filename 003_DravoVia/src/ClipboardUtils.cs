@@ -40,8 +40,7 @@ namespace DravoVia
 
             var sr = new StringReader(XcUtils.DecompressString(contents));
             JsonTextReader jtr = new JsonTextReader(sr);
-            var retVal = serializer.Deserialize<T>(jtr);
-            return retVal;
+            return serializer.Deserialize<T>(jtr);
         }
     }
 }

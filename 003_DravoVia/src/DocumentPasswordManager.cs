@@ -110,8 +110,7 @@ namespace DravoVia
         public bool? ValidatePassword()
         {
             passwordConfirmWindow = new PasswordConfirmWindow(mainVM.ActiveDoc.Password);
-            bool? result = passwordConfirmWindow.ShowPasswordDialog();
-            return result;
+            return passwordConfirmWindow.ShowPasswordDialog();
         }
 
     }

@@ -95,8 +95,7 @@ namespace DravoVia
         public static Command CreateNew(Action action,
                       string name = "")
         {
-            Command cmd = new Command(action, name);
-            return cmd;
+            return new Command(action, name);
         }
         public static Command CreateNew(Action action,
                       string name,
@@ -119,8 +118,7 @@ namespace DravoVia
         public static Command CreateNew(Action<object> parameterizedAction,
               string name)
         {
-            Command cmd = new Command(parameterizedAction, name);
-            return cmd;
+            return new Command(parameterizedAction, name);
         }
         public static Command CreateNew(Action<object> parameterizedAction,
               string name,

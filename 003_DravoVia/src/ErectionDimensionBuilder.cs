@@ -1525,8 +1525,7 @@ namespace DravoVia
                 }
             }
 
-            object[] objs = new object[] { gridLinePlus, minsDis, stopPosPlus, gridLineMinus, minsDisN, stopPosMinus };
-            return objs;
+            return new object[] { gridLinePlus, minsDis, stopPosPlus, gridLineMinus, minsDisN, stopPosMinus };
         }
 
         private static void FixStackedElevations(List<XcAnnotation> elevations)

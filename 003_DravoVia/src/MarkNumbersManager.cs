@@ -708,8 +708,7 @@ namespace DravoVia
             if (decimal.TryParse(input, out decimalValue))
             {
                 // If conversion is successful, format the value with the desired number of decimal places
-                string value = decimalValue.ToString("F4");
-                return value;
+                return decimalValue.ToString("F4");
             }
             else
             {

@@ -309,8 +309,7 @@ namespace DravoVia
         {
             if (entity.CustomData.ContainsKey("Resources"))
             {
-                var currentResources = entity.CustomData["Resources"].Split(new string[] { "," }, StringSplitOptions.None);
-                return currentResources;
+                return entity.CustomData["Resources"].Split(new string[] { "," }, StringSplitOptions.None);
             }
             return null;
         }

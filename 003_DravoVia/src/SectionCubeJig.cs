@@ -308,9 +308,7 @@ namespace DravoVia
 
         private XcVector3 GetZ(XcSectionCube cube)
         {
-            var originPoint = cube.CenterPoint + cube.LengthZ / 2f * XcVector3.UnitZ * 1.1f;
-
-            return originPoint;
+            return cube.CenterPoint + cube.LengthZ / 2f * XcVector3.UnitZ * 1.1f;
         }
 
         #region Draw helper methods

@@ -1275,9 +1275,7 @@ namespace DravoVia.Core
 
             string pattern = @"\(.*?\)+(\s+\[\d+\])?";
 
-            string newKey = Regex.Replace(key, pattern, "");
-
-            return newKey;
+            return Regex.Replace(key, pattern, "");
         }
 
         public static void ReadResourceNode(XElement resourceNode, XcDoc doc)

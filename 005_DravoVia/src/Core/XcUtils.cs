@@ -1180,9 +1180,7 @@ namespace DravoVia.Core
             var inputTime = epoch.AddSeconds(I);
             var timeZone = target ?? TimeZoneInfo.Local;
 
-            var localTime = TimeZoneInfo.ConvertTimeFromUtc(inputTime, timeZone);
-
-            return localTime;
+            return TimeZoneInfo.ConvertTimeFromUtc(inputTime, timeZone);
         }
 
         /// <summary>
