@@ -369,8 +369,8 @@ namespace DravoVia
 				if (group != null && group.Geometry != null)
 				{
 					MainVM.GetGeometryLayer().Geometry.Add(group);
-					angle.Geometry = (DravoVia.Geometry.XcGeometry)group;
-					var embedPoint = ((DravoVia.Geometry.XcGeometry)group).GetExtents(true).GetCenterPoint();
+					angle.Geometry = group;
+					var embedPoint = group.GetExtents(true).GetCenterPoint();
 					embedPoint.X = (float)Math.Round((double)embedPoint.X, 2);
 					embedPoint.Y = (float)Math.Round((double)embedPoint.Y, 2);
 					embedPoint.Z = (float)Math.Round((double)embedPoint.Z, 2);

@@ -77,7 +77,7 @@ namespace DravoVia
             var extents = concreteEnt.Geometry.GetExtents(true);
             var center = extents.GetCenterPoint();
             var cogPoint = new Geometry.XcVector3(float.Parse(xCell.Value), float.Parse(yCell.Value), float.Parse(zCell.Value));
-            cogPoint = Geometry.XcVector3.TransformPosition(cogPoint, ((concreteEnt.Geometry as Geometry.XcModel).Meshes[0] as Geometry.XcGeometry).Transform);
+            cogPoint = Geometry.XcVector3.TransformPosition(cogPoint, (concreteEnt.Geometry as Geometry.XcModel).Meshes[0].Transform);
 
             var xPlane = new Geometry.XcPlane(new Geometry.XcVector3(cogPoint.X, center.Y, center.Z), Geometry.XcVector3.UnitX);
             var yPlane = new Geometry.XcPlane(new Geometry.XcVector3(center.X, cogPoint.Y, center.Z), Geometry.XcVector3.UnitY);

@@ -430,7 +430,7 @@ public class ConnectionReportTool : ToolBase
             {
                 string cName = DataTable.Columns[columnIndex].ColumnName;
                 workSheet.Cells[1, cellColumnIndex] = cName;
-                headingStrings.Add(cName as string);
+                headingStrings.Add(cName);
                 cellColumnIndex++;
                 columnIndex++;
             }
@@ -547,7 +547,7 @@ public class ConnectionReportTool : ToolBase
             {
                 string cName = DataTable.Columns[columnIndex].ColumnName;
                 workSheet.Cells[1, cellColumnIndex] = cName;
-                headingStrings.Add(cName as string);
+                headingStrings.Add(cName);
                 cellColumnIndex++;
                 columnIndex++;
             }

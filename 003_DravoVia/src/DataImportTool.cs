@@ -1158,7 +1158,7 @@ namespace DravoVia
 
                                     var coorespondingEntities = new List<DataImportLoadListReassociationItem>();
 
-                                    var origin = exactMatchVector ? (entityModel as XcModel).GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
+                                    var origin = exactMatchVector ? entityModel.GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
                                     foreach (var match in possibleMatches)
                                     {
                                         var oldLoadListEntity = oldIdToEntityDictionary[match.ID];
@@ -1216,7 +1216,7 @@ namespace DravoVia
                                 else
                                 {
                                     // Not really a choice, but we need to keep the log behind
-                                    var origin = exactMatchVector ? (entityModel as XcModel).GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
+                                    var origin = exactMatchVector ? entityModel.GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
                                     var oldLoadListEntity = oldIdToEntityDictionary[possibleMatches[0].ID];
                                     var zoneName = oldLoadListEntity.Parent == null ? "" : oldLoadListEntity.Parent.TreeName;
 
@@ -1573,7 +1573,7 @@ namespace DravoVia
 
                                     var coorespondingEntities = new List<DataImportLevelsReassociationItem>();
 
-                                    var origin = exactMatchVector ? (entityModel as XcModel).GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
+                                    var origin = exactMatchVector ? entityModel.GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
                                     foreach (var match in possibleMatches)
                                     {
                                         var oldLoadListEntity = oldIdToEntityDictionary[match.ID];
@@ -1624,7 +1624,7 @@ namespace DravoVia
                                 else
                                 {
                                     // Not really a choice, but we need to keep the log behind
-                                    var origin = exactMatchVector ? (entityModel as XcModel).GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
+                                    var origin = exactMatchVector ? entityModel.GetOrigin() : entityModel.GetExtents(true).GetCenterPoint();
                                     var oldLoadListEntity = oldIdToEntityDictionary[possibleMatches[0].ID];
                                     var equipmentEntityName = oldLoadListEntity.Parent == null ? "" : oldLoadListEntity.Parent.TreeName;
 

@@ -343,7 +343,7 @@ namespace DravoVia
             _entity = ent;
             _numberToAppend = numberToAppend;
             _oldName = ent.TreeName;
-            _oldPos = step.Children.IndexOf((XcEntity)ent);
+            _oldPos = step.Children.IndexOf(ent);
         }
 
         public override void Execute()

@@ -348,7 +348,7 @@ namespace DravoVia
 
 				foreach (XcGeometryGroup surfaceInfo in GetLayer().Geometry.Where(x => x is XcGeometryGroup))
 				{
-					foreach (XcGeometry geom in (surfaceInfo as XcGeometryGroup).Geometry.Where(g => g.Tag == Res.Geom_SurfaceInfoTopText))
+					foreach (XcGeometry geom in surfaceInfo.Geometry.Where(g => g.Tag == Res.Geom_SurfaceInfoTopText))
 					{
 						geom.IsVisible = value;
 					}
@@ -367,7 +367,7 @@ namespace DravoVia
 
 				foreach (XcGeometryGroup surfaceInfo in GetLayer().Geometry.Where(x => x is XcGeometryGroup))
 				{
-					foreach (XcGeometry geom in (surfaceInfo as XcGeometryGroup).Geometry.Where(g => g.Tag == Res.Geom_MarkEnd))
+					foreach (XcGeometry geom in surfaceInfo.Geometry.Where(g => g.Tag == Res.Geom_MarkEnd))
 					{
 						geom.IsVisible = value;
 					}

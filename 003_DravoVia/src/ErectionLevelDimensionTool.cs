@@ -84,7 +84,7 @@ namespace DravoVia
             List<XcEntity> concretes = blockouts[_selectedLevelIndex].Children.Where(a => a.EntityType == eStWpcEEntityType.BlockoutInstance).ToList();
             
             XcLine xcLine = new XcLine(line.Points[0], line.Points[1]);
-            var boundedConcretes = concretes.Where(a => GeomUtils.LineBoxIntersect2d((XcLine)xcLine, (XcBox)a.Geometry.GetExtents())).ToList();
+            var boundedConcretes = concretes.Where(a => GeomUtils.LineBoxIntersect2d(xcLine, (XcBox)a.Geometry.GetExtents())).ToList();
             if (boundedConcretes.Count == 0)
                 return;
 
@@ -148,7 +148,7 @@ namespace DravoVia
             var tree = _mainVM.ActiveDoc.GetTree(eTreeStyle.Layout);
             foreach (var blockout in tree.Items) {
                 if (blockout.ImgSource == "Level3D") {
-                    blockouts.Add(blockout as XcEntity);
+                    blockouts.Add(blockout);
                     LevelNames.Add(blockout.TreeName);
                 }
             }

@@ -46,7 +46,7 @@ namespace DravoVia
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"/XaRa/Help/Images");
 
             //get main window
-            Ribbon ribbon = ((System.Windows.Controls.DockPanel)((ContentControl)System.Windows.Application.Current.MainWindow).Content).Children[0] as Ribbon;
+            Ribbon ribbon = ((System.Windows.Controls.DockPanel)System.Windows.Application.Current.MainWindow.Content).Children[0] as Ribbon;
 
             //create h1 nodes for main tabs
             HtmlNode ribbonTag = doc.CreateElement("ribboncontent");

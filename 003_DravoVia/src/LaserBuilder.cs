@@ -293,7 +293,7 @@ namespace DravoVia
             prefs.MinBlockoutLengthFeet = MainVM.Settings.UserSettings.MinBlockoutLengthFeet;
             prefs.MinBlockoutWidthFeet = MainVM.Settings.UserSettings.MinBlockoutWidthFeet;
 
-            ConcreteInfo c = ConcreteInfoManager.GetConcreteInfo(ent, prefs, (ConcurrentDictionary<Guid, ConcreteInfo>)null);
+            ConcreteInfo c = ConcreteInfoManager.GetConcreteInfo(ent, prefs, null);
 
             if (c == null || !c.TopPass)
             {
@@ -661,7 +661,7 @@ namespace DravoVia
             ConcreteInfoPrefs prefs = new ConcreteInfoPrefs();
             prefs.MinBlockoutLengthFeet = MainVM.Settings.UserSettings.MinBlockoutLengthFeet;
             prefs.MinBlockoutWidthFeet = MainVM.Settings.UserSettings.MinBlockoutWidthFeet;
-            ConcreteInfo ci = ConcreteInfoManager.GetConcreteInfo(dds_top_ent, prefs, (ConcurrentDictionary<Guid, ConcreteInfo>)null);
+            ConcreteInfo ci = ConcreteInfoManager.GetConcreteInfo(dds_top_ent, prefs, null);
             List<XcLines> dds_cutouts = ci.GetConcreteNotches();
             XcVector3[] extentPoints = extent.GetPoints();
             XcLine line1 = new XcLine(extentPoints[4], extentPoints[5]);

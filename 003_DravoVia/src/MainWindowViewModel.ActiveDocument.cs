@@ -359,7 +359,7 @@ namespace DravoVia
                             {
                                 if (geometry is XcModel)
                                 {
-                                    foreach (var mesh in (geometry as XcModel).Meshes)
+                                    foreach (var mesh in geometry.Meshes)
                                     {
                                         mesh.Origin = mesh.GetExtents(true).GetCenterPoint();
                                     }

@@ -618,7 +618,7 @@ namespace DravoVia
                 }
                 else if (_mainVM.ViewManager.MouseOverHit.Geometry is XcFace face)
                 {
-                    XcVector3 normal = ((XcFace)(face)).GetFacingDirection(false);
+                    XcVector3 normal = face.GetFacingDirection(false);
                     _secondCoplanarVector = normal;
                     XcVector3 axis1 = XcVector3.UnitX;
                     if (!GeomUtils.VectorEqualsOrOpposite(XcVector3.UnitZ, normal))

@@ -138,7 +138,7 @@ public class PlantViewTool(MainWindowViewModel mainVM) : ToolBase(mainVM, eLicen
 
                                     foreach (XcMesh mesh in jobModel.Meshes)
                                     {
-                                        XcGeometry geo = mesh as XcGeometry;
+                                        XcGeometry geo = mesh;
                                         geo.Transform = geo.Transform * translation * rotation * move;
                                     }
 

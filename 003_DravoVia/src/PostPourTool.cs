@@ -66,7 +66,7 @@ namespace DravoVia
                     if (e.Geometry is XcLines lines)
                     {
                         var clone = LaserBuilder.CreateLaserEntity("To Cut", _mainVM.ActiveDoc);
-                        clone.Geometry = (XcGeometry)lines.Clone();
+                        clone.Geometry = lines.Clone();
                         step.AddMoveChild(clone);
                         _mainVM.LaserManager.LaserLayer.Geometry.Add(clone.Geometry);
                     }
@@ -251,7 +251,7 @@ namespace DravoVia
                                         if (iZ < max && fZ < max)
                                         {
                                             var clone = LaserBuilder.CreateLaserEntity("To Cut", _mainVM.ActiveDoc);
-                                            clone.Geometry = (XcGeometry)l.Clone();
+                                            clone.Geometry = l.Clone();
                                             step.AddMoveChild(clone);
                                             _mainVM.LaserManager.LaserLayer.Geometry.Add(clone.Geometry);
                                         }
@@ -316,7 +316,7 @@ namespace DravoVia
                                 if (l.Points.First().Z >= v && l.Points.Last().Z >= v2)
                                 {
                                     var clone = LaserBuilder.CreateLaserEntity("To Cut", _mainVM.ActiveDoc);
-                                    clone.Geometry = (XcGeometry)l.Clone();
+                                    clone.Geometry = l.Clone();
                                     step.AddMoveChild(clone);
                                     _mainVM.LaserManager.LaserLayer.Geometry.Add(clone.Geometry);
                                 }

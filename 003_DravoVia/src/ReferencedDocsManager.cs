@@ -213,7 +213,7 @@ namespace DravoVia {
                 if (doc.IfcDoc.Geometry.ContainsKey(p.id)) {
                     var geom = doc.IfcDoc.Geometry[p.id];
                     if (geom is XcModel) {
-                        foreach (var pr in (geom as XcModel).Meshes) {
+                        foreach (var pr in geom.Meshes) {
                             SetProductColor(p, pr);
                         }
                     }
@@ -224,7 +224,7 @@ namespace DravoVia {
                         || p is IfcReinforcingMesh
                         || XcUtils.IsCageRebar(p)) {
                         if (geom is XcModel) {
-                            foreach (var m in (geom as XcModel).Meshes) {
+                            foreach (var m in geom.Meshes) {
                                 m.Origin = m.GetExtents(true).GetCenterPoint();
                             }
                         }

@@ -471,10 +471,10 @@ namespace DravoVia
                 {
                     if ((object)line != (object)segment)
                     {
-                        if (!GeomUtils.VectorEqualsOrOpposite(((XcLine)line).Direction, ((XcLine)segment).Direction))
+                        if (!GeomUtils.VectorEqualsOrOpposite(((XcLine)line).Direction, segment.Direction))
                         {
-                            XcVector3 ptl = GeomUtils.isect_line_plane_v3(((XcLine)segment).StartPoint, ((XcLine)segment).EndPoint, mainPlane.Origin, mainPlane.Normal, false);
-                            if (GeomUtils.IsPointOnLine(ptl, ((XcLine)segment)) && GeomUtils.IsPointOnLine(ptl, ((XcLine)line)))
+                            XcVector3 ptl = GeomUtils.isect_line_plane_v3(segment.StartPoint, segment.EndPoint, mainPlane.Origin, mainPlane.Normal, false);
+                            if (GeomUtils.IsPointOnLine(ptl, segment) && GeomUtils.IsPointOnLine(ptl, ((XcLine)line)))
                             {
                                 if (!retval.Any(a => GeomUtils.VectorEquals(a, ptl)))
                                     retval.Add(ptl);

@@ -15,7 +15,7 @@ public partial class ShippingTool : ToolBase
     if (activeDoc == null || activeDoc.GetDocType() != eDocType.UnNesting)
     {
       this._mainVM.DisplayMessage(ale.jnh("", 60366));
-      return (XcEntity) null;
+      return null;
     }
     if (activeDoc.ActiveTree.Style != eTreeStyle.UnNestHandling)
       activeDoc.SetTree(eTreeStyle.UnNestHandling);
@@ -85,7 +85,7 @@ public partial class ShippingTool : ToolBase
     if (activeDoc == null || activeDoc.GetDocType() != eDocType.UnNesting)
     {
       this._mainVM.DisplayMessage(ale.jnh("", 59070));
-      return (XcEntity) null;
+      return null;
     }
     if (activeDoc.ActiveTree.Style != eTreeStyle.UnNestHandling)
       activeDoc.SetTree(eTreeStyle.UnNestHandling);
@@ -94,13 +94,13 @@ public partial class ShippingTool : ToolBase
     if (selectedEntity == null)
     {
       this._mainVM.DisplayMessage(ale.jnh("", 62632));
-      return (XcEntity) null;
+      return null;
     }
     XcEntity xcEntity1 = TryToFindItem(selectedEntity, true, true, ale.jnh("", 61189));
     if (xcEntity1 == null)
     {
       this._mainVM.DisplayMessage(ale.jnh("", 62632));
-      return (XcEntity) null;
+      return null;
     }
     XcEntity xcEntity2 = new XcEntity(activeDoc);
     xcEntity2.ImgSource = ale.jnh("", 58582);
@@ -139,7 +139,7 @@ public partial class ShippingTool : ToolBase
     else
     {
       this._mainVM.DisplayMessage(ale.jnh("", 60950));
-      return (XcEntity) null;
+      return null;
     }
     xcEntity1.AddMoveChild(xcEntity2);
     return xcEntity2;

@@ -399,7 +399,7 @@ namespace DravoVia
           }
           TreeBuilder.AttachGeometry(newdoc);
           List<XcEntity> treeitems = newdoc.Trees.Where(w => w.Style == eTreeStyle.Simple).FirstOrDefault().GetFlatTreeItems();
-          XcMatrix matrix = ((XcGeometry)((XcModel)XcUtils.GetPAConcreteEntity(treeitems).Geometry).Meshes[0]).InvertedTransform;
+          XcMatrix matrix = ((XcModel)XcUtils.GetPAConcreteEntity(treeitems).Geometry).Meshes[0].InvertedTransform;
 
           foreach (XcEntity entity in treeitems)
           {

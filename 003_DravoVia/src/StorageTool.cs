@@ -266,7 +266,7 @@ namespace DravoVia
                     float cogZ = float.Parse(propZ.Value);
 
                     XcVector3 globalCog = new XcVector3(cogX, cogY, cogZ);
-                    globalCog = XcVector3.TransformPosition(globalCog, (((paConcEntity.Geometry as XcModel).Meshes[0] as XcMesh) as XcGeometry).Transform);
+                    globalCog = XcVector3.TransformPosition(globalCog, (paConcEntity.Geometry as XcModel).Meshes[0].Transform);
                     offsetPocketHeight = -Math.Abs((ext.MaxY - ext.MinY) / 2 - globalCog.Y);
                 }
             }
@@ -657,7 +657,7 @@ namespace DravoVia
             mark.HasLeader = false;
             mark.AnnotationOutlineType = eAnnotationOutlineType.ROUNDED;
             mark.IsBillboard = true;
-            mark.OutlineStartPoint = (connectionFace as XcGeometry).GetExtents(true).GetCenterPoint();
+            mark.OutlineStartPoint = connectionFace.GetExtents(true).GetCenterPoint();
             mark.RelativeFaceDirection = (connectionFace.GetFacingDirection(false).Normalized());
             _mainVM.Refresh();
         }

@@ -735,7 +735,7 @@ namespace DravoVia
                         if (ent.Geometry is XcModel me && me.Meshes != null && me.Meshes.Count > 0)
                         {
                             List<XcFace> faces2 = faceDictionary[ent.Guid];
-                            XcMatrix mWS = (me.Meshes[0] as XcMesh).Transform;
+                            XcMatrix mWS = me.Meshes[0].Transform;
 
                             foreach (XcFace face in faces2)
                             {

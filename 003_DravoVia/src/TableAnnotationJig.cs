@@ -123,7 +123,7 @@ public class TableAnnotationJig : JigBase
             if (activeEnt.Geometry is XcTableAnnotation table)
             {
                 _completedEntity = activeEnt;
-                string textSizeString = Constants.GetTextSizeFromValue((table as XcLeaderedGeometry).TextHeightMultiplier);
+                string textSizeString = Constants.GetTextSizeFromValue(table.TextHeightMultiplier);
                 _selectedTextSize = textSizeString;
                 DataView = new DataView(DravoVia.Geometry.GeomUtils.GetCreateDataTable(table.Table));
                 CreateWindow(activeEnt);

@@ -75,7 +75,7 @@ namespace DravoVia
                 child = parent;
                 parent = child.Parent;
             }
-            path.Add(((this.treeView.Items as CollectionView).IndexOf(child)));
+            path.Add(this.treeView.Items.IndexOf(child));
             path.Reverse();
             return path.ToArray();
         }

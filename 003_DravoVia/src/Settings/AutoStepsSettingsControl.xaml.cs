@@ -24,10 +24,10 @@ namespace DravoVia.Settings
                 return;
             if (settings.SelectedStepRule != null)
             {
-                if (settings.StepRules.Any<StepRule>((Func<StepRule, bool>)(f => f != settings.SelectedStepRule && f.Name == this.boxName.Text)))
-                    this.boxName.Foreground = (Brush)new SolidColorBrush(Colors.Red);
+                if (settings.StepRules.Any<StepRule>(f => f != settings.SelectedStepRule && f.Name == this.boxName.Text))
+                    this.boxName.Foreground = new SolidColorBrush(Colors.Red);
                 else
-                    this.boxName.Foreground = (Brush)(SolidColorBrush)this.FindResource((object)SystemColors.ControlTextBrushKey);
+                    this.boxName.Foreground = (SolidColorBrush)this.FindResource(SystemColors.ControlTextBrushKey);
             }
         }
 
@@ -36,7 +36,7 @@ namespace DravoVia.Settings
             AutoStepsSettings settings = (this.DataContext as XcSettings)?.AutoStepsSettings;
             if (settings == null)
                 return;
-            settings.SelectedStepRule?.OpenWindowCommand.DoExecute((object)null);
+            settings.SelectedStepRule?.OpenWindowCommand.DoExecute(null);
             e.Handled = true;
         }
     }

@@ -61,7 +61,7 @@ namespace DravoVia.Settings
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(BorderSettings));
                 FileStream fileStream = new FileStream(path1, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                BorderSettings borderSettings = (BorderSettings)xmlSerializer.Deserialize((Stream)fileStream);
+                BorderSettings borderSettings = (BorderSettings)xmlSerializer.Deserialize(fileStream);
                 fileStream.Close();
                 fileStream.Dispose();
                 this.BottomLeftNote = borderSettings.BottomLeftNote;
@@ -86,8 +86,8 @@ namespace DravoVia.Settings
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(BorderSettings));
-                TextWriter textWriter = (TextWriter)new StreamWriter(path1);
-                xmlSerializer.Serialize(textWriter, (object)this);
+                TextWriter textWriter = new StreamWriter(path1);
+                xmlSerializer.Serialize(textWriter, this);
                 textWriter.Close();
             }
             catch (Exception ex)

@@ -99,7 +99,7 @@ namespace DravoVia.Settings
 
         public void DeleteClosingNoteLink()
         {
-            this._notelink = (string)null;
+            this._notelink = null;
             this.FirePropertyChanged("NoteLink");
         }
 
