@@ -262,16 +262,16 @@ namespace DravoVia
             if (items.ImgSource == "pack://application:,,,/XceleRAYtor;component/Images/Zone9.ico")
             {
                 DataColumn newColumn = dy.Columns.Add();
-                string stuff = items.Parent.TreeName +@" \ " +items.TreeName;
-                stuff = stuff.Trim();
-                if (stuff.Contains("Zone") )
+                string columnName = items.Parent.TreeName +@" \ " +items.TreeName;
+                columnName = columnName.Trim();
+                if (columnName.Contains("Zone") )
                 {
-                    stuff = stuff.Replace("Zone", "");
-                    newColumn.ColumnName = stuff;
+                    columnName = columnName.Replace("Zone", "");
+                    newColumn.ColumnName = columnName;
                 }
                 else
                 {
-                    newColumn.ColumnName = stuff;
+                    newColumn.ColumnName = columnName;
                 }
              
                 newRowzoneByMarks[newColumn] = 0;
@@ -324,16 +324,16 @@ namespace DravoVia
                 if (items.ImgSource == "pack://application:,,,/XceleRAYtor;component/Images/Icon44.ico")
                 {
                     DataColumn newColumn = dy.Columns.Add();
-                    string stuff = items.Parent.TreeName + @" \ " + items.TreeName;
-                    stuff = stuff.Trim();
-                    if (stuff.Contains("Zone"))
+                    string columnName = items.Parent.TreeName + @" \ " + items.TreeName;
+                    columnName = columnName.Trim();
+                    if (columnName.Contains("Zone"))
                     {
-                        stuff = stuff.Replace("Zone", "");
-                        newColumn.ColumnName = stuff;
+                        columnName = columnName.Replace("Zone", "");
+                        newColumn.ColumnName = columnName;
                     }
                     else
                     {
-                        newColumn.ColumnName = stuff;
+                        newColumn.ColumnName = columnName;
                     }
 
                     //INSERT ALL PRODUCT CODES
@@ -361,7 +361,7 @@ namespace DravoVia
 
                                         newRow["Product Code"] = RightCode.ProductCode;
                                         
-                                        newRow[stuff] = RightCode.ProductMinutes;
+                                        newRow[columnName] = RightCode.ProductMinutes;
 
                                         dy.Rows.Add(newRow);
 
@@ -370,16 +370,16 @@ namespace DravoVia
                                     else
                                     {
                                   
-                                        string stepTwo = newRow[stuff].ToString();
+                                        string stepTwo = newRow[columnName].ToString();
                                         double tempTime = RightCode.ProductMinutes;
                                         if (!string.IsNullOrEmpty(stepTwo))
                                         {
                                                tempTime += double.Parse(stepTwo);
-                                              newRow[stuff] = tempTime;
+                                              newRow[columnName] = tempTime;
                                         }
                                         else
                                         {
-                                              newRow[stuff] = tempTime;
+                                              newRow[columnName] = tempTime;
                                         }
 
                                             
@@ -700,16 +700,16 @@ namespace DravoVia
                         if (items.ImgSource == "pack://application:,,,/XceleRAYtor;component/Images/Icon44.ico")
                         {
                             DataColumn newColumn = dy.Columns.Add();
-                            string stuff = items.Parent.TreeName + @" \ " + items.TreeName;
-                            stuff = stuff.Trim();
-                            if (stuff.Contains("Zone"))
+                            string columnName = items.Parent.TreeName + @" \ " + items.TreeName;
+                            columnName = columnName.Trim();
+                            if (columnName.Contains("Zone"))
                             {
-                                stuff = stuff.Replace("Zone", "");
-                                newColumn.ColumnName = stuff;
+                                columnName = columnName.Replace("Zone", "");
+                                newColumn.ColumnName = columnName;
                             }
                             else
                             {
-                                newColumn.ColumnName = stuff;
+                                newColumn.ColumnName = columnName;
                             }
 
                             //INSERT ALL PRODUCT CODES
@@ -737,7 +737,7 @@ namespace DravoVia
 
                                                 newRow["Product Code"] = RightCode.ProductCode;
 
-                                                newRow[stuff] = RightCode.ProductMinutes;
+                                                newRow[columnName] = RightCode.ProductMinutes;
 
                                                 dy.Rows.Add(newRow);
 
@@ -746,16 +746,16 @@ namespace DravoVia
                                             else
                                             {
 
-                                                string stepTwo = newRow[stuff].ToString();
+                                                string stepTwo = newRow[columnName].ToString();
                                                 double tempTime = RightCode.ProductMinutes;
                                                 if (!string.IsNullOrEmpty(stepTwo))
                                                 {
                                                     tempTime += double.Parse(stepTwo);
-                                                    newRow[stuff] = tempTime;
+                                                    newRow[columnName] = tempTime;
                                                 }
                                                 else
                                                 {
-                                                    newRow[stuff] = tempTime;
+                                                    newRow[columnName] = tempTime;
                                                 }
 
 

@@ -27,22 +27,22 @@ namespace DravoVia.Settings
 
         private void DataGrid_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e)
         {
-            var thing = (e.EditingElement as TextBox).Text.ToLower().Replace("abs(", "abs(");
-            thing = thing.Replace("exp(", "abs(");
-            thing = thing.Replace("x(", "abs(");
-            thing = thing.Replace("val(", "abs(");
-            if (thing.Contains("@"))
+            var formula = (e.EditingElement as TextBox).Text.ToLower().Replace("abs(", "abs(");
+            formula = formula.Replace("exp(", "abs(");
+            formula = formula.Replace("x(", "abs(");
+            formula = formula.Replace("val(", "abs(");
+            if (formula.Contains("@"))
             {
-                int start = thing.IndexOf('@');
-                int last = thing.LastIndexOf('@');
+                int start = formula.IndexOf('@');
+                int last = formula.LastIndexOf('@');
                 if (start != last)
                 {
-                    thing = thing.Replace(thing.Substring(start, (last - start) + 1), "");
+                    formula = formula.Replace(formula.Substring(start, (last - start) + 1), "");
                 }
             }
             try
             {
-                StringToFormula.Eval(thing);
+                StringToFormula.Eval(formula);
                 e.Row.Foreground = (SolidColorBrush)FindResource(SystemColors.ControlTextBrushKey);
             }
             catch

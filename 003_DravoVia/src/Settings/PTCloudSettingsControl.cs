@@ -7,7 +7,7 @@ namespace DravoVia.Settings
 {
     public partial class PTCloudSettingsControl : UserControl
     {
-        string test = "";
+        string loginLabelText = "";
         string loginInfo = "";
 
         public PTCloudSettingsControl()
@@ -119,7 +119,7 @@ namespace DravoVia.Settings
 
         private void UpdateMicrosoftLoginInfo()
         {
-            test = "App is registered for Microsoft Authenticator use";
+            loginLabelText = "App is registered for Microsoft Authenticator use";
             if (((UserSettings)base.DataContext).PTCUseMicrosoftLogin)
             {
                 string mLoginInfo = "";
@@ -137,10 +137,10 @@ namespace DravoVia.Settings
                 }
                 if (!mLoginInfo.IsNullOrEmpty())
                 {
-                    test = "User Logged In:\n" + mLoginInfo;
+                    loginLabelText = "User Logged In:\n" + mLoginInfo;
                 }
             }
-            MSLoginLabel.Text = test;
+            MSLoginLabel.Text = loginLabelText;
         }
 
         private void MSReset_Click(object sender, RoutedEventArgs e)
