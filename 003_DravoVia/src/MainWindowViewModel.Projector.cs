@@ -242,7 +242,7 @@ namespace DravoVia
         /// <summary>
         /// Looks for a running instance of the Projektor process under each of its known process names
         /// </summary>
-        private Process[] getRunningProcessektor()
+        private Process[] GetRunningProjektorProcesses()
         {
             Process[] processes = Process.GetProcessesByName("PROJEKTOR");
             if (processes.Length == 0)
@@ -864,7 +864,7 @@ namespace DravoVia
         }
         public bool? CheckRunProjektor()
         {
-            Process[] processes = getRunningProcessektor();
+            Process[] processes = GetRunningProjektorProcesses();
 
             if (processes.Length == 0)
             {
@@ -900,7 +900,7 @@ namespace DravoVia
         }
         public void StopProjektor()
         {
-            Process[] processes = getRunningProcessektor();
+            Process[] processes = GetRunningProjektorProcesses();
             if (processes.Length != 0)
             {
                 // Close or kill each process
@@ -1105,7 +1105,7 @@ namespace DravoVia
 
             var sw = new Stopwatch();
             sw.Start();
-            while (getRunningProcessektor().Length != 0)
+            while (GetRunningProjektorProcesses().Length != 0)
             {
                 if (sw.ElapsedMilliseconds > 10000)
                 {
@@ -1128,21 +1128,21 @@ namespace DravoVia
                 Mouse.OverrideCursor = Cursors.Arrow;
                 return;
             }
-            while (getRunningProcessektor().Length == 0)
+            while (GetRunningProjektorProcesses().Length == 0)
             {
                 //wait until projektor starts
             }
             StopProjection();
             Thread.Sleep(600);
             StopProjektor();
-            while (getRunningProcessektor().Length != 0)
+            while (GetRunningProjektorProcesses().Length != 0)
             {
                 //wait until projektor closes
             }
 
             try
             {
-                NewUDP baseUdp = new NewUDP(8500, _mainWindow.Settings.ProjectorSettings, true);
+                NewUDP baseUdp = new NewUDP(ProjectorSettings.ListenPort, _mainWindow.Settings.ProjectorSettings, true);
                 List<int> ids = new List<int>();
                 List<byte[]> receivedBytes = null;
                 for (int i = 0; i < _mainWindow.Settings.UserSettings.NumberOfAttempts; i++)
@@ -1152,7 +1152,7 @@ namespace DravoVia
                         byte[] b = new byte[2];
                         b[0] = (byte)(id + 128);
                         b[1] = 0x10;
-                        baseUdp.Send(b, _selectedProjector.IP, 8501, 8505);
+                        baseUdp.Send(b, _selectedProjector.IP, ProjectorSettings.SendPort, ProjectorSettings.ProjectorPort);
                         Thread.Sleep(50);
                     }
 
@@ -1214,7 +1214,7 @@ namespace DravoVia
             p.StartInfo = new ProcessStartInfo(_mainWindow.Settings.UserSettings.ProjektorPath);
             p.StartInfo.UseShellExecute = true;
             p.Start();
-            while (getRunningProcessektor().Length == 0)
+            while (GetRunningProjektorProcesses().Length == 0)
             {
                 //wait until projektor starts
             }
