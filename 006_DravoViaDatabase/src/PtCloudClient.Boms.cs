@@ -12,20 +12,20 @@ public partial class PtCloudClient
 {
 	public async Task<PTCreateOrEditBOMDto> CreateOrEditBOMAsync(PTCreateOrEditBOMDto body, CancellationToken cancellationToken)
 	{
-		HttpClient httpClient = this.alv;
+		HttpClient httpClient = this._httpClient;
 		bool disposeClient = false;
 		try
 		{
 			using HttpRequestMessage request = new HttpRequestMessage();
-			StringContent content = new StringContent(JsonConvert.SerializeObject(body, alw.Value));
+			StringContent content = new StringContent(JsonConvert.SerializeObject(body, _settings.Value));
 			content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(agd.anns("", 57548));
 			request.Content = content;
 			request.Method = new HttpMethod(agd.anns("", 61734));
 			request.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 58035)));
 			StringBuilder urlBuilder_ = new StringBuilder();
-			if (!string.IsNullOrEmpty(this.alt))
+			if (!string.IsNullOrEmpty(this._baseUrl))
 			{
-				urlBuilder_.Append(this.alt);
+				urlBuilder_.Append(this._baseUrl);
 			}
 			urlBuilder_.Append(agd.anns("", 61927));
 			string url = urlBuilder_.ToString();
@@ -76,7 +76,7 @@ public partial class PtCloudClient
 
 	public async Task<PTDelBOMInput> DeleteBOMAsync(long? bOMId, IEnumerable<long>? pTStandardMetaDataId, bool? isExternalStandardPTMetadataIds, long? standardPartId, string? sourceBomNumber, bool? getEffectivePartBomVersion, int? projectId, long? userIds, CancellationToken cancellationToken)
 	{
-		HttpClient httpClient = this.alv;
+		HttpClient httpClient = this._httpClient;
 		bool disposeClient = false;
 		try
 		{
@@ -84,53 +84,53 @@ public partial class PtCloudClient
 			request.Method = new HttpMethod(agd.anns("", 60134));
 			request.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 58783)));
 			StringBuilder urlBuilder_ = new StringBuilder();
-			if (!string.IsNullOrEmpty(this.alt))
+			if (!string.IsNullOrEmpty(this._baseUrl))
 			{
-				urlBuilder_.Append(this.alt);
+				urlBuilder_.Append(this._baseUrl);
 			}
 			urlBuilder_.Append(agd.anns("", 57912));
 			urlBuilder_.Append('?');
 			if (bOMId.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 62187))).Append('=').Append(Uri.EscapeDataString(this.alz(bOMId, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 62187))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(bOMId, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (pTStandardMetaDataId != null)
 			{
 				foreach (long item in pTStandardMetaDataId)
 				{
-					urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63645))).Append('=').Append(Uri.EscapeDataString(this.alz(item, CultureInfo.InvariantCulture)))
+					urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63645))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(item, CultureInfo.InvariantCulture)))
 						.Append('&');
 				}
 			}
 			if (isExternalStandardPTMetadataIds.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63667))).Append('=').Append(Uri.EscapeDataString(this.alz(isExternalStandardPTMetadataIds, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63667))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(isExternalStandardPTMetadataIds, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (standardPartId.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 61182))).Append('=').Append(Uri.EscapeDataString(this.alz(standardPartId, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 61182))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(standardPartId, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (sourceBomNumber != null)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58276))).Append('=').Append(Uri.EscapeDataString(this.alz(sourceBomNumber, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58276))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(sourceBomNumber, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (getEffectivePartBomVersion.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63623))).Append('=').Append(Uri.EscapeDataString(this.alz(getEffectivePartBomVersion, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63623))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(getEffectivePartBomVersion, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (projectId.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 57953))).Append('=').Append(Uri.EscapeDataString(this.alz(projectId, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 57953))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(projectId, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (userIds.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58212))).Append('=').Append(Uri.EscapeDataString(this.alz(userIds, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58212))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(userIds, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			urlBuilder_.Length--;
@@ -182,7 +182,7 @@ public partial class PtCloudClient
 
 	public async Task<ICollection<PTGetBOMDto>> GetAllBOMsAsync(EPTActiveState state, string? search, long? projectID, bool? extToKicadBom, int? numBomVersions, int? numPartRevisions, long? pTStandardMetaDataId, long? standardPartId, string? sourceBomNumber, DateTimeOffset? maxModificationTimeMetaDataId, int? numPartBomLevels, long? requestingUserId, CancellationToken cancellationToken)
 	{
-		HttpClient httpClient = this.alv;
+		HttpClient httpClient = this._httpClient;
 		bool disposeClient = false;
 		try
 		{
@@ -190,58 +190,58 @@ public partial class PtCloudClient
 			request.Method = new HttpMethod(agd.anns("", 62838));
 			request.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 58035)));
 			StringBuilder urlBuilder_ = new StringBuilder();
-			if (!string.IsNullOrEmpty(this.alt))
+			if (!string.IsNullOrEmpty(this._baseUrl))
 			{
-				urlBuilder_.Append(this.alt);
+				urlBuilder_.Append(this._baseUrl);
 			}
 			urlBuilder_.Append(agd.anns("", 60669));
 			urlBuilder_.Append('?');
-			urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58838))).Append('=').Append(Uri.EscapeDataString(this.alz(state, CultureInfo.InvariantCulture)))
+			urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58838))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(state, CultureInfo.InvariantCulture)))
 				.Append('&');
 			if (search != null)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58726))).Append('=').Append(Uri.EscapeDataString(this.alz(search, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 58726))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(search, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (projectID.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 57590))).Append('=').Append(Uri.EscapeDataString(this.alz(projectID, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 57590))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(projectID, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (extToKicadBom.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 62929))).Append('=').Append(Uri.EscapeDataString(this.alz(extToKicadBom, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 62929))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(extToKicadBom, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (numBomVersions.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 62100))).Append('=').Append(Uri.EscapeDataString(this.alz(numBomVersions, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 62100))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(numBomVersions, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (numPartRevisions.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63629))).Append('=').Append(Uri.EscapeDataString(this.alz(numPartRevisions, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63629))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(numPartRevisions, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (pTStandardMetaDataId.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63645))).Append('=').Append(Uri.EscapeDataString(this.alz(pTStandardMetaDataId, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 63645))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(pTStandardMetaDataId, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (maxModificationTimeMetaDataId.HasValue)
 			{
 				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 61565))).Append('=')
-					.Append(Uri.EscapeDataString(this.alz(maxModificationTimeMetaDataId, CultureInfo.InvariantCulture)))
+					.Append(Uri.EscapeDataString(this.ConvertToString(maxModificationTimeMetaDataId, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (numPartBomLevels.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 61042))).Append('=').Append(Uri.EscapeDataString(this.alz(numPartBomLevels, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 61042))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(numPartBomLevels, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			if (requestingUserId.HasValue)
 			{
-				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 57999))).Append('=').Append(Uri.EscapeDataString(this.alz(requestingUserId, CultureInfo.InvariantCulture)))
+				urlBuilder_.Append(Uri.EscapeDataString(agd.anns("", 57999))).Append('=').Append(Uri.EscapeDataString(this.ConvertToString(requestingUserId, CultureInfo.InvariantCulture)))
 					.Append('&');
 			}
 			urlBuilder_.Length--;

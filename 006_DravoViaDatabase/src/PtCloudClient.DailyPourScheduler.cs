@@ -8,7 +8,7 @@ namespace DravoVia.Database
     {
         public virtual async global::System.Threading.Tasks.Task<PTDailyPourSchedulerSummaryDto> DailyPourScheduler_SummaryAsync(EPTActiveState eptActiveState, long? sumTotalVolume, global::System.DateTimeOffset? firstDeliveryTime, bool? isStartedDelivering, long? scheduledVolume, global::System.DateTimeOffset? lastDeliveryTime, int? numberOfScheduledDeliveries, long? actualVolume, global::System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = this.alv;
+            var client_ = this._httpClient;
             var disposeClient_ = false;
             try
             {
@@ -18,24 +18,24 @@ namespace DravoVia.Database
                     request_.Headers.Accept.Add(global::System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
 
                     var urlBuilder_ = new global::System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(this.alt)) urlBuilder_.Append(this.alt);
+                    if (!string.IsNullOrEmpty(this._baseUrl)) urlBuilder_.Append(this._baseUrl);
                     urlBuilder_.Append("api/PTCloud/DailyPourScheduler/Summary");
                     urlBuilder_.Append('?');
-                    urlBuilder_.Append(global::System.Uri.EscapeDataString("EptActiveState")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)eptActiveState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(global::System.Uri.EscapeDataString("EptActiveState")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)eptActiveState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (sumTotalVolume != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("SumTotalVolume")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)sumTotalVolume, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("SumTotalVolume")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)sumTotalVolume, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (firstDeliveryTime != null)
                         urlBuilder_.Append(global::System.Uri.EscapeDataString("FirstDeliveryTime")).Append('=').Append(global::System.Uri.EscapeDataString(firstDeliveryTime.Value.ToString("o", global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (isStartedDelivering != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("IsStartedDelivering")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)isStartedDelivering, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("IsStartedDelivering")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)isStartedDelivering, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (scheduledVolume != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("ScheduledVolume")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)scheduledVolume, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("ScheduledVolume")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)scheduledVolume, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (lastDeliveryTime != null)
                         urlBuilder_.Append(global::System.Uri.EscapeDataString("LastDeliveryTime")).Append('=').Append(global::System.Uri.EscapeDataString(lastDeliveryTime.Value.ToString("o", global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (numberOfScheduledDeliveries != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("NumberOfScheduledDeliveries")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)numberOfScheduledDeliveries, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("NumberOfScheduledDeliveries")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)numberOfScheduledDeliveries, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (actualVolume != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("ActualVolume")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)actualVolume, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("ActualVolume")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)actualVolume, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     urlBuilder_.Length--;
 
                     var url_ = urlBuilder_.ToString();
@@ -83,7 +83,7 @@ namespace DravoVia.Database
 
         public virtual async global::System.Threading.Tasks.Task<PTDailyPourSchedulingColorsDto> DailyPourScheduler_ColorsAsync(EPTActiveState eptActiveState, bool? includeProductionRate, int? deliveriesOnScreen, long? deliveriesOnJob, global::System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = this.alv;
+            var client_ = this._httpClient;
             var disposeClient_ = false;
             try
             {
@@ -93,16 +93,16 @@ namespace DravoVia.Database
                     request_.Headers.Accept.Add(global::System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
 
                     var urlBuilder_ = new global::System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(this.alt)) urlBuilder_.Append(this.alt);
+                    if (!string.IsNullOrEmpty(this._baseUrl)) urlBuilder_.Append(this._baseUrl);
                     urlBuilder_.Append("api/PTCloud/DailyPourScheduler/Colors");
                     urlBuilder_.Append('?');
-                    urlBuilder_.Append(global::System.Uri.EscapeDataString("EptActiveState")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)eptActiveState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(global::System.Uri.EscapeDataString("EptActiveState")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)eptActiveState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (includeProductionRate != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("IncludeProductionRate")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)includeProductionRate, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("IncludeProductionRate")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)includeProductionRate, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (deliveriesOnScreen != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("DeliveriesOnScreen")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)deliveriesOnScreen, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("DeliveriesOnScreen")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)deliveriesOnScreen, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (deliveriesOnJob != null)
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString("DeliveriesOnJob")).Append('=').Append(global::System.Uri.EscapeDataString(alz((object)deliveriesOnJob, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString("DeliveriesOnJob")).Append('=').Append(global::System.Uri.EscapeDataString(ConvertToString((object)deliveriesOnJob, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     urlBuilder_.Length--;
 
                     var url_ = urlBuilder_.ToString();

@@ -14,7 +14,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<DashboardOutput> GetDashBoardAsync(string tenantId, string loginId, System.Threading.CancellationToken cancellationToken)
         {
-            System.Net.Http.HttpClient httpClient = alv;
+            System.Net.Http.HttpClient httpClient = _httpClient;
             bool disposeClient = false;
             try
             {
@@ -23,22 +23,22 @@ namespace DravoVia.Database
                     httpRequestMessage.Method = new System.Net.Http.HttpMethod(agd.anns("\0\0\0\0砸㌨頴餶牉", 57859u));
                     httpRequestMessage.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("\0\0\0ᄐť볜븈Ⱆᑐ䴒㬔劖郘㘚䬜ᔞ瘠㈢╤ﰦ庨멪", 59898u)));
                     StringBuilder stringBuilder = new StringBuilder();
-                    if (!string.IsNullOrEmpty(alt))
+                    if (!string.IsNullOrEmpty(_baseUrl))
                     {
-                        stringBuilder.Append(alt);
+                        stringBuilder.Append(_baseUrl);
                     }
 
                     stringBuilder.Append(agd.anns("\0\0\0\0\0ᰀ楂㄄腆@㈈萊 ㈌コ捐鰒炔㄄舖鐘荜癠", 57557u));
                     stringBuilder.Append('?');
                     if (tenantId != null)
                     {
-                        stringBuilder.Append(Uri.EscapeDataString(agd.anns("\0", 61054u))).Append('=').Append(Uri.EscapeDataString(alz(tenantId, System.Globalization.CultureInfo.InvariantCulture)))
+                        stringBuilder.Append(Uri.EscapeDataString(agd.anns("\0", 61054u))).Append('=').Append(Uri.EscapeDataString(ConvertToString(tenantId, System.Globalization.CultureInfo.InvariantCulture)))
                             .Append('&');
                     }
 
                     if (loginId != null)
                     {
-                        stringBuilder.Append(Uri.EscapeDataString(agd.anns("\0\0", 61606u))).Append('=').Append(Uri.EscapeDataString(alz(loginId, System.Globalization.CultureInfo.InvariantCulture)))
+                        stringBuilder.Append(Uri.EscapeDataString(agd.anns("\0\0", 61606u))).Append('=').Append(Uri.EscapeDataString(ConvertToString(loginId, System.Globalization.CultureInfo.InvariantCulture)))
                             .Append('&');
                     }
 
@@ -91,7 +91,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<string> GetDashBoardV2Async(string tenantId, System.Threading.CancellationToken cancellationToken)
         {
-            System.Net.Http.HttpClient httpClient = alv;
+            System.Net.Http.HttpClient httpClient = _httpClient;
             bool disposeClient = false;
             try
             {
@@ -100,16 +100,16 @@ namespace DravoVia.Database
                     httpRequestMessage.Method = new System.Net.Http.HttpMethod(agd.anns("\0\0\0ᘀᔄ楆效摊䅌ᙎ慐ᅒ", 61961u));
                     httpRequestMessage.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("\0\0\0ᄐť볜븈Ⱆᑐ䴒㬔劖郘㘚䬜ᔞ瘠㈢╤ﰦ庨멪", 59658u)));
                     StringBuilder stringBuilder = new StringBuilder();
-                    if (!string.IsNullOrEmpty(alt))
+                    if (!string.IsNullOrEmpty(_baseUrl))
                     {
-                        stringBuilder.Append(alt);
+                        stringBuilder.Append(_baseUrl);
                     }
 
                     stringBuilder.Append(agd.anns("\0\0\0\0搀ﱂ敄䵆缈熊敌踎預悒睔敖䵘ᱚ砜㵞啠跢䖤鹦㩨慪欬桮℠◲⩴⹶⅘嵚晜", 61265u));
                     stringBuilder.Append('?');
                     if (tenantId != null)
                     {
-                        stringBuilder.Append(Uri.EscapeDataString(agd.anns("", 63294u))).Append('=').Append(Uri.EscapeDataString(alz(tenantId, System.Globalization.CultureInfo.InvariantCulture)))
+                        stringBuilder.Append(Uri.EscapeDataString(agd.anns("", 63294u))).Append('=').Append(Uri.EscapeDataString(ConvertToString(tenantId, System.Globalization.CultureInfo.InvariantCulture)))
                             .Append('&');
                     }
 

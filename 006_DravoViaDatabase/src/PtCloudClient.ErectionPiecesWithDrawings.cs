@@ -35,7 +35,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<ICollection<PTErectionPieceDto>> GetAllErectionPiecesWithDrawingNumberAsync(EPTActiveState activeState, int? treeId, string? sortBy, long? contartCodeId, bool? isBom, long? campaignId, long? erectionScopeId, double? nettoWeightTon, IEnumerable<long>? bomGroupIds, EPTErectionPieceType pieceType, long? pageCampaignId, int? pageNumber, EPTErectionPieceSearchOption searchOption, IEnumerable<int>? statusIds, IEnumerable<long>? a1pIds, IEnumerable<long>? projectIds, IEnumerable<long>? buildingIds, IEnumerable<double>? buildingLevelIds, EPTErectionPieceSelectType selectType, bool? onlyRoots, EPTErectionPieceStartOption startOption, int? startOrder, long? startPageId, System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = alv;
+            var client_ = _httpClient;
             var disposeClient_ = false;
             try
             {
@@ -44,85 +44,85 @@ namespace DravoVia.Database
                 request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
 
                 var urlBuilder_ = new System.Text.StringBuilder();
-                if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                 urlBuilder_.Append("api/app/erection-piece/all-with-drawing?");
 
-                urlBuilder_.Append(System.Uri.EscapeDataString("ActiveState")).Append('=').Append(System.Uri.EscapeDataString(alz(activeState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder_.Append(System.Uri.EscapeDataString("ActiveState")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(activeState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (treeId != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("TreeId")).Append('=').Append(System.Uri.EscapeDataString(alz(treeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("TreeId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(treeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (sortBy != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("SortBy")).Append('=').Append(System.Uri.EscapeDataString(alz(sortBy, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("SortBy")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(sortBy, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (contartCodeId != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("ContactCodeId")).Append('=').Append(System.Uri.EscapeDataString(alz(contartCodeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("ContactCodeId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(contartCodeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (isBom != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("IsBOM")).Append('=').Append(System.Uri.EscapeDataString(alz(isBom, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("IsBOM")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(isBom, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (campaignId != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("CampaignId")).Append('=').Append(System.Uri.EscapeDataString(alz(campaignId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("CampaignId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(campaignId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (erectionScopeId != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("ErectionScopeId")).Append('=').Append(System.Uri.EscapeDataString(alz(erectionScopeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("ErectionScopeId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(erectionScopeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (nettoWeightTon != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("NettoWeightTon")).Append('=').Append(System.Uri.EscapeDataString(alz(nettoWeightTon, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("NettoWeightTon")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(nettoWeightTon, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (bomGroupIds != null)
                 {
-                    foreach (var item_ in bomGroupIds) { urlBuilder_.Append(System.Uri.EscapeDataString("BOMGroupIds")).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
+                    foreach (var item_ in bomGroupIds) { urlBuilder_.Append(System.Uri.EscapeDataString("BOMGroupIds")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
                 }
-                urlBuilder_.Append(System.Uri.EscapeDataString("PieceType")).Append('=').Append(System.Uri.EscapeDataString(alz(pieceType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder_.Append(System.Uri.EscapeDataString("PieceType")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(pieceType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (pageCampaignId != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("PageCampaignId")).Append('=').Append(System.Uri.EscapeDataString(alz(pageCampaignId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("PageCampaignId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(pageCampaignId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (pageNumber != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("PageNumber")).Append('=').Append(System.Uri.EscapeDataString(alz(pageNumber, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("PageNumber")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(pageNumber, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
-                urlBuilder_.Append(System.Uri.EscapeDataString("SearchOption")).Append('=').Append(System.Uri.EscapeDataString(alz(searchOption, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder_.Append(System.Uri.EscapeDataString("SearchOption")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(searchOption, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (statusIds != null)
                 {
-                    foreach (var item_2 in statusIds) { urlBuilder_.Append(System.Uri.EscapeDataString("StatusIds")).Append('=').Append(System.Uri.EscapeDataString(alz(item_2, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
+                    foreach (var item_2 in statusIds) { urlBuilder_.Append(System.Uri.EscapeDataString("StatusIds")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_2, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
                 }
                 if (a1pIds != null)
                 {
-                    foreach (var item_3 in a1pIds) { urlBuilder_.Append(System.Uri.EscapeDataString("A1PIds")).Append('=').Append(System.Uri.EscapeDataString(alz(item_3, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
+                    foreach (var item_3 in a1pIds) { urlBuilder_.Append(System.Uri.EscapeDataString("A1PIds")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_3, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
                 }
                 if (projectIds != null)
                 {
-                    foreach (var item_4 in projectIds) { urlBuilder_.Append(System.Uri.EscapeDataString("ProjectIds")).Append('=').Append(System.Uri.EscapeDataString(alz(item_4, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
+                    foreach (var item_4 in projectIds) { urlBuilder_.Append(System.Uri.EscapeDataString("ProjectIds")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_4, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
                 }
                 if (buildingIds != null)
                 {
-                    foreach (var item_5 in buildingIds) { urlBuilder_.Append(System.Uri.EscapeDataString("BuildingIds")).Append('=').Append(System.Uri.EscapeDataString(alz(item_5, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
+                    foreach (var item_5 in buildingIds) { urlBuilder_.Append(System.Uri.EscapeDataString("BuildingIds")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_5, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
                 }
                 if (buildingLevelIds != null)
                 {
-                    foreach (var item_6 in buildingLevelIds) { urlBuilder_.Append(System.Uri.EscapeDataString("BuildingLevelIds")).Append('=').Append(System.Uri.EscapeDataString(alz(item_6, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
+                    foreach (var item_6 in buildingLevelIds) { urlBuilder_.Append(System.Uri.EscapeDataString("BuildingLevelIds")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_6, System.Globalization.CultureInfo.InvariantCulture))).Append('&'); }
                 }
-                urlBuilder_.Append(System.Uri.EscapeDataString("SelectType")).Append('=').Append(System.Uri.EscapeDataString(alz(selectType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder_.Append(System.Uri.EscapeDataString("SelectType")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(selectType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (onlyRoots != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("OnlyRoots")).Append('=').Append(System.Uri.EscapeDataString(alz(onlyRoots, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("OnlyRoots")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(onlyRoots, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
-                urlBuilder_.Append(System.Uri.EscapeDataString("StartOption")).Append('=').Append(System.Uri.EscapeDataString(alz(startOption, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder_.Append(System.Uri.EscapeDataString("StartOption")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(startOption, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (startOrder != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("StartOrder")).Append('=').Append(System.Uri.EscapeDataString(alz(startOrder, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("StartOrder")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(startOrder, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (startPageId != null)
                 {
-                    urlBuilder_.Append(System.Uri.EscapeDataString("StartPageId")).Append('=').Append(System.Uri.EscapeDataString(alz(startPageId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("StartPageId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(startPageId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 urlBuilder_.Length--;
 
@@ -174,7 +174,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<PTCreateOrEditErectionPieceDto> GetErectionPieceCreationCopyAsync(System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = alv;
+            var client_ = _httpClient;
             var disposeClient_ = false;
             try
             {
@@ -183,7 +183,7 @@ namespace DravoVia.Database
                 request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
 
                 var urlBuilder_ = new System.Text.StringBuilder();
-                if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                 urlBuilder_.Append("api/app/erection-piece/erection-piece-creation-copy");
 
                 var url_ = urlBuilder_.ToString();

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 namespace DravoVia.Database; 
 
 public partial class PtCloudClient
-{ public async Task<System.Collections.Generic.ICollection<PTJobScheduleDto>>JobScheduleAsync(EPTActiveState PTActiveState, long? SiteId, long? CraneId, bool? Unassigned, long? SiloId, int? Year, long? Offset, System.Threading.CancellationToken cancellationToken) { System.Net.Http.HttpClient httpClient = alv;
+{ public async Task<System.Collections.Generic.ICollection<PTJobScheduleDto>>JobScheduleAsync(EPTActiveState PTActiveState, long? SiteId, long? CraneId, bool? Unassigned, long? SiloId, int? Year, long? Offset, System.Threading.CancellationToken cancellationToken) { System.Net.Http.HttpClient httpClient = _httpClient;
                         bool disposeClient_ = false;
           try
           {
@@ -15,33 +15,33 @@ public partial class PtCloudClient
             request_.Headers.Accept.Add(System.Net.Http. Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
 
             var urlBuilder = new System.Text.StringBuilder();
-            if (!string.IsNullOrEmpty(alt)) urlBuilder.Append(alt);
+            if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder.Append(_baseUrl);
             urlBuilder.Append("PT/job-schedule");
             urlBuilder.Append('?');
-            urlBuilder.Append(System.Uri.EscapeDataString("PTActiveState")).Append('=').Append(System.Uri.EscapeDataString(alz(PTActiveState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+            urlBuilder.Append(System.Uri.EscapeDataString("PTActiveState")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(PTActiveState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
             if (SiteId != null)
             {
-                urlBuilder.Append(System.Uri.EscapeDataString("SiteId")).Append('=').Append(System.Uri.EscapeDataString(alz(SiteId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder.Append(System.Uri.EscapeDataString("SiteId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(SiteId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
             }
             if (CraneId != null)
             {
-                urlBuilder.Append(System.Uri.EscapeDataString("CraneId")).Append('=').Append(System.Uri.EscapeDataString(alz(CraneId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder.Append(System.Uri.EscapeDataString("CraneId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(CraneId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
             }
             if (Unassigned != null)
             {
-                urlBuilder.Append(System.Uri.EscapeDataString("Unassigned")).Append('=').Append(System.Uri.EscapeDataString(alz(Unassigned, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder.Append(System.Uri.EscapeDataString("Unassigned")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(Unassigned, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
             }
             if (SiloId != null)
             {
-                urlBuilder.Append(System.Uri.EscapeDataString("SiloId")).Append('=').Append(System.Uri.EscapeDataString(alz(SiloId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder.Append(System.Uri.EscapeDataString("SiloId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(SiloId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
             }
             if (Year != null)
             {
-                urlBuilder.Append(System.Uri.EscapeDataString("Year")).Append('=').Append(System.Uri.EscapeDataString(alz(Year, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder.Append(System.Uri.EscapeDataString("Year")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(Year, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
             }
             if (Offset != null)
             {
-                urlBuilder.Append(System.Uri.EscapeDataString("Offset")).Append('=').Append(System.Uri.EscapeDataString(alz(Offset, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                urlBuilder.Append(System.Uri.EscapeDataString("Offset")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(Offset, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
             }
             urlBuilder.Length--;
 
@@ -90,7 +90,7 @@ public partial class PtCloudClient
     /// <exception cref="ApiException">A server side error occurred.</exception>
     public async Task<PTCreateOrEditJobScheduleDto>JobScheduleAsync(string siteId, string siloId, string? jobScheduleId, PTCreateOrEditJobScheduleDto dto, System.Threading.CancellationToken cancellationToken)
     {
-      global::System.Net.Http.HttpClient httpClient = alv;
+      global::System.Net.Http.HttpClient httpClient = _httpClient;
       bool disposeClient = false;
       try
       {
@@ -98,8 +98,8 @@ public partial class PtCloudClient
         httpRequestMessage.Method = new global::System.Net.Http.HttpMethod("POST");
         httpRequestMessage.Headers.Accept.Add(global::System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
         global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder();
-        if (!string.IsNullOrEmpty(alt))
-          stringBuilder.Append(alt);
+        if (!string.IsNullOrEmpty(_baseUrl))
+          stringBuilder.Append(_baseUrl);
         stringBuilder.Append("PT/job-schedule");
         string url = stringBuilder.ToString();
         httpRequestMessage.RequestUri = new global::System.Uri(url, global::System.UriKind.RelativeOrAbsolute);
@@ -173,7 +173,7 @@ public partial class PtCloudClient
     {
       if (dto == null)
         throw new global::System.ArgumentNullException("dto");
-      global::System.Net.Http.HttpClient httpClient = alv;
+      global::System.Net.Http.HttpClient httpClient = _httpClient;
       bool disposeClient = false;
       try
       {
@@ -181,8 +181,8 @@ public partial class PtCloudClient
         httpRequestMessage.Method = new global::System.Net.Http.HttpMethod("POST");
         httpRequestMessage.Headers.Accept.Add(global::System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
         global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder();
-        if (!string.IsNullOrEmpty(alt))
-          stringBuilder.Append(alt);
+        if (!string.IsNullOrEmpty(_baseUrl))
+          stringBuilder.Append(_baseUrl);
         string url = stringBuilder.ToString();
         httpRequestMessage.RequestUri = new global::System.Uri(url, global::System.UriKind.RelativeOrAbsolute);
         global::System.Net.Http.HttpResponseMessage response_ = await httpClient.SendAsync(httpRequestMessage, global::System.Net.Http.HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false);

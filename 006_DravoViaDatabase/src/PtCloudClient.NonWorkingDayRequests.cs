@@ -7,18 +7,18 @@ namespace DravoVia.Database
 	{
 		private async System.Threading.Tasks.Task<PTCreateOrEditNonWorkingDayInput> CreateNonWorkingDayAsync(PTCreateOrEditNonWorkingDayInput input, System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = alv;
+            var client_ = _httpClient;
             try
             {
                 using (var request_ = new System.Net.Http.HttpRequestMessage())
                 {
-                    var content_ = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(input, alw.Value));
+                    var content_ = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(input, _settings.Value));
                     content_.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(agd.anns("        ",61821));
                     request_.Content = content_;
                     request_.Method = new System.Net.Http.HttpMethod(agd.anns("        ",62384));
                     request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("        ",61835)));
                     var urlBuilder_ = new System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                    if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                     urlBuilder_.Append(agd.anns("        ",57700));
                     var url_ = urlBuilder_.ToString();
                     request_.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
@@ -63,7 +63,7 @@ namespace DravoVia.Database
 
         private async System.Threading.Tasks.Task<PTDelNonWorkingDayInput> DeleteNonWorkingDayAsync(long? id, bool? includeDeleted, long? nbWorkingDaysOffset, bool? nonWorkingDayInWorkingDay, int? activationState, long? tenantId, System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = alv;
+            var client_ = _httpClient;
             try
             {
                 using (var request_ = new System.Net.Http.HttpRequestMessage())
@@ -71,32 +71,32 @@ namespace DravoVia.Database
                     request_.Method = new System.Net.Http.HttpMethod(agd.anns("        ",60410));
                     request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("        ",57939)));
                     var urlBuilder_ = new System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                    if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                     urlBuilder_.Append(agd.anns("        ",62303));
                     urlBuilder_.Append('?');
                     if (id != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",58291))).Append('=').Append(System.Uri.EscapeDataString(alz(id, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",58291))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(id, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (includeDeleted != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",60834))).Append('=').Append(System.Uri.EscapeDataString(alz(includeDeleted, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",60834))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(includeDeleted, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (nbWorkingDaysOffset != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",58403))).Append('=').Append(System.Uri.EscapeDataString(alz(nbWorkingDaysOffset, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",58403))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(nbWorkingDaysOffset, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (nonWorkingDayInWorkingDay != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",57465))).Append('=').Append(System.Uri.EscapeDataString(alz(nonWorkingDayInWorkingDay, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",57465))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(nonWorkingDayInWorkingDay, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (activationState != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",63169))).Append('=').Append(System.Uri.EscapeDataString(alz(activationState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",63169))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(activationState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (tenantId != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",58600))).Append('=').Append(System.Uri.EscapeDataString(alz(tenantId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",58600))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(tenantId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     urlBuilder_.Length--;
 
@@ -143,7 +143,7 @@ namespace DravoVia.Database
 		
 		private async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetNonWorkingDayDto>> GetAsync(EPTActiveState activeState, long? id, long? year, long? month, int? skipCount, bool? includeDeleted, System.Collections.Generic.IEnumerable<long> ids, int? maxResultCount, long? tenantId, System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = alv;
+            var client_ = _httpClient;
             try
             {
                 using (var request_ = new System.Net.Http.HttpRequestMessage())
@@ -152,29 +152,29 @@ namespace DravoVia.Database
                     request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("        ",63195)));
 
                     var urlBuilder_ = new System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                    if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                     urlBuilder_.Append(agd.anns("        ",62420));
                     urlBuilder_.Append('?');
                     if (id != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",62498))).Append('=').Append(System.Uri.EscapeDataString(alz(id, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",62498))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(id, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
-                    urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",60728))).Append('=').Append(System.Uri.EscapeDataString(alz(activeState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",60728))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(activeState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (year != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",61268))).Append('=').Append(System.Uri.EscapeDataString(alz(year, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",61268))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(year, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (month != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",61132))).Append('=').Append(System.Uri.EscapeDataString(alz(month, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",61132))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(month, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (skipCount != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",60181))).Append('=').Append(System.Uri.EscapeDataString(alz(skipCount, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",60181))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(skipCount, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (includeDeleted != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",62953))).Append('=').Append(System.Uri.EscapeDataString(alz(includeDeleted, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",62953))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(includeDeleted, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (ids != null)
                     {
@@ -182,11 +182,11 @@ namespace DravoVia.Database
                     }
                     if (maxResultCount != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",56703))).Append('=').Append(System.Uri.EscapeDataString(alz(maxResultCount, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",56703))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(maxResultCount, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (tenantId != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",57264))).Append('=').Append(System.Uri.EscapeDataString(alz(tenantId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("        ",57264))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(tenantId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     urlBuilder_.Length--;
 

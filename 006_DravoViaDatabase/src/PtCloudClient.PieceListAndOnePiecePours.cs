@@ -37,7 +37,7 @@ namespace DravoVia.Database
 
         public async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetManufacturingPieceListDto>> GetManufacturingPieceListAsync(EPTActiveState ptActiveState, string? POCode, string? PTCode, long? podbChangedFrom, bool? isinacTtlg, System.Collections.Generic.IEnumerable<long>? TTLGodbIdFrom, System.Collections.Generic.IEnumerable<long>? TTLGodbIdTo, System.DateTimeOffset? dateFrom, System.Collections.Generic.IEnumerable<long>? POdbIdbList, System.Collections.Generic.IEnumerable<long>? PTdbIdList, System.Collections.Generic.IEnumerable<long>? ttlgdbIdbList, EMPLSelectType tsSelectType, int? piecesWithCubings, long? attestDbId, System.Threading.CancellationToken cancellationToken)
         {
-            var httpClient = alv;
+            var httpClient = _httpClient;
             var disposeHttpClient = false;
             try
             {
@@ -46,35 +46,35 @@ namespace DravoVia.Database
                     httpRequest.Method = new System.Net.Http.HttpMethod("GET");
                     httpRequest.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
                     System.Text.StringBuilder urlBuilder_ = new System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                    if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                     urlBuilder_.Append("api/ptcloud/getmanufacturingpiecelist");
                     urlBuilder_.Append('?');
-                    urlBuilder_.Append(System.Uri.EscapeDataString("ptActiveState")).Append('=').Append(System.Uri.EscapeDataString(alz(ptActiveState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("ptActiveState")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(ptActiveState, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (POCode != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString("POCode")).Append('=').Append(System.Uri.EscapeDataString(alz(POCode, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString("POCode")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(POCode, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (PTCode != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString("PTCode")).Append('=').Append(System.Uri.EscapeDataString(alz(PTCode, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString("PTCode")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(PTCode, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (podbChangedFrom != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString("podbChangedFrom")).Append('=').Append(System.Uri.EscapeDataString(alz(podbChangedFrom, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString("podbChangedFrom")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(podbChangedFrom, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (isinacTtlg != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString("isinacTtlg")).Append('=').Append(System.Uri.EscapeDataString(alz(isinacTtlg, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString("isinacTtlg")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(isinacTtlg, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (TTLGodbIdFrom != null)
                     {
                         foreach (var item_ in TTLGodbIdFrom)
-                            urlBuilder_.Append(System.Uri.EscapeDataString("TTLGodbIdFrom")).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                            urlBuilder_.Append(System.Uri.EscapeDataString("TTLGodbIdFrom")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (TTLGodbIdTo != null)
                     {
                         foreach (var item_ in TTLGodbIdTo)
-                            urlBuilder_.Append(System.Uri.EscapeDataString("TTLGodbIdTo")).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                            urlBuilder_.Append(System.Uri.EscapeDataString("TTLGodbIdTo")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (dateFrom != null)
                     {
@@ -83,26 +83,26 @@ namespace DravoVia.Database
                     if (POdbIdbList != null)
                     {
                         foreach (var item_ in POdbIdbList)
-                            urlBuilder_.Append(System.Uri.EscapeDataString("POdbIdbList")).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                            urlBuilder_.Append(System.Uri.EscapeDataString("POdbIdbList")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (PTdbIdList != null)
                     {
                         foreach (var item_ in PTdbIdList)
-                            urlBuilder_.Append(System.Uri.EscapeDataString("PTdbIdList")).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                            urlBuilder_.Append(System.Uri.EscapeDataString("PTdbIdList")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (ttlgdbIdbList != null)
                     {
                         foreach (var item_ in ttlgdbIdbList)
-                            urlBuilder_.Append(System.Uri.EscapeDataString("ttlgdbIdbList")).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                            urlBuilder_.Append(System.Uri.EscapeDataString("ttlgdbIdbList")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
-                    urlBuilder_.Append(System.Uri.EscapeDataString("tsSelectType")).Append('=').Append(System.Uri.EscapeDataString(alz(tsSelectType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString("tsSelectType")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(tsSelectType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (piecesWithCubings != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString("piecesWithCubings")).Append('=').Append(System.Uri.EscapeDataString(alz(piecesWithCubings, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString("piecesWithCubings")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(piecesWithCubings, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (attestDbId != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString("attestDbId")).Append('=').Append(System.Uri.EscapeDataString(alz(attestDbId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString("attestDbId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(attestDbId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     urlBuilder_.Length--;
                     var url_ = urlBuilder_.ToString();
@@ -164,7 +164,7 @@ namespace DravoVia.Database
 
         public async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTOnePiecePourDto>> GetOnePiecePourListAsync(long? TTLGOdbId, System.Threading.CancellationToken cancellationToken)
         {
-            var httpClient = alv;
+            var httpClient = _httpClient;
             var disposeHttpClient = false;
             try
             {
@@ -173,12 +173,12 @@ namespace DravoVia.Database
                     httpRequest.Method = new System.Net.Http.HttpMethod("GET");
                     httpRequest.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse("application/json"));
                     System.Text.StringBuilder urlBuilder_ = new System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                    if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                     urlBuilder_.Append("api/ptcloud/getonepiecepourlist");
                     urlBuilder_.Append('?');
                     if (TTLGOdbId != null)
                     {
-                        urlBuilder_.Append(System.Uri.EscapeDataString("TTLGOdbId")).Append('=').Append(System.Uri.EscapeDataString(alz(TTLGOdbId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(System.Uri.EscapeDataString("TTLGOdbId")).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(TTLGOdbId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     urlBuilder_.Length--;
                     var url_ = urlBuilder_.ToString();

@@ -22,7 +22,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<ICollection<PTGetPourForViewDto>> GetPourTasks(IEnumerable<long>? projectUids, IEnumerable<long>? siteUids, string? phaseCode, System.DateTimeOffset? plannedStartRangeMin, int? plannedStartRangeDaysHigh, int? includeChecklists, long? checklistId, IEnumerable<long>? pTClassificationUids, int? offsetDays, IEnumerable<long>? parentTaskUids, IEnumerable<long>? siteProductionUids, long? checklistItemBaseUid, System.DateTimeOffset? completedDateRangeMin, IEnumerable<long>? qCInspectTitleBaseUid, int? includeTrackedAssets, IEnumerable<long>? igGroupConnectionAssetUids, IEnumerable<long>? pourSchedulesUids, int? includeLogEntries, System.DateTimeOffset? modifiedSince, System.Threading.CancellationToken cancellationToken)
         {
-            var _client = alv;
+            var _client = _httpClient;
             bool _disposeClient = false;
             try
             {
@@ -30,26 +30,26 @@ namespace DravoVia.Database
                 _request.Method = new System.Net.Http.HttpMethod(agd.anns("", 58405));
                 _request.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 58754)));
 				var __pathBuilder = new System.Text.StringBuilder();
-                if (!string.IsNullOrEmpty(alt)) __pathBuilder.Append(alt);
+                if (!string.IsNullOrEmpty(_baseUrl)) __pathBuilder.Append(_baseUrl);
                 __pathBuilder.Append(agd.anns("", 62324));
                 __pathBuilder.Append('?');
                 if (projectUids != null)
                 {
                     foreach (var item_ in projectUids)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61847))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61847))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (siteUids != null)
                 {
                     foreach (var item_ in siteUids)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58296))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58296))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (phaseCode != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58322))).Append('=').Append(System.Uri.EscapeDataString(alz(phaseCode, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58322))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(phaseCode, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (plannedStartRangeMin != null)
                 {
@@ -57,44 +57,44 @@ namespace DravoVia.Database
                 }
                 if (plannedStartRangeDaysHigh != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61676))).Append('=').Append(System.Uri.EscapeDataString(alz(plannedStartRangeDaysHigh, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61676))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(plannedStartRangeDaysHigh, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (includeChecklists != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 60159))).Append('=').Append(System.Uri.EscapeDataString(alz(includeChecklists, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 60159))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(includeChecklists, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (checklistId != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58804))).Append('=').Append(System.Uri.EscapeDataString(alz(checklistId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58804))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(checklistId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (pTClassificationUids != null)
                 {
                     foreach (var item_ in pTClassificationUids)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58247))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58247))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (offsetDays != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 59202))).Append('=').Append(System.Uri.EscapeDataString(alz(offsetDays, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 59202))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(offsetDays, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (parentTaskUids != null)
                 {
                     foreach (var item_ in parentTaskUids)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 62038))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 62038))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (siteProductionUids != null)
                 {
                     foreach (var item_ in siteProductionUids)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 57735))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 57735))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (checklistItemBaseUid != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 63430))).Append('=').Append(System.Uri.EscapeDataString(alz(checklistItemBaseUid, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 63430))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(checklistItemBaseUid, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (completedDateRangeMin != null)
                 {
@@ -104,30 +104,30 @@ namespace DravoVia.Database
                 {
                     foreach (var item_ in qCInspectTitleBaseUid)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 63443))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 63443))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (includeTrackedAssets != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58763))).Append('=').Append(System.Uri.EscapeDataString(alz(includeTrackedAssets, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58763))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(includeTrackedAssets, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (igGroupConnectionAssetUids != null)
                 {
                     foreach (var item_ in igGroupConnectionAssetUids)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61528))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61528))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (pourSchedulesUids != null)
                 {
                     foreach (var item_ in pourSchedulesUids)
                     {
-                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58132))).Append('=').Append(System.Uri.EscapeDataString(alz(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 58132))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(item_, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                 }
                 if (includeLogEntries != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61490))).Append('=').Append(System.Uri.EscapeDataString(alz(includeLogEntries, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 61490))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(includeLogEntries, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 if (modifiedSince != null)
                 {
@@ -180,7 +180,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<PTGetPourForViewDto> GetTaskInSeqForEachGroup(long? taskId, System.Threading.CancellationToken cancellationToken)
         {
-            var _client = alv;
+            var _client = _httpClient;
             bool _disposeClient = false;
             try
             {
@@ -188,12 +188,12 @@ namespace DravoVia.Database
                 _request.Method = new System.Net.Http.HttpMethod(agd.anns("", 62734));
                 _request.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 57877)));
 				var __pathBuilder = new System.Text.StringBuilder();
-                if (!string.IsNullOrEmpty(alt)) __pathBuilder.Append(alt);
+                if (!string.IsNullOrEmpty(_baseUrl)) __pathBuilder.Append(_baseUrl);
                 __pathBuilder.Append(agd.anns("", 63152));
                 __pathBuilder.Append('?');
                 if (taskId != null)
                 {
-                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 60173))).Append('=').Append(System.Uri.EscapeDataString(alz(taskId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    __pathBuilder.Append(System.Uri.EscapeDataString(agd.anns("", 60173))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(taskId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 }
                 __pathBuilder.Length--;
                 var _url = __pathBuilder.ToString();

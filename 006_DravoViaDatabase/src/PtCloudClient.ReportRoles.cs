@@ -9,7 +9,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetReportRoleForViewDto>> GetReportRoleForViewAsync(long? activityId, int? siteId, long? roleId, int? resourceTypeId, int? webSyncId, long? floorId, System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = alv;
+            var client_ = _httpClient;
             try
             {
                 using (var request_ = new System.Net.Http.HttpRequestMessage())
@@ -18,15 +18,15 @@ namespace DravoVia.Database
                     request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("\0:ḵǻ䬿㸫\u7c62\ua529圧⠱\u200a", 58576)));
 
                     var urlBuilder_ = new System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                    if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                     urlBuilder_.Append(agd.anns("2ḦǶ䭊㰇\u7c7e\ua50f圣☭\u2006\u2e74", 57616));
                     urlBuilder_.Append('?');
-                    if (activityId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("2ḦǶ䭊㰇\u7c7e\ua50f圣", 63363))).Append('=').Append(System.Uri.EscapeDataString(alz(activityId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (siteId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("8ḥǼ", 62145))).Append('=').Append(System.Uri.EscapeDataString(alz(siteId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (roleId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("2ḦǶ䬿㸫\u7c62", 60350))).Append('=').Append(System.Uri.EscapeDataString(alz(roleId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (resourceTypeId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5Ḡǲ䴿㸹\u7c62\ua50b圡☥\u2007", 61594))).Append('=').Append(System.Uri.EscapeDataString(alz(resourceTypeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (webSyncId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("2Ḥǵ䴿㸨", 62552))).Append('=').Append(System.Uri.EscapeDataString(alz(webSyncId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (floorId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5ḸǷ䦾㸠\u7c7ek\ua518", 60166))).Append('=').Append(System.Uri.EscapeDataString(alz(floorId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (activityId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("2ḦǶ䭊㰇\u7c7e\ua50f圣", 63363))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(activityId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (siteId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("8ḥǼ", 62145))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(siteId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (roleId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("2ḦǶ䬿㸫\u7c62", 60350))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(roleId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (resourceTypeId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5Ḡǲ䴿㸹\u7c62\ua50b圡☥\u2007", 61594))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(resourceTypeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (webSyncId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("2Ḥǵ䴿㸨", 62552))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(webSyncId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (floorId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5ḸǷ䦾㸠\u7c7ek\ua518", 60166))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(floorId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     urlBuilder_.Length--;
 
 
@@ -76,7 +76,7 @@ namespace DravoVia.Database
         /// <exception cref="ApiException">A server side error occurred.</exception>
         public async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PTGetRoleForViewDto>> GetRoleForViewAsync(int? siteId, int? peopleId, EPTRoleType roleType, int? resourceTypeId, long? workFlowAssignmentId, System.Threading.CancellationToken cancellationToken)
         {
-            var client_ = alv;
+            var client_ = _httpClient;
             try
             {
                 using (var request_ = new System.Net.Http.HttpRequestMessage())
@@ -85,14 +85,14 @@ namespace DravoVia.Database
                     request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("-ÆǂؐⒶ䴿㸹\u7c62\ua529圧⠱\u200a", 63347)));
 
                     var urlBuilder_ = new System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt)) urlBuilder_.Append(alt);
+                    if (!string.IsNullOrEmpty(_baseUrl)) urlBuilder_.Append(_baseUrl);
                     urlBuilder_.Append(agd.anns("2ḦǶ䭊㰇\u7c7e\ua505圧☥\u2001", 59736));
                     urlBuilder_.Append('?');
-                    if (siteId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("8ḥǼ", 58315))).Append('=').Append(System.Uri.EscapeDataString(alz(siteId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (peopleId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5ḇǣ䴿㸮\u7c72\ua537", 58043))).Append('=').Append(System.Uri.EscapeDataString(alz(peopleId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5ḸǷ䲮㹤\u7c66\ua50f圣⠺\u2005", 58956))).Append('=').Append(System.Uri.EscapeDataString(alz(roleType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (resourceTypeId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5Ḡǲ䴿㸹\u7c62\ua50b圡☥\u2007", 57809))).Append('=').Append(System.Uri.EscapeDataString(alz(resourceTypeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
-                    if (workFlowAssignmentId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("䀀ᬺЀԄܮ㰡\u7c79\ua57e主①\u220a␬⤥᤮滾渥ǯ", 61273))).Append('=').Append(System.Uri.EscapeDataString(alz(workFlowAssignmentId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (siteId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("8ḥǼ", 58315))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(siteId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (peopleId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5ḇǣ䴿㸮\u7c72\ua537", 58043))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(peopleId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5ḸǷ䲮㹤\u7c66\ua50f圣⠺\u2005", 58956))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(roleType, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (resourceTypeId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("5Ḡǲ䴿㸹\u7c62\ua50b圡☥\u2007", 57809))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(resourceTypeId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    if (workFlowAssignmentId != null) urlBuilder_.Append(System.Uri.EscapeDataString(agd.anns("䀀ᬺЀԄܮ㰡\u7c79\ua57e主①\u220a␬⤥᤮滾渥ǯ", 61273))).Append('=').Append(System.Uri.EscapeDataString(ConvertToString(workFlowAssignmentId, System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     urlBuilder_.Length--;
 
 

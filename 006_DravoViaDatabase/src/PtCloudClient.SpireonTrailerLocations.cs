@@ -8,7 +8,7 @@ System.Threading.Tasks.Task<System.Collections.Generic.ICollection<global::Dravo
           SpireonTrailerLocationsAsync(System.Threading.CancellationToken cancellationToken)
         {
             PtCloudClient client = this;
-            System.Net.Http.HttpClient client_ = client.alv;
+            System.Net.Http.HttpClient client_ = client._httpClient;
             bool flag = false;
             System.Net.Http.HttpRequestMessage request_ = new
 System.Net.Http.HttpRequestMessage();
@@ -17,8 +17,8 @@ System.Net.Http.HttpRequestMessage();
                 request_.Method = new System.Net.Http.HttpMethod(agd.anns("", 63126));
                 request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 58381)));
                 System.Text.StringBuilder id = new System.Text.StringBuilder();
-                if (!string.IsNullOrEmpty(client.alt))
-                    id.Append(client.alt);
+                if (!string.IsNullOrEmpty(client._baseUrl))
+                    id.Append(client._baseUrl);
                 id.Append(agd.anns("", 61923));
                 string @if = id.ToString();
                 request_.RequestUri = new System.Uri(@if, System.UriKind.RelativeOrAbsolute);
@@ -106,7 +106,7 @@ System.Nullable<long> edgeACCT, string edgeASL, System.Nullable<long> existingID
           System.Threading.CancellationToken cancellationToken)
         {
             PtCloudClient client = this;
-            System.Net.Http.HttpClient client_ = client.alv;
+            System.Net.Http.HttpClient client_ = client._httpClient;
             bool flag = false;
             System.Net.Http.HttpRequestMessage request_ = new
 System.Net.Http.HttpRequestMessage();
@@ -115,73 +115,73 @@ System.Net.Http.HttpRequestMessage();
                 request_.Method = new System.Net.Http.HttpMethod(agd.anns("", 59621));
                 request_.Headers.Accept.Add(System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 59840)));
                 System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-                if (!string.IsNullOrEmpty(client.alt))
-                    stringBuilder.Append(client.alt);
+                if (!string.IsNullOrEmpty(client._baseUrl))
+                    stringBuilder.Append(client._baseUrl);
                 stringBuilder.Append(agd.anns("", 63661));
                 stringBuilder.Append('?');
                 if (edgeACCT.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-60247))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)edgeACCT,
+60247))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)edgeACCT,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (edgeASL != null)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-58253))).Append('=').Append(System.Uri.EscapeDataString(client.alz(edgeASL,
+58253))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString(edgeASL,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (existingID.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-62783))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)existingID,
+62783))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)existingID,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (existingYearLower.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-60240))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)existingYearLower,
+60240))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)existingYearLower,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (existingNumber != null)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-60362))).Append('=').Append(System.Uri.EscapeDataString(client.alz(existingNumber,
+60362))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString(existingNumber,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (existingQty.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-59213))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)existingQty,
+59213))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)existingQty,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (filterFlag.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-63518))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)filterFlag,
+63518))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)filterFlag,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (existingSN != null)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-57805))).Append('=').Append(System.Uri.EscapeDataString(client.alz(existingSN,
+57805))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString(existingSN,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (existingYearUpper.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-61313))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)existingYearUpper,
+61313))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)existingYearUpper,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (filtername != null)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-61198))).Append('=').Append(System.Uri.EscapeDataString(client.alz(filtername,
+61198))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString(filtername,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (network != null)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-59808))).Append('=').Append(System.Uri.EscapeDataString(client.alz(network,
+59808))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString(network,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (filtervalue.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-61175))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)filtervalue,
+61175))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)filtervalue,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (tempNetwork.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-60198))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)tempNetwork,
+60198))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)tempNetwork,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (noCode != null)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-59003))).Append('=').Append(System.Uri.EscapeDataString(client.alz(noCode,
+59003))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString(noCode,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (talyID.HasValue)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-58838))).Append('=').Append(System.Uri.EscapeDataString(client.alz((object)talyID,
+58838))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString((object)talyID,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 if (theday != null)
                     stringBuilder.Append(System.Uri.EscapeDataString(agd.anns("",
-61444))).Append('=').Append(System.Uri.EscapeDataString(client.alz(theday,
+61444))).Append('=').Append(System.Uri.EscapeDataString(client.ConvertToString(theday,
 System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                 --stringBuilder.Length;
                 string @if = stringBuilder.ToString();

@@ -6,7 +6,7 @@ namespace DravoVia.Database
     {
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<PTErectionPiecesListGetPieceDetailsLoadingDailyWidgetDto>> MyCustomPostMethodAsync(EPTActiveState activeState, global::System.Collections.Generic.IEnumerable<long> ptLoadsIds = default, bool? organizeByLoads = default, long? projectId = default, long? projectLevelId = default, global::System.DateTimeOffset? reportDate = default, int? customerId = default, long? pieceId = default, global::System.Threading.CancellationToken cancellationToken = default)
         {
-            var httpClient = this.alv;
+            var httpClient = this._httpClient;
             var disposeClient = false;
             try
             {
@@ -16,31 +16,31 @@ namespace DravoVia.Database
                     request.Headers.Accept.Add(global::System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 57732)));
 
                     var urlBuilder_ = new global::System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt))
+                    if (!string.IsNullOrEmpty(_baseUrl))
                     {
-                        urlBuilder_.Append(alt);
+                        urlBuilder_.Append(_baseUrl);
                     }
                     urlBuilder_.Append(agd.anns("", 59037));
                     urlBuilder_.Append('?');
-                    urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58551)) + '=').Append(global::System.Uri.EscapeDataString(alz(activeState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58551)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(activeState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (ptLoadsIds != null)
                     {
                         foreach (var item_ in ptLoadsIds)
                         {
-                            urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58710)) + '=').Append(global::System.Uri.EscapeDataString(alz(item_, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                            urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58710)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(item_, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                         }
                     }
                     if (organizeByLoads != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58229)) + '=').Append(global::System.Uri.EscapeDataString(alz(organizeByLoads, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58229)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(organizeByLoads, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (projectId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58459)) + '=').Append(global::System.Uri.EscapeDataString(alz(projectId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58459)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(projectId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (projectLevelId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 62098)) + '=').Append(global::System.Uri.EscapeDataString(alz(projectLevelId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 62098)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(projectLevelId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (reportDate != null)
                     {
@@ -48,11 +48,11 @@ namespace DravoVia.Database
                     }
                     if (customerId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 60630)) + '=').Append(global::System.Uri.EscapeDataString(alz(customerId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 60630)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(customerId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (pieceId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58436)) + '=').Append(global::System.Uri.EscapeDataString(alz(pieceId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58436)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(pieceId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
 
                     urlBuilder_.Length--;
@@ -105,7 +105,7 @@ namespace DravoVia.Database
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<PTErectionPiecesGetAllLoadNumbersForWidgettDto>> GetAllLoadNumbersForWidgetAsync(EPTActiveState activeState, bool? showOnlyActiveLoads = default, long? projectId = default, int? customerId = default, long? pieceId = default, global::System.Threading.CancellationToken cancellationToken = default)
         {
-            var httpClient = this.alv;
+            var httpClient = this._httpClient;
             var disposeClient = false;
             try
             {
@@ -115,28 +115,28 @@ namespace DravoVia.Database
                     request.Headers.Accept.Add(global::System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 62220)));
 
                     var urlBuilder_ = new global::System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt))
+                    if (!string.IsNullOrEmpty(_baseUrl))
                     {
-                        urlBuilder_.Append(alt);
+                        urlBuilder_.Append(_baseUrl);
                     }
                     urlBuilder_.Append(agd.anns("", 61831));
                     urlBuilder_.Append('?');
-                    urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 59494)) + '=').Append(global::System.Uri.EscapeDataString(alz(activeState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 59494)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(activeState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (showOnlyActiveLoads != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 59636)) + '=').Append(global::System.Uri.EscapeDataString(alz(showOnlyActiveLoads, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 59636)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(showOnlyActiveLoads, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (projectId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 62138)) + '=').Append(global::System.Uri.EscapeDataString(alz(projectId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 62138)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(projectId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (customerId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58754)) + '=').Append(global::System.Uri.EscapeDataString(alz(customerId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 58754)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(customerId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (pieceId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 61973)) + '=').Append(global::System.Uri.EscapeDataString(alz(pieceId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 61973)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(pieceId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
 
                     urlBuilder_.Length--;
@@ -189,7 +189,7 @@ namespace DravoVia.Database
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<PTErectionPiecesGetLoadDetailsForWidgetDto>> GetLoadDetailsForWidgetAsync(EPTActiveState activeState, bool? organizeByLoads = default, long? progressId = default, double? progress = default, int? customerId = default, long? pieceId = default, global::System.Threading.CancellationToken cancellationToken = default)
         {
-            var httpClient = this.alv;
+            var httpClient = this._httpClient;
             var disposeClient = false;
             try
             {
@@ -199,32 +199,32 @@ namespace DravoVia.Database
                     request.Headers.Accept.Add(global::System.Net.Http.Headers.MediaTypeWithQualityHeaderValue.Parse(agd.anns("", 61591)));
 
                     var urlBuilder_ = new global::System.Text.StringBuilder();
-                    if (!string.IsNullOrEmpty(alt))
+                    if (!string.IsNullOrEmpty(_baseUrl))
                     {
-                        urlBuilder_.Append(alt);
+                        urlBuilder_.Append(_baseUrl);
                     }
                     urlBuilder_.Append(agd.anns("", 11305));
                     urlBuilder_.Append('?');
-                    urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12370)) + '=').Append(global::System.Uri.EscapeDataString(alz(activeState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                    urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12370)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(activeState, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     if (organizeByLoads != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 11700)) + '=').Append(global::System.Uri.EscapeDataString(alz(organizeByLoads, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 11700)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(organizeByLoads, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (progressId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12333)) + '=').Append(global::System.Uri.EscapeDataString(alz(progressId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12333)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(progressId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (progress != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 11430)) + '=').Append(global::System.Uri.EscapeDataString(alz(progress, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 11430)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(progress, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (customerId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12067)) + '=').Append(global::System.Uri.EscapeDataString(alz(customerId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12067)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(customerId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
                     if (pieceId != null)
                     {
-                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12447)) + '=').Append(global::System.Uri.EscapeDataString(alz(pieceId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
+                        urlBuilder_.Append(global::System.Uri.EscapeDataString(agd.anns("", 12447)) + '=').Append(global::System.Uri.EscapeDataString(ConvertToString(pieceId, global::System.Globalization.CultureInfo.InvariantCulture))).Append('&');
                     }
 
                     urlBuilder_.Length--;
