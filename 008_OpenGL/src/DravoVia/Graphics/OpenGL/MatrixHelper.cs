@@ -70,7 +70,7 @@ namespace DravoVia.Graphics.OpenGL
         /// The shader folder, Resources/Shaders beside this assembly, ending with a separator so that a
         /// file name can be appended.
         /// </summary>
-        public static string cp()
+        public static string GetShaderFolderPath()
         {
             return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Resources", "Shaders") + Path.DirectorySeparatorChar;
         }

@@ -550,7 +550,7 @@ namespace DravoVia.Graphics.OpenGL
         private void CreateFXAAProgram()
         {
             // Load pixel-shader
-            string shaderDir = MatrixHelper.cp();
+            string shaderDir = MatrixHelper.GetShaderFolderPath();
             string fragmentShaderPath = shaderDir + StringResources.LookupString(29556);
             string vertexShaderPath = shaderDir + StringResources.LookupString(29529);
 
@@ -571,7 +571,7 @@ namespace DravoVia.Graphics.OpenGL
 
         private void CreateQuadProgram()
         {
-            string shaderDir = MatrixHelper.cp();
+            string shaderDir = MatrixHelper.GetShaderFolderPath();
             string fragmentShaderPath = shaderDir + StringResources.LookupString(29241);
             string vertexShaderPath = shaderDir + StringResources.LookupString(29203);
 
