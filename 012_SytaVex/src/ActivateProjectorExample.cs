@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public static class ActivateProjectorExample
 {
 
-	public static void run(string host, int ip)
+	public static void run(string host, int port)
 	{
 		Console.WriteLine("Running example ...");
 
@@ -13,11 +13,11 @@ public static class ActivateProjectorExample
 
 		try
 		{
-			client.Connect(host, ip, true);
+			client.Connect(host, port, true);
 		}
 		catch(Exception)
 		{
-			throw new Exception("Scanner not found on host " + host + " and port " + ip + ". Start Zenlelio Laser-Projector.exe");
+			throw new Exception("Scanner not found on host " + host + " and port " + port + ". Start Zenlelio Laser-Projector.exe");
 		}
 
 		List<string> projectors = client.ScanProjectors("");

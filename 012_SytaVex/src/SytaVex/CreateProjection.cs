@@ -100,7 +100,7 @@ namespace SytaVex
 			return text;
 		}
 
-		public static void run(string host, int ip)
+		public static void run(string host, int port)
 		{
             System.Console.WriteLine("Running example ...");
 
@@ -108,11 +108,11 @@ namespace SytaVex
 
             try
             {
-                client.Connect(host, ip, true);
+                client.Connect(host, port, true);
             }
             catch(System.Exception)
             {
-                throw new System.Exception( "Scanner not found on host " + host + " and port " + ip + ". Start Zenlelio Laser-Projector.exe" );
+                throw new System.Exception( "Scanner not found on host " + host + " and port " + port + ". Start Zenlelio Laser-Projector.exe" );
             }
 
             List<string> projectors = client.ScanProjectors("");

@@ -17,7 +17,7 @@ namespace sytavex.thrift
             }
         }
 
-        public static void run(string host, int ip, bool doPointSearch)
+        public static void run(string host, int port, bool doPointSearch)
         {
             if (doPointSearch)
             {
@@ -28,11 +28,11 @@ namespace sytavex.thrift
             zlp = new ZlpClient();
             try
             {
-                zlp.Connect(host, ip, true);
+                zlp.Connect(host, port, true);
             }
             catch (System.Exception)
             {
-                throw new System.Exception("Control application is not started on host:" + host + " port: " + ip.ToString() + ". Abort...");
+                throw new System.Exception("Control application is not started on host:" + host + " port: " + port.ToString() + ". Abort...");
             }
             System.Collections.Generic.List<string> projIds = zlp.ScanProjectors("");
             if(projIds.Count > 0){
