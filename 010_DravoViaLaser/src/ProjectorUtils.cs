@@ -271,13 +271,13 @@ namespace DravoVia.Laser
             var returnVal = new ProjectorCaptureResult();
             // Waits 100 ms for both an ACK (06) and a status 23 00 0A. Without both, no polling
             // happens and the result is returned with Success false.
-            var プローブするための情報 = SendData(ip, data, true, 2, 100);
-            if (プローブするための情報.Success)
+            var captureReply = SendData(ip, data, true, 2, 100);
+            if (captureReply.Success)
             {
 
                 bool statReceived = false;
                 bool ackReceived = false;
-                foreach (var resp in プローブするための情報.Data)
+                foreach (var resp in captureReply.Data)
                 {
                     if (resp.Length == 3)
                     {
@@ -765,8 +765,7 @@ namespace DravoVia.Laser
             if (subdivide)
             {
 
-                var tempPt = previousPt;
-                AddPointToPacket(tempPt, send, false);
+                AddPointToPacket(previousPt, send, false);
 
                 var interpoints = SubdivideLines(new XcLines() { Points = { previousPt, firstPoint } }, false, speedVal, speedMultiplier).First();
                 for (int i = 1; i < interpoints.Points.Count - 1; i++)
@@ -1020,7 +1019,7 @@ namespace DravoVia.Laser
                 XcVector3 delta = lines.Points[i] - pt0;
                 // A speed of zero divides by infinity, giving dt 0 before the minimum of 6
                 // applies.
-                float dt = (delta.Length) / (float)(((1f / speed) * 250000f)) / speedMultiplier;
+                float dt = (delta.Length) / ((1f / speed) * 250000f) / speedMultiplier;
 
                 dt = (int)Math.Round(dt, 0);
 
