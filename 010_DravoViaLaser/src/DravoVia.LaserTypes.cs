@@ -634,7 +634,7 @@ namespace DravoVia.Laser
                 XcRay ray = _lasRays[i];
                 XcVector3 inputPt = XcVector3.TransformPosition(CalibrationPoints[i], mtx);
 
-                errorSqrAccumulated += Math.Pow((double)ray.ClosestDistanceTo(inputPt), 2);
+                errorSqrAccumulated += Math.Pow(ray.ClosestDistanceTo(inputPt), 2);
             }
             return Math.Sqrt((errorSqrAccumulated / _lasRays.Count));
         }

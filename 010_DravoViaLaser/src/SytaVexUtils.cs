@@ -537,8 +537,7 @@ namespace DravoVia.Laser
 		{
 			try
 			{
-				SytaVexProperty property = new SytaVexProperty(path, Client.GetProperty(path));
-				return property;
+				return new SytaVexProperty(path, Client.GetProperty(path));
 			}
 			catch
 			{
@@ -563,8 +562,7 @@ namespace DravoVia.Laser
 						stopwatch.Start();
 						while (!s.EndsWith("$ "))
 						{
-							string temp = s;
-							s = temp + await client.ReadAsync();
+							s = s + await client.ReadAsync();
 							if (stopwatch.ElapsedMilliseconds > 500)
 							{
 								stopwatch.Stop();
