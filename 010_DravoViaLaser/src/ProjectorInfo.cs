@@ -7,17 +7,17 @@ namespace DravoVia.Laser
 	/// </summary>
 	public class ProjectorInfo
 	{
-		private string sn;
-		private string fi;
-		private int dt;
-		private int lt;
-		private int pt;
+		private string _serialNumber;
+		private string _firmwareVersion;
+		private int _deviceTemp;
+		private int _laserTemp;
+		private int _peltierCoolerTemp;
 
-		public string SerialNumber { get { return sn; } set { sn = value; } }
-		public string FirmwareVersion { get { return fi; } set { fi = value; } }
-		public int DeviceTemp { get { return dt; } set { dt = value; } }
-		public int LaserTemp { get {  return lt; } set { lt = value; } }
-		public int PeltierCoolerTemp { get { return pt; } set { pt = value; } }
+		public string SerialNumber { get { return _serialNumber; } set { _serialNumber = value; } }
+		public string FirmwareVersion { get { return _firmwareVersion; } set { _firmwareVersion = value; } }
+		public int DeviceTemp { get { return _deviceTemp; } set { _deviceTemp = value; } }
+		public int LaserTemp { get {  return _laserTemp; } set { _laserTemp = value; } }
+		public int PeltierCoolerTemp { get { return _peltierCoolerTemp; } set { _peltierCoolerTemp = value; } }
 
 	}
 }
