@@ -44,14 +44,14 @@ public class XcCloud : XcShapeBase
 			}
 		}
 
-		W3BuildSiderineArcs(pt1, pt2, horizontalArcCount, false);
-		W3BuildSiderineArcs(pt3, pt4, horizontalArcCount, true);
-		W3BuildSiderineArcs(pt1, pt3, verticalArcCount, true);
-		W3BuildSiderineArcs(pt2, pt4, verticalArcCount, false);
+		BuildSideArcs(pt1, pt2, horizontalArcCount, false);
+		BuildSideArcs(pt3, pt4, horizontalArcCount, true);
+		BuildSideArcs(pt1, pt3, verticalArcCount, true);
+		BuildSideArcs(pt2, pt4, verticalArcCount, false);
 	}
 
 	//----------------------------------------
-	private void W3BuildSiderineArcs(XcVector3 start, XcVector3 end, int arcCount, bool shouldFlip)
+	private void BuildSideArcs(XcVector3 start, XcVector3 end, int arcCount, bool shouldFlip)
 	{
 		XcVector3 sideVector = end - start;
 		float totalRunLength = sideVector.Length;
@@ -66,14 +66,14 @@ public class XcCloud : XcShapeBase
 			XcVector3 arcCenter = sidePosOffset + (sideVector * halfArcLength);
 
 			XcVector3 sideEndVector = sidePosOffset + (sideVector * arcLength);
-			W3BuildArc(sidePosOffset, sideEndVector, arcCenter, shouldFlip);
+			BuildArc(sidePosOffset, sideEndVector, arcCenter, shouldFlip);
 
 			sidePosOffset += sideVector * arcLength;
 		}
 	}
 
 	//----------------------------------------
-	private void W3BuildArc(XcVector3 p1, XcVector3 p2, XcVector3 arcCenter, bool shouldFlip)
+	private void BuildArc(XcVector3 p1, XcVector3 p2, XcVector3 arcCenter, bool shouldFlip)
 	{
 		XcPolyLine arcLine = new();
 		arcLine.DrawColor = DrawColor;
