@@ -200,7 +200,7 @@ namespace DravoVia.Database
                     dataStoreId = adminArea.DefaultDocumentObjectAdministrationId;
 
                     result.Success = true;
-                    result.ConnectionTime = (int)timer.Elapsed.Milliseconds;
+                    result.ConnectionTime = timer.Elapsed.Milliseconds;
                 }
 
             }
@@ -979,7 +979,7 @@ namespace DravoVia.Database
                         ExtraChar = ptStaticDataValue.ExtraChar == string.Empty ? string.Empty : ptStaticDataValue.ExtraChar,
                         ExtraInt = ptStaticDataValue.ExtraInt == 0 ? 0 : ptStaticDataValue.ExtraInt,
                         ExtraDecimal = ptStaticDataValue.ExtraDecimal == 0 ? 0 : ptStaticDataValue.ExtraDecimal,
-                        Active = (bool)ptStaticDataValue.Active
+                        Active = ptStaticDataValue.Active
                     };
                     staticDataValues.Add(staticDataValue);
                 }
@@ -1121,7 +1121,7 @@ namespace DravoVia.Database
 
                     bomItems.Add(pteBOMItem);
                 }
-                return new PtResult(true, $"{parentName}:{(long)bomList.First().ParentId}", IFieldDefaults.IError);
+                return new PtResult(true, $"{parentName}:{bomList.First().ParentId}", IFieldDefaults.IError);
             }
         }
 

@@ -172,8 +172,8 @@ namespace DravoVia.Geometry
         public XcVector3 ScreenToWorldPoint(float screenX, float screenY, float z)
         {
             XcVector3 v3;
-            v3.X = 2f * screenX / (float)PixelWidth - 1.0f;
-            v3.Y = -2f * screenY / (float)PixelHeight + 1.0f;
+            v3.X = 2f * screenX / PixelWidth - 1.0f;
+            v3.Y = -2f * screenY / PixelHeight + 1.0f;
             v3.Z = z;
 
             XcMatrix world = this.InvertedTransform * this.Projection;
@@ -209,7 +209,7 @@ namespace DravoVia.Geometry
                 scale /= zdist;
             }
 
-            return (float)PixelWidth / scale;
+            return PixelWidth / scale;
         }
         public void SetViewport(int x, int y, int width, int height)
         {

@@ -582,35 +582,35 @@ public struct XcMatrix {
 		float t = 0.25f * (col1[0] + col2[1] + col3[2] + 1.0f);
 		if (t > 0.0f) {
 			float s = MathF.Sqrt(t);
-			q.W = (float)s;
+			q.W = s;
 			s = 1.0f / (4.0f * s);
-			q.X = (float)((col2[2] - col3[1]) * s);
-			q.Y = (float)((col3[0] - col1[2]) * s);
-			q.Z = (float)((col1[1] - col2[0]) * s);
+			q.X = (col2[2] - col3[1]) * s;
+			q.Y = (col3[0] - col1[2]) * s;
+			q.Z = (col1[1] - col2[0]) * s;
 		}
 		else if (col1[0] > col2[1] && col1[0] > col3[2]) {
 			float s = 2.0f * MathF.Sqrt(1.0f + col1[0] - col2[1] - col3[2]);
-			q.X = (float)(0.25f * s);
+			q.X = 0.25f * s;
 			s = 1.0f / s;
-			q.W = (float)((col3[1] - col2[2]) * s);
-			q.Y = (float)((col2[0] + col1[1]) * s);
-			q.Z = (float)((col3[0] + col1[2]) * s);
+			q.W = (col3[1] - col2[2]) * s;
+			q.Y = (col2[0] + col1[1]) * s;
+			q.Z = (col3[0] + col1[2]) * s;
 		}
 		else if (col2[1] > col3[2]) {
 			float s = 2.0f * MathF.Sqrt(1.0f + col2[1] - col1[0] - col3[2]);
-			q.Y = (float)(0.25f * s);
+			q.Y = 0.25f * s;
 			s = 1.0f / s;
-			q.W = (float)((col3[0] - col1[2]) * s);
-			q.X = (float)((col2[0] + col1[1]) * s);
-			q.Z = (float)((col3[1] + col2[2]) * s);
+			q.W = (col3[0] - col1[2]) * s;
+			q.X = (col2[0] + col1[1]) * s;
+			q.Z = (col3[1] + col2[2]) * s;
 		}
 		else {
 			float s = 2.0f * MathF.Sqrt(1.0f + col3[2] - col1[0] - col2[1]);
-			q.Z = (float)(0.25f * s);
+			q.Z = 0.25f * s;
 			s = 1.0f / s;
-			q.W = (float)((col2[0] - col1[1]) * s);
-			q.X = (float)((col3[0] + col1[2]) * s);
-			q.Y = (float)((col3[1] + col2[2]) * s);
+			q.W = (col2[0] - col1[1]) * s;
+			q.X = (col3[0] + col1[2]) * s;
+			q.Y = (col3[1] + col2[2]) * s;
 		}
 
 		q.Normalize();

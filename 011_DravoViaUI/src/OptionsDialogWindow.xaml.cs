@@ -39,7 +39,7 @@ namespace DravoVia.UI
 
         public bool OptionOneBool
         {
-            get { return ((storedButtons[0] as RadioButton).IsChecked == true); }
+            get { return (storedButtons[0].IsChecked == true); }
         }
 
         public CheckBox CheckBoxM

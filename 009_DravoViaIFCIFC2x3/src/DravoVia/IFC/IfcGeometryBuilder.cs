@@ -178,7 +178,7 @@ namespace DravoVia.IFC
                                         int cntr = 1;
                                         while (xcModel.Meshes.Count > 1)
                                         {
-                                            IfcReinforcingBar rebar1 = (IfcReinforcingBar)doc.CloneElement(ifcReinforcingBar);
+                                            IfcReinforcingBar rebar1 = doc.CloneElement(ifcReinforcingBar);
                                             rebar1.Name.Value += string.Format("_Array_{0:G5}", cntr);
                                             cntr++;
                                             var mesh1 = xcModel.Meshes[1];
@@ -416,7 +416,7 @@ namespace DravoVia.IFC
             {
                 foreach (XcMesh mesh in representations[key])
                 {
-                    xcGeometries.Add((XcGeometry)mesh.Clone(false));
+                    xcGeometries.Add(mesh.Clone(false));
                 }
             }
             else
@@ -511,7 +511,7 @@ namespace DravoVia.IFC
                             XcMesh xm = gm as XcMesh;
                             if (xm != null)
                             {
-                                xcGeometries.Add((XcGeometry)xm.Clone(false));
+                                xcGeometries.Add(xm.Clone(false));
                             }
                         }
                     }

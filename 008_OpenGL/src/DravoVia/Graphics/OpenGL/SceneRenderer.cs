@@ -914,8 +914,8 @@ namespace DravoVia.Graphics.OpenGL
             // example 800x600 becomes 1600x1200, to match the larger render target.
             if(PostProcessing.AntialiasingMode == eAntialiasingMode.HardwareMSAA || PostProcessing.AntialiasingMode == eAntialiasingMode.SuperSampling)
             {
-                renderWidth = (int)(renderWidth * 2);
-                renderHeight = (int)(renderHeight * 2);
+                renderWidth = renderWidth * 2;
+                renderHeight = renderHeight * 2;
             }
             if (drawProgram != null && sceneExts != null)
             {
