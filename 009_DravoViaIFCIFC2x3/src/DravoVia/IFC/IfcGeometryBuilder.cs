@@ -789,15 +789,13 @@ namespace DravoVia.IFC
                             }
                             xcPolyLine.Points.Add(xcv);
                         }
-                        List<XcPolyLine> result1 = new List<XcPolyLine> { xcPolyLine };
-                        return result1;
+                        return new List<XcPolyLine> { xcPolyLine };
                     }
                     IfcCompositeCurve c = ifcCurve as IfcCompositeCurve;
                     if (c != null)
                     {
                         XcPolyLine x = CreatePolyLine(c);
-                        List<XcPolyLine> result2 = new List<XcPolyLine> { x };
-                        return result2;
+                        return new List<XcPolyLine> { x };
                     }
                 }
                 return null;
@@ -815,15 +813,13 @@ namespace DravoVia.IFC
                 polyLine2.Points.Add(new XcVector3(-fx, fy, 0.0f));
                 polyLine2.Points.Add(new XcVector3(-fx, -fy, 0.0f));
                 polyLine2.TransformBy(tf1);
-                List<XcPolyLine> result = new List<XcPolyLine> { polyLine2 };
-                return result;
+                return new List<XcPolyLine> { polyLine2 };
             }
             IfcCircleProfileDef circularProfile = profile as IfcCircleProfileDef;
             if (circularProfile != null)
             {
                 XcPolyLine polyLine3 = Modeller.CreateCircle(new XcVector3((float)circularProfile.Position.Location.Coordinates[0].Value, (float)circularProfile.Position.Location.Coordinates[1].Value, 0.0f), XcVector3.UnitZ, (float)circularProfile.Radius.Value, 16);
-                List<XcPolyLine> polyLine4 = new List<XcPolyLine> { polyLine3 };
-                return polyLine4;
+                return new List<XcPolyLine> { polyLine3 };
             }
             return null;
         }
