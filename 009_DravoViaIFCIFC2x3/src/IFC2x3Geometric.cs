@@ -431,8 +431,7 @@ return r;
 
 		public override List<object> GetAttributes()
 {
-List<object> r = base.GetAttributes();
-return r;
+return base.GetAttributes();
 }
 
 	}
@@ -517,8 +516,7 @@ return r;
 
 		public override List<object> GetAttributes()
 {
-List<object> r = base.GetAttributes();
-return r;
+return base.GetAttributes();
 }
 
 	}
@@ -702,8 +700,7 @@ return r;
 
 		public override List<object> GetAttributes()
 {
-List<object> r = base.GetAttributes();
-return r;
+return base.GetAttributes();
 }
 
 	}
@@ -1062,8 +1059,7 @@ return r;
 
 		public override List<object> GetAttributes()
 {
-List<object> r = base.GetAttributes();
-return r;
+return base.GetAttributes();
 }
 
 	}
@@ -1077,8 +1073,7 @@ return r;
 
 		public override List<object> GetAttributes()
 {
-List<object> r = base.GetAttributes();
-return r;
+return base.GetAttributes();
 }
 
 	}

@@ -27,8 +27,7 @@ public class IfcAngularDimension : IfcDimensionCurveDirectedCallout
 
     public override List<object> GetAttributes()
     {                               
-        List<object> attributes = base.GetAttributes();
-        return attributes;
+        return base.GetAttributes();
     }
     #endregion --------- output
 }

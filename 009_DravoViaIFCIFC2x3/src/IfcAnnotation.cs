@@ -44,8 +44,7 @@ public class IfcAnnotation : IfcProduct
     /// </summary>
     public override List<object> GetAttributes()
     {                               
-        List<object> attributes = base.GetAttributes();
-        return attributes;
+        return base.GetAttributes();
     }
     #endregion --------- output
 }

@@ -31,8 +31,7 @@ public class IfcAnnotationCurveOccurrence : IfcAnnotationOccurrence,IfcDraughtin
 
     public override List<object> GetAttributes()
     {                               
-        List<object> attributes = base.GetAttributes();
-        return attributes;
+        return base.GetAttributes();
     }
     #endregion --------- output
 }

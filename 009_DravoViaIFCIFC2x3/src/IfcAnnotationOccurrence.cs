@@ -39,8 +39,7 @@ public abstract class IfcAnnotationOccurrence : IfcStyledItem
 
     public override List<object> GetAttributes()
     {                               
-        List<object> attributes = base.GetAttributes();
-        return attributes;
+        return base.GetAttributes();
     }
     #endregion --------- output
 }

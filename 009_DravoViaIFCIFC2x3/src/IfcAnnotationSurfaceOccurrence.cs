@@ -35,8 +35,7 @@ public class IfcAnnotationSurfaceOccurrence : IfcAnnotationOccurrence
 
     public override List<object> GetAttributes()
     {                               
-        List<object> attributes = base.GetAttributes();
-        return attributes;
+        return base.GetAttributes();
     }
     #endregion --------- output
 }

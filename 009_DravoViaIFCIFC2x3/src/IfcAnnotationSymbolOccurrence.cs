@@ -34,8 +34,7 @@ public class IfcAnnotationSymbolOccurrence : IfcAnnotationOccurrence,IfcDraughti
 
     public override List<object> GetAttributes()
     {                               
-        List<object> attributes = base.GetAttributes();
-        return attributes;
+        return base.GetAttributes();
     }
     #endregion --------- output
 }

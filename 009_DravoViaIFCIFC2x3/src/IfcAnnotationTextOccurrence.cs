@@ -33,8 +33,7 @@ public class IfcAnnotationTextOccurrence : IfcAnnotationOccurrence,IfcDraughting
 
     public override List<object> GetAttributes()
     {                               
-        List<object> attributes = base.GetAttributes();
-        return attributes;
+        return base.GetAttributes();
     }
     #endregion --------- output
 }

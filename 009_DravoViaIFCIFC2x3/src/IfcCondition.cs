@@ -19,8 +19,7 @@ namespace DravoVia.IFC.IFC2x3
 		}
 		public override List<object> GetAttributes()
 		{
-			List<object> atbs = base.GetAttributes();
-			return atbs;
+			return base.GetAttributes();
 		}
 	}
 }

@@ -45,8 +45,7 @@ namespace DravoVia.IFC.IFC2x3
         /// </summary>
         public override List<object> GetAttributes()
         {
-            List<object> attributeList = base.GetAttributes();
-            return attributeList;
+            return base.GetAttributes();
         }
     }
 }

@@ -33,8 +33,7 @@ namespace DravoVia.IFC.IFC2x3
         /// </summary>
         public override List<Object> GetAttributes()
         {
-            var atbs = base.GetAttributes();
-            return atbs;
+            return base.GetAttributes();
         }
     }
 }

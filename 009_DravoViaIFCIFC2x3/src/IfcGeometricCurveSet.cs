@@ -23,8 +23,7 @@ namespace DravoVia.IFC.IFC2x3
 
         public override List<object> GetAttributes()
         {
-            var attributes = base.GetAttributes();
-            return attributes;
+            return base.GetAttributes();
         }
     }
 }

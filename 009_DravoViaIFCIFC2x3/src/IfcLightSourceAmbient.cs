@@ -35,8 +35,7 @@ namespace DravoVia.IFC.IFC2x3
 
 		public override List<object> GetAttributes()
 		{
-			List<object> attributes = base.GetAttributes();
-			return attributes;
+			return base.GetAttributes();
 		}
 	} // IfcLightSourceAmbient
 } // DravoVia.IFC.IFC2x3

@@ -48,8 +48,7 @@ namespace DravoVia.IFC.IFC2x3 {
 						}
 
 						public override List<object> GetAttributes() {
-							List<object> attributes = base.GetAttributes();
-							return attributes;
+							return base.GetAttributes();
 						}
 					}
 }

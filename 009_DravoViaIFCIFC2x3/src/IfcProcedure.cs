@@ -104,8 +104,7 @@ namespace DravoVia.IFC.IFC2x3
         }
         public override List<object> GetAttributes()
         {
-            List<object> retList = base.GetAttributes();
-            return retList;
+            return base.GetAttributes();
         }
     }
     //Type = ENTITY
@@ -207,8 +206,7 @@ namespace DravoVia.IFC.IFC2x3
         }
         public override List<object> GetAttributes()
         {
-            List<object> retList = base.GetAttributes();
-            return retList;
+            return base.GetAttributes();
         }
     }
     //Type = ENTITY

@@ -222,8 +222,7 @@ namespace DravoVia.IFC.IFC2x3
         }
         public override List<object> GetAttributes()
         {
-            List<object> retList = base.GetAttributes();
-            return retList;
+            return base.GetAttributes();
         }
     }
     //Type = ENTITY
@@ -267,8 +266,7 @@ namespace DravoVia.IFC.IFC2x3
         }
         public override List<object> GetAttributes()
         {
-            List<object> retList = base.GetAttributes();
-            return retList;
+            return base.GetAttributes();
         }
     }
     //Type = ABSTRACT
@@ -448,8 +446,7 @@ namespace DravoVia.IFC.IFC2x3
         }
         public override List<object> GetAttributes()
         {
-            List<object> retList = base.GetAttributes();
-            return retList;
+            return base.GetAttributes();
         }
     }
 }

@@ -28,8 +28,7 @@ namespace DravoVia.IFC.IFC2x3
         }
         public override List<Object> GetAttributes()
         {
-            List <object> attributes = base.GetAttributes();
-            return attributes;
+            return base.GetAttributes();
         }
     }
 }

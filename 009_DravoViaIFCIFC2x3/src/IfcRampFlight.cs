@@ -73,8 +73,7 @@ namespace DravoVia.IFC.IFC2x3
         /// </summary>
         public override List<Object> GetAttributes()
         {
-            List <object> attributes = base.GetAttributes();
-            return attributes;
+            return base.GetAttributes();
         }
     }
 }

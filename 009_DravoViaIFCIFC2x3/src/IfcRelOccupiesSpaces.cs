@@ -65,9 +65,7 @@ namespace DravoVia.IFC.IFC2x3
         /// </summary>
         public override List<object> GetAttributes()
         {
-            List<object> attributes = base.GetAttributes();
-
-            return attributes;
+            return base.GetAttributes();
         }
     }
 }

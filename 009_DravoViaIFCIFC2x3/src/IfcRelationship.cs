@@ -36,8 +36,7 @@ namespace DravoVia.IFC.IFC2x3
         /// </summary>
         public override List<object> GetAttributes()
         {
-            List<object> atbs = base.GetAttributes();
-            return atbs;
+            return base.GetAttributes();
         }
     }
 }

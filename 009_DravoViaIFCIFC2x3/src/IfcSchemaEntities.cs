@@ -734,8 +734,7 @@ namespace DravoVia.IFC.IFC2x3
 
 		public override List<Object> GetAttributes()
 		{
-			List<Object> attributes = base.GetAttributes();
-			return attributes;
+			return base.GetAttributes();
 		}
 
 	}
@@ -760,8 +759,7 @@ namespace DravoVia.IFC.IFC2x3
 
 		public override List<Object> GetAttributes()
 		{
-			List<Object> attributes = base.GetAttributes();
-			return attributes;
+			return base.GetAttributes();
 		}
 
 	}
@@ -814,8 +812,7 @@ namespace DravoVia.IFC.IFC2x3
 
 		public override List<Object> GetAttributes()
 		{
-			List<Object> attributes = base.GetAttributes();
-			return attributes;
+			return base.GetAttributes();
 		}
 
 	}
@@ -1107,8 +1104,7 @@ namespace DravoVia.IFC.IFC2x3
 
 		public override List<Object> GetAttributes()
 		{
-			List<Object> attributes = base.GetAttributes();
-			return attributes;
+			return base.GetAttributes();
 		}
 
 	}

@@ -44,8 +44,7 @@ namespace DravoVia.IFC.IFC2x3
 			
 		}
 		public override List<object> GetAttributes(){ 
-			List<object> baseAttributes = base.GetAttributes();
-			return baseAttributes;
+			return base.GetAttributes();
 		}
 	}
 }

@@ -42,8 +42,7 @@ namespace DravoVia.IFC.IFC2x3
 
         override public List<object> GetAttributes()
         {
-            List<object> attributes = base.GetAttributes();
-            return attributes;
+            return base.GetAttributes();
         }
 
     }

@@ -65,8 +65,7 @@ namespace DravoVia.IFC.IFC2x3
 
         public override List<Object> GetAttributes()
         {
-            List<Object> list = base.GetAttributes();
-            return list;
+            return base.GetAttributes();
         }
     }
 }
