@@ -28,12 +28,12 @@ namespace DravoVia.UI
         public void UpdateVaries()
         {
             textBox.Foreground = (SolidColorBrush)FindResource(SystemColors.ControlTextBrushKey);
-            tClup = true;
+            ignoreChange = true;
             if (Varies)
                 textBox.Text = "";
             else
                 textBox.Text = Value.ToString(FormatString);
-            tClup = false;
+            ignoreChange = false;
 
         }
 
@@ -213,11 +213,11 @@ namespace DravoVia.UI
 
         // This flag is to work around corner cases in which we are reacting to 
         // changes that we raised ourselves.
-        private bool tClup = false;
+        private bool ignoreChange = false;
 
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
-            if (tClup)
+            if (ignoreChange)
                 return;
             if (Varies)
             {
