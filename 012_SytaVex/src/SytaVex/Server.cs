@@ -23,7 +23,7 @@ namespace SytaVex
         }
 
         /// <summary>The port the event channel listens on, handed to the service with ConnectClientEventChannel.</summary>
-        public int GetHostname()
+        public int GetPortNumber()
         {
             return eventService.GetPortNumber();
         }

@@ -50,7 +50,7 @@ namespace SytaVex
 
                 if (ZlpServer != null)
                 {
-                    ConnectClientEventChannel(ZlpServer.GetHostname());
+                    ConnectClientEventChannel(ZlpServer.GetPortNumber());
                 }
 
                 Socket.Timeout = 50000;
