@@ -31,7 +31,7 @@ namespace DravoVia.Geometry {
             get { return isDashed; }
             set { isDashed = value; }
         }
-        int dashSize = 8;
+        int dashSize = GeomConstants.DashSize;
         public int DashSize
         {
             get { return dashSize; }

@@ -194,7 +194,7 @@ static class GeometryRenderer
         if (g.IsDashed)
         {
             // Dash spacing here is fixed at 8, while RenderLine uses the line's own DashSize.
-            GL.LineStipple(8, 0b1010101010101010);
+            GL.LineStipple(GeomConstants.DashSize, 0b1010101010101010);
             GL.Enable(EnableCap.LineStipple);
         }
         else
@@ -235,7 +235,7 @@ static class GeometryRenderer
         }
         if (g.IsDashed)
         {
-            GL.LineStipple(8, 0b1010101010101010);
+            GL.LineStipple(GeomConstants.DashSize, 0b1010101010101010);
             GL.Enable(EnableCap.LineStipple);
         }
         else
@@ -787,7 +787,7 @@ static class GeometryRenderer
         }
         if (g.HasDashedEdges)
         {
-            GL.LineStipple(8, 0b1010101010101010);
+            GL.LineStipple(GeomConstants.DashSize, 0b1010101010101010);
             GL.Enable(EnableCap.LineStipple);
         }
         else
@@ -960,7 +960,7 @@ static class GeometryRenderer
         
         if (g.HasDashedEdges)
         {
-            GL.LineStipple(8, 0b1010101010101010);
+            GL.LineStipple(GeomConstants.DashSize, 0b1010101010101010);
             GL.Enable(EnableCap.LineStipple);
         }
         else
