@@ -204,24 +204,24 @@ internal class TextureCache
     /// </summary>
     public void ReleaseTexture(int textureIndex)
     {
-        TextureReleaseFilter tmp = new TextureReleaseFilter();
-        tmp.TextureId = textureIndex;
+        TextureReleaseFilter releaseFilter = new TextureReleaseFilter();
+        releaseFilter.TextureId = textureIndex;
 
-        if (this.textureRefCount.ContainsKey(tmp.TextureId))
+        if (this.textureRefCount.ContainsKey(releaseFilter.TextureId))
         {
-            this.textureRefCount[tmp.TextureId]--;
+            this.textureRefCount[releaseFilter.TextureId]--;
 
-            if (this.textureRefCount[tmp.TextureId] <= 0)
+            if (this.textureRefCount[releaseFilter.TextureId] <= 0)
             {
-                GL.DeleteTexture(tmp.TextureId);
+                GL.DeleteTexture(releaseFilter.TextureId);
                 // ToList takes a copy so that entries can be removed from the dictionary while
                 // looping.
-                foreach (KeyValuePair<string, int> kvp in this.textureNames.Where(tmp.MatchesTextureId).ToList())
+                foreach (KeyValuePair<string, int> kvp in this.textureNames.Where(releaseFilter.MatchesTextureId).ToList())
                 {
                     this.textureNames.Remove(kvp.Key);
-                    this.textureRefCount.Remove(tmp.TextureId);
+                    this.textureRefCount.Remove(releaseFilter.TextureId);
                 }
-                this.textures.Remove(tmp.TextureId);
+                this.textures.Remove(releaseFilter.TextureId);
             }
         }
     }
