@@ -107,79 +107,79 @@ namespace DravoVia
         public static string GetImperialString(double inches, string rounding)
         {
             uint denominator = GetDenominator(rounding);
-            double num = 1.0 / denominator;
-            int num2 = (int)Math.Truncate(inches);
-            double num3 = inches - num2;
-            string text = string.Empty;
-            if (num3 > 0.0)
+            double fractionStep = 1.0 / denominator;
+            int wholeInches = (int)Math.Truncate(inches);
+            double fractionOfInch = inches - wholeInches;
+            string fractionText = string.Empty;
+            if (fractionOfInch > 0.0)
             {
-                uint num4 = (uint)Math.Round(num3 / num);
-                if (num4 != 0U)
+                uint numerator = (uint)Math.Round(fractionOfInch / fractionStep);
+                if (numerator != 0U)
                 {
-                    uint num5 = UnitConverter.GCD(num4, denominator);
-                    num4 /= num5;
-                    denominator /= num5;
+                    uint divisor = UnitConverter.GCD(numerator, denominator);
+                    numerator /= divisor;
+                    denominator /= divisor;
 
-                    if (num4 / (double)denominator == 1.0)
+                    if (numerator / (double)denominator == 1.0)
                     {
-                        num2++;
+                        wholeInches++;
                     }
                     else
                     {
-                        text = num4.ToString() + az.aaf("Z<", 2) + denominator.ToString() + az.aaf("ZB", 3);
+                        fractionText = numerator.ToString() + az.aaf("Z<", 2) + denominator.ToString() + az.aaf("ZB", 3);
                     }
                 }
             }
-            else if (num3 < 0.0)
+            else if (fractionOfInch < 0.0)
             {
-                uint num6 = (uint)Math.Round(Math.Abs(num3) / num);
-                if (num6 != 0U)
+                uint numerator = (uint)Math.Round(Math.Abs(fractionOfInch) / fractionStep);
+                if (numerator != 0U)
                 {
-                    uint num7 = UnitConverter.GCD(num6, denominator);
-                    num6 /= num7;
-                    denominator /= num7;
-                    if (num6 / (double)denominator == 1.0)
+                    uint divisor = UnitConverter.GCD(numerator, denominator);
+                    numerator /= divisor;
+                    denominator /= divisor;
+                    if (numerator / (double)denominator == 1.0)
                     {
-                        num2--;
+                        wholeInches--;
                     }
                     else
                     {
-                        text = num6.ToString() + az.aaf("Z<", 2) + denominator.ToString() + az.aaf("ZB", 3);
+                        fractionText = numerator.ToString() + az.aaf("Z<", 2) + denominator.ToString() + az.aaf("ZB", 3);
                     }
                 }
             }
-            int num8 = UnitConverter.Foot(num2);
-            int num9 = Math.Abs(num2 - num8 * 12);
-            string text2 = string.Empty;
-            if (Math.Abs(num8) > 0)
+            int feet = UnitConverter.Foot(wholeInches);
+            int remainingInches = Math.Abs(wholeInches - feet * 12);
+            string result = string.Empty;
+            if (Math.Abs(feet) > 0)
             {
-                text2 = num8.ToString() + az.aaf("[Y", 2) + num9.ToString();
-                if (text != string.Empty)
+                result = feet.ToString() + az.aaf("[Y", 2) + remainingInches.ToString();
+                if (fractionText != string.Empty)
                 {
-                    text2 = text2 + az.aaf("[r", 3) + text;
+                    result = result + az.aaf("[r", 3) + fractionText;
                 }
                 else
                 {
-                    text2 += az.aaf("ZB", 3);
+                    result += az.aaf("ZB", 3);
                 }
             }
-            else if (num2 == 0 && string.IsNullOrEmpty(text))
+            else if (wholeInches == 0 && string.IsNullOrEmpty(fractionText))
             {
-                text2 = az.aaf("[x", 2) + (denominator * 2U).ToString() + az.aaf("ZB", 3);
+                result = az.aaf("[x", 2) + (denominator * 2U).ToString() + az.aaf("ZB", 3);
             }
             else
             {
-                text2 += num2.ToString();
-                if (text != string.Empty)
+                result += wholeInches.ToString();
+                if (fractionText != string.Empty)
                 {
-                    text2 = text2 + az.aaf("[r", 3) + text;
+                    result = result + az.aaf("[r", 3) + fractionText;
                 }
                 else
                 {
-                    text2 += az.aaf("ZB", 3);
+                    result += az.aaf("ZB", 3);
                 }
             }
-            return text2;
+            return result;
         }
 
         private static int Foot(double a)
