@@ -26,29 +26,29 @@ public partial class CyteRelService:ICyteRelService
             var dctPieceListNamesToEngConfn = new Dictionary<string, PtEngineeringConfirmation>();
             using (var sql = new SqlCommand($"select pieceList.name,pieceList.Description,pieceList.ProdGUID,pieceList.PourGUID,pieceList.MarkGUID,pieceList.zonename,pieceList.pourDate from vwEngineeringConfirmations as pieceList where pieceList.JobGUID='{job.Guid}'", sqlConnection))
             {
-                using var ts = sql.ExecuteReader();
-                while (ts.Read())
+                using var reader = sql.ExecuteReader();
+                while (reader.Read())
                 {
-                    if (ts["name"] is DBNull ||
-                        ts["Description"] is DBNull ||
-                        ts["ProdGUID"] is DBNull ||
-                        ts["PourGUID"] is DBNull ||
-                        ts["MarkGUID"] is DBNull
-                       || ts["zonename"] is DBNull
-                       || ts["pourDate"] is DBNull
+                    if (reader["name"] is DBNull ||
+                        reader["Description"] is DBNull ||
+                        reader["ProdGUID"] is DBNull ||
+                        reader["PourGUID"] is DBNull ||
+                        reader["MarkGUID"] is DBNull
+                       || reader["zonename"] is DBNull
+                       || reader["pourDate"] is DBNull
 
                         )
                     {
                         continue;
                     }
                     var ec = new PtEngineeringConfirmation();
-                    ec.Name = (string)ts["name"];
-                    ec.Description = (string)ts["Description"];
-                    ec.JobProductGUID = (Guid)ts["ProdGUID"];
-                    ec.ManufacturingPieceListGUID = (Guid)ts["PourGUID"];
-                    ec.MarkGUID = (Guid)ts["MarkGUID"];
-                    ec.Location = (string)ts["zonename"];
-                    ec.PourDate = (DateTime)ts["pourDate"];
+                    ec.Name = (string)reader["name"];
+                    ec.Description = (string)reader["Description"];
+                    ec.JobProductGUID = (Guid)reader["ProdGUID"];
+                    ec.ManufacturingPieceListGUID = (Guid)reader["PourGUID"];
+                    ec.MarkGUID = (Guid)reader["MarkGUID"];
+                    ec.Location = (string)reader["zonename"];
+                    ec.PourDate = (DateTime)reader["pourDate"];
                     ec.JobName = job.Description;
                     ec.JobNumber = job.Number;
                     ecs.Add(ec);
@@ -99,42 +99,42 @@ public partial class CyteRelService:ICyteRelService
 
             using (var sql = new SqlCommand(s, sqlConnection))
             {
-                using var ts = sql.ExecuteReader();
-                while (ts.Read())
+                using var reader = sql.ExecuteReader();
+                while (reader.Read())
                 {
-                    if (ts["ProdGUID"] is DBNull)
+                    if (reader["ProdGUID"] is DBNull)
                     {
                         continue;
                     }
-                    dctJobProductToProduct.Add((Guid)ts["GUID"],(Guid)ts["ProdGUID"]);
+                    dctJobProductToProduct.Add((Guid)reader["GUID"],(Guid)reader["ProdGUID"]);
 
                 }
             }
 
             using (var sql = new SqlCommand(s2, sqlConnection))
             {
-                using var ts = sql.ExecuteReader();
-                while (ts.Read())
+                using var reader = sql.ExecuteReader();
+                while (reader.Read())
                 {
-                    if (ts["MarkNumber"] is DBNull)
+                    if (reader["MarkNumber"] is DBNull)
                     {
                         continue;
                     }
-                    dctMarkToMarkMaster.Add((Guid)ts["GUID"], (string)ts["MarkNumber"]);
+                    dctMarkToMarkMaster.Add((Guid)reader["GUID"], (string)reader["MarkNumber"]);
 
                 }
             }
 
             using (var sql = new SqlCommand(s3, sqlConnection))
             {
-                using var ts = sql.ExecuteReader();
-                while (ts.Read())
+                using var reader = sql.ExecuteReader();
+                while (reader.Read())
                 {
-                    if (ts["BedPosition"] is DBNull || ts["PourGUID"] is DBNull )
+                    if (reader["BedPosition"] is DBNull || reader["PourGUID"] is DBNull )
                     {
                         continue;
                     }
-                    dctBillOfMaterial.Add((Guid)ts["GUID"], new Tuple<string, Guid>(ts["BedPosition"].ToString(), (Guid)ts["PourGUID"]));
+                    dctBillOfMaterial.Add((Guid)reader["GUID"], new Tuple<string, Guid>(reader["BedPosition"].ToString(), (Guid)reader["PourGUID"]));
 
                 }
             }
@@ -176,28 +176,28 @@ public partial class CyteRelService:ICyteRelService
 
             using (var sql = new SqlCommand(joinproductmastert, sqlConnection))
             {
-                using var ts = sql.ExecuteReader();
-                while (ts.Read())
+                using var reader = sql.ExecuteReader();
+                while (reader.Read())
                 {
-                    if (ts["ProductCode"] is DBNull)
+                    if (reader["ProductCode"] is DBNull)
                     {
                         continue;
                     }
-                    dctProductToProductMaster.Add((Guid)ts["GUID"], (string)ts["ProductCode"]);
+                    dctProductToProductMaster.Add((Guid)reader["GUID"], (string)reader["ProductCode"]);
 
                 }
             }
 
             using (var sql = new SqlCommand(pourm, sqlConnection))
             {
-                using var ts = sql.ExecuteReader();
-                while (ts.Read())
+                using var reader = sql.ExecuteReader();
+                while (reader.Read())
                 {
-                    if (ts["Day"] is DBNull)
+                    if (reader["Day"] is DBNull)
                     {
                         continue;
                     }
-                    dctPourToPourNum.Add((Guid)ts["GUID"],ts["Day"].ToString());
+                    dctPourToPourNum.Add((Guid)reader["GUID"],reader["Day"].ToString());
                     
                 }
             }
