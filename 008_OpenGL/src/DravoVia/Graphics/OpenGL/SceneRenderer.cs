@@ -697,11 +697,11 @@ namespace DravoVia.Graphics.OpenGL
         }
         /// <summary>
         /// Draws meshes from the given layers. The flag selects the pass: a geometry is drawn only
-        /// when onlyEssential equals IsTransparentGeometry, so false gives opaque meshes and true
+        /// when transparentPass equals IsTransparentGeometry, so false gives opaque meshes and true
         /// gives transparent ones. Groups and models always pass the outer test, and their parts
         /// are filtered one by one.
         /// </summary>
-        private static void DrawSolidGeometry(IXcGraphics scene, List<XcLayer> layers, bool onlyEssential, List<double[]> SectionPlaneEquations, bool featureGraphics)
+        private static void DrawSolidGeometry(IXcGraphics scene, List<XcLayer> layers, bool transparentPass, List<double[]> SectionPlaneEquations, bool featureGraphics)
         {
             ShaderProgram drawProgram = NewMeshShader;
 
@@ -751,7 +751,7 @@ namespace DravoVia.Graphics.OpenGL
                             continue;
                         if (!geom.IsVisible)
                             continue;
-                        if (geom is XcGeometryGroup || geom is XcModel || (onlyEssential == IsTransparentGeometry(geom)))
+                        if (geom is XcGeometryGroup || geom is XcModel || (transparentPass == IsTransparentGeometry(geom)))
                         {
                             XcModel mod = geom as XcModel;
                             if (mod != null)
@@ -760,7 +760,7 @@ namespace DravoVia.Graphics.OpenGL
                                 {
                                     // Meshes of a model are filtered by their own transparency,
                                     // not the model's.
-                                    if (onlyEssential == IsTransparentGeometry(mesh))
+                                    if (transparentPass == IsTransparentGeometry(mesh))
                                         DrawShadedMesh(mesh, drawProgram, layer.DrawnFlag);
                                 }
                                 continue;
@@ -784,7 +784,7 @@ namespace DravoVia.Graphics.OpenGL
                                         continue;
                                     if (!inner.IsVisible)
                                         continue;
-                                    if (inner is XcModel || onlyEssential == IsTransparentGeometry(inner))
+                                    if (inner is XcModel || transparentPass == IsTransparentGeometry(inner))
                                     {
                                         XcModel innerMod = inner as XcModel;
                                         if (innerMod != null)
@@ -793,18 +793,18 @@ namespace DravoVia.Graphics.OpenGL
                                             {
                                                 if (innerMesh.DrawnFlag == layer.DrawnFlag)
                                                     continue;
-                                                if (onlyEssential != IsTransparentGeometry(innerMesh))
+                                                if (transparentPass != IsTransparentGeometry(innerMesh))
                                                     continue;
                                                 DrawShadedMesh(innerMesh, drawProgram, layer.DrawnFlag);
                                             }
                                             continue;
                                         }
-                                        XcMesh innerMeshSAN = inner as XcMesh;
-                                        if (innerMeshSAN != null)
+                                        XcMesh groupMesh = inner as XcMesh;
+                                        if (groupMesh != null)
                                         {
-                                            if (innerMeshSAN.DrawnFlag == layer.DrawnFlag)
+                                            if (groupMesh.DrawnFlag == layer.DrawnFlag)
                                                 continue;
-                                            DrawShadedMesh(innerMeshSAN, drawProgram, layer.DrawnFlag);
+                                            DrawShadedMesh(groupMesh, drawProgram, layer.DrawnFlag);
                                         }
                                     }
                                 }
