@@ -875,14 +875,14 @@ namespace DravoVia.Graphics.OpenGL
             viewDirection.Normalize();
             XcVector3 centerPtFromCamPos = GeomUtils.GetClosestToLine(camPos, camPos + viewDirection, camCenterPoint) - camCenterPoint; //Vector from camera position to extents center point
 
-            XcVector3 oddDistClose = centerPtFromCamPos - XcVector3.Multiply(viewDirection, extsDistance * 2);
-            XcVector3 oddDistFar = centerPtFromCamPos + XcVector3.Multiply(viewDirection, extsDistance * 2);
+            XcVector3 nearClipPoint = centerPtFromCamPos - XcVector3.Multiply(viewDirection, extsDistance * 2);
+            XcVector3 farClipPoint = centerPtFromCamPos + XcVector3.Multiply(viewDirection, extsDistance * 2);
 
             XcVector3 camViewPoint = camPos + viewDirection;
             float nearClipPlaneDist = XcVector3.Dot(new XcVector3(camViewPoint.X - camPos.X, camViewPoint.Y - camPos.Y, camViewPoint.Z - camPos.Z),
-                new XcVector3(oddDistClose.X - camPos.X, oddDistClose.Y - camPos.Y, oddDistClose.Z - camPos.Z)) > 0 ?
-                GeomUtils.Distance(camPos, oddDistClose) : -GeomUtils.Distance(camPos, oddDistClose);
-            float farClipPlaneDist = GeomUtils.Distance(camPos, oddDistFar);
+                new XcVector3(nearClipPoint.X - camPos.X, nearClipPoint.Y - camPos.Y, nearClipPoint.Z - camPos.Z)) > 0 ?
+                GeomUtils.Distance(camPos, nearClipPoint) : -GeomUtils.Distance(camPos, nearClipPoint);
+            float farClipPlaneDist = GeomUtils.Distance(camPos, farClipPoint);
             // A perspective camera never gets a far plane of 1 or less; it is raised to 2.
             if (camera.IsPerspective && farClipPlaneDist <= 1)
             {
