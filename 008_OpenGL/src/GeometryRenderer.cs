@@ -729,10 +729,10 @@ static class GeometryRenderer
         int[] indecies = g.GetIndicies();
         // Indices are uploaded as floats in attribute 3, a per-vertex value rather than an element
         // buffer.
-        float[] ffinds = new float[indecies.Length];
+        float[] indicesAsFloats = new float[indecies.Length];
         for (int i = 0; i < indecies.Length; i++)
         {
-            ffinds[i] = indecies[i];
+            indicesAsFloats[i] = indecies[i];
         }
 
         // Vertecies
@@ -755,7 +755,7 @@ static class GeometryRenderer
 
         // Indecies
         GL.BindBuffer(BufferTarget.ArrayBuffer, bufferIDs[3]);
-        GL.BufferData(BufferTarget.ArrayBuffer, indecies.Length * sizeof(float), ffinds, BufferUsageHint.StaticDraw);
+        GL.BufferData(BufferTarget.ArrayBuffer, indecies.Length * sizeof(float), indicesAsFloats, BufferUsageHint.StaticDraw);
         GL.VertexAttribPointer(3, 1, VertexAttribPointerType.Float, false, 1 * sizeof(float), 0);
         GL.EnableVertexAttribArray(3);
 
