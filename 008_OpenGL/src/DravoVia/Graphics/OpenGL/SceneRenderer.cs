@@ -697,11 +697,11 @@ namespace DravoVia.Graphics.OpenGL
         }
         /// <summary>
         /// Draws meshes from the given layers. The flag selects the pass: a geometry is drawn only
-        /// when onlyEssential equals IsTransparentGeometry, so false gives opaque meshes and true
+        /// when transparentPass equals IsTransparentGeometry, so false gives opaque meshes and true
         /// gives transparent ones. Groups and models always pass the outer test, and their parts
         /// are filtered one by one.
         /// </summary>
-        private static void DrawSolidGeometry(IXcGraphics scene, List<XcLayer> layers, bool onlyEssential, List<double[]> SectionPlaneEquations, bool featureGraphics)
+        private static void DrawSolidGeometry(IXcGraphics scene, List<XcLayer> layers, bool transparentPass, List<double[]> SectionPlaneEquations, bool featureGraphics)
         {
             ShaderProgram drawProgram = NewMeshShader;
 
@@ -751,7 +751,7 @@ namespace DravoVia.Graphics.OpenGL
                             continue;
                         if (!geom.IsVisible)
                             continue;
-                        if (geom is XcGeometryGroup || geom is XcModel || (onlyEssential == IsTransparentGeometry(geom)))
+                        if (geom is XcGeometryGroup || geom is XcModel || (transparentPass == IsTransparentGeometry(geom)))
                         {
                             XcModel mod = geom as XcModel;
                             if (mod != null)
@@ -760,7 +760,7 @@ namespace DravoVia.Graphics.OpenGL
                                 {
                                     // Meshes of a model are filtered by their own transparency,
                                     // not the model's.
-                                    if (onlyEssential == IsTransparentGeometry(mesh))
+                                    if (transparentPass == IsTransparentGeometry(mesh))
                                         DrawShadedMesh(mesh, drawProgram, layer.DrawnFlag);
                                 }
                                 continue;
@@ -784,7 +784,7 @@ namespace DravoVia.Graphics.OpenGL
                                         continue;
                                     if (!inner.IsVisible)
                                         continue;
-                                    if (inner is XcModel || onlyEssential == IsTransparentGeometry(inner))
+                                    if (inner is XcModel || transparentPass == IsTransparentGeometry(inner))
                                     {
                                         XcModel innerMod = inner as XcModel;
                                         if (innerMod != null)
@@ -793,18 +793,18 @@ namespace DravoVia.Graphics.OpenGL
                                             {
                                                 if (innerMesh.DrawnFlag == layer.DrawnFlag)
                                                     continue;
-                                                if (onlyEssential != IsTransparentGeometry(innerMesh))
+                                                if (transparentPass != IsTransparentGeometry(innerMesh))
                                                     continue;
                                                 DrawShadedMesh(innerMesh, drawProgram, layer.DrawnFlag);
                                             }
                                             continue;
                                         }
-                                        XcMesh innerMeshSAN = inner as XcMesh;
-                                        if (innerMeshSAN != null)
+                                        XcMesh groupMesh = inner as XcMesh;
+                                        if (groupMesh != null)
                                         {
-                                            if (innerMeshSAN.DrawnFlag == layer.DrawnFlag)
+                                            if (groupMesh.DrawnFlag == layer.DrawnFlag)
                                                 continue;
-                                            DrawShadedMesh(innerMeshSAN, drawProgram, layer.DrawnFlag);
+                                            DrawShadedMesh(groupMesh, drawProgram, layer.DrawnFlag);
                                         }
                                     }
                                 }
@@ -875,14 +875,14 @@ namespace DravoVia.Graphics.OpenGL
             viewDirection.Normalize();
             XcVector3 centerPtFromCamPos = GeomUtils.GetClosestToLine(camPos, camPos + viewDirection, camCenterPoint) - camCenterPoint; //Vector from camera position to extents center point
 
-            XcVector3 oddDistClose = centerPtFromCamPos - XcVector3.Multiply(viewDirection, extsDistance * 2);
-            XcVector3 oddDistFar = centerPtFromCamPos + XcVector3.Multiply(viewDirection, extsDistance * 2);
+            XcVector3 nearClipPoint = centerPtFromCamPos - XcVector3.Multiply(viewDirection, extsDistance * 2);
+            XcVector3 farClipPoint = centerPtFromCamPos + XcVector3.Multiply(viewDirection, extsDistance * 2);
 
             XcVector3 camViewPoint = camPos + viewDirection;
             float nearClipPlaneDist = XcVector3.Dot(new XcVector3(camViewPoint.X - camPos.X, camViewPoint.Y - camPos.Y, camViewPoint.Z - camPos.Z),
-                new XcVector3(oddDistClose.X - camPos.X, oddDistClose.Y - camPos.Y, oddDistClose.Z - camPos.Z)) > 0 ?
-                GeomUtils.Distance(camPos, oddDistClose) : -GeomUtils.Distance(camPos, oddDistClose);
-            float farClipPlaneDist = GeomUtils.Distance(camPos, oddDistFar);
+                new XcVector3(nearClipPoint.X - camPos.X, nearClipPoint.Y - camPos.Y, nearClipPoint.Z - camPos.Z)) > 0 ?
+                GeomUtils.Distance(camPos, nearClipPoint) : -GeomUtils.Distance(camPos, nearClipPoint);
+            float farClipPlaneDist = GeomUtils.Distance(camPos, farClipPoint);
             // A perspective camera never gets a far plane of 1 or less; it is raised to 2.
             if (camera.IsPerspective && farClipPlaneDist <= 1)
             {
@@ -914,8 +914,8 @@ namespace DravoVia.Graphics.OpenGL
             // example 800x600 becomes 1600x1200, to match the larger render target.
             if(PostProcessing.AntialiasingMode == eAntialiasingMode.HardwareMSAA || PostProcessing.AntialiasingMode == eAntialiasingMode.SuperSampling)
             {
-                renderWidth = (int)(renderWidth * 2);
-                renderHeight = (int)(renderHeight * 2);
+                renderWidth = renderWidth * 2;
+                renderHeight = renderHeight * 2;
             }
             if (drawProgram != null && sceneExts != null)
             {
