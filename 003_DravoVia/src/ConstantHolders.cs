@@ -247,7 +247,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Tree image names the laser builder sorts entities by (LaserBuilder.cs, MainWindowViewModel.Projector.cs)
+    /// Tree image names the laser builder sorts entities by (LaserBuilder.cs, ProjectionManager.cs)
     /// </summary>
     public static class Icons
     {

@@ -217,7 +217,7 @@ namespace DravoVia
     }
 
     /// <summary>
-    /// Keys of the calibration tools (a tool is kept under its class name) (MainWindowViewModel.Projector.cs)
+    /// Keys of the calibration tools (a tool is kept under its class name) (ProjectionManager.cs)
     /// </summary>
     public static class PluginTool
     {

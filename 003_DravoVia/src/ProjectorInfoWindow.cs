@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace DravoVia
 {
     /// <summary>
-    /// Shows the selected projector's IP, ID, serial number and firmware (MainWindowViewModel.Projector's projector info),
+    /// Shows the selected projector's IP, ID, serial number and firmware (ProjectionManager's projector info),
     /// in the plainest form: one line per value, each under its property's name.
     /// </summary>
     public class ProjectorInfoWindow : Window
