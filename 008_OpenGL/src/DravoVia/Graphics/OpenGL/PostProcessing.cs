@@ -127,8 +127,6 @@ namespace DravoVia.Graphics.OpenGL
                 }
 
                 GL.BindFramebuffer(FramebufferTarget.Framebuffer, _InternalFramebufferID);
-                GL.Viewport(0, 0, (int)(camera.PixelWidth * SUPER_SAMPLE_MULTIPLIER),
-                    (int)(camera.PixelHeight * SUPER_SAMPLE_MULTIPLIER));
             }
             else if (AntialiasingMode == eAntialiasingMode.MultisampledSuperSampling)
             {
