@@ -53,7 +53,7 @@ namespace DravoVia
         }
 
         public void GameOver(){
-            message = $"Game Over: {score}";
+            message = $"GAME OVER {score}";
         }
 
         public void SetMessage(string message)
