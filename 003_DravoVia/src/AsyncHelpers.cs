@@ -95,9 +95,14 @@ namespace DravoVia
                     syncContext.EndMessageLoop();
                 }
             }, null);
-            syncContext.BeginMessageLoop();
-
-            SynchronizationContext.SetSynchronizationContext(oldContext);
+            try
+            {
+                syncContext.BeginMessageLoop();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
         }
 
         public static T RunSync<T>(Func<Task<T>> task)
@@ -122,8 +127,14 @@ namespace DravoVia
                     syncContext.EndMessageLoop();
                 }
             }, null);
-            syncContext.BeginMessageLoop();
-            SynchronizationContext.SetSynchronizationContext(oldContext);
+            try
+            {
+                syncContext.BeginMessageLoop();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
             return ret;
         }
     }
