@@ -109,7 +109,7 @@ namespace DravoVia
                         }
                         else
                         {
-                            if (reveal.IsLongitudinal || verticalRevealStacks.Contains(reveal.Width)) break;
+                            if (reveal.IsLongitudinal || verticalRevealStacks.Contains(reveal.Width)) continue;
                             verticalRevealStacks.Add(reveal.Width);
                         }
                     }
