@@ -413,7 +413,7 @@ namespace DravoVia
                     List<XcBOMMarkup> acceptableChildMarkups = new List<XcBOMMarkup>();
                     if (ent.Children.Count > 0)
                     {
-                        acceptableChildMarkups = BuildBOMWithEntities(ent.Children.ToList(), fallProtectionEnts, parentName);
+                        acceptableChildMarkups = BuildBOMWithEntities(ent.Children.ToList(), [], parentName);
                     }
 
                     foreach (var markup in acceptableChildMarkups)
