@@ -465,7 +465,7 @@ namespace DravoVia
 
         private void BuildAllTab(List<XcEntity> zones, StructureBOMWindow window)
         {
-            zones = _MainVM.ActiveDoc.GetTree(eTreeStyle.CRANE).GetFlatTreeItems().Where(x => x.TreeName == "Zone").ToList();
+            zones = _MainVM.ActiveDoc.GetTree(eTreeStyle.CRANE).GetFlatTreeItems().Where(x => x.ImgSource == "Zone").ToList();
             List<XcEntity> renamedZones = new List<XcEntity>();
             foreach (XcEntity zone in zones)
             {
