@@ -117,6 +117,7 @@ namespace DravoVia
                 var progress = new Progress<double>();
                 progress.ProgressChanged += Progress_ProgressChanged;
                 _mainVm.SetStatusMessage("Processing Masses");
+                var doc = _mainVm.ActiveDoc;
                 // make sure its not cached
                 var concreteInfos = await Task.Run(() => ConcreteInfoManager.GetConcreteInfos(XcentitiesToProcess.ToList(), concreteInfoPrefs, null, progress));
                 // process and build geom on UI thread:
@@ -124,6 +125,8 @@ namespace DravoVia
                 var blockoutDict = new Dictionary<string, List<XcBlockout>>();
                 _mainVm.ProgressVisibility = Visibility.Collapsed;
                 _mainVm.ClearStatusMessage();
+                if (!ShowBlockouts || _mainVm.ActiveDoc != doc)
+                    return;
                 foreach (var ci in concreteInfos)
                 {
                     foreach (var bo in ci.Blockouts)
