@@ -369,7 +369,7 @@ public class BlockoutReportTool : ToolBase
                 concurrentBag.Add(item7);
             }
         }
-        if (concurrentBag.Count <= 0)
+        if (concurrentBag.Count <= 0 && dictionary.Count <= 0)
         {
             Loaded = true;
             return;
