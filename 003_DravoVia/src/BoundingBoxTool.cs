@@ -143,7 +143,7 @@ namespace DravoVia
             List<XcVector3> points = [];
             foreach (XcVector3 ext in visExts)
             {
-                points.Add(_mainVM.Scene.ActiveCamera.ScreenToWorldPoint(ext.X, ext.Y, ext.Z));
+                points.Add(_mainVM.Scene.ActiveCamera.WorldToScreenPoint(ext));
             }
             return points;
         }
