@@ -98,7 +98,7 @@ namespace DravoVia
             }
             else if (_boundingType == eBoundingType.Rectangle.ToString())
             {
-                List<XcVector3> points = GetScreenPoints(_mainVM.Scene.GetVisibleExtents().GetPoints());
+                List<XcVector3> points = GetScreenPoints(ext.GetPoints());
 
                 float minX = float.MaxValue;
                 float minY = float.MaxValue;
