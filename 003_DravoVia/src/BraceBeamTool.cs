@@ -164,10 +164,10 @@ namespace DravoVia
                     XcVector3 startNormal = GeomUtils.StringToVector(_activeEnt.CustomData["StartNormal"]);
                     XcVector3 startCentroid = GeomUtils.StringToVector(_activeEnt.CustomData["StartCentroid"]);
                     XcVector3 end = startNormal + startCentroid;
-                    XcVector3 endPoint = GeomUtils.isect_line_plane_v3(startNormal, end, mousePos, -startCentroid);
+                    XcVector3 endPoint = GeomUtils.isect_line_plane_v3(startCentroid, end, mousePos, -startNormal);
                     if (IsInValidPoint(endPoint))
                     {
-                        endPoint = new XcVector3(mousePos.X, mousePos.Y, startNormal.Z);
+                        endPoint = new XcVector3(mousePos.X, mousePos.Y, startCentroid.Z);
                     }
                     float.Parse(_activeEnt.CustomData["BodyY"]);
                     _activeEnt.CustomData["EndPoint"] = endPoint.ToString();
@@ -181,7 +181,7 @@ namespace DravoVia
                     }
                     if (_activeEnt.CustomData.ContainsKey("BodyX"))
                     {
-                        _activeEnt.CustomData["BodyX"] = (endPoint - startNormal).Length.ToString();
+                        _activeEnt.CustomData["BodyX"] = (endPoint - startCentroid).Length.ToString();
                     }
                     _bracingManager.UpdateBraceBeamGeometry(_activeEnt);
                     return;
