@@ -98,7 +98,7 @@ namespace DravoVia
             }
             else if (_boundingType == eBoundingType.Rectangle.ToString())
             {
-                List<XcVector3> points = GetScreenPoints(_mainVM.Scene.GetVisibleExtents().GetPoints());
+                List<XcVector3> points = GetScreenPoints(ext.GetPoints());
 
                 float minX = float.MaxValue;
                 float minY = float.MaxValue;
@@ -143,7 +143,7 @@ namespace DravoVia
             List<XcVector3> points = [];
             foreach (XcVector3 ext in visExts)
             {
-                points.Add(_mainVM.Scene.ActiveCamera.ScreenToWorldPoint(ext.X, ext.Y, ext.Z));
+                points.Add(_mainVM.Scene.ActiveCamera.WorldToScreenPoint(ext));
             }
             return points;
         }
