@@ -61,7 +61,7 @@ namespace DravoVia
                 if (item.SelectedEntity.IsVisibleInTree == false)
                     continue;
 
-                if (item.SelectedEntity.ImgSource == "I_SLDR")
+                if (item.SelectedEntity.ImgSource == Constants.IMG_BRACE_SOLDIER)
                 {
                     braceEntities.Add(item.SelectedEntity);   // soldier face selected directly - open window
                     continue;
@@ -109,7 +109,7 @@ namespace DravoVia
             List<XcEntity> braceEntities = new();
             foreach (XcEntity ent in doc.SelectedEntities)
             {
-                if (ent.ImgSource == "I_BRACE")
+                if (ent.ImgSource == Constants.IMG_BRACE_SOLDIER)
                 {
                     braceEntities.Add(ent);   // brace already selected - open window
                 }
@@ -179,7 +179,7 @@ namespace DravoVia
             XcEntity ent = obj as XcEntity;
             if (ent?.Geometry == null) return;
 
-            if (ent.ImgSource != "I_SLDR")
+            if (ent.ImgSource != Constants.IMG_BRACE_SOLDIER)
                 return;
 
             if (_mainVM.ActiveDoc == null) return;
@@ -195,7 +195,7 @@ namespace DravoVia
             XcEntity ent = obj as XcEntity;
             if (ent?.Geometry == null) return;
 
-            if (ent.ImgSource != "I_SLDR")
+            if (ent.ImgSource != Constants.IMG_BRACE_SOLDIER)
                 return;
 
             if (_mainVM.ActiveDoc == null) return;
@@ -215,7 +215,7 @@ namespace DravoVia
             XcEntity ent = obj as XcEntity;
             if (ent?.Geometry == null) return;
 
-            if (ent.ImgSource != "I_SLDR")
+            if (ent.ImgSource != Constants.IMG_BRACE_SOLDIER)
                 return;
 
             if (_mainVM.ActiveDoc == null) return;
@@ -231,7 +231,7 @@ namespace DravoVia
             XcEntity ent = obj as XcEntity;
             if (ent?.Geometry == null) return;
 
-            if (ent.ImgSource != "I_SLDR")
+            if (ent.ImgSource != Constants.IMG_BRACE_SOLDIER)
                 return;
 
             if (_mainVM.ActiveDoc == null) return;
