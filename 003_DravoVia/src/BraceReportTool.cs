@@ -338,21 +338,21 @@ namespace DravoVia
                     else 
                     { workingRow.Columns.Add(brItem.Name, 1); }
 
-                    if (brItem.Footing != "")
+                    if (brItem.Footing != "" && brItem.Footing != "X")
                     {
                         if (workingRow.Columns.ContainsKey(brItem.Footing))
                         { workingRow.Columns[brItem.Footing] += brItem.FootingQuantity; }
                         else
                         { workingRow.Columns[brItem.Footing] = brItem.FootingQuantity; }
                     }
-                    if (brItem.Heading != "")
+                    if (brItem.Heading != "" && brItem.Heading != "X")
                     {
                         if (workingRow.Columns.ContainsKey(brItem.Heading))
                         { workingRow.Columns[brItem.Heading] += brItem.HeadingQuantity; }
                         else
                         { workingRow.Columns[brItem.Heading] = brItem.HeadingQuantity; }
                     }
-                    if (brItem.Extension != "")
+                    if (brItem.Extension != "" && brItem.Extension != "X")
                     {
                         if (workingRow.Columns.ContainsKey(brItem.Extension))
                         { workingRow.Columns[brItem.Extension] += brItem.ExtensionQuantity; }
@@ -364,11 +364,11 @@ namespace DravoVia
                 foreach (var brItem in removeList)
                 {
                     workingRow.Columns[brItem.Name] -= 1;
-                    if (brItem.Footing != "")
+                    if (brItem.Footing != "" && brItem.Footing != "X")
                         workingRow.Columns[brItem.Footing] -= brItem.FootingQuantity;
-                    if(brItem.Heading != "")
+                    if(brItem.Heading != "" && brItem.Heading != "X")
                         workingRow.Columns[brItem.Heading] -= brItem.HeadingQuantity;
-                    if (brItem.Extension != "")
+                    if (brItem.Extension != "" && brItem.Extension != "X")
                         workingRow.Columns[brItem.Extension] -= brItem.ExtensionQuantity;
                 }
 
@@ -418,13 +418,13 @@ namespace DravoVia
                         if (!string.IsNullOrEmpty(item.Name))
                             if (!row.Columns.ContainsKey(item.Name)) { row.Columns[item.Name] = 1; } else { row.Columns[item.Name]++; }
 
-                        if (!string.IsNullOrEmpty(item.Footing) && item.Footing != "x")
+                        if (!string.IsNullOrEmpty(item.Footing) && item.Footing != "X")
                             if (!row.Columns.ContainsKey(item.Footing)) { row.Columns[item.Footing] = item.FootingQuantity; } else { row.Columns[item.Footing] = row.Columns[item.Footing] + item.FootingQuantity; }
 
-                        if (!string.IsNullOrEmpty(item.Heading) && item.Heading != "x")
+                        if (!string.IsNullOrEmpty(item.Heading) && item.Heading != "X")
                             if (!row.Columns.ContainsKey(item.Heading)) { row.Columns[item.Heading] = item.HeadingQuantity; } else { row.Columns[item.Heading] = row.Columns[item.Heading] + item.HeadingQuantity; }
 
-                        if (!string.IsNullOrEmpty(item.Extension) && item.Extension != "x")
+                        if (!string.IsNullOrEmpty(item.Extension) && item.Extension != "X")
                             if (!row.Columns.ContainsKey(item.Extension)) { row.Columns[item.Extension] = item.ExtensionQuantity; } else { row.Columns[item.Extension] = row.Columns[item.Extension] + item.ExtensionQuantity; }
                     }
                     rows.Add(row);
