@@ -50,7 +50,7 @@ namespace DravoVia
             if ( item?.SelectedEntity == null || item.SelectedEntity.IsVisibleInTree == false )
                continue;
 
-            if ( item.SelectedEntity.ImgSource == "brace.ico" )
+            if ( item.SelectedEntity.ImgSource == Constants.IMG_BRACE )
             {
                braces.Add( item.SelectedEntity );
             }
@@ -108,7 +108,7 @@ namespace DravoVia
 
          foreach ( XcEntity entity in doc.SelectedEntities )
          {
-            if ( entity.ImgSource == "down.ico" )
+            if ( entity.ImgSource == Constants.IMG_BRACE )
                braces.Add( entity );
          }
 
@@ -173,7 +173,7 @@ namespace DravoVia
          if ( brace?.Geometry == null )
             return;
 
-         if ( brace.ImgSource != "brace.ico" )
+         if ( brace.ImgSource != Constants.IMG_BRACE )
             return;
 
          if ( _mainVM.ActiveDoc == null )
@@ -191,7 +191,7 @@ namespace DravoVia
          if ( brace?.Geometry == null )
             return;
 
-         if ( brace.ImgSource != "brace.ico" )
+         if ( brace.ImgSource != Constants.IMG_BRACE )
             return;
 
          if ( _mainVM.ActiveDoc == null )
@@ -216,7 +216,7 @@ namespace DravoVia
          if ( brace?.Geometry == null )
             return;
 
-         if ( brace.ImgSource != "left.ico" )
+         if ( brace.ImgSource != Constants.IMG_BRACE )
             return;
 
          if ( _mainVM.ActiveDoc == null )
@@ -234,7 +234,7 @@ namespace DravoVia
          if ( brace?.Geometry == null )
             return;
 
-         if ( brace.ImgSource != "right.ico" )
+         if ( brace.ImgSource != Constants.IMG_BRACE )
             return;
 
          if ( _mainVM.ActiveDoc == null )
@@ -259,7 +259,7 @@ namespace DravoVia
          if ( brace?.Geometry == null )
             return;
 
-         if ( brace.ImgSource != "up.ico" )
+         if ( brace.ImgSource != Constants.IMG_BRACE )
             return;
 
          if ( _mainVM.ActiveDoc == null )
@@ -277,7 +277,7 @@ namespace DravoVia
          if ( brace?.Geometry == null )
             return;
 
-         if ( brace.ImgSource != "down.ico" )
+         if ( brace.ImgSource != Constants.IMG_BRACE )
             return;
 
          if ( _mainVM.ActiveDoc == null )
