@@ -49,7 +49,7 @@ namespace DravoVia
         // If face is null then use the default face
         if (face == null)
         {
-          face = GetBraceFaces(ent, Constants.BRACE_SPINE_DIR_KEY, Constants.BRACE_ORIENT_DIR_KEY, 0.001f).Last();
+          face = GetBraceFaces(ent, Constants.BRACE_SPINE_DIR_KEY, Constants.BRACE_ORIENT_DIR_KEY, 0.001f)?.Last();
         }
 
         if (ent.Geometry.EntityId == -1)
