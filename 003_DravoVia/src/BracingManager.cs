@@ -462,15 +462,15 @@ namespace DravoVia
 
                 foreach (string resourceKey in MainVM.ActiveDoc.Resources.Keys)
                 {
-                    if (resourceKey == "resourcesObjects/" + objName + ".obj")
+                    if (resourceKey == "_" + objName + ".obj")
                     {
-                        mtlfile = ResourceUtils.GetFile(doc, objName + ".obj", "Resources");
+                        file = ResourceUtils.GetFile(doc, objName + ".obj", "");
                         useObjData = true;
                     }
 
-                    if (resourceKey == "resourcesObjects/" + objName + ".3ds")
+                    if (resourceKey == "_" + objName + ".mtl")
                     {
-                        file = ResourceUtils.GetFile(MainVM.ActiveDoc, objName + ".3ds", "Resources");
+                        mtlfile = ResourceUtils.GetFile(MainVM.ActiveDoc, objName + ".mtl", "");
                     }
                 }
 
@@ -480,7 +480,7 @@ namespace DravoVia
                     newEnt.ImgSource = ".obj";
                     newEnt.TreeName = "Linked.OBJ " + Path.GetFileNameWithoutExtension(objpath);
 
-                    ObjData objData = ObjReader.Read(mtlfile.FullName, file.Name);
+                    ObjData objData = ObjReader.Read(file.FullName, mtlfile != null ? mtlfile.Name : null);
                     newEnt.Geometry = objData.Model;
                     MainVM.GetGeometryLayer().Geometry.Add(newEnt.Geometry);
 
