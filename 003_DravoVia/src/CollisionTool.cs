@@ -146,7 +146,7 @@ namespace DravoVia
 
             filteredCollisions.Clear();
 
-            bool collideWithSelectedOnly = true;
+            bool collideWithSelectedOnly = false;
 
             #region Get Collisions
 
@@ -223,7 +223,7 @@ namespace DravoVia
 
             collisionWindow.Closed += CollisionWindow_Closed;
 
-            FindCollisions(collideWithSelectedOnly);
+            FindCollisions(!collideWithSelectedOnly);
 
             #endregion
         }
