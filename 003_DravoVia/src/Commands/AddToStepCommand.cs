@@ -44,7 +44,11 @@ namespace DravoVia.Commands
 
         public override void UnExecute() {
             while (_cmds.Count > 0) {
-                _cmds.Pop().UnExecute();
+                XcCommand cmd = _cmds.Pop();
+                cmd.UnExecute();
+                //the step made here is deleted, so executing again makes a new one
+                if (cmd is NewStepCommand)
+                    _step = null;
             }
         }
     }
