@@ -230,6 +230,8 @@ namespace DravoVia.Commands
 			for (int i = 0; i < _stepEntity.Children.Count; i++)
 			{
 				XcEntity entity = _stepEntity.Children[i];
+				if (entity.ImgSource != Xc.FallProtectionEntityName)
+					continue;
 				if (entity.Geometry != null)
 				{
 					layer.Geometry.Remove(entity.Geometry);
