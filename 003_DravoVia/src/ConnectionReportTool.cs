@@ -211,7 +211,7 @@ public class ConnectionReportTool : ToolBase
     {
         System.Data.DataTable tempTable = new System.Data.DataTable();
         List<XcEntity> assemblyList = new List<XcEntity>();
-        tempTable.Columns.Add(); tempTable.Columns[0].ColumnName = VariableNames.AssemblyName;
+        tempTable.Columns.Add(); tempTable.Columns[0].ColumnName = VariableNames.ConnectionID;
 
         XcEntity selectedEntity = _mainVM.ActiveDoc.SelectedEntity;
         if (!(selectedEntity != null && selectedEntity.IsConcreteEntity() && selectedEntity.Parent != null))
@@ -282,7 +282,7 @@ public class ConnectionReportTool : ToolBase
                                 if (row == null)
                                 {
                                     row = tempTable.NewRow();
-                                    row[VariableNames.AssemblyName] = valueInBrackets;
+                                    row[VariableNames.ConnectionID] = valueInBrackets;
                                     row[ColumnName] = 1;
                                     tempTable.Rows.Add(row);
                                 }
