@@ -661,149 +661,149 @@ namespace DravoVia
                         }
                     }
                 }
-                if (this.Levels && xmlRoot.Element("PourTree") != null && xmlRoot.Element("PourTree").HasElements)
+            }
+            if (this.Levels && xmlRoot.Element("PourTree") != null && xmlRoot.Element("PourTree").HasElements)
+            {
+                var tree = _mainVM.ActiveDoc.GetTree(eTreeStyle.Pour);
+
+                if (tree != null)
                 {
-                    var tree = _mainVM.ActiveDoc.GetTree(eTreeStyle.Pour);
+                    _mainVM.ActiveDoc.SetTree(eTreeStyle.Pour);
 
-                    if (tree != null)
+                    // Need to map to the current ElreLin3D Doc Tree elements. Since the ids don't match, we'll use the fully qualified name to line things up. This will also find elements with the same name under different parents
+                    Dictionary<string, XcEntity> currentIfcTree = new Dictionary<string, XcEntity>();
+                    List<XcEntity> removed = new List<XcEntity>();
+
+                    // Delete all current items except levels, non ifc things are only levels
+                    foreach (var entity in tree.GetFlatTreeItems(true))
                     {
-                        _mainVM.ActiveDoc.SetTree(eTreeStyle.Pour);
-
-                        // Need to map to the current ElreLin3D Doc Tree elements. Since the ids don't match, we'll use the fully qualified name to line things up. This will also find elements with the same name under different parents
-                        Dictionary<string, XcEntity> currentIfcTree = new Dictionary<string, XcEntity>();
-                        List<XcEntity> removed = new List<XcEntity>();
-
-                        // Delete all current items except levels, non ifc things are only levels
-                        foreach (var entity in tree.GetFlatTreeItems(true))
+                        if (entity.IfcObj != null)
                         {
-                            if (entity.IfcObj != null)
+                            currentIfcTree[XcUtils.GetFullHierarchy(entity.IfcObj)] = entity;
+                            entity.IsVisibleInTree = false;
+                        }
+                        else
+                        {
+                            if (entity.ImgSource == ResourceUtils.Level_Add_File)
                             {
-                                currentIfcTree[XcUtils.GetFullHierarchy(entity.IfcObj)] = entity;
-                                entity.IsVisibleInTree = false;
-                            }
-                            else
-                            {
-                                if (entity.ImgSource == ResourceUtils.Level_Add_File)
+                                foreach(var child in entity.Children)
                                 {
-                                    foreach(var child in entity.Children)
-                                    {
-                                        tree.Items.Add(child);
-                                        child.Parent = null;
-                                    }
-
-                                    tree.Items.Remove(entity);
+                                    tree.Items.Add(child);
+                                    child.Parent = null;
                                 }
 
-                                removed.Add(entity);
+                                tree.Items.Remove(entity);
                             }
+
+                            removed.Add(entity);
                         }
-
-                        removed.Clear();
-
-                        Dictionary<XElement, XcEntity> createdEntityMapping = new Dictionary<XElement, XcEntity>();
-                        Dictionary<string, XcEntity> xmlGuidToEntityDictionary = new Dictionary<string, XcEntity>();
-
-                        foreach (var itemElement in xmlRoot.Element("PourTree").Elements())
-                        {
-                            var entityTypeElement = itemElement.Element("EntityType");
-                            if (entityTypeElement != null)
-                            {
-                                XcEntity createdEntity = null;
-
-                                if (entityTypeElement.Value == ResourceUtils.Level_Add_File)
-                                {
-                                    createdEntity = (_mainVM.Tools[nameof(EditLevelsTool)] as EditLevelsTool).AddLevel();
-                                }
-
-                                if (createdEntity != null)
-                                {
-                                    createdEntityMapping[itemElement] = createdEntity;
-
-                                    foreach (var childElement in itemElement.Element("Children").Elements())
-                                    {
-                                        XcEntity childEntity = null;
-                                        string ifcPath = childElement.Element("IfcPath")?.Value;
-
-                                        if (!string.IsNullOrEmpty(ifcPath) && currentIfcTree.ContainsKey(ifcPath))
-                                        {
-                                            childEntity = currentIfcTree[ifcPath];
-                                            if (childEntity == null || childEntity.IfcObj == null)
-                                            {
-                                                continue;
-                                            }
-
-                                            string guid = childElement.Element("Guid")?.Value;
-                                            if (!string.IsNullOrEmpty(guid))
-                                            {
-                                                xmlGuidToEntityDictionary[guid] = childEntity;
-                                            }
-
-                                            if (childEntity.Parent != null && childEntity.Parent.ObjectType != null && childEntity.Parent.ObjectType == XcUtils.ElementAssemblyType)
-                                            {
-                                                childEntity = childEntity.Parent;
-                                            }
-
-                                            if (_mainVM.ActiveDoc.ActiveTree.Items.Contains(childEntity))
-                                            {
-                                                if (childEntity.Parent == null)
-                                                {
-                                                    _mainVM.ActiveDoc.ActiveTree.Items.Remove(childEntity);
-                                                }
-
-                                                createdEntity.AddMoveChild(childEntity);
-                                                childEntity.IsVisible = false;
-                                                childEntity.IsVisibleInTree = true;
-
-                                                foreach (var descendant in childEntity.GetAllChildren())
-                                                {
-                                                    descendant.IsVisibleInTree = true;
-                                                }
-                                            }
-                                        }
-
-                                        if (childEntity != null)
-                                        {
-                                            createdEntityMapping[childElement] = childEntity;
-
-                                            foreach (var subChildElement in childElement.Element("Children").Elements())
-                                            {
-                                                XcEntity subChildEntity = CreateEntityFromLoadListElement(xmlRoot, subChildElement, tree, childEntity);
-                                                if (subChildEntity != null)
-                                                {
-                                                    createdEntityMapping[subChildElement] = subChildEntity;
-                                                }
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                        }
-
-                        // Now go through and fully link everything in the mapping together and setup references to self entity as linked entity
-                        foreach (var mapping in createdEntityMapping)
-                        {
-                            var createdEntity = mapping.Value;
-                            var itemElement = mapping.Key;
-
-                            if (createdEntity != null && itemElement != null)
-                            {
-                                XmlCompleteLinkingBetweenSavedAndCreatedEntities(xmlGuidToEntityDictionary, itemElement, createdEntity);
-                            }
-                        }
-
-                        _mainVM.TreeManager.Delete(removed);
-
-                        _mainVM.ViewManager.ShowAll();
-                        foreach (var item in tree.GetFlatTreeItems())
-                        {
-                            item.IsChecked = false;
-                        }
-
-                        _mainVM.TreeManager.CollapseAll();
-                        _mainVM.ViewManager.ShowAll();
-                        _mainVM.ActiveDoc.ClearUndoHistory();
-                        _mainVM.Refresh();
                     }
+
+                    removed.Clear();
+
+                    Dictionary<XElement, XcEntity> createdEntityMapping = new Dictionary<XElement, XcEntity>();
+                    Dictionary<string, XcEntity> xmlGuidToEntityDictionary = new Dictionary<string, XcEntity>();
+
+                    foreach (var itemElement in xmlRoot.Element("PourTree").Elements())
+                    {
+                        var entityTypeElement = itemElement.Element("EntityType");
+                        if (entityTypeElement != null)
+                        {
+                            XcEntity createdEntity = null;
+
+                            if (entityTypeElement.Value == ResourceUtils.Level_Add_File)
+                            {
+                                createdEntity = (_mainVM.Tools[nameof(EditLevelsTool)] as EditLevelsTool).AddLevel();
+                            }
+
+                            if (createdEntity != null)
+                            {
+                                createdEntityMapping[itemElement] = createdEntity;
+
+                                foreach (var childElement in itemElement.Element("Children").Elements())
+                                {
+                                    XcEntity childEntity = null;
+                                    string ifcPath = childElement.Element("IfcPath")?.Value;
+
+                                    if (!string.IsNullOrEmpty(ifcPath) && currentIfcTree.ContainsKey(ifcPath))
+                                    {
+                                        childEntity = currentIfcTree[ifcPath];
+                                        if (childEntity == null || childEntity.IfcObj == null)
+                                        {
+                                            continue;
+                                        }
+
+                                        string guid = childElement.Element("Guid")?.Value;
+                                        if (!string.IsNullOrEmpty(guid))
+                                        {
+                                            xmlGuidToEntityDictionary[guid] = childEntity;
+                                        }
+
+                                        if (childEntity.Parent != null && childEntity.Parent.ObjectType != null && childEntity.Parent.ObjectType == XcUtils.ElementAssemblyType)
+                                        {
+                                            childEntity = childEntity.Parent;
+                                        }
+
+                                        if (_mainVM.ActiveDoc.ActiveTree.Items.Contains(childEntity))
+                                        {
+                                            if (childEntity.Parent == null)
+                                            {
+                                                _mainVM.ActiveDoc.ActiveTree.Items.Remove(childEntity);
+                                            }
+
+                                            createdEntity.AddMoveChild(childEntity);
+                                            childEntity.IsVisible = false;
+                                            childEntity.IsVisibleInTree = true;
+
+                                            foreach (var descendant in childEntity.GetAllChildren())
+                                            {
+                                                descendant.IsVisibleInTree = true;
+                                            }
+                                        }
+                                    }
+
+                                    if (childEntity != null)
+                                    {
+                                        createdEntityMapping[childElement] = childEntity;
+
+                                        foreach (var subChildElement in childElement.Element("Children").Elements())
+                                        {
+                                            XcEntity subChildEntity = CreateEntityFromLoadListElement(xmlRoot, subChildElement, tree, childEntity);
+                                            if (subChildEntity != null)
+                                            {
+                                                createdEntityMapping[subChildElement] = subChildEntity;
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+
+                    // Now go through and fully link everything in the mapping together and setup references to self entity as linked entity
+                    foreach (var mapping in createdEntityMapping)
+                    {
+                        var createdEntity = mapping.Value;
+                        var itemElement = mapping.Key;
+
+                        if (createdEntity != null && itemElement != null)
+                        {
+                            XmlCompleteLinkingBetweenSavedAndCreatedEntities(xmlGuidToEntityDictionary, itemElement, createdEntity);
+                        }
+                    }
+
+                    _mainVM.TreeManager.Delete(removed);
+
+                    _mainVM.ViewManager.ShowAll();
+                    foreach (var item in tree.GetFlatTreeItems())
+                    {
+                        item.IsChecked = false;
+                    }
+
+                    _mainVM.TreeManager.CollapseAll();
+                    _mainVM.ViewManager.ShowAll();
+                    _mainVM.ActiveDoc.ClearUndoHistory();
+                    _mainVM.Refresh();
                 }
             }
 
