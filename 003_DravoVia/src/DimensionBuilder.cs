@@ -80,7 +80,7 @@ namespace DravoVia
             XcExtents extents = new XcExtents();
             foreach (XcEntity ent in formAndItemEnts)
             {
-                if (ent.ImgSource == "ItemImage")
+                if (ent.ImgSource == "PlateImage")
                 {
                     XcModel model = ent.Geometry as XcModel;
                     if (model != null)
