@@ -385,22 +385,22 @@ namespace DravoVia
                     _draggedDim.NeedsRebuild = true;
                     _draggedDim.Rebuild();
                     _mainVM.Refresh();
-
-                    // Show the snapping line between both dimensions
-                    XcVector3[] linePoints = GetFurthestDimensionLinePoints(_draggedDim, snapDim);
-                    if (linePoints.Length < 2)
-                    {
-                        return false;
-                    }
-
-                    XcLine snapLine = new XcLine() { StartPoint = linePoints[0], EndPoint = linePoints[1], IsDashed = true, LineWidthMultiplier = 2f, DrawColor = XcColor.Red };
-                    XcPoint snapPoint1 = new XcPoint() { Position = linePoints[0], DrawColor = XcColor.Red };
-                    XcPoint snapPoint2 = new XcPoint() { Position = linePoints[1], DrawColor = XcColor.Red };
-
-                    _measurementSnappingLayer.Geometry.Add(snapPoint1);
-                    _measurementSnappingLayer.Geometry.Add(snapPoint2);
-                    _measurementSnappingLayer.Geometry.Add(snapLine);
                 }
+
+                // Show the snapping line between both dimensions
+                XcVector3[] linePoints = GetFurthestDimensionLinePoints(_draggedDim, snapDim);
+                if (linePoints.Length < 2)
+                {
+                    return false;
+                }
+
+                XcLine snapLine = new XcLine() { StartPoint = linePoints[0], EndPoint = linePoints[1], IsDashed = true, LineWidthMultiplier = 2f, DrawColor = XcColor.Red };
+                XcPoint snapPoint1 = new XcPoint() { Position = linePoints[0], DrawColor = XcColor.Red };
+                XcPoint snapPoint2 = new XcPoint() { Position = linePoints[1], DrawColor = XcColor.Red };
+
+                _measurementSnappingLayer.Geometry.Add(snapPoint1);
+                _measurementSnappingLayer.Geometry.Add(snapPoint2);
+                _measurementSnappingLayer.Geometry.Add(snapLine);
                 _isSnapped = true;
                 return true;
             }
