@@ -269,7 +269,7 @@ namespace DravoVia
                     foreach (IGrouping<string, XcEntity> group in sortedEntities.GroupBy(i => i.TreeName))
                     {
                         int numberOfDivisions = (int)Math.Ceiling((float)group.Count() / (float)_maxGroupSize);
-                        int groupSize = (int)Math.Floor((float)group.Count() / (float)numberOfDivisions);
+                        int groupSize = (int)Math.Ceiling((float)group.Count() / (float)numberOfDivisions);
                         if (numberOfDivisions > 1)
                         {
                             int group_num = 1;
