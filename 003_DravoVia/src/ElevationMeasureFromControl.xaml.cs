@@ -32,7 +32,8 @@ public partial class ElevationMeasureFromControl : UserControl
                 FloatInput measuredElevation = new FloatInput("Elevation (feet)", null, null, 
                     GeomUtils.MetersToFeet(MainWindowViewModel.Instance.ErectionManager.CustomMeasureCoordinate),
                     false);
-                measuredElevation.ShowDialog();
+                if (measuredElevation.ShowDialog() != true)
+                    break;
 
                 MainWindowViewModel.Instance.ErectionManager.CustomElevations.Add(GeomUtils.FeetToMeters(measuredElevation.Result)+ zDatum);
                 MainWindowViewModel.Instance.ErectionManager.CustomElevationNames.Add("Measured " + UnitConverter.Convert(MainWindowViewModel.Instance.ErectionManager.CustomElevations.Last()-zDatum, MainWindowViewModel.Instance.Settings.UserSettings.SelectedMeasurementUnits, MainWindowViewModel.Instance.ActiveDoc.MeasurementRounding));
@@ -40,7 +41,8 @@ public partial class ElevationMeasureFromControl : UserControl
                 break;
             case 3:        // Survey Elevation
                 SurveyElevationInputWindow surveyWindow = new SurveyElevationInputWindow();
-                surveyWindow.ShowDialog();
+                if (surveyWindow.ShowDialog() != true)
+                    break;
 
                 MainWindowViewModel.Instance.ErectionManager.CustomElevations.Add(GeomUtils.FeetToMeters(surveyWindow.Result) + zDatum);
                 MainWindowViewModel.Instance.ErectionManager.CustomElevationNames.Add("Survey " + UnitConverter.Convert(MainWindowViewModel.Instance.ErectionManager.CustomElevations.Last()-zDatum, MainWindowViewModel.Instance.Settings.UserSettings.SelectedMeasurementUnits, MainWindowViewModel.Instance.ActiveDoc.MeasurementRounding));
