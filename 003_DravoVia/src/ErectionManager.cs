@@ -322,16 +322,6 @@ namespace DravoVia
                         ActiveZone.IsAccented = true;
                         UpdateStatusMessage();
                     }
-                    else if (args.PropertyName == AAb.ajX(4348))
-                    {
-                        UpdateStatusMessage();
-                    }
-
-                    // hide-show tree item
-                    else if (args.PropertyName == AAb.ajX(4349))
-                    {
-                        MVM.ViewManager.ShowHideTreeItems(null);
-                    }
 
                     // other item selected, select its crane and zone
                     else
@@ -360,6 +350,16 @@ namespace DravoVia
                             }
                         }
                     }
+                }
+                else if (args.PropertyName == AAb.ajX(4348))
+                {
+                    UpdateStatusMessage();
+                }
+
+                // hide-show tree item
+                else if (args.PropertyName == AAb.ajX(4349))
+                {
+                    MVM.ViewManager.ShowHideTreeItems(null);
                 }
             }
 
