@@ -889,7 +889,7 @@ namespace DravoVia
             if (folder == null)
             {
                 folder = new XcEntity(this._mainVM.ActiveDoc);
-                folder.TreeName = "Miscellaneous";
+                folder.TreeName = "Miscellaneous Geometry";
                 folder.IsTreeNameReadOnly = true;
                 folder.ImgSource = "NoteImage";
                 this._mainVM.ActiveDoc.GetTree(eTreeStyle.ModelTree).Items.Add(folder);
