@@ -269,7 +269,7 @@ namespace DravoVia
             var markProp = pwd.Properties.FirstOrDefault(x => x.Name == "Represents");
             var mark = markProp.Value;
 
-            string file = files2.FirstOrDefault(x => x.ToLower() == Path.GetFileNameWithoutExtension(x.ToLower()) + "." + mark.ToLower() || x.ToLower() == Path.GetFileNameWithoutExtension(x.ToLower()) + "." + mark.Split('-')[0].ToLower());
+            string file = files2.FirstOrDefault(x => Path.GetFileName(x).ToLower() == Path.GetFileNameWithoutExtension(x.ToLower()) + "." + mark.ToLower() || Path.GetFileName(x).ToLower() == Path.GetFileNameWithoutExtension(x.ToLower()) + "." + mark.Split('-')[0].ToLower());
 
 
             if (file == null)
