@@ -206,10 +206,10 @@ namespace DravoVia
 
                     float max_reach = -1;
                     if (crane_model_ent.CustomData.ContainsKey(_20_34_erection.gxErectionSpotSize.ToString())) float.TryParse(crane_model_ent.CustomData[_20_34_erection.gxErectionSpotSize.ToString()], out max_reach);
-                    else if (parent_crane.CustomData.ContainsKey(_20_34_erection.gxErectionSpotSize.ToString())) float.TryParse(parent_crane.CustomData[_20_34_erection.gxErectionSpotSize.ToString()], out max_reach);
+                    else if (parent_crane != null && parent_crane.CustomData.ContainsKey(_20_34_erection.gxErectionSpotSize.ToString())) float.TryParse(parent_crane.CustomData[_20_34_erection.gxErectionSpotSize.ToString()], out max_reach);
                     else return;
 
-                    if (max_reach > 0)
+                    if (max_reach > 0 && parent_crane != null)
                     {
                         max_reach = GeomUtils.FeetToMeters(max_reach);
                         bool parent_settings = false;
