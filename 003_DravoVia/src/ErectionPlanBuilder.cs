@@ -45,7 +45,7 @@ namespace DravoVia
                 {
                     XcGeometryGroup group = new XcGeometryGroup();
                     var dimsX = AddXDims(ent, wallOutlines[ent], mainVM);
-                    var dimsY = AddYDims(ent, wallOutlines[ent], mainVM);
+                    var dimsY = AddYDims(ent, wallOutlines[ent], dimsX, mainVM);
 
                     group.Geometry.AddRange(dimsX);
                     group.Geometry.AddRange(dimsY);
@@ -470,15 +470,15 @@ namespace DravoVia
             return lineDims;
         }
 
-        private static List<XcGeometryGroup> AddYDims(XcEntity selEnt, XcLines lines, MainWindowViewModel mainVM)
+        private static List<XcGeometryGroup> AddYDims(XcEntity selEnt, XcLines lines, List<XcChainDimension> xDims, MainWindowViewModel mainVM)
         {
-            return AddYDimsWithGrid(selEnt, lines, mainVM);
+            return AddYDimsWithGrid(selEnt, lines, xDims, mainVM);
         }
 
-        private static List<XcGeometryGroup> AddYDimsWithGrid(XcEntity selEnt, XcLines lines, MainWindowViewModel mainVM)
+        private static List<XcGeometryGroup> AddYDimsWithGrid(XcEntity selEnt, XcLines lines, List<XcChainDimension> xDims, MainWindowViewModel mainVM)
         {
-            XcChainDimension dim = mainVM.DimensionManager.DimensionLayer.Geometry.FirstOrDefault(a => a is XcChainDimension) as XcChainDimension;
-            XcChainDimension perpDim = mainVM.DimensionManager.DimensionLayer.Geometry.FirstOrDefault(a => a is XcChainDimension && a != dim) as XcChainDimension;
+            XcChainDimension dim = xDims.ElementAtOrDefault(0);
+            XcChainDimension perpDim = xDims.ElementAtOrDefault(1);
 
             List<XcGeometryGroup> geoms = new List<XcGeometryGroup>();
             if (dim == null || perpDim == null)
