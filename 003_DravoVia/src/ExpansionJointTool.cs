@@ -87,7 +87,7 @@ namespace DravoVia
 			{
 				return null;
 			}
-			return tree.Items.FirstOrDefault((XcEntity a) => a.TreeName == "Engineering Like Pieces");
+			return tree.Items.FirstOrDefault((XcEntity a) => a.TreeName == "ADiscussions");
 		}
 	}
 }
