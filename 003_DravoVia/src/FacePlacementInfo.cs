@@ -57,11 +57,11 @@ namespace DravoVia
             center = xcExtents.GetCenterPoint();
             if (isSideFace)
             {
-                rightDirection = XcVector3.Cross(XcVector3.UnitZ, faceDirection);
+                rightDirection = XcVector3.Cross(XcVector3.UnitZ, faceDirection).Normalized();
             }
             else
             {
-                rightDirection = XcVector3.Cross(XcVector3.UnitY, faceDirection);
+                rightDirection = XcVector3.Cross(XcVector3.UnitY, faceDirection).Normalized();
             }
             upDirection = XcVector3.Cross(faceDirection, rightDirection);
             float num = float.MinValue;
