@@ -336,7 +336,7 @@ namespace DravoVia
             {
                 _mainVM.ViewManager.SelectionEnabled = true;
 
-                if (condition)
+                if (condition && myJig.DrawingPoints.Count > 0)
                 {
                     myJig.DrawingPoints.Remove(myJig.DrawingPoints.Last());
                     myJig.End();
