@@ -830,7 +830,7 @@ namespace DravoVia
         public void ExportLacBlocksPDF()
         {
             XcEntity pour = _mainVM.SchedulingManager.ActivePour;
-            if (pour == null)
+            if (pour == null || _mainVM.SchedulingManager.ActiveForm == null)
             {
                 _mainVM.DisplayMessage(ale.jnh("", 59502));
                 return;
