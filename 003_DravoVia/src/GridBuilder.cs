@@ -85,7 +85,7 @@ public static class GridBuilder
                 retGridLine.ID = ifcGridAxis.id;
                 retGridLine.TextRight = XcVector3.UnitX;
                 retGridLine.TextDown = -XcVector3.UnitY;
-                retGridLine.Name = ifcGridAxis.AxisTag.Value;
+                retGridLine.Name = ifcGridAxis.AxisTag?.Value ?? "";
 
                 foreach (var p in ifcPolyLine.Points)
                 {
