@@ -922,7 +922,7 @@ namespace DravoVia
                 HitInfo gridHit = XcUtils.GetHitInfoByType(typeof(XcGrid), _mainVM.ViewManager.MouseOverHit);
                 if (gridHit != null)
                 {
-                    if (gridHit.InnerHitInfo.Geometry is XcText3d text)
+                    if (gridHit.InnerHitInfo?.Geometry is XcText3d text)
                     {
                         _gridDragLayer.Clear();
                         XcPoint point = new XcPoint()
