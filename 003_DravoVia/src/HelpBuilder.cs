@@ -257,7 +257,7 @@ namespace DravoVia
 
         private static void CopyImage(string name)
         {
-            string sourceFile = @"/../../Images/Icons/" + name;
+            string sourceFile = AppDomain.CurrentDomain.BaseDirectory + @"../../Images/Icons/" + name;
 
             if (File.Exists(sourceFile))
             {
