@@ -74,7 +74,7 @@ namespace DravoVia
                     //first level
                     HtmlNode headerAppMenuNode = makeNode(menuItem.Header.ToString(), 3, 1, doc);
                     headerMenuTag.AppendChild(headerAppMenuNode);
-                    headerMenuTag.AppendChild(CreateImage(@"/XaRa/Help/Images/" + iconText, 2, doc));
+                    headerMenuTag.AppendChild(CreateImage(@"Images/" + iconText, 2, doc));
 
                     if (menuItem.ToolTip != null)
                         headerMenuTag.AppendChild(makeNode(menuItem.ToolTip.ToString(), 5, 2, doc));
@@ -92,7 +92,7 @@ namespace DravoVia
                             CopyImage(subIconText);
                         }
 
-                        headerMenuTag.AppendChild(CreateImage(@"/XaRa/Help/Images/" + subIconText, 3, doc));
+                        headerMenuTag.AppendChild(CreateImage(@"Images/" + subIconText, 3, doc));
 
                         if (subMenuItem.ToolTip != null)
                             headerMenuTag.AppendChild(makeNode(subMenuItem.ToolTip.ToString(), 5, 3, doc));
@@ -141,7 +141,7 @@ namespace DravoVia
 
                             HtmlNode buttonTag = makeNode(button.Header.ToString(), 3, 2, doc);
                             groupContentTag.AppendChild(buttonTag);
-                            groupContentTag.AppendChild(CreateImage(@"/XaRa/Help/Images/" + iconText, 3, doc));
+                            groupContentTag.AppendChild(CreateImage(@"Images/" + iconText, 3, doc));
 
                             if (button.ToolTip != null)
                                 groupContentTag.AppendChild(makeNode(button.ToolTip.ToString(), 5, 3, doc));
@@ -163,7 +163,7 @@ namespace DravoVia
 
                             HtmlNode buttonTag = makeNode(toggleButton.Header.ToString(), 3, 2, doc);
                             groupContentTag.AppendChild(buttonTag);
-                            groupContentTag.AppendChild(CreateImage(@"/XaRa/Help/Images/" + iconText, 3, doc));
+                            groupContentTag.AppendChild(CreateImage(@"Images/" + iconText, 3, doc));
 
                             if (toggleButton.ToolTip != null)
                                 groupContentTag.AppendChild(makeNode(toggleButton.ToolTip.ToString(), 5, 3, doc));
@@ -180,7 +180,7 @@ namespace DravoVia
 
                             HtmlNode buttonTag = makeNode(button.Header.ToString(), 3, 2, doc);
                             groupContentTag.AppendChild(buttonTag);
-                            groupContentTag.AppendChild(CreateImage(@"/XaRa/Help/Images/" + iconText, 3, doc));
+                            groupContentTag.AppendChild(CreateImage(@"Images/" + iconText, 3, doc));
 
                             if (button.ToolTip != null)
                                 groupContentTag.AppendChild(makeNode(button.ToolTip.ToString(), 5, 3, doc));
@@ -208,7 +208,7 @@ namespace DravoVia
                                     }
 
                                     if (menuItem.Icon != null)
-                                        groupContentTag.AppendChild(CreateImage(@"/XaRa/Help/Images/" + subIconText, 4, doc));
+                                        groupContentTag.AppendChild(CreateImage(@"Images/" + subIconText, 4, doc));
 
                                     if (menuItem.ToolTip != null)
                                         groupContentTag.AppendChild(makeNode(menuItem.ToolTip.ToString(), 5, 4, doc));
