@@ -1219,10 +1219,12 @@ namespace DravoVia
                 //wait until projektor starts
             }
             string projektorActive;
+            sw.Restart();
             do
             {
                 projektorActive = GetActiveWindowTitle();
-            } while (projektorActive != "Projektor" && projektorActive != "ProjectorSetup");
+            } while (projektorActive != "Projektor" && projektorActive != "ProjectorSetup" && sw.ElapsedMilliseconds < 10000);
+            sw.Stop();
             Application.Current.MainWindow.Topmost = true;
             Application.Current.MainWindow.Topmost = false;
             HasProjector = true;
