@@ -660,7 +660,7 @@ namespace DravoVia
             List<DataRowView> dataToDelete = new List<DataRowView>();
             foreach (DataRowView rowView in _selectedRows)
             {
-                if (rowView["Exists"].ToString() == "Compare Need")
+                if (rowView["Exists"].ToString() == "False")
                 {
                     dataToDelete.Add(rowView);
                 }
