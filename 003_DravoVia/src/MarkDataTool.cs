@@ -196,7 +196,7 @@ namespace DravoVia
             CanDeleteRow = false;
             foreach (DataRowView rowView in _selectedRows)
             {
-                if (rowView[EXISTS].ToString() == "Existing")
+                if (rowView[EXISTS].ToString() == "False")
                 {
                     CanDeleteRow = true;
                     break;
