@@ -170,15 +170,14 @@ namespace DravoVia
                     continue;
                 }
                 DataGridRow? row = MarkDataGrid.ItemContainerGenerator.ContainerFromItem(datarow) as DataGridRow;
-                if (row == null) {
-                    continue;
-                }
 
                 string header = column.Header.ToString();
 
                 if (markDataTool.IsEditable(header) && copiedCol==header) {
                     datarow.Row[header] = storedValue;
-                    SetCellBackground(MarkDataGrid, row);
+                    if (row != null) {
+                        SetCellBackground(MarkDataGrid, row);
+                    }
                 }
             }
         }
