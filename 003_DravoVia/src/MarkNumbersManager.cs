@@ -804,10 +804,12 @@ namespace DravoVia
                         if (doQuery == true)
                         {
                             // Create a task that runs ReadJobProducts on a separate thread
+                            List<PtJobProduct> jobProducts = new List<PtJobProduct>();
                             await Task.Factory.StartNew(() =>
                             {
-                                result = m_mainVM.CyteRelManager.CyteRelService.ReadJobProducts(job, m_jobProducts);
+                                result = m_mainVM.CyteRelManager.CyteRelService.ReadJobProducts(job, jobProducts);
                             });
+                            m_jobProducts = jobProducts;
                         }
                         else
                         {
