@@ -453,9 +453,10 @@ namespace DravoVia
                 if (this.mainVM.Settings.UserSettings.PreventMarkupDeletes)
                 {
                     string currentWindowsUser = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
-                    if (this.mainVM.ActiveDoc.SelectedMarkup.Author != currentWindowsUser)
+                    XcMarkup? otherAuthorMarkup = GetSelectedMarkups().FirstOrDefault(x => x.Author != currentWindowsUser);
+                    if (otherAuthorMarkup != null)
                     {
-                        this.mainVM.DisplayMessage("Only the author can delete this markup: " + this.mainVM.ActiveDoc.SelectedMarkup.Author);
+                        this.mainVM.DisplayMessage("Only the author can delete this markup: " + otherAuthorMarkup.Author);
                         return;
                     }
                 }
