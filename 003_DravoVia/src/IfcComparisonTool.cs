@@ -358,9 +358,13 @@ namespace DravoVia
 							var model2 = geometry2 as XcModel;
 							if (model2 != null)
 							{
-								description = "Same Number of Meshes; Vertices Do Not Match";
 								if (model1.Meshes.Count == model2.Meshes.Count)
-									continue;
+								{
+									description = "Same Number of Meshes; Vertices Do Not Match";
+									if (model1.Meshes.Zip(model2.Meshes, (mesh1, mesh2) => mesh1.MeshData.Vertices.Length == mesh2.MeshData.Vertices.Length
+										&& mesh1.MeshData.Vertices.Zip(mesh2.MeshData.Vertices, (v1, v2) => GeomUtils.VectorEquals(v1, v2)).All(equal => equal)).All(equal => equal))
+										continue;
+								}
 							}
 						}
 					}
