@@ -288,7 +288,7 @@ public class IfcOverlayTool : ToolBase
         }
         else if (geom is XcFace)
         {
-            var face = geom as XcFace;
+            var face = (geom as XcFace).Clone();
             if (parentGeom != null)
             {
                 face.TransformBy(parentGeom.Transform);
