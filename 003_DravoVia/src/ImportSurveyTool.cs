@@ -70,14 +70,14 @@ namespace DravoVia
 				SurveyItem item = new SurveyItem();
 				item.Id = splits[ 0 ];
 				
-				float northing;
-				float easting;
-				float elevation;
+				double northing;
+				double easting;
+				double elevation;
 				try
 				{
-					northing = float.Parse( splits[ 1 ] );
-					easting = float.Parse( splits[ 2 ] );
-					elevation = float.Parse( splits[ 3 ] );
+					northing = double.Parse( splits[ 1 ] );
+					easting = double.Parse( splits[ 2 ] );
+					elevation = double.Parse( splits[ 3 ] );
 				}
 				catch
 				{
