@@ -359,6 +359,7 @@ namespace DravoVia
             {
                 _pinchTouch = false;
                 _touchReferencePoints.Clear();
+                _lastTouchPoints.Clear();
                 OnTouchManipulationEnd();
             }
         }
