@@ -209,13 +209,13 @@ namespace DravoVia
         {
             switch (_selectedSnapLength)
             {
-                case "1/8 in": return 0.003175f;
-                case "1/4 in": return 0.00635f;
-                case "1/2 in": return 0.0127f;
-                case "1 in": return 0.0254f;
-                case "2 in": return 0.0508f;
-                case "6 in": return 0.1524f;
-                case "12 in": return 0.3048f;
+                case "0.125 in ( 1/8 )": return 0.003175f;
+                case "0.25 in ( 1/4 )": return 0.00635f;
+                case "0.5 in ( 1/2 )": return 0.0127f;
+                case "1.0 in": return 0.0254f;
+                case "2.0 in": return 0.0508f;
+                case "6.0 in": return 0.1524f;
+                case "12.0 in": return 0.3048f;
                 default: return 0.0254f;
             }
         }
