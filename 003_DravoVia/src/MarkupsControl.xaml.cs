@@ -50,7 +50,7 @@ namespace DravoVia
         private void txtEditor_Click(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             MainWindowViewModel m = DataContext as MainWindowViewModel;
-            if (m.ActiveDoc != null && m.ActiveDoc.SelectedMarkup == null) { MessageBox.Show("Please select a markup first."); return; }
+            if (m.ActiveDoc == null || m.ActiveDoc.SelectedMarkup == null) { MessageBox.Show("Please select a markup first."); return; }
 
             if (noteWind == null)
             {
