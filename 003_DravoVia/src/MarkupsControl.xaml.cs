@@ -30,7 +30,7 @@ namespace DravoVia
 
         private void treeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
-            if (DataContext is MainWindowViewModel vm)
+            if (DataContext is MainWindowViewModel vm && vm.ActiveDoc != null)
             {
                 vm.ActiveDoc.SelectedMarkup = e.NewValue as XcMarkup;
             }
