@@ -65,6 +65,11 @@ namespace DravoVia
                         {
                             mtl.SpecularTexture = tokens[1];
                         }
+                        else if (tokens[0] == "newmtl") // Next material without an empty line before it: the outer loop reads it
+                        {
+                            i--;
+                            break;
+                        }
                     }
                     materials.Add(mtl);
                 }
