@@ -30,6 +30,7 @@ public partial class MoveObjControl : UserControl
 	private bool useFeet;
 
 	private Dictionary<XcGeometry, XcMatrix> transformCache = new();
+	private Dictionary<XcEntity, XcMatrix> entityTransformCache = new();
 
 	private XcMatrix OriginalTransform = XcMatrix.Identity;
 	private XcMatrix InverseOriginalTransform = XcMatrix.Identity;
@@ -310,7 +311,12 @@ public partial class MoveObjControl : UserControl
 			foreach(var en in ents)
 			{
 				en.IsVisible = true;
-				en.Transform = m;
+				// Keep each entity's placement relative to the first one, as UpdateEntityMatrix does for geometry.
+				if (!entityTransformCache.ContainsKey(en))
+				{
+					entityTransformCache.Add(en, en.Transform * InverseOriginalTransform);
+				}
+				en.Transform = entityTransformCache[en] * m;
 			}
 		}
 
