@@ -562,6 +562,11 @@ public partial class MoveObjControl : UserControl
 			geo.Transform = transformCache[geo] * OriginalTransform;
 		}
 
+		foreach (var en in entityTransformCache.Keys)
+		{
+			en.Transform = entityTransformCache[en] * OriginalTransform;
+		}
+
 		TransformChanged?.Invoke(this, null);
 		VM.Refresh();
 
