@@ -165,6 +165,11 @@ namespace DravoVia
                 return;
             }
 
+            if (ent.Geometry is not XcModel)
+            {
+                return;
+            }
+
             XcVector3 Translate = new XcVector3(GeomUtils.InchesToMeters(ObjTransX), GeomUtils.InchesToMeters(ObjTransY), GeomUtils.InchesToMeters(ObjTransZ));
             XcVector3 Rotate = new XcVector3(GeomUtils.DegToRad(ObjRotX), GeomUtils.DegToRad(ObjRotY), GeomUtils.DegToRad(ObjRotZ));
             TransformObj(ent, Translate, Rotate, ObjScale);
