@@ -57,7 +57,7 @@ namespace DravoVia
             float defaultStackingHeight = 64f;
             if (trailer.CustomData.ContainsKey(XcConstants.CUSTOM_DATA_STACKING_HEIGHT))
             {
-                defaultStackingHeight = float.Parse(trailer.CustomData[XcConstants.CUSTOM_DATA_STACKING_HEIGHT]);
+                defaultStackingHeight = float.Parse(trailer.CustomData[XcConstants.CUSTOM_DATA_STACKING_HEIGHT], CultureInfo.InvariantCulture);
             }
 
             setting = true;
