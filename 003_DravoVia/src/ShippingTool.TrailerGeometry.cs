@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DravoVia.Core;
 using DravoVia.Geometry;
@@ -46,7 +47,7 @@ namespace DravoVia
 
             if (trailer.CustomData.ContainsKey("axleStart"))
             {
-                float.TryParse(trailer.CustomData["axleStart"], out axleStart);
+                float.TryParse(trailer.CustomData["axleStart"], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out axleStart);
             }
 
             if (trailer.CustomData.ContainsKey("len"))
