@@ -30,7 +30,7 @@ namespace DravoVia
 
         private void treeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
-            if (DataContext is MainWindowViewModel vm)
+            if (DataContext is MainWindowViewModel vm && vm.ActiveDoc != null)
             {
                 vm.ActiveDoc.SelectedMarkup = e.NewValue as XcMarkup;
             }
@@ -50,7 +50,7 @@ namespace DravoVia
         private void txtEditor_Click(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             MainWindowViewModel m = DataContext as MainWindowViewModel;
-            if (m.ActiveDoc != null && m.ActiveDoc.SelectedMarkup == null) { MessageBox.Show("Please select a markup first."); return; }
+            if (m.ActiveDoc == null || m.ActiveDoc.SelectedMarkup == null) { MessageBox.Show("Please select a markup first."); return; }
 
             if (noteWind == null)
             {
