@@ -90,6 +90,7 @@ namespace DravoVia
             skipCloseHandler = false;
 
             //Add to the scene
+            _mainVM.Scene.GetLayer(XID.NorthArrow).Clear();
             _mainVM.Scene.GetLayer(XID.NorthArrow).Geometry.Add(new XcNorthArrow() { Transform = NorthMesh.Transform.ClearTranslation() });
 
             if (_mainVM.ActiveDoc.CustomData.ContainsKey("NorthArrow"))
