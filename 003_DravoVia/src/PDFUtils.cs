@@ -81,7 +81,7 @@ public static class PDFUtils {
                 position = new XPoint(rect.X1 + fontSize + offsetX, (float)(rect.Y2 - fontSize - offsetY));
                 break;
             case PDFPosition.Center:
-                position = new XPoint(rect.X1 + (0.5 * rect.Width) - fontSize - (totalWidth * 0.5), rect.Y1 + (0.5 * rect.Height) - fontSize - (totalHeight - 0.5));
+                position = new XPoint(rect.X1 + (0.5 * rect.Width) - fontSize - (totalWidth * 0.5), rect.Y1 + (0.5 * rect.Height) - fontSize + (totalHeight * 0.5));
                 break;
         }
 
