@@ -30,18 +30,19 @@ namespace DravoVia
 
             if (e.Key == Key.Enter && btnOK.IsEnabled == true)
             {
+                DialogResult = true;
                 Close();
             }
         }
 
         public string ShowPasswordDialog()
         {
-            ShowDialog();
-            return txtRePass.Password;
+            return ShowDialog() == true ? txtRePass.Password : "";
         }
 
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
+            DialogResult = true;
             Close();
         }
 
