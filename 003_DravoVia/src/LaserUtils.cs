@@ -311,7 +311,7 @@ namespace DravoVia
             List<XcVector3> arr1Left = new List<XcVector3>();
             List<XcVector3> arr2Right = new List<XcVector3>();
 
-            XcVector3 pD = pMin - pMax;
+            XcVector3 pD = pMax - pMin;
 
             lineLinePoints.Add(pMin);
             lineLinePoints.Add(pMax);
@@ -320,7 +320,7 @@ namespace DravoVia
             {
                 if (!GeomUtils.VectorEquals(point, pMin) && !GeomUtils.VectorEquals(point, pMax))
                 {
-                    if (IsRightSide(pD, point))
+                    if (IsRightSide(pD, point - pMin))
                     {
                         arr1Left.Add(point);
                     }
