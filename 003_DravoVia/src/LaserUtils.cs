@@ -387,11 +387,11 @@ namespace DravoVia
                 }
                 else
                 {
-                    if (IsRightSide(furthestPoint - pMin, point))
+                    if (IsRightSide(furthestPoint - pMin, point - pMin))
                     {
                         arr4.Add(point);
                     }
-                    else if (IsRightSide(pMax - furthestPoint, point))
+                    else if (IsRightSide(pMax - furthestPoint, point - furthestPoint))
                     {
                         arr5.Add(point);
                     }
