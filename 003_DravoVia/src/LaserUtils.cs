@@ -373,6 +373,11 @@ namespace DravoVia
                 }
             }
 
+            if (furthestDistance == 0)
+            {
+                return;
+            }
+
             lineLinePoints.Insert(lineLinePoints.IndexOf(pMin), furthestPoint);
 
             List<XcVector3> inside = new List<XcVector3>();
