@@ -434,7 +434,8 @@ namespace DravoVia
             float allArea2 = CalculateArea(one, point, three) / area;
             float allArea3 = CalculateArea(two, point, three) / area;
 
-            if (0 <= allArea1 && allArea1 <= 1 && 0 <= allArea2 && allArea2 <= 1 && 0 <= allArea3 && allArea3 <= 1)
+            if (0 <= allArea1 && allArea1 <= 1 && 0 <= allArea2 && allArea2 <= 1 && 0 <= allArea3 && allArea3 <= 1 &&
+                allArea1 + allArea2 + allArea3 <= 1 + GeomUtils.FLOAT_EQUALITY_TOLERANCE)
             {
                 return true;
             }
