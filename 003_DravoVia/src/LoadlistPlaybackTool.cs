@@ -165,6 +165,12 @@ namespace DravoVia
 		private void m_timer_Elapsed( object sender, System.Timers.ElapsedEventArgs e )
 		{
 			m_timer.Stop();
+			if ( !m_dispatcher.CheckAccess() )
+			{
+				m_dispatcher.Invoke( () => m_timer_Elapsed( sender, e ) );
+				return;
+			}
+
 			if ( !IsPlaying ) 
 			{
 				return;
