@@ -12,6 +12,10 @@ namespace DravoVia
         private void AppStartup(object sender, StartupEventArgs e)
         {
             var window = new MainWindow();
+            if (MainWindowViewModel.Instance == null)
+            {
+                return;
+            }
             window.Show();
 
             _doc = MainWindowViewModel.Instance.ActiveDoc;

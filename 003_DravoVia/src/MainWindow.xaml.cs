@@ -60,6 +60,7 @@ namespace DravoVia
 
                 // Nothing will work without graphics, time to bail!
                 logger.Fatal(message);
+                Application.Current.Shutdown();
                 return;
             }
             UsageReportUtils.AddRecord(UsageReportUtils.Init_Graphics, $"01 Setup graphics engine: {stopWatch.ElapsedMilliseconds} ms");
