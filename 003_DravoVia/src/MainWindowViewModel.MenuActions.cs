@@ -232,7 +232,7 @@ namespace DravoVia
             {
                 try
                 {
-                    vers = httpClient.GetStringAsync(url + "&systme=csharp-update").Result;
+                    vers = httpClient.GetStringAsync(url + (url.Contains("?") ? "&" : "?") + "systme=csharp-update").Result;
                 }
                 catch (Exception e)
                 {
