@@ -361,7 +361,7 @@ namespace DravoVia
 
         public void OpenInReadOnlyMode(string file)
         {
-            PromptForSave();
+            if (!PromptForSave()) return;
 
             OpenIfc(file, true, true);
 
