@@ -311,7 +311,7 @@ namespace DravoVia
             List<XcVector3> arr1Left = new List<XcVector3>();
             List<XcVector3> arr2Right = new List<XcVector3>();
 
-            XcVector3 pD = pMin - pMax;
+            XcVector3 pD = pMax - pMin;
 
             lineLinePoints.Add(pMin);
             lineLinePoints.Add(pMax);
@@ -320,7 +320,7 @@ namespace DravoVia
             {
                 if (!GeomUtils.VectorEquals(point, pMin) && !GeomUtils.VectorEquals(point, pMax))
                 {
-                    if (IsRightSide(pD, point))
+                    if (IsRightSide(pD, point - pMin))
                     {
                         arr1Left.Add(point);
                     }
@@ -373,6 +373,11 @@ namespace DravoVia
                 }
             }
 
+            if (furthestDistance == 0)
+            {
+                return;
+            }
+
             lineLinePoints.Insert(lineLinePoints.IndexOf(pMin), furthestPoint);
 
             List<XcVector3> inside = new List<XcVector3>();
@@ -387,11 +392,11 @@ namespace DravoVia
                 }
                 else
                 {
-                    if (IsRightSide(furthestPoint - pMin, point))
+                    if (IsRightSide(furthestPoint - pMin, point - pMin))
                     {
                         arr4.Add(point);
                     }
-                    else if (IsRightSide(pMax - furthestPoint, point))
+                    else if (IsRightSide(pMax - furthestPoint, point - furthestPoint))
                     {
                         arr5.Add(point);
                     }
@@ -429,7 +434,8 @@ namespace DravoVia
             float allArea2 = CalculateArea(one, point, three) / area;
             float allArea3 = CalculateArea(two, point, three) / area;
 
-            if (0 <= allArea1 && allArea1 <= 1 && 0 <= allArea2 && allArea2 <= 1 && 0 <= allArea3 && allArea3 <= 1)
+            if (0 <= allArea1 && allArea1 <= 1 && 0 <= allArea2 && allArea2 <= 1 && 0 <= allArea3 && allArea3 <= 1 &&
+                allArea1 + allArea2 + allArea3 <= 1 + GeomUtils.FLOAT_EQUALITY_TOLERANCE)
             {
                 return true;
             }
