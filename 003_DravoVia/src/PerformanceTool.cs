@@ -79,6 +79,7 @@ namespace DravoVia
 		{
 			long min = long.MaxValue, max = 0;
 			long elapsedPrevious = 0;
+			ulong startFrame = _mainVM.Graphics.FrameCount;
 
 			while (IsActive)
 			{
@@ -86,6 +87,7 @@ namespace DravoVia
 				if (stopwatch.ElapsedMilliseconds - elapsedPrevious < 1000) continue;
 
 				elapsedPrevious = stopwatch.ElapsedMilliseconds;
+				_benchmarkFrames = (long)(_mainVM.Graphics.FrameCount - startFrame);
 
 				var fps = _benchmarkFrames - _benchmarkPreviousFrames;
 
