@@ -200,6 +200,11 @@ namespace DravoVia
         protected override void OnClose() 
         { 
             _mainVM.ClearInfoMessage(); 
+            if (_SelectMode)
+            {
+                _mainVM.ViewManager.SelectionEnabled = true;
+                _mainVM.ViewManager.DeselectionEnabled = true;
+            }
         }
 
         private void CreatePostPour()
