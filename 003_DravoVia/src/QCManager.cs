@@ -57,11 +57,8 @@ namespace DravoVia
                 {
                     return;
                 }
-                if (!_tensionResults.ContainsKey(pt.Tag))
-                {
-                    _tensionResults.Add(pt.Tag, 0f);
-                }
-                FloatInput num = new FloatInput("Tension", new double?(0.0), null, _tensionResults[pt.Tag], true);
+                _tensionResults.TryGetValue(pt.Tag, out float tension);
+                FloatInput num = new FloatInput("Tension", new double?(0.0), null, tension, true);
                 _mainVM.SnapWindowLocation(num);
                 num.ShowDialog();
                 bool? dialogResult = num.DialogResult;
