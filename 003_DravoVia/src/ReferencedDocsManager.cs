@@ -128,7 +128,7 @@ namespace DravoVia {
         void Re_PropertyChanged(object sender, PropertyChangedEventArgs e) {
             var re = sender as XcRefDoc;
             var layer = layers.ContainsKey("Model" + re.Name) ? layers["Model" + re.Name] : null;
-            if (layer == null)
+            if (layer == null && !re.Visibility)
                 return;
             if (e.PropertyName == "Visibility"){
                 if (!re.Visibility)
