@@ -42,6 +42,8 @@ namespace DravoVia
         {
             ReleaseTool rt = (ReleaseTool)DataContext;
             rt.DisplayDrawings.ForEach(rt.SelectedForRelease.Add);
+            rt.DisplayDrawings.Clear();
+            releaseButton.IsEnabled = rt.SelectedForRelease.Count > 0;
         }
 
         private void clearAllClick(object sender, RoutedEventArgs e)
