@@ -207,7 +207,7 @@ namespace DravoVia
                     {
                         readStream.Flush();
                         readStream.CopyTo(compressionStream);
-                        compressionStream.Flush();
+                        compressionStream.Close();
                         storeStream.Flush();
                         return storeStream.ToArray();
                     }
