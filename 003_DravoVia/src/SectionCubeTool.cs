@@ -33,7 +33,7 @@ namespace DravoVia
 
         protected override void OnStart()
         {
-            var sectionJig = GetJig("SectionDrag") as SectionCubeJig;
+            var sectionJig = GetJig("SectionCubeJig") as SectionCubeJig;
             if (_mainVM.Scene.SectionCube == null)
             {
                 var selectedEntity = _mainVM.ActiveDoc.SelectedEntity;
