@@ -271,13 +271,11 @@ namespace DravoVia.Settings
             }
             if (e.PropertyName == "SelectedShippingPreset")
             {
-                SelectedTrailerIndex = -1;
-                return;
+                FirePropertyChanged("SelectedTrailerIndex");
             }
             if (e.PropertyName == "SelectedStorage")
             {
-                SelectedStorageIndex = -1;
-                return;
+                FirePropertyChanged("SelectedStorageIndex");
             }
 
             IsModified = true;
