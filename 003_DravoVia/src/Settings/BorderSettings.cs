@@ -82,7 +82,7 @@ namespace DravoVia.Settings
             if (!this.IsModified)
                 return true;
             this.SetUserAndDate();
-            string path1 = path + "borderSettings.aok";
+            string path1 = path + "borderSettings.xml";
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(BorderSettings));
