@@ -124,7 +124,7 @@ namespace DravoVia
         {
             string name = $"{prefix}_{identifier}";
 
-            string fileIdentifier = $"{prefix}_{identifier}_.rfcmprs";
+            string fileIdentifier = $"{prefix}_{identifier}.rfcmprs";
 
             if (activeDoc.Resources.ContainsKey(name) || activeDoc.Resources.ContainsKey(fileIdentifier))
             {
