@@ -124,6 +124,7 @@ namespace DravoVia.Settings {
                 FirePropertyChanged("Utilization");
                 FirePropertyChanged("MaxHeight");
                 FirePropertyChanged("EquivalentSpaces");
+                IsModified = true;
                 return;
             }
             IsModified = true;
