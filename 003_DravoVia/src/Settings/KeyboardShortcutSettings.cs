@@ -176,6 +176,7 @@ namespace DravoVia.Settings
             if (!File.Exists(path))
             {
                 IsModified = false;
+                suppressKeyComparison = false;
                 return true;
             }
 
