@@ -148,6 +148,7 @@ namespace DravoVia.Settings
         public bool Read(string path)
         {
             codes.Clear();
+            productCodes.Clear();
 
             string filePath = path + @"LaborMinutesSettings.xml";
             if (!File.Exists(filePath))
