@@ -202,7 +202,7 @@ namespace DravoVia.Settings
                 }
 
                 // Remove other folders from being parsed
-                var excludedChildrenList = item.Parent?.Children.Except(new List<DynamicPathItem> { child }).ToList();
+                var excludedChildrenList = item.Children.Except(new List<DynamicPathItem> { child }).ToList();
 
                 if (item.Name != ".cyteRel")
                 {
