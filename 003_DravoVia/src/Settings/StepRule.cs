@@ -417,8 +417,8 @@ namespace DravoVia.Settings
         {
             var item = new StepRule();
 
-            item.Name = _Name;
             item.NameType = _NameType;
+            item.Name = _Name;
             item.ProductCode = _ProductCode;
             item.IsFirstStepItemSelected = _IsFirstStepItemSelected;
             item.IsViewEnabled = _IsViewEnabled;
