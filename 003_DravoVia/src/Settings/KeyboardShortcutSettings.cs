@@ -185,9 +185,9 @@ namespace DravoVia.Settings
             using (FileStream fs = File.OpenRead(path))
                 doc = XDocument.Load(fs);
 
-            foreach (XElement element in doc.Descendants("KeyboardSettings"))
+            foreach (XElement element in doc.Descendants("KeyboardSettingsItems"))
             {
-                foreach (XElement xml_key in element.Descendants("KeyboardShortcut"))
+                foreach (XElement xml_key in element.Descendants("KeyboardSettingItem"))
                 {
                     KeyboardSettingItem item = new KeyboardSettingItem(this);
 
@@ -219,7 +219,7 @@ namespace DravoVia.Settings
                     item.Name = xml_key.Element("Name").Value;
                     item.Mod1 = int.Parse(xml_key.Element("Mod1").Value);
                     item.Mod2 = int.Parse(xml_key.Element("Mod2").Value);
-                    item.Key = xml_key.Element("Keyboard").Value;
+                    item.Key = xml_key.Element("Key").Value;
 
                     list.Add(item);
                 }
