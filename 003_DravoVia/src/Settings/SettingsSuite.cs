@@ -166,7 +166,7 @@ namespace DravoVia.Settings
             }
 
             ctrl.ShowDialog();
-            if (ctrl.DialogResult == true)
+            if (ctrl.DialogResult == true && ctrl.Items.Count > 0)
             {
                 Items = ctrl.Items.ToList();
                 m_dynamicPath = "";
