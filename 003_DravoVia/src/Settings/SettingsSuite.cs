@@ -166,7 +166,7 @@ namespace DravoVia.Settings
             }
 
             ctrl.ShowDialog();
-            if (ctrl.DialogResult == true)
+            if (ctrl.DialogResult == true && ctrl.Items.Count > 0)
             {
                 Items = ctrl.Items.ToList();
                 m_dynamicPath = "";
@@ -202,7 +202,7 @@ namespace DravoVia.Settings
                 }
 
                 // Remove other folders from being parsed
-                var excludedChildrenList = item.Parent?.Children.Except(new List<DynamicPathItem> { child }).ToList();
+                var excludedChildrenList = item.Children.Except(new List<DynamicPathItem> { child }).ToList();
 
                 if (item.Name != ".cyteRel")
                 {
