@@ -21,7 +21,7 @@ public class XcErectionMaterial : ViewModelBase
 		set
 		{
 			material = value;
-			FirePropertyChanged("Material");
+			FirePropertyChanged("Code");
 		}
 	}
 
@@ -34,7 +34,7 @@ public class XcErectionMaterial : ViewModelBase
 		set
 		{
 			materialDescription = value;
-			FirePropertyChanged("MaterialDescription");
+			FirePropertyChanged("Description");
 		}
 	}
 }
