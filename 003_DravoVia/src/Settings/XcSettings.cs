@@ -164,7 +164,7 @@ namespace DravoVia.Settings
         }
         public void LoadKeyboardShortcutSettings()
         {
-            string defaultSettingsPath = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\XceleRAYtor\KeyboardShortcuts";
+            string defaultSettingsPath = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\XceleRAYtor";
             if (System.IO.Directory.Exists(customPath))
             {
                 defaultSettingsPath = customPath;
