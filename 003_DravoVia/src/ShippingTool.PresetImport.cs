@@ -406,9 +406,9 @@ namespace DravoVia
                 float y = GeomUtils.MetersToFeet(trailerEnt.Transform.M42);
                 float z = GeomUtils.MetersToFeet(trailerEnt.Transform.M43);
                 XcVector3 eulers = GeomUtils.quat_to_eul(trailerEnt.Transform.ExtractRotation(true));
-                float rx = GeomUtils.MetersToFeet(eulers.X);
-                float ry = GeomUtils.MetersToFeet(eulers.Y);
-                float rz = GeomUtils.MetersToFeet(eulers.Z);
+                float rx = GeomUtils.RadToDeg(eulers.X);
+                float ry = GeomUtils.RadToDeg(eulers.Y);
+                float rz = GeomUtils.RadToDeg(eulers.Z);
                 float scale = trailerEnt.Transform.ExtractScale()[0];
 
                 if (trailerEnt.CustomData["Mirrored"] == "X")
