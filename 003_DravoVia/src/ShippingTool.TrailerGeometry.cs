@@ -343,7 +343,7 @@ namespace DravoVia
 
                 profilePoints = new List<XcVector3> { well1, well2, well3, well4, well5, well6, well7, well8, well9, well1 };
 
-                Modeller.CreateExtrudedMesh(profilePoints, yDir, GeomUtils.FeetToMeters(openWidth));
+                var wellMesh = Modeller.CreateExtrudedMesh(profilePoints, yDir, GeomUtils.FeetToMeters(openWidth));
 
                 //side rails along the opening
                 var rail1 = origin + xDir * GeomUtils.FeetToMeters(fixedBackEnd);
@@ -361,7 +361,7 @@ namespace DravoVia
 
                 var railMeshes = Modeller.CreateExtrudedMeshes(new List<List<XcVector3>> { railProfile, railProfileOpposite }, yDir, GeomUtils.FeetToMeters(Length / 2 - openWidth / 2));
 
-                var trailerMesh = Modeller.CombineMeshes(new List<XcMesh> { frontMesh, backMesh, railMeshes });
+                var trailerMesh = Modeller.CombineMeshes(new List<XcMesh> { frontMesh, backMesh, wellMesh, railMeshes });
 
                 result.Geometry.Add(trailerMesh);
             }
