@@ -609,7 +609,7 @@ public partial class ShippingTool : ToolBase
 			XcVector3 p44 = p43 - directionRight * 0.2032f;
 			List<XcVector3> outline8B = new List<XcVector3> {p41, p42, p43, p44, p41};
 
-			XcVector3 p45 = structDeck2 - directionRight * 0.0254f + directionFrontFacing * col1Height2 + directionRight * GeomUtils.FeetToMeters(plate2Height) + directionDown * GeomUtils.FeetToMeters(plate2Indent) + directionDown * (GeomUtils.FeetToMeters(equipmentLength / 2f) - GeomUtils.FeetToMeters(plateOutstandingLength2 / 2f));
+			XcVector3 p45 = structDeck2 - directionRight * 0.0254f + directionFrontFacing * col1Height2 - directionRight * GeomUtils.FeetToMeters(plate2Height) + directionDown * GeomUtils.FeetToMeters(plate2Indent) + directionDown * (GeomUtils.FeetToMeters(equipmentLength / 2f) - GeomUtils.FeetToMeters(plateOutstandingLength2 / 2f));
 			XcVector3 p46 = p45 - directionRight * 0.2032f;
 			XcVector3 p47 = p46 + directionDown * GeomUtils.FeetToMeters(plateOutstandingLength2);
 			XcVector3 p48 = p47 + directionRight * 0.2032f;
