@@ -257,9 +257,9 @@ namespace DravoVia
                     _mainVM.DisplayMessage("I don't recognize this equipment go to Pathview and confirm it's one of the three equipment types");
                     return;
                 }
-                else if (_trailerType == "XCELERADLE STEP DECK" && trailerShipXcEntity.CustomData.ContainsKey("Hardware") && trailerShipXcEntity.CustomData["Hardware"] != "0")
+                else if (_trailerType == "INTERLAKE STEP DECK" && trailerShipXcEntity.CustomData.ContainsKey("Hardware") && trailerShipXcEntity.CustomData["Hardware"] != "0")
                 {
-                    _trailerType = "XCELERADLE STEP DECK OFF ANG";
+                    _trailerType = "INTERLAKE STEP DECK OFF ANG";
                     float.TryParse(trailerShipXcEntity.CustomData["Hardware"], out _hardwareAngle);
                 }
             }
