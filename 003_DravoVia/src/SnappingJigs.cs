@@ -431,7 +431,7 @@ namespace DravoVia
             _mainVM.ShowNorth = false;
             ScreenshotUtils.SetupUtility(_mainVM, true);
             int ImageW = MapW * 4;
-            float prop = pixelW / pixelH;
+            float prop = (float)pixelW / pixelH;
             System.Drawing.Bitmap prod = ScreenshotUtils.RenderView((int)Math.Round(ImageW * prop), ImageW, _mainVM);
 
             // Chroma Key
