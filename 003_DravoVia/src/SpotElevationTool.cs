@@ -33,8 +33,8 @@ namespace DravoVia
         #region ToolBase Overrides
         protected override void OnStart()
         {
-            this.GetJig("Get Point").OnJigEnd += SpotElevationTool_OnJigEnd;
-            this.GetJig("Get Point").Start();
+            this.GetJig("Annotation Placement").OnJigEnd += SpotElevationTool_OnJigEnd;
+            this.GetJig("Annotation Placement").Start();
         }
 
         private void SpotElevationTool_OnJigEnd(object sender, EventArgs e)
