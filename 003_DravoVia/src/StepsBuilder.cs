@@ -1447,8 +1447,8 @@ namespace DravoVia
         {
             double factor = 0;
             bool hasFactor = false;
-            int factorIndex = p.IndexOf("$");
-            int factorEndIndex = p.IndexOf("$");
+            int factorIndex = p.IndexOf("$$");
+            int factorEndIndex = factorIndex >= 0 ? p.IndexOf("$$", factorIndex + 2) : -1;
 
             if(factorIndex >= 0 && factorEndIndex >= 0)
             {
