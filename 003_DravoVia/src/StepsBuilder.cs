@@ -1408,7 +1408,7 @@ namespace DravoVia
                     var newValue = GetValue(someChild, p);
                     if (newValue != null)
                     {
-                        note = note.Replace("<" + p + ">", newValue);
+                        note = note.Replace("<<" + p + ">>", newValue);
                     }
                 }
             }
